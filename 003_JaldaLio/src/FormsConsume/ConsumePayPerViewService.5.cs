@@ -1,0 +1,193 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using JaldaLio.FormsMember;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+
+namespace JaldaLio.FormsConsume
+{
+	public partial class ConsumePayPerViewService
+	{
+		private void button_query_goods_Click(object sender, EventArgs e)
+		{
+			// Requires 3 to 50 word characters. Any other input clears the box and stops before
+			// any lookup.
+			string pattern = "^\\w{3,50}$";
+			if (!Regex.IsMatch(textBox_GoodsCode.Text, pattern))
+			{
+				MessageBox.Show("产品编号输入错误.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				textBox_GoodsCode.Focus();
+				textBox_GoodsCode.Clear();
+				return;
+			}
+			if (method_18(textBox_GoodsCode.Text) != null)
+			{
+				// Takes the first selected row, moves to column 3 and raises Column_Number by one
+				// instead of adding a new row.
+				int rowIndex = dataGridView_List.SelectedRows[0].Cells[0].RowIndex;
+				dataGridView_List.CurrentCell = dataGridView_List[3, rowIndex];
+				dataGridView_List.BeginEdit(true);
+				int num2 = Convert.ToInt32(dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value.ToString()) + 1;
+				dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value = num2;
+				dataGridView_List.EndEdit();
+				return;
+			}
+			currentSelectModelGoodsInfo = new Goods().GetModel(textBox_GoodsCode.Text);
+			if (currentSelectModelGoodsInfo == null)
+			{
+				MessageBox.Show("未找到此产品.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				textBox_GoodsCode.Focus();
+				textBox_GoodsCode.SelectAll();
+				return;
+			}
+			foreach (DataGridViewRow item in dataGridView_Goods.Rows)
+			{
+				if (item.Cells["Column_GoodsID"].Value.ToString() == currentSelectModelGoodsInfo.UniqID.ToString())
+				{
+					int num = Convert.ToInt32(item.Cells["Column_CountID"].Value.ToString());
+					tempOrderCountInfo_0 = method_20(num);
+					if (tempOrderCountInfo_0 == null)
+					{
+						ModelCardByCount model = new CardByCount().GetModel(num);
+						tempOrderCountInfo_0 = new TempOrderCountInfo(model.CardID, model.GUID, model.PayID, 0, model.ExpireDate == "");
+					}
+					break;
+				}
+			}
+			if (tempOrderCountInfo_0 == null)
+			{
+				MessageBox.Show("您当前选择的产品并不是计次消费产品,请重新选择.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				textBox_GoodsCode.Focus();
+				textBox_GoodsCode.SelectAll();
+				return;
+			}
+			method_14();
+			method_12();
+		}
+
+		private void timer_0_Tick(object sender, EventArgs e)
+		{
+			label_CurrentTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+			dateTime_0 = DateTime.Now;
+		}
+
+		private void UpdateNumber(int int_1)
+		{
+			method_14();
+			textBox_Number.Text = int_1.ToString();
+			textBox_Number.Focus();
+			textBox_Number.SelectAll();
+			// Text that is empty or still "label_Guid" means no row is being edited. Otherwise
+			// this row's quantity is added back: total 10, used 4, number 3 shows 9 instead of 6.
+			if (label_Guid.Text != "" && label_Guid.Text != "label_Guid")
+			{
+				label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.UsedCount + int_1).ToString();
+				return;
+			}
+			label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.UsedCount).ToString();
+		}
+
+		private void ToolStripMenuItem_Edit_Click(object sender, EventArgs e)
+		{
+			if (dataGridView_List.SelectedRows.Count != 1)
+			{
+				return;
+			}
+			DataGridViewRow row = dataGridView_List.SelectedRows[0];
+			// Commits any pending cell edit so the values read below are current.
+			dataGridView_List.EndEdit();
+			string value = row.Cells[0].Value.ToString();
+			int num2 = Convert.ToInt32(row.Cells["Column_List_CountID"].Value.ToString());
+			int num3 = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
+			// One handler serves both menu items. The item's Tag picks edit or delete, and an
+			// untagged item does nothing.
+			object tag = (sender as ToolStripItem).Tag;
+			if (tag == null)
+			{
+				return;
+			}
+			if (tag.ToString() == "ToolStripMenuItem_Edit")
+			{
+				ConsumeProductTempOrde order = method_16(value);
+				if (order.GoodsInfo != null)
+				{
+					tempOrderCountInfo_0 = method_20(num2);
+					currentSelectModelGoodsInfo = order.GoodsInfo;
+					label_Guid.Text = value;
+					decimal orderNumber = order.Number;
+					UpdateNumber(Convert.ToInt32(orderNumber.ToString()));
+				}
+				int rowIndex = dataGridView_List.SelectedRows[0].Cells[0].RowIndex;
+				dataGridView_List.CurrentCell = dataGridView_List[3, rowIndex];
+				dataGridView_List.BeginEdit(true);
+			}
+			else if (tag.ToString() == "ToolStripMenuItem_Delete")
+			{
+				// Finds the position in listOrder of the order whose GUID is in the selected row's
+				// first cell.
+				int num = 0;
+				foreach (ConsumeProductTempOrde item in listOrder)
+				{
+					if (item.GUID == value)
+					{
+						break;
+					}
+					num++;
+				}
+				foreach (TempOrderCountInfo item2 in list_1)
+				{
+					if (item2.CountID == num2)
+					{
+						// Gives the deleted row's quantity back to its prepaid count before the
+						// order is removed and the lists are rebound.
+						item2.UsedCount = item2.UsedCount - num3;
+						break;
+					}
+				}
+				listOrder.RemoveAt(num);
+				method_15();
+				ksMoeRaMU();
+				BindGoodsCountList();
+			}
+		}
+
+		private void IncreaseOrderNumber(ConsumeProductTempOrde consumeProductTempOrde_0)
+		{
+			foreach (DataGridViewRow item in dataGridView_List.Rows)
+			{
+				// Grid rows are matched to the order by the GUID in the first cell.
+				if (!(item.Cells[0].Value.ToString() == consumeProductTempOrde_0.GUID))
+				{
+					continue;
+				}
+				item.Selected = true;
+				int num = dataGridView_List.SelectedRows[0].Cells[0].RowIndex;
+				dataGridView_List.CurrentCell = dataGridView_List[3, num];
+				dataGridView_List.BeginEdit(true);
+				int num2 = Convert.ToInt32(dataGridView_List.Rows[num].Cells["Column_Number"].Value.ToString()) + 1;
+				dataGridView_List.Rows[num].Cells["Column_Number"].Value = num2;
+				dataGridView_List.EndEdit();
+			}
+		}
+
+		/// <summary>
+		/// Returns the first order for this goods ID, or null when there is no list or no match.
+		/// </summary>
+		private ConsumeProductTempOrde FindOrderByGoodsId(int int_1)
+		{
+			if (listOrder != null)
+			{
+				foreach (ConsumeProductTempOrde item in listOrder)
+				{
+					if (item.GoodsInfo.UniqID == int_1)
+					{
+						return item;
+					}
+				}
+				return null;
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+using JaldaLio.FormsMember;
+using TZXControlLibrary.TextBoxEx;
+using TZXControlLibrary.ProgressStyle;
+using System.Threading;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.SysInit;
+using System.Data;
+using System.Management;
+using JaldaLio.PaymentBase;
+using JaldaLio.TZXControls;
+using JaldaLio.CysaLix.Model;
+
+namespace JaldaLio.FormsConsume
+{
+    public partial class ConsumeReturn : KeyShortcutForm
+    {
+        #region 清空表单数据
+        /// <summary>
+        /// 清空表单数据
+        /// </summary>
+        public void ClearFormLabel()
+        {
+            label_Info.Text = "";
+            label_MemLevel.Text = "";
+            label_MemMoney.Text = "";
+            label_MemName.Text = "";
+            label_MemPoint.Text = "";
+            label_MemTotalMoney.Text = "";
+            textBox_Money.Text = "";
+            textBox_Point.Text = "";
+            textBox_Remark.Text = "";
+            dataGridView_His.Rows.Clear();
+            dataGridView_List.Rows.Clear();
+            myTabControl1.SelectedIndex = 0;
+        }
+        #endregion
+
+        #region 界面数据显示
+        /// <summary>
+        /// 数据在WINFORM上显示
+        /// </summary>
+        private void DisplayForm()
+        {
+            searchMemberControl.UpdateHelpTextBox(m_modelMemberCardInfo.CardID);
+            label_MemName.Text = m_modelMemberCardInfo.Name;
+            label_MemMoney.Text = m_modelMemberCardInfo.Money.ToString("0.00");
+            label_MemPoint.Text = m_modelMemberCardInfo.Point.ToString();
+            label_MemTotalMoney.Text = m_modelMemberCardInfo.TotalMoney.ToString("0.00");
+            // A discount below 1 is shown in tenths, e.g. 0.85 shows as "8.50折". A discount of 1.0
+            // or more shows "不打折".
+            label_MemLevel.Text = m_modelMemberCardInfo.Level.Name + "(" + ((m_modelMemberCardInfo.Discount < 1.0m) ? (m_modelMemberCardInfo.Discount * 10m).ToString() : "不打") + "折)";
+        }
+        #endregion
+
+        #region 加载会员消费记录
+        /// <summary>
+        /// 消费记录
+        /// </summary>
+        private void GetConsumeRecordHistory()
+        {
+            Thread thread0 = new Thread(new ThreadStart(ThreadGetConsumeHistoryData));
+            // A background thread does not keep the process alive after the form closes.
+            thread0.IsBackground = true;
+            thread0.Start();
+        }
+
+        /// <summary>
+        /// 会员消费记录线程
+        /// </summary>
+        private void ThreadGetConsumeHistoryData()
+        {
+            DataTable dataTable = null;
+
+            ExpCancelHisListHandler handler = null;
+
+            // The query starts only after a fixed 200 ms pause on the worker thread.
+            Thread.Sleep(200);
+            if (bool_0)
+            {
+                // Walk-in history is stored under CardID '0'. This also overwrites the string_0
+                // field.
+                string_0 = "CardID='0'";
+                dataTable = new OrderLog().GetListNoMemCard(int_0, int_1, string_0, ref int_2).Tables[0];
+            }
+            else
+            {
+                // Prefixing "" turns a null CardID into an empty string. Doubling quotes keeps the
+                // ID a single SQL string literal.
+                string cardId = ("" + m_modelMemberCardInfo.CardID).Replace("'", "''");
+                dataTable = new OrderLog().GetGoodsList("CardID='" + cardId + "' order by hy_dd_t.ID desc").Tables[0];
+            }
+            handler = new ExpCancelHisListHandler(dgv_ConsumeHistoryTraverse);
+            // The grid is filled only through Invoke, so if InvokeRequired is false the loaded
+            // table is dropped. Invoke also blocks this thread until the grid fill finishes.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(handler, new object[] { dataTable });
+            }
+        }
+
+        /// <summary>
+        /// 填充数据对象集合
+        /// </summary>
+        /// <param name="dataTable_0"></param>
+        private void dgv_ConsumeHistoryTraverse(DataTable dataTable_0)
+        {
+            dataGridView_His.Rows.Clear();
+            foreach (DataRow dataRow in dataTable_0.Rows)
+            {
+                // Rows with zero quantity are skipped. A non-numeric Number throws here.
+                if (Convert.ToInt32(dataRow["Number"].ToString()) == 0)
+                {
+                    continue;
+                }
+                // Line total = discount price × quantity, e.g. 12.50 × 3 = 37.50.
+                decimal decimal_0 = Convert.ToDecimal(dataRow["DiscountPrice"].ToString()) * Convert.ToInt32(dataRow["Number"].ToString());
+                dataGridView_His.Rows.Add(dataRow["GoodsID"].ToString(), dataRow["GoodsCode"].ToString(), dataRow["GoodsName"].ToString(), decimal_0.ToString("0.00"), dataRow["Number"].ToString(), Convert.ToDecimal(dataRow["DiscountPrice"].ToString()).ToString("0.00"), dataRow["createtime"].ToString(), dataRow["ordercode"].ToString(), dataRow["paytype"].ToString(), dataRow["ordertype"].ToString());
+            }
+        }
+        #endregion
+
+        #region 切换端选框选中状态
+        /// <summary>
+        /// 切换端选框选中状态
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void checkBox_Trav_CheckedChanged(object sender, EventArgs e)
+        {
+            searchMemberControl.Enabled = !checkBox_Trav.Checked;
+            bool_0 = checkBox_Trav.Checked;
+            dataGridView_His.Rows.Clear();
+            if (bool_0)
+            {
+                // Walk-in mode forces a cash refund and zero points.
+                checkBox_ReturnCash.Checked = true;
+                checkBox_ReturnCash.Enabled = false;
+                textBox_Point.Text = "0";
+                textBox_Point.Enabled = false;
+                // This runs before the history thread starts.
+                new MemCard().CreateTravelerCard();
+                GetConsumeRecordHistory();
+            }
+            else
+            {
+                // Unchecking re-enables the point box but leaves its value at "0".
+                checkBox_ReturnCash.Checked = false;
+                checkBox_ReturnCash.Enabled = true;
+                textBox_Point.Enabled = true;
+            }
+            method_11();
+        }
+        #endregion
+
+        #region 查询每个商品的消费记录
+        /// <summary>
+        /// 查询每个商品的消费记录
+        /// </summary>
+        /// <param name="string_1"></param>
+        /// <returns></returns>
+        private ConsumeProductTempOrde QueryGoodsTempOrder(string string_1)
+        {
+            if (list_0 == null)
+            {
+                return null;
+            }
+            foreach (ConsumeProductTempOrde tempOrde_ in list_0)
+            {
+                // Returns the first match by exact, case-sensitive GoodsCode.
+                if (tempOrde_.GoodsCode.Equals(string_1))
+                {
+                    return tempOrde_;
+                }
+            }
+            return null;
+        }
+        #endregion
+    }
+}

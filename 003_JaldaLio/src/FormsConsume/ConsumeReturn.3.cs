@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using JaldaLio.FormsMember;
+using JaldaLio.FormsMember.ChargingPrint;
+using JaldaLio.Modules;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Common;
+using JaldaLio.CysaLix.Model;
+using ZenrarenCommonOperate;
+
+namespace JaldaLio.FormsConsume
+{
+	public partial class ConsumeReturn : KeyShortcutForm
+	{
+		private void Button_Choose_Click(object sender, EventArgs e)
+		{
+			if (modelGoods_0 == null)
+			{
+				return;
+			}
+			int num4;
+			if (!int.TryParse(textBox_Number.Text, out num4))
+			{
+				textBox_Number.Clear();
+				textBox_Number.Focus();
+				return;
+			}
+			DataTable dataTable;
+			DataTable dataTable2;
+			// When bool_0 is set, the sums are queried with "0" in place of a card number, and
+			// cash return is locked off.
+			if (bool_0)
+			{
+				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0", "0").Tables[0];
+				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0").Tables[0];
+				checkBox_ReturnCash.Enabled = false;
+			}
+			else
+			{
+				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardNumber, "0").Tables[0];
+				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardNumber).Tables[0];
+			}
+			// If the label still shows its design-time text, no goods has been chosen.
+			if (label_goodcode.Text.Trim() == "label_goodcode")
+			{
+				MessageBox.Show("对不起,您未消费过此产品.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
+			}
+			int num;
+			if (dataTable.Rows[0][0].ToString() != "")
+			{
+				num = Convert.ToInt32(dataTable.Rows[0][0].ToString());
+			}
+			else
+			{
+				num = 0;
+			}
+			int num2;
+			if (dataTable2.Rows[0][0].ToString() != "")
+			{
+				num2 = Convert.ToInt32(dataTable2.Rows[0][0].ToString());
+			}
+			else
+			{
+				num2 = 0;
+			}
+			// The returnable quantity is the amount sold minus the amount already returned. For
+			// example, 5 sold and 2 returned leaves 3. An empty sum from either query counts as 0.
+			int num3 = num - num2;
+			if (num3 <= 0)
+			{
+				MessageBox.Show("对不起,此产品已退货或者您未消费过此产品.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				textBox_Number.Clear();
+				textBox_Number.Focus();
+				return;
+			}
+			// The entered quantity must be between 1 and the returnable amount. Zero and negative
+			// entries are rejected here too.
+			if (num4 > num3 || num4 <= 0)
+			{
+				MessageBox.Show("对不起,您输入的退货数量大于此会员关于此产品的累计售出数量[" + num3 + "件]", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				textBox_Number.Clear();
+				textBox_Number.Focus();
+				return;
+			}
+			// If this goods code is already in the return list, its quantity is increased.
+			// Otherwise a new line is added, carrying the staff commission rows recorded for this
+			// order and goods.
+			if (method_10(modelGoods_0.GoodsCode.ToString()) == null)
+			{
+				ConsumeProductTempOrde consumeProductTempOrde = new ConsumeProductTempOrde(Convert.ToDecimal(num4), modelGoods_0);
+				List<ModelStaffMoney> list = new List<ModelStaffMoney>();
+				// Single quotes in the order code are doubled before it is placed in the filter
+				// string.
+				foreach (DataRow dataRow in new StaffMoney().GetList("OrderCode='" + label_OrderCode.Text.Trim().Replace("'", "''") + "' and GoodsID=" + modelGoods_0.GoodsID.ToString()).Tables[0].Rows)
+				{
+					list.Add(new ModelStaffMoney
+					{
+						CreateTime = Convert.ToDateTime(dataRow["CreateTime"].ToString()),
+						OrderCode = dataRow["OrderCode"].ToString(),
+						GoodsID = Convert.ToInt32(dataRow["GoodsID"].ToString()),
+						GoodsName = dataRow["GoodsName"].ToString(),
+						ClassID = Convert.ToInt32(dataRow["ClassID"].ToString()),
+						ClassName = dataRow["ClassName"].ToString(),
+						Money = Convert.ToDecimal(dataRow["Money"].ToString()),
+						MoneyLimit = Convert.ToDecimal(dataRow["MoneyLimit"].ToString()),
+						StaffID = Convert.ToInt32(dataRow["StaffID"].ToString()),
+						StaffName = dataRow["StaffName"].ToString()
+					});
+				}
+				consumeProductTempOrde.StaffMoneyList = list;
+				consumeProductTempOrde.UpdateCost(decimal_0);
+				list_0.Add(consumeProductTempOrde);
+			}
+			else
+			{
+				method_10(modelGoods_0.GoodsCode.ToString()).AddNumber(Convert.ToDecimal(num4));
+			}
+			method_11();
+			// When label_orderid is "2", cash return is forced on and cannot be unchecked.
+			if (label_orderid.Text.Trim() == "2")
+			{
+				checkBox_ReturnCash.Checked = true;
+				checkBox_ReturnCash.Enabled = false;
+			}
+			else
+			{
+				checkBox_ReturnCash.Enabled = true;
+			}
+			label_Info.Text = "";
+			textBox_Number.Text = "";
+		}
+
+		private void dataGridView_List_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right)
+			{
+				// A RowIndex of -1 is the header row, so it gets no menu.
+				if (e.RowIndex != -1)
+				{
+					dataGridView_List.Rows[e.RowIndex].Selected = true;
+					Point point = dataGridView_List.PointToClient(Cursor.Position);
+					contextMenuStrip1.Show(dataGridView_List, point);
+				}
+			}
+		}
+
+		private void dataGridView_His_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right)
+			{
+				if (e.RowIndex != -1)
+				{
+					dataGridView_His.Rows[e.RowIndex].Selected = true;
+					Point point = dataGridView_His.PointToClient(Cursor.Position);
+					contextMenuStrip_His.Show(dataGridView_His, point);
+				}
+			}
+		}
+
+		private void textBox_Money_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			// Full-width digits U+FF10 to U+FF19 become ASCII digits by subtracting 0xFEE0, so '１'
+			// (65297) becomes '1' (49). All other keys pass through unchanged.
+			if (e.KeyChar >= 65296 && e.KeyChar <= 65305)
+			{
+				e.KeyChar = (char)((int)e.KeyChar - 65248);
+			}
+		}
+
+		public override void ProcessHotkey(string hotKeyID)
+		{
+			base.ProcessHotkey(hotKeyID);
+			if (hotKeyID != null)
+			{
+				if (hotKeyID == "1020")
+				{
+					if (ZENRARENConfig.Sys_UseICCard != 0)
+					{
+						ICCardMgr iCCardMgr = new ICCardMgr();
+						iCCardMgr.iccardReadEvent += ic_ICCardReaded;
+						iCCardMgr.Read();
+					}
+					else
+					{
+						searchMemberControl.txtCardNumber.Clear();
+						searchMemberControl.txtCardNumber.Focus();
+					}
+					return;
+				}
+				if (hotKeyID == "1030")
+				{
+					searchMemberControl.Search();
+					return;
+				}
+				if (hotKeyID == "20")
+				{
+					Button_Save_Click(null, null);
+					return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// IC卡刷卡读卡器接收方法
+		/// </summary>
+		public void ic_ICCardReaded(string cardID)
+		{
+			searchMemberControl.txtCardNumber.Text = cardID;
+			searchMemberControl.SearchByCardNumber();
+		}
+
+		private void ConsumeReturn_Activated(object sender, EventArgs e)
+		{
+			// These IDs match the ones handled in ProcessHotkey: F5 saves, F2 reads a card, F3
+			// searches.
+			AddHotKey(base.Handle, 20, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F5);
+			AddHotKey(base.Handle, 1020, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F2);
+			AddHotKey(base.Handle, 1030, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F3);
+		}
+
+		private void method_15()
+		{
+			if (checkBox_Print.Checked)
+			{
+				// Printing runs on a background thread so the form stays responsive, and this
+				// thread does not keep the process alive. It is set to STA before Start, as
+				// required.
+				Thread thread = new Thread(new ThreadStart(method_16));
+				thread.IsBackground = true;
+				thread.SetApartmentState(ApartmentState.STA);
+				thread.Start();
+			}
+		}
+
+		private void method_16()
+		{
+			ModelOrderLog modelOrderLog = this.modelOrderLog_0;
+			List<ConsumeProductTempOrde> list = this.list_0;
+			ModelMemCard modelMemCard = this.m_modelMemberCardInfo;
+			PrintPOS printPOS = new PrintPOS();
+			if (ZENRARENConfig.Print_Type == 3)
+			{
+				this.OrderPrint_Three(modelOrderLog, modelMemCard);
+				return;
+			}
+			printPOS.OrderCancelPrint(modelOrderLog, list, modelMemCard);
+		}
+	}
+}

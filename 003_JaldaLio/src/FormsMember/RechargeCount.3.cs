@@ -1,0 +1,157 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using ZENRARENControlLibrary;
+using System.Data.OleDb;
+
+using JaldaLio.Common;
+using EBRCode;
+using NickLee.BLL;
+using Model;
+using BLL;
+
+namespace JaldaLio.FormsMember
+{
+    public partial class RechargeCount : KeyShortcutForm
+    {
+        /// <summary>
+        /// Returns false without opening the dialog unless the shop's merchant number, terminal id
+        /// and access token are all non-null.
+        /// </summary>
+        private bool openZENRARENPayment(decimal payMoney)
+        {
+            string strMerchantNo = null;
+            string strTerminalId = null;
+            string strAccessToken = null;
+            JaldaLio.CysaLix.Model.zenraren_zf_jcsj tmpZENRARENPayModel = new JaldaLio.CysaLix.BLL.zenraren_zf_jcsj().GetModel(JaldaLio.Modules.ZENRARENConfig.ShopCode);
+
+            if (tmpZENRARENPayModel != null)
+            {
+                strMerchantNo = tmpZENRARENPayModel.f_merchantNo;
+                strTerminalId = tmpZENRARENPayModel.f_terminalId;
+                strAccessToken = tmpZENRARENPayModel.f_access_token;
+            }
+
+            if (strMerchantNo == null ||
+                strTerminalId == null ||
+                strAccessToken == null
+                )
+            {
+                ZENRARENMessageBox.Show("“星支付”是蓝海科技的第三方聚合支付功能，支持各种支付平台收款，在\"后台管理\"->\"星支付\"进行配置后才能使用，如需此功能请联系当地经销商或软件厂商进行免费开通。");
+                return false;
+            }
+
+            // A successful payment calls back into savePaymentCount, which saves and closes this
+            // form.
+            JaldaLio.FormsConsume.ZENRARENPayForm formParent = new JaldaLio.FormsConsume.ZENRARENPayForm()
+            {
+                m_payMoney = payMoney,
+                m_strMerchantNo = strMerchantNo,
+                m_strTerminalId = strTerminalId,
+                m_strAccessToken = strAccessToken,
+                delegateZENRARENPayForm = new JaldaLio.FormsConsume.ZENRARENPayForm.ZENRARENPayFormDelegate(delegateZENRARENPayFormMethod),
+            };
+            // Modal, so this method returns only after the payment dialog closes, and it returns
+            // true whether or not payment was made.
+            formParent.ShowDialog();
+
+            return true;
+        }
+
+        private void delegateZENRARENPayFormMethod(decimal inputMoney)
+        {
+            savePaymentCount();
+        }
+
+        private void delegateZENRARENReturnPayFormMethod(decimal inputMoney)
+        {
+        }
+
+        /// <summary>
+        /// Builds the recharge result from the form and hands it to rechargeCountHandler_0, then
+        /// closes the form. label_info must hold an integer id and textBox_Count an integer count,
+        /// or int.Parse throws before anything is handed back.
+        /// </summary>
+        private void savePaymentCount()
+        {
+            decimal money = getPaymentMoney(this.textBox_cash.Text) + getPaymentMoney(this.bpEzxMfk7.Text) + getPaymentMoney(this.textBox_wechat.Text) + getPaymentMoney(this.textBox_alipay.Text) + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
+            int singleID = 0;
+            int classID = 0;
+            int comboID = 0;
+            if (this.radioButton_single.Checked)
+            {
+                xtraForms.ZenrarenShowInfoHelper.ClientInstance().ShowStatusMsg(string.Format("[单品充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
+                singleID = int.Parse(this.label_info.Text);
+            }
+            else if (this.radioButton_class.Checked)
+            {
+                xtraForms.ZenrarenShowInfoHelper.ClientInstance().ShowStatusMsg(string.Format("[类别充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
+                classID = int.Parse(this.label_info.Text);
+            }
+            else if (this.radioButton_Combo.Checked)
+            {
+                xtraForms.ZenrarenShowInfoHelper.ClientInstance().ShowStatusMsg(string.Format("[套餐充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
+                comboID = int.Parse(this.label_info.Text);
+            }
+            // Derived from the radio buttons: 0 single, 1 class, 2 combo. If none is checked it
+            // still yields 2, while all three ids stay 0.
+            int rechargeKind = this.radioButton_single.Checked ? 0 : (this.radioButton_class.Checked ? 1 : 2);
+            // Fields are joined with '|' in a fixed order (kind, id, count, label_msg text), so
+            // text containing '|' would add extra fields.
+            string remark = rechargeKind + "|" + this.label_info.Text + "|" + this.textBox_Count.Text + "|" + this.label_msg.Text;
+            string remark2 = this.textBox_Remark2.Text.Replace("  ||  ", "||") + " 充值次数:[" + this.textBox_Count.Text.Trim() + "]";
+            // Seven fixed slots. The first and sixth are always 0 and the rest are cash,
+            // bpEzxMfk7, WeChat, Alipay and zenrarenTextBoxExZenraren. With cash 50 and WeChat 30,
+            // and other amounts parsing as 0, the last five slots read 50|0|30|0|0.
+            string payDetail = 0d + "|" + getPaymentMoney(this.textBox_cash.Text) + "|" + getPaymentMoney(this.bpEzxMfk7.Text) + "|" + getPaymentMoney(this.textBox_wechat.Text) + "|" + getPaymentMoney(this.textBox_alipay.Text) + "|" + 0d + "|" + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
+
+            JaldaLio.CysaLix.Model.ModelRechargeLog rechargeLog = new JaldaLio.CysaLix.Model.ModelRechargeLog(this.rechargeType_0, money, 0m, payDetail, remark, OperationManager.UpdateDateTime, OperationManager.UpdateOpertor, remark2);
+            // The count is used for both of the last two arguments, so the new card starts with
+            // the same value in each.
+            JaldaLio.CysaLix.Model.ModelCardByCount cardByCount = new JaldaLio.CysaLix.Model.ModelCardByCount(singleID, classID, comboID, this.label_msg.Text, money, new BizOperation().GetServerDateTime(), new BizOperation().GetServerDateTime(), int.Parse(this.textBox_Count.Text), int.Parse(this.textBox_Count.Text));
+            JaldaLio.CysaLix.Model.ModelStaffMoney staffMoney = null;
+
+            // Index 0 is skipped, so commission is only recorded when a real staff entry is
+            // selected and commission is enabled in config.
+            if (JaldaLio.Modules.ZENRARENConfig.Order_AllowStaffMoney && this.cbx_StaffList.SelectedIndex > 0)
+            {
+                System.Collections.DictionaryEntry staffEntry = (System.Collections.DictionaryEntry)this.cbx_StaffList.SelectedItem;
+                int staffID = int.Parse(staffEntry.Value.ToString());
+                JaldaLio.CysaLix.Model.cyvanor model = new JaldaLio.CysaLix.BLL.cyvanor().GetModel(staffID);
+                JaldaLio.CysaLix.Model.ModelStaffClass staffClass = new JaldaLio.CysaLix.BLL.StaffClass().GetModel(model.YGFLID);
+
+                // txtRateMoney must parse as a decimal once the "￥" sign is removed.
+                staffMoney = new JaldaLio.CysaLix.Model.ModelStaffMoney(staffID, model.YGMC, model.YGFLID, staffClass.YGFLMC, staffClass.FLTCSRTC, decimal.Parse(this.txtRateMoney.Text.Replace("￥", "")), "", 4, "");
+            }
+
+            // The existing CurrentItem is reused when present, so the caller keeps the same object
+            // with its three models replaced.
+            if (this.CurrentItem == null)
+            {
+                this.CurrentItem = new TempCountInfo(cardByCount, rechargeLog, staffMoney);
+            }
+            else
+            {
+                this.CurrentItem.ModelCardByCount = cardByCount;
+                this.CurrentItem.ModelRechargeLog = rechargeLog;
+                this.CurrentItem.ModelStaffMoney = staffMoney;
+            }
+            rechargeCountHandler_0(this.CurrentItem);
+            this.Close();
+        }
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}

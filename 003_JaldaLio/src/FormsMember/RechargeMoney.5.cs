@@ -1,0 +1,276 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using JaldaLio.CysaLix.DAL;
+using JaldaLio.CysaLix.Model;
+using JaldaLio;
+using JaldaLio.Controls;
+using JaldaLio.Modules;
+using JaldaLio.Common;
+using JaldaLio.CysaLix.BLL;
+
+namespace JaldaLio.FormsMember
+{
+    public partial class RechargeMoney : KeyShortcutForm
+    {
+        private void bumYyYePx4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Maps full-width digits U+FF10–U+FF19 to ASCII '0'–'9' by subtracting 65248, e.g.
+            // 65296 (full-width zero) becomes 48 ('0'), so an IME digit parses like a normal one.
+            if (e.KeyChar >= 65296 && e.KeyChar <= 65305)
+            {
+                e.KeyChar = (char)(e.KeyChar - 65248);
+            }
+        }
+        private void bumYyYePx4_TextChanged(object sender, EventArgs e)
+        {
+            // Any '-' wipes the box, so a negative rebate never reaches decimal.Parse; clearing
+            // the text fires TextChanged again with an empty string.
+            if (bumYyYePx4.Text.Contains("-"))
+            {
+                bumYyYePx4.Text = "";
+            }
+            else if (ComboBox_Activity.SelectedIndex == 0)
+            {
+                decimal b;
+                decimal a;
+
+                a = 0;
+                if (bumYyYePx4.Text != "" && bumYyYePx4.Text.Replace("￥", "") != "")
+                {
+                    // An empty box, or one holding only "￥", counts as 0; other non-numeric text
+                    // such as "1.2" with a second dot makes decimal.Parse throw.
+                    a = decimal.Parse(bumYyYePx4.Text.Replace("￥", ""));//返利金额
+                }
+                if (textBox_Money.Text != "")
+                {
+                    b = decimal.Parse(textBox_Money.Text.Replace("￥", ""));
+                    // Total is amount plus rebate, e.g. 100 + 20 shows "120.00"; the total stays
+                    // unchanged while textBox_Money is empty.
+                    label_AllMoney.Text = (b + a).ToString("0.00");
+                }
+            }
+            else
+            {
+                bumYyYePx4.Enabled = true;
+            }
+        }
+        private void textBox_Remark1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                // Enter in the remark box saves directly; the handler is called with null sender
+                // and args.
+                button_Save_Click(null, null);
+            }
+        }
+        private void textBox_Remark1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar >= 65296 && e.KeyChar <= 65305)
+            {
+                e.KeyChar = (char)(e.KeyChar - 65248);
+            }
+        }
+        private void dataGridView_His_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+
+        }
+        private void searchMember_EventMemberSelected(ModelMemCard selectedMemInfo)
+        {
+            m_modelMemberCardInfo = selectedMemInfo;
+            showMemberInfo();
+        }
+        private void showMemberInfo()
+        {
+            // An expired time-limited card clears the selection and returns early, so no card
+            // details or history are loaded for it.
+            if (m_modelMemberCardInfo.VIP_IsPeriod == 1 && m_modelMemberCardInfo.VIP_Period < UCDateTime.Now)
+            {
+                m_modelMemberCardInfo = null;
+                modelActivityRule_1 = null;
+                method_11();
+                MessageBox.Show("对不起,此会员卡有效期限已过,无法进行充值充次操作.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                searchMemberControl.Text = "";
+                return;
+            }
+            if (isSure_0 == null)
+            {
+                label3.Visible = true;
+                ShowCurrentMemberCardInfo(m_modelMemberCardInfo);
+                if (CurrentRecType == 2)
+                {
+                    UpdateCountHistoryListUIControl();
+                }
+            }
+            else
+            {
+                label3.Visible = false;
+                ShowCurrentMemberCardInfo(m_modelMemberCardInfo);
+            }
+            loadPaymentHistoryList();
+        }
+        private void btnCHONG_Click(object sender, EventArgs e)
+        {
+            if (m_modelMemberCardInfo == null)
+            {
+                MessageBox.Show("请先选择会员,再保存计次数据.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (m_modelMemberCardInfo.CardState != CardState.Normal)
+            {
+                string a = "挂失";
+
+                if (m_modelMemberCardInfo.CardState == CardState.Locked)
+                {
+                    a = "锁定";
+                }
+
+                MessageBox.Show("当前会员状态为:" + a + ",此状态会员将无法任何操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            // With pending items this saves them; with none it only resets the tab and reloads
+            // history.
+            if (m_countInfoList.Count > 0)
+            {
+                SaveCountRecharge();
+                return;
+            }
+            tabControl_Count.SelectedIndex = 0;
+            dataGridViewCountListTemp.Rows.Clear();
+            UpdateCountHistoryListUIControl();
+        }
+
+        private void SaveCountRecharge()
+        {
+            decimal num = 0M;
+            foreach (TempCountInfo temp in m_countInfoList)
+            {
+                num = num + temp.Payment.PayMoney;
+            }
+            // num is the sum of all pending PayMoney values, e.g. 50 + 30 is shown as "80.00".
+            string str = "您确定要为会员 " + this.label_Name.Text + " 充次" + num.ToString("0.00") + "吗?";
+
+            // The card check comes after the message text is built but before any dialog or save.
+            if (string.IsNullOrEmpty(label_CardID.Text))
+            {
+                OperationCommon.ShowZENRARENError("请输入会员卡号", "系统提示");
+                return;
+            }
+
+            if (DialogResult.No == MessageBox.Show(str, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
+            {
+                return;
+            }
+
+            Recharge recharge = new Recharge();
+            StringBuilder strBuilder = new StringBuilder();
+
+            int number = 1;
+            foreach (TempCountInfo temp in m_countInfoList)
+            {
+                // The ID has a resolution of hundredths of a second and "hh" is a 12-hour clock,
+                // so items saved within the same hundredth share one ID, and morning and afternoon
+                // times can collide.
+                string paymentID = "CC" + UCDateTime.Now.ToString("yyMMddhhmmssff");
+                temp.Payment.CardID = this.label_CardID.Text;
+                temp.Payment.PaymentID = paymentID;
+                // int.Parse throws if label_ID is empty or not numeric; this runs before the first
+                // insert, so nothing has been saved at that point.
+                temp.MemberCount.MemberID = int.Parse(this.label_ID.Text);
+                temp.MemberCount.CardID = this.label_CardID.Text;
+                temp.MemberCount.MemberName = this.label_Name.Text;
+                temp.MemberCount.PaymentID = paymentID;
+                if (temp.Commission != null)
+                {
+                    temp.Commission.PaymentType = temp.Payment.PaymentType;
+                    temp.Commission.Name = temp.Payment.Name;
+                    temp.Commission.PaymentID = paymentID;
+                    // The remark quotes the total of all pending items, not this item's own
+                    // amount.
+                    temp.Commission.Remark = "会员[" + this.label_Name.Text + "],充次[" + num.ToString("0.00") + "获得提成";
+                }
+
+                // Each item is saved on its own; a failure is only recorded in strBuilder and does
+                // not stop the later items.
+                if (recharge.InsertOrUpdateCount(temp.MemberCount, temp.Payment, temp.Commission))
+                {
+                    strBuilder.AppendFormat(number + ":[成功] 名称:{0} 类型:{1} 金额:{2} 次数:{3}", temp.Payment.Name, (temp.Payment.PaymentType == 0) ? "分类" : "产品", temp.Payment.PayMoney.ToString("0.00"), temp.Payment.Count.ToString());
+                }
+                else
+                {
+                    strBuilder.AppendFormat(number + ":[失败] 名称:{0} 类型:{1} 金额:{2} 次数:{3}", temp.Payment.Name, (temp.Payment.PaymentType == 0) ? "分类" : "产品", temp.Payment.PayMoney.ToString("0.00"), temp.Payment.Count.ToString());
+                }
+                number++;
+            }
+
+            MessageBox.Show("会员充次成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // Saves are already done here; an exception in the follow-up steps is only shown in a
+            // message box and undoes nothing.
+            try
+            {
+                tabControl_Count.SelectedIndex = 0;
+                dataGridViewCountListTemp.Rows.Clear();
+                UpdateCountHistoryListUIControl();
+                if (ZENRARENConfig.isSendSMS && cbx_SmsRechargeCount.Checked)                    //短信提示
+                {
+                    foreach (TempCountInfo temp in m_countInfoList)
+                    {
+                        int count = temp.Payment.Count;
+                        // The card is reloaded before each SMS so the message reflects the balance
+                        // after saving, while num is still the total over all items.
+                        m_modelMemberCardInfo = new MemCard().GetModel(m_modelMemberCardInfo.VIP_CardID);
+                        string smsContent = OperationCommon.NetAssistant_RechargeCount_SMSContent(m_modelMemberCardInfo, num, 3, count);
+                        if (smsContent != "")
+                        {
+                            OperationCommon.SendSMS(smsContent, "5", "商品消费", m_modelMemberCardInfo.VIP_Phone);
+                        }
+                    }
+                }
+                OperationCommon.SaveHistoryOperation("会员充次", Common.ManagerType.ManagerMember, string.Format("会员卡号：{0}，姓名：{1}", this.label_CardID.Text, this.label_Name.Text));
+                method_15();
+                ResetUIControlValue();
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        private void ResetUIControlValue()
+        {
+            label_CardID.Text = "";
+            label_Name.Text = "";
+            label_Level.Text = "";
+            label_Money.Text = "";
+            label_TotalMoney.Text = "";
+            label_Point.Text = "";
+            label_Birthday.Text = "";
+            memberPhoto1.PicAttach = "";
+            label_ID.Text = "";
+            label_Time.Text = "";
+            searchMemberControl.txtCardNumber.Text = "";
+
+            #region 计次
+            dataGridViewCountListTemp.Rows.Clear();
+            dataGridViewCountHistory.Rows.Clear();
+
+            // Clearing the search control as well as its text box leaves no member selected for
+            // the next operation.
+            searchMemberControl.Clear();
+            #endregion
+
+            modelActivityRule_1 = null;
+            method_11();
+        }
+        private void UpdateCountListUIControl()
+        {
+            dataGridViewCountListTemp.Rows.Clear();
+            for (int num = 0; num < m_countInfoList.Count; num++)
+            {
+                TempCountInfo temp = m_countInfoList[num];
+                // Value order must match the grid's column order: ID, name, type, count, payment
+                // ID, money, seller.
+                dataGridViewCountListTemp.Rows.Add(new object[] { temp.ID, temp.Payment.Name, (temp.Payment.PaymentType == 0) ? "类别" : "产品", temp.Payment.Count, temp.Payment.PaymentID, temp.Payment.PayMoney, temp.Payment.SellerID });
+            }
+        }
+    }
+}

@@ -1,0 +1,407 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using ZENRARENCommon;
+using JaldaLio.Common.Cashier;
+using JaldaLio.Common.HotKey;
+using JaldaLio.Common.RuleParas;
+using JaldaLio.Controls;
+using JaldaLio.Modules;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Common;
+using JaldaLio.CysaLix.DBUtility;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.CysaLix.PaymentMode;
+using ZENRARENControlLibrary.TextBoxEx;
+using QuadeLio.Common;
+
+namespace JaldaLio.FormsMember
+{
+    public partial class RechargeMoney : KeyShortcutForm
+    {
+        /// <summary>
+        /// Callback for both the add and edit dialogs; either way the result is merged into
+        /// m_countInfoList and the grid is redrawn from that list.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AddCount(TempCountInfo countInfo)
+        {
+            bool flag = false;
+            // An empty grid with a non-empty list means the list is stale from an earlier top-up,
+            // so it is cleared before merging to keep old items from coming back.
+            if (this.dataGridViewCountListTemp.Rows.Count == 0 && this.m_countInfoList.Count != 0)
+            {
+                this.m_countInfoList.Clear();
+            }
+            // Merges by CountCodeID: an existing entry takes the new quantity and money in place,
+            // so the list holds at most one entry per item code and editing never duplicates a
+            // row.
+            for (int i = 0; i < this.m_countInfoList.Count; i++)
+            {
+                TempCountInfo info = this.m_countInfoList[i];
+                if (info.CountCodeID == countInfo.CountCodeID)
+                {
+                    info.CountQuantity = countInfo.CountQuantity;
+                    info.CountMoney = countInfo.CountMoney;
+                    flag = true;
+                }
+            }
+            if (!flag)
+            {
+                this.m_countInfoList.Add(countInfo);
+            }
+            this.UpdateCountListUIControl();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private TempCountInfo FindCountInfo(string countCodeId)
+        {
+            for (int i = 0; i < this.m_countInfoList.Count; i++)
+            {
+                TempCountInfo info = this.m_countInfoList[i];
+                if (info.CountCodeID == countCodeId)
+                {
+                    return info;
+                }
+            }
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void linkLabel_Count_Edit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            string name = ((LinkLabel) sender).Name;
+            if (name == null)
+            {
+                return;
+            }
+            if (name == "linkLabel_Count_Add")
+            {
+                // With visible cards only one item may be topped up at a time, so adding is
+                // refused once the grid holds a row.
+                if (ZENRARENConfig.Sys_UseVisibleCard && this.dataGridViewCountListTemp.Rows.Count > 0)
+                {
+                    MessageBoxEx.Show("启用可视卡时只能选择一个项目进行充次", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                RechargeCount count = new RechargeCount();
+                count.RechargeCountReturn += new RechargeCountHandler(this.AddCount);
+                count.ShowDialog(this);
+            }
+            else if (name == "linkLabel_Count_Edit")
+            {
+                if (this.dataGridViewCountListTemp.SelectedRows.Count != 1)
+                {
+                    MessageBoxEx.Show("请选择要编辑的行.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                // Cell 0 of the grid row holds the CountCodeID used to find the matching list
+                // entry.
+                string str = this.dataGridViewCountListTemp.SelectedRows[0].Cells[0].Value.ToString();
+                RechargeCount count2 = new RechargeCount();
+                count2.RechargeCountReturn += new RechargeCountHandler(this.AddCount);
+                // CurrentItem may be null when no list entry has this code; the dialog then opens
+                // without a preselected item.
+                count2.CurrentItem = this.FindCountInfo(str);
+                count2.ShowDialog(this);
+            }
+            else if (name == "linkLabel_Count_Del")
+            {
+                if (this.dataGridViewCountListTemp.SelectedRows.Count != 1)
+                {
+                    MessageBoxEx.Show("请选择要删除的行.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                string countCodeId = this.dataGridViewCountListTemp.SelectedRows[0].Cells[0].Value.ToString();
+                int index;
+                // If no entry matches, index ends equal to Count and RemoveAt throws
+                // ArgumentOutOfRangeException; removal relies on the grid and list holding the
+                // same codes.
+                for (index = 0; index < this.m_countInfoList.Count; index++)
+                {
+                    if (this.m_countInfoList[index].CountCodeID == countCodeId)
+                    {
+                        break;
+                    }
+                }
+                this.m_countInfoList.RemoveAt(index);
+                this.UpdateCountListUIControl();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ComboBox_Activity_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Index 0 is treated as "no promotion": the rule is cleared and the error text on
+            // bumYyYePx4 is turned off.
+            if (this.ComboBox_Activity.SelectedIndex == 0)
+            {
+                this.bumYyYePx4.ShowErrorText = false;
+                this.modelActivityRule_0 = null;
+            }
+            else
+            {
+                // The selected item is a DictionaryEntry whose Value is the rule ID as text;
+                // int.Parse throws if it is not an integer.
+                this.modelActivityRule_0 = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_Activity.SelectedItem).Value.ToString()));
+                this.bumYyYePx4.ShowErrorText = true;
+            }
+            this.method_11();
+        }
+
+        #region btnVerifyFingerCode_Click - 异步指纹验证
+
+        /// <summary>
+        /// 异步指纹验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnVerifyFingerCode_Click(object sender, EventArgs e)
+        {
+            // Set Controls Disabled
+            btnVerifyFingerCode.Enabled = false;
+
+            // 执行指纹验证， 创建任务，进行异步操作，以避免 UI 线程不能及时响应消息 
+            Thread tFingerprintInputThread = new Thread(new ThreadStart(VerifyFingerprintInformation));
+            // IsBackground is set after Start, so for a short time the thread runs as a foreground
+            // thread and could keep the process alive if the app exits then.
+            tFingerprintInputThread.Start();
+            tFingerprintInputThread.IsBackground = true;
+
+            // This wait happens only when the thread has already finished, so the click handler
+            // never blocks on a running verification.
+            if (!tFingerprintInputThread.IsAlive)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        #endregion
+
+        #region VerifyFingerprintInformation - 指纹验证
+
+        /// <summary>
+        /// 指纹验证
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void VerifyFingerprintInformation()
+        {
+            // Runs on a worker thread; it must not touch controls directly, so results come back
+            // through the BeginInvoke wrappers below.
+            List<string> fingerMemberFingerList = null;
+
+            // 获得 会员的指纹特征列表
+            fingerMemberFingerList = new MemberProfileManager().getFingerMemberFingerList();
+
+            // With no enrolled fingerprints the reader is never started, no callback fires and the
+            // button stays disabled.
+            if (fingerMemberFingerList != null && fingerMemberFingerList.Count > 0)
+            {
+                // 开始指纹输入验证
+                FingerReaderManager.FingerprintVerification(
+                    fingerMemberFingerList,
+                    SafeSendFingerprintVerificationCompleteToUI,
+                    FingerprintStartInputDelegateMethod);
+            }
+        }
+        #endregion
+
+        #region SafeSendFingerprintVerificationCompleteToUI - 指纹验证结果事件
+
+        /// <summary>
+        /// 指纹验证结果事件
+        /// </summary>
+        /// <param name="bVerificationSuccess">指纹验证结果</param>
+        /// <param name="strIdentifyFingerprintBase64"></param>
+        /// <param name="nIdentifyScore">指纹验证通过时的验证指纹得分</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SafeSendFingerprintVerificationCompleteToUI(bool bVerificationSuccess,
+                                                                 string strIdentifyFingerprintBase64,
+                                                                 int nIdentifyScore)
+        {
+            // BeginInvoke throws when the window handle does not exist, such as after the form is
+            // closed, so the result is dropped instead.
+            if (!this.IsHandleCreated)
+                return;
+
+            this.BeginInvoke(new SendFingerprintVerificationCompleteToUIDelegate(FingerprintVerificationCompleteDelegate),
+                             bVerificationSuccess,
+                             strIdentifyFingerprintBase64,
+                             nIdentifyScore);
+        }
+
+        #endregion
+
+        #region FingerprintVerificationCompleteDelegate - 指纹验证结果事件
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess,
+                                                     string strIdentifyFingerprintBase64,
+                                                     int nIdentifyScore)
+        {
+            // Only the length of the fingerprint data is logged, never its content.
+            string LogInformation = String.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, strIdentifyFingerprintBase64 == null ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
+
+            LogManager.GetLogger(typeof(RechargeMoney)).Debug(LogInformation);
+
+            // A success flag with an empty fingerprint string changes nothing and shows no hint.
+            if (bVerificationSuccess)
+            {
+                // 验证成功
+                if (strIdentifyFingerprintBase64 != null && strIdentifyFingerprintBase64.Length > 0)
+                {
+                    // 取当前验证通过的 指纹特征信息
+                    m_modelMemberCardInfo = (ModelMemCard)new MemberProfileManager().GetMemberInfoByIdentifyFinger(strIdentifyFingerprintBase64);
+
+                    // 显示会员信息
+                    showMemberInfo();
+                }
+            }
+            else
+            {
+                SoundAndUIHelper.ShowUserDataHint("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
+            }
+        }
+
+        #endregion
+
+        #region FingerprintStartInputDelegateMethod
+        /// <summary>
+        /// 指纹录入异步委托
+        /// </summary>
+        /// <param name="openCode"></param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FingerprintStartInputDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
+        {
+            if (!this.IsHandleCreated)
+                return;
+
+            this.BeginInvoke(new OpenFingerprintDeviceCompleteDelegate(OpenFingerprintDeviceCompleteDelegateMethod), openCode);
+        }
+
+        #endregion
+
+        #region OpenFingerprintDeviceCompleteDelegateMethod 指纹设备打开方法
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
+        {
+            // 指纹设备打开异常的处理
+            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.Success)
+            {
+                btnVerifyFingerCode.Enabled = true;
+
+                MessageBoxEx.Show("指纹设备打开失败，请检查指纹设备");
+            }
+        }
+
+        #endregion
+
+        #region RechargeMoney_Activated - 窗体激活
+        /// <summary>
+        /// Hotkeys are registered on every activation against this form's handle. ID 1020 maps to
+        /// F2 for card reading and 1030 to F3 for search focus, and ProcessHotkey must match these
+        /// IDs as strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RechargeMoney_Activated(object sender, EventArgs e)
+        {
+            // 刷卡
+            this.AddHotKey(this.Handle, 1020, KeyModifiers.None, Keys.F2);
+            this.AddHotKey(this.Handle, 1030, KeyModifiers.None, Keys.F3);
+        }
+
+        #endregion
+
+        #region ic_ICCardReaded - 读IC卡事件
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ic_ICCardReaded(string cardID)
+        {
+            this.searchMemberControl.txtCardNumber.Text = cardID;
+            this.searchMemberControl.SearchMember();
+        }
+
+
+        #endregion
+
+        #region ProcessHotkey - 处理热键
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void ProcessHotkey(string hotKeyID)
+        {
+            // The base handler runs first, so any hotkey IDs it handles take effect before the IDs
+            // specific to this form.
+            base.ProcessHotkey(hotKeyID);
+
+            switch (hotKeyID)
+            {
+                // With IC cards enabled, F2 starts a reader whose ICCardReaded event fills the
+                // card number and runs the search. Otherwise the card field is selected so a typed
+                // or swiped number replaces the old one.
+                case "1020":
+                    {
+                        if (ZENRARENConfig.Sys_UseICCard)
+                        {
+                            // A new ICCardMgr is created on each key press with its own handler,
+                            // so repeated presses do not pile extra handlers onto one reader.
+                            ICCardMgr icCardMgr = new ICCardMgr();
+                            icCardMgr.ICCardReaded += new ICCardReadDelegateFunction(ic_ICCardReaded);
+                            icCardMgr.ReadCard();
+                        }
+                        else
+                        {
+                            this.searchMemberControl.txtCardNumber.SelectAll();
+                            this.searchMemberControl.txtCardNumber.Focus();
+                        }
+                    }
+                    break;
+                case "1030":
+                    {
+                        this.searchMemberControl.Focus();
+                    }
+                    break;
+            }
+        }
+        #endregion
+
+        #region ToolStripMenuItem_RePrint_Click
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ToolStripMenuItem_RePrint_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region ToolStripMenuItem_CancelOrder_Click
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ToolStripMenuItem_CancelOrder_Click(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region contextMenuStrip_Right_Opening
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void contextMenuStrip_Right_Opening(object sender, CancelEventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Dispose
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            if ((disposing && (this.components != null)))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+}

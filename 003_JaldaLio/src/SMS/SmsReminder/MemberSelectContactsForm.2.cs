@@ -1,0 +1,84 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using JaldaLio.CysaLix.Model;
+using DevComponents.DotNetBar;
+using DevComponents.AdvTree;
+using DevComponents.Editors;
+using ZENRARENCommonFunction.Common;
+using ZENRARENControlLibrary.DialogForm;
+
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.Modules;
+namespace JaldaLio.SMS.SmsReminder
+{
+    public partial class MemberSelectContactsForm : Form
+    {
+        /// <summary>
+        /// Pairs with DisableMemberTypeTree: both only clear Enabled on advTreeMemberType, so
+        /// either one locks the tree while members load.
+        /// </summary>
+        private void LockMemberTypeTree()
+        {
+            SetControlEnabled(advTreeMemberType, false);
+        }
+
+        private void DisableMemberTypeTree()
+        {
+            SetControlEnabled(advTreeMemberType, false);
+        }
+
+        /// <summary>
+        /// Only makes the indicator visible. StartLoadingProgress has to run as well, or it shows
+        /// without spinning.
+        /// </summary>
+        private void ShowLoadingProgress()
+        {
+            circularProgressLoading.Visible = true;
+        }
+
+        private void StartLoadingProgress()
+        {
+            SetProgressRunning(circularProgressLoading, true);
+        }
+
+        private void DisableBody()
+        {
+            SetControlEnabled(panelExBody, false);
+        }
+
+        /// <summary>
+        /// Hiding does not stop the spin. StopLoadingProgress must also run so it is not left
+        /// running.
+        /// </summary>
+        private void HideLoadingProgress()
+        {
+            circularProgressLoading.Visible = false;
+        }
+
+        private void StopLoadingProgress()
+        {
+            SetProgressRunning(circularProgressLoading, false);
+        }
+
+        private void EnableBody()
+        {
+            SetControlEnabled(panelExBody, true);
+        }
+
+        /// <summary>
+        /// Re-enables the tree after loading, undoing LockMemberTypeTree or DisableMemberTypeTree.
+        /// </summary>
+        private void UnlockMemberTypeTree()
+        {
+            SetControlEnabled(advTreeMemberType, true);
+        }
+
+        private void EnableMemberTypeTree()
+        {
+            SetControlEnabled(advTreeMemberType, true);
+        }
+    }
+
+
+
+}

@@ -1,0 +1,330 @@
+namespace JaldaLio.SystemManager
+{
+    using DevComponents.DotNetBar;
+    using DevComponents.DotNetBar.SuperGrid;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using ZENRARENCommonFunction;
+    using ZENRARENCommonFunction.DataTableAlgorithms;
+    using ZENRARENCommonFunction.DataTableOperaMethlod;
+    using ZENRARENCommonFunction.WinFormOperaMethod;
+    using JaldaLio;
+    using JaldaLio.Common;
+    using JaldaLio.CommonAPIs;
+    using JaldaLio.CommonMemberGridOperaMethod;
+    using JaldaLio.Entity;
+    using JaldaLio.FormsMember;
+    using JaldaLio.MagtekManager.Common;
+    using JaldaLio.MagtekManager.ExtensionMethods;
+    using JaldaLio.MagtekManager.MSR;
+    using JaldaLio.Modules;
+    using JaldaLio.SystemManager;
+    using ZENRARENControlLibrary;
+    using ZENRARENControlLibrary.CheckBoxEx;
+    using ZENRARENControlLibrary.CommonAPIs;
+    using ZENRARENControlLibrary.CommonControls;
+    using ZENRARENControlLibrary.DataGridViewEx;
+    using ZENRARENControlLibrary.DateControls;
+    using ZENRARENControlLibrary.FormatEx;
+    using ZENRARENControlLibrary.ImageControls;
+    using ZENRARENControlLibrary.Modules;
+    using ZENRARENControlLibrary.Panels;
+    using ZENRARENControlLibrary.PanelWithButton;
+    using ZENRARENControlLibrary.RichTextBoxEx;
+    using ZENRARENControlLibrary.StaticClass;
+    using ZENRARENControlLibrary.TextBoxEx;
+    using ZENRARENControlLibrary.ToolStripEx;
+    using BelleRa;
+    using BelleRa.Modules;
+    using ZenrarenPrintDocument;
+
+    public partial class SystemSetting : KeyShortcutForm
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitUIDataControl()
+        {
+            string[] strArray;
+
+            this.comboBoxICCardDeviceList.Items.Clear();
+            strArray = (string[]) JaldaLio.Modules.MemberManagerParameterSetting.m_strICCardArray;
+            foreach (string item in strArray)
+            {
+                this.comboBoxICCardDeviceList.Items.Add(item);
+            }
+            this.comboBoxICCardDeviceList.SelectedIndex = 0;
+
+            this.comboBoxICCardInterface.Items.Clear();
+            strArray = (string[]) JaldaLio.Modules.MemberManagerParameterSetting.m_strICCardInterfaceArray;
+            foreach (string item in strArray)
+            {
+                this.comboBoxICCardInterface.Items.Add(item);
+            }
+            // The interface default is chosen by text, not by index. If "USB" is not in the list,
+            // Text is set without selecting an item, and SelectedIndex stays -1 until a stored
+            // index is loaded.
+            this.comboBoxICCardInterface.Text = "USB";
+
+            this.comboBoxICCardTypes.Items.Clear();
+            strArray = (string[]) JaldaLio.Modules.MemberManagerParameterSetting.m_strICCardTypes1Array;
+            foreach (string item in strArray)
+            {
+                this.comboBoxICCardTypes.Items.Add(item);
+            }
+            this.comboBoxICCardTypes.SelectedIndex = 0;
+            // Default baud rate, replaced by the stored value when one exists.
+            this.zenrarenTextBoxExICCardBaudRate.Text = "9600";
+
+            this.comboBoxFingerprintDeviceList.Items.Clear();
+            strArray = (string[]) JaldaLio.Modules.MemberManagerParameterSetting.m_strFingerprintCardArray;
+            foreach (string item in strArray)
+            {
+                this.comboBoxFingerprintDeviceList.Items.Add(item);
+            }
+            this.comboBoxFingerprintDeviceList.SelectedIndex = 0;
+
+            this.comboBoxFingerprintDeviceInterface.Items.Clear();
+            strArray = (string[]) JaldaLio.Modules.MemberManagerParameterSetting.m_strFingerprintCardInterfaceArray;
+            foreach (string item in strArray)
+            {
+                this.comboBoxFingerprintDeviceInterface.Items.Add(item);
+            }
+            this.comboBoxFingerprintDeviceInterface.SelectedIndex = 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadICCardParametersControlData()
+        {
+            string str = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_ic_card;
+            if (str != null)
+            {
+                this.m_i_enable_ic_card = int.Parse(str);
+                // Only 0 and 1 change the checkbox; any other number is kept in m_i_enable_ic_card
+                // but leaves the box as it was. On save, that value differs from 0/1, so it is
+                // overwritten with the box state.
+                if (this.m_i_enable_ic_card == 0)
+                {
+                    this.zenrarenCheckBoxEnableICCard.Checked = false;
+                }
+                else if (this.m_i_enable_ic_card == 1)
+                {
+                    this.zenrarenCheckBoxEnableICCard.Checked = true;
+                }
+            }
+            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index;
+            if (str2 != null)
+            {
+                this.m_i_ic_card_device_name_index = int.Parse(str2);
+                this.comboBoxICCardDeviceList.SelectedIndex = this.m_i_ic_card_device_name_index;
+                // Called after the device index is set, so the dependent controls follow the
+                // loaded device rather than the default one.
+                this.ChanageSelectedICCardDeviceName();
+            }
+            string s = JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_interface_index;
+            if (s != null)
+            {
+                this.m_i_ic_card_device_interface_index = int.Parse(s);
+                this.comboBoxICCardInterface.SelectedIndex = this.m_i_ic_card_device_interface_index;
+            }
+            string str4 = JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index;
+            if (str4 != null)
+            {
+                this.m_i_ic_card_device_types_index = int.Parse(str4);
+                this.comboBoxICCardTypes.SelectedIndex = this.m_i_ic_card_device_types_index;
+            }
+            string str5 = JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate;
+            if (str5 != null)
+            {
+                this.m_s_ic_card_device_baud_rate = str5;
+                this.zenrarenTextBoxExICCardBaudRate.Text = this.m_s_ic_card_device_baud_rate;
+            }
+            string str6 = JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password;
+            if (str6 != null)
+            {
+                this.m_s_ic_card_device_read_write_password = str6;
+                // Decrypt is only called on a non-empty value, so a password that was never set
+                // loads as an empty box.
+                if (this.m_s_ic_card_device_read_write_password != "")
+                {
+                    this.m_s_ic_card_device_read_write_password = DeEncrypt.Decrypt(this.m_s_ic_card_device_read_write_password);
+                }
+                this.zenrarenTextBoxExICCardPassword.Text = this.m_s_ic_card_device_read_write_password;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadMagcardParametersControlData()
+        {
+            string str = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num;
+            if (str != null)
+            {
+                this.m_i_enable_magcard_manual_input_num = int.Parse(str);
+                if (this.m_i_enable_magcard_manual_input_num == 0)
+                {
+                    this.zenrarenCheckBoxEnableManualInputNum.Checked = false;
+                }
+                else if (this.m_i_enable_magcard_manual_input_num == 1)
+                {
+                    this.zenrarenCheckBoxEnableManualInputNum.Checked = true;
+                }
+            }
+            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send;
+            if (str2 != null)
+            {
+                this.m_i_enable_magcard_create_auto_send = int.Parse(str2);
+                if (this.m_i_enable_magcard_create_auto_send == 0)
+                {
+                    this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked = false;
+                }
+                else if (this.m_i_enable_magcard_create_auto_send == 1)
+                {
+                    this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked = true;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadFingerprintCardParametersControlData()
+        {
+            string str = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_fingerprint_card;
+            if (str != null)
+            {
+                this.m_i_enable_fingerprint_card = int.Parse(str);
+                if (this.m_i_enable_fingerprint_card == 0)
+                {
+                    this.zenrarenCheckBoxEnableFingerprintCard.Checked = false;
+                }
+                else if (this.m_i_enable_fingerprint_card == 1)
+                {
+                    this.zenrarenCheckBoxEnableFingerprintCard.Checked = true;
+                }
+            }
+            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index;
+            if (str2 != null)
+            {
+                this.m_i_fingerprint_card_device_name_index = int.Parse(str2);
+                this.comboBoxFingerprintDeviceList.SelectedIndex = this.m_i_fingerprint_card_device_name_index;
+            }
+            string str3 = JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index;
+            if (str3 != null)
+            {
+                this.m_i_fingerprint_card_device_interface_index = int.Parse(str3);
+                this.comboBoxFingerprintDeviceInterface.SelectedIndex = this.m_i_fingerprint_card_device_interface_index;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SaveICCardParametersControlData()
+        {
+            bool flag = true;
+            if (this.zenrarenCheckBoxEnableICCard.Checked && (this.zenrarenTextBoxExICCardPassword.Text == ""))
+            {
+                CommonMessageBox.ShowWarningMessageBox("IC卡读写密码不能为空！");
+                flag = false;
+                return flag;
+            }
+            int num = this.zenrarenCheckBoxEnableICCard.Checked ? 1 : 0;
+            // Each setting is written back only when it differs from the value cached at load
+            // time. After a successful write the cache is updated, so pressing save twice writes
+            // nothing the second time.
+            if (num != this.m_i_enable_ic_card)
+            {
+                this.m_i_enable_ic_card = num;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_ic_card = num.ToString();
+            }
+            if (this.comboBoxICCardDeviceList.SelectedIndex != this.m_i_ic_card_device_name_index)
+            {
+                this.m_i_ic_card_device_name_index = this.comboBoxICCardDeviceList.SelectedIndex;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index = this.m_i_ic_card_device_name_index.ToString();
+            }
+            if (this.comboBoxICCardInterface.SelectedIndex != this.m_i_ic_card_device_interface_index)
+            {
+                this.m_i_ic_card_device_interface_index = this.comboBoxICCardInterface.SelectedIndex;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_interface_index = this.m_i_ic_card_device_interface_index.ToString();
+            }
+            if (this.comboBoxICCardTypes.SelectedIndex != this.m_i_ic_card_device_types_index)
+            {
+                this.m_i_ic_card_device_types_index = this.comboBoxICCardTypes.SelectedIndex;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index = this.m_i_ic_card_device_types_index.ToString();
+            }
+            string text1 = this.zenrarenTextBoxExICCardBaudRate.Text;
+            // Baud rate is saved as free text with no numeric check, and an empty box is stored as
+            // an empty string.
+            if (this.m_s_ic_card_device_baud_rate != text1)
+            {
+                this.m_s_ic_card_device_baud_rate = text1;
+                JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate = text1;
+            }
+            string text2 = this.zenrarenTextBoxExICCardPassword.Text;
+            // The cached password is the decrypted plain text, so it is compared against the box
+            // text directly. Only the encrypted form goes to the shared settings.
+            if (this.m_s_ic_card_device_read_write_password != text2)
+            {
+                this.m_s_ic_card_device_read_write_password = text2;
+                // An empty password is still passed through Encrypt when it changes. On load, an
+                // empty stored value is shown as empty rather than decrypted.
+                string str = DeEncrypt.Encrypt(this.m_s_ic_card_device_read_write_password);
+                JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password = str;
+            }
+            return flag;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SaveMagcardParametersControlData()
+        {
+            bool flag = true;
+            int num = this.zenrarenCheckBoxEnableManualInputNum.Checked ? 1 : 0;
+            if (num != this.m_i_enable_magcard_manual_input_num)
+            {
+                this.m_i_enable_magcard_manual_input_num = num;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num = num.ToString();
+            }
+            int num2 = this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked ? 1 : 0;
+            if (num2 != this.m_i_enable_magcard_create_auto_send)
+            {
+                this.m_i_enable_magcard_create_auto_send = num2;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send = num2.ToString();
+            }
+            return flag;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SaveFingerprintCardParametersControlData()
+        {
+            bool flag = true;
+            int num = this.zenrarenCheckBoxEnableFingerprintCard.Checked ? 1 : 0;
+            if (num != this.m_i_enable_fingerprint_card)
+            {
+                this.m_i_enable_fingerprint_card = num;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_fingerprint_card = num.ToString();
+            }
+            int selectedIndex = this.comboBoxFingerprintDeviceList.SelectedIndex;
+            if (selectedIndex != this.m_i_fingerprint_card_device_name_index)
+            {
+                this.m_i_fingerprint_card_device_name_index = selectedIndex;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index = selectedIndex.ToString();
+            }
+            int num3 = this.comboBoxFingerprintDeviceInterface.SelectedIndex;
+            if (num3 != this.m_i_fingerprint_card_device_interface_index)
+            {
+                this.m_i_fingerprint_card_device_interface_index = num3;
+                JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index = num3.ToString();
+            }
+            return flag;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void zenrarenRoundedButtonResetICCard_Click(object sender, EventArgs e)
+        {
+            // Opens the card manager modally in re-initialisation mode. Its result is ignored, and
+            // no settings on this screen are saved or reloaded afterwards.
+            new ICCardMgr { m_eICCardOperationType = ICCardOperationType.ReInitCard }.ShowDialog();
+        }
+    }
+}

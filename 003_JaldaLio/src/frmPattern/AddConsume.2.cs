@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.Common;
+using JaldaLio.Modules;
+using DevComponents.DotNetBar;
+
+namespace JaldaLio.frmPattern
+{
+    public partial class AddConsume : KeyShortcutForm
+    {
+        /// <summary>
+        /// 向订单列表添加数据
+        /// </summary>
+        /// <param name="modelGoods">商品</param>
+        private void AddGoodsToList(ModelGoods modelGoods)
+        {
+            if (modelGoods.GoodsType == 3)
+            {
+                //套餐内商品库存检查
+                foreach (ModelComboGoods comboGoods in new ComboGoods().GetItemAll(modelGoods.ID))
+                {
+                    // Stock is only compared for combo members whose GoodsType is 0, so service or
+                    // other non-stocked members inside a package never block it; one short member
+                    // rejects the whole package before any row is added.
+                    if (comboGoods.Count > new Goods().GetModel(comboGoods.GoodsID).Stock
+                        && new Goods().GetModel(comboGoods.GoodsID).GoodsType == 0)
+                    {
+                        MessageBoxEx.Show("套餐内包含的商品库存不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
+                }
+            }
+
+            ModelOrderDetail m = new ModelOrderDetail();
+            m.OrderID = OrderCode;
+            m.GoodsName = modelGoods.GoodsName;
+            m.GoodsID = modelGoods.ID;
+            m.Unit = modelGoods.Unit;
+            m.Price = modelGoods.Price;
+            m.Count = 1;
+
+            //折扣
+            if (ZENRARENConfig.SysIsMemDay)
+            {
+                // Type 1 uses a start and end window; any other type repeats monthly on the
+                // configured day of the month. Outside either, Percent keeps its default value.
+                if (ZENRARENConfig.SysMemDayTimeType == 1)
+                {
+                    if (ZENRARENConfig.SysMemDayStartTime < DateTime.Now && ZENRARENConfig.SysMemDayEndTime > DateTime.Now)
+                    {
+                        m.Percent = ZENRARENConfig.SysMemDayDiscount;
+                    }
+                }
+                else if (ZENRARENConfig.SysMemDayMonthTime == DateTime.Now.Day)
+                {
+                    m.Percent = ZENRARENConfig.SysMemDayDiscount;
+                }
+            }
+            else if (ConsumeMemCard.MemLevel == null)
+            {
+                // Without a member level, a MinDiscount of zero means "no limit" and is read as 1
+                // (full price) rather than as a 100% discount.
+                m.Percent = modelGoods.MinDiscount == decimal.Zero ? decimal.One : modelGoods.MinDiscount;
+            }
+            else if (modelGoods.MinDiscount != decimal.Zero && modelGoods.MinDiscount > ConsumeMemCard.MemLevel.Discount)
+            {
+                m.Percent = modelGoods.MinDiscount;
+            }
+            else
+            {
+                m.Percent = ConsumeMemCard.MemLevel.Discount;
+            }
+
+            // CardType 0 overrides every discount chosen above, so a card of that type always pays
+            // the full list price.
+            if (ConsumeMemCard.CardType == 0)
+            {
+                m.Percent = decimal.One;
+            }
+
+            m.AreaID = ConsumeArea.ID;
+
+            try
+            {
+                // Member pricing replaces the percent calculation entirely; m.Percent is still
+                // shown in the Discount column but is not applied to TotalPrice, and it is skipped
+                // on member days.
+                if (ZENRARENConfig.SysIsMemPrice && !ZENRARENConfig.SysIsMemDay && ConsumeMemCard.CardType != 0)
+                {
+                    m.TotalPrice = modelGoods.MemPrice * m.Count;
+                    m.Price = modelGoods.MemPrice;
+                }
+                else
+                {
+                    m.TotalPrice = m.Price * m.Count * m.Percent;
+                }
+            }
+            catch (Exception)
+            {
+                MessageBoxEx.Show("折扣总额计算遇到错误，请检查你选择的产品参数是否合理", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            m.GoodsType = modelGoods.GoodsType;
+            m.IsService = modelGoods.GoodsType == 1;
+            m.CreateTime = DateTime.Now;
+
+            int index = dgvGoods.Rows.Add();
+            DataGridViewRow dgvr = (DataGridViewRow)dgvGoods.Rows[index];
+            dgvr.Tag = m;
+            dgvr.Cells["GoodsID"].Value = m.GoodsID;
+            dgvr.Cells["goodsName"].Value = m.GoodsName;
+            dgvr.Cells["price"].Value = m.Price.ToString(StringConstant.moneyFormat2);
+            try
+            {
+                // Points are the truncated quotient of the discounted total and ConvertPoint, e.g.
+                // 95 / 10 gives 9; a zero ratio throws, and the row that was already added is
+                // removed again so the total stays unchanged.
+                dgvr.Cells["point"].Value = ConsumeMemCard.ID == "0" ? 0 : (int)(m.TotalPrice / ConsumeMemCard.MemLevel.ConvertPoint);
+            }
+            catch (Exception)
+            {
+                MessageBoxEx.Show("积分计算错误，请检查会员计费兑换比例是否为零,如果为零请修改", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                dgvGoods.Rows.Remove(dgvr);
+                return;
+            }
+            dgvr.Cells["Discount"].Value = m.Percent;
+            dgvr.Cells["stock"].Value = modelGoods.Stock;
+            dgvr.Cells["number"].Value = m.Count;
+            dgvr.Cells["DiscountTotal"].Value = m.TotalPrice.ToString(StringConstant.moneyFormat2);
+            // Money grows only after every check has passed, so rejected items never count toward
+            // the total.
+            Money += m.TotalPrice;     //更新消费金额   
+            lblMoney.Text = Money.ToString(StringConstant.moneyFormat2);
+        }
+
+
+        /// <summary>
+        /// 双击树型菜单
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void tvwGoods_DoubleClick(object sender, EventArgs e)
+        {
+            if (tvwGoods.SelectedNode != null)
+            {
+                TreeNode tnNode = tvwGoods.SelectedNode;
+                if (tnNode.Tag != null)
+                {
+                    var modelGoods = tnNode.Tag as ModelGoods;
+
+                    // Only GoodsType 0 is stock-tracked, so services and packages pass here;
+                    // package contents are checked later in AddGoodsToList.
+                    if (modelGoods.Stock <= decimal.Zero && modelGoods.GoodsType == 0)
+                    {
+                        MessageBoxEx.Show("此产品暂时缺货!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                    else if (CheckGoodsState(modelGoods) == 1)
+                    {
+                        AddGoodsToList(modelGoods);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 开始编辑时记录当前商品数据
+        /// </summary>
+        private void dgvGoods_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            DataGridViewRow row = (DataGridViewRow)dgvGoods.Rows[e.RowIndex];
+
+            var number = row.Cells["number"].Value;
+
+            if (number == null)
+            {
+                MessageBoxEx.Show("商品数量不能为空,请入正确的数据!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                row.Cells["number"].Value = CurrentGoodsNumber.ToString();
+                return;
+            }
+
+            int quantity;
+
+            if (!int.TryParse(number.ToString(), out quantity))
+            {
+                MessageBoxEx.Show("请输入一个数字", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            // The quantity saved here is what an empty number cell is reset to on the next edit.
+            CurrentGoodsNumber = quantity;
+
+            // The price cell holds formatted money text, so the currency sign is stripped before
+            // parsing.
+            CurrentGoodsPrice = Convert.ToDecimal(row.Cells["price"].Value.ToString().Replace("￥", ""));
+            CurrentGoodsPercent = Convert.ToDecimal(row.Cells["Discount"].Value.ToString());
+            CurrentGoodsPoint = Convert.ToInt32(row.Cells["point"].Value.ToString());
+        }
+
+        /// <summary>
+        /// 获取订单金额
+        /// </summary>
+        /// <returns></returns>
+        private decimal GetOrderMoney()
+        {
+            decimal total = 0.00m;
+
+            foreach (DataGridViewRow dgvr in dgvGoods.Rows)
+            {
+                decimal thisPrice;
+
+                // Rows whose total does not parse are skipped instead of failing the sum.
+                if (decimal.TryParse(dgvr.Cells["DiscountTotal"].Value.ToString(), out thisPrice))
+                {
+                    total += thisPrice;
+                }
+            }
+            return total;
+        }
+    }
+}

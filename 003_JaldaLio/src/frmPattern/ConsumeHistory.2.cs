@@ -1,0 +1,314 @@
+namespace JaldaLio.frmPattern
+{
+    using DevComponents.DotNetBar;
+    using NickLee.Common;
+    using NPOI.HSSF.UserModel;
+    using NPOI.HSSF.Util;
+    using NPOI.SS.UserModel;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Windows.Forms;
+    using JaldaLio.FormsMember;
+    using JaldaLio.Modules;
+    using JaldaLio.CysaLix.BLL;
+    using JaldaLio.CysaLix.Model;
+    using ZENRARENFastReport;
+    using ZENRARENMemberCardManage;
+
+    public partial class ConsumeHistory : KeyShortcutForm
+    {
+        public void ExportExcelex(object sender, DoWorkEventArgs e)
+        {
+            HSSFWorkbook workbook1 = new HSSFWorkbook();
+            ISheet sheet1;
+            if (this.int_1 == 3)
+            {
+                sheet1 = workbook1.CreateSheet("会员列表");
+            }
+            else
+            {
+                sheet1 = workbook1.CreateSheet("订单详情");
+            }
+            int rowCount = this.dataGridView_0.Rows.Count;
+            int columnCount = this.dataGridView_0.Columns.Count;
+            ICellStyle headerStyle = this.GetCellStyle(workbook1, HSSFColor.GREEN.index, 12, 1);
+            ICellStyle rowStyle = this.GetCellStyle(workbook1, HSSFColor.WHITE.index, 12, 255);
+            ICellStyle detailStyle = this.GetCellStyle(workbook1, HSSFColor.GREY_25_PERCENT.index, 12, 255);
+            ICellStyle detailHeaderStyle = this.GetCellStyle(workbook1, HSSFColor.GREY_50_PERCENT.index, 12, 255);
+            int rowIndex = 0;
+            int gridRowIndex = 0;
+            IRow headerRow = sheet1.CreateRow(0);
+            foreach (DataGridViewRow gridRow in this.dataGridView_0.Rows)
+            {
+                // Sheet row 0 holds the headers, so data starts at rowIndex + 1. rowIndex also
+                // counts item rows, so each order lands below the item lines of the one before it.
+                IRow row = sheet1.CreateRow(rowIndex + 1);
+                // Percent of grid rows written. For example, rowIndex 2 of 8 rows gives 3 / 8 *
+                // 100 = 37.
+                int progress = (int)(((double)(rowIndex + 1)) / ((double)rowCount) * 100.0);
+                this.backgroundWorker_0.ReportProgress(progress);
+                // Grid column 0 is never exported. Sheet columns shift left by one, so grid column
+                // 1 goes in sheet column 0.
+                for (int col = 1; col < columnCount; col++)
+                {
+                    // The shared header row is filled only while the first grid row is written.
+                    if (rowIndex == 0)
+                    {
+                        ICell headerCell = headerRow.CreateCell(col - 1);
+                        // NPOI widths are in 1/256 of a character, so 3840 is 15 characters.
+                        sheet1.SetColumnWidth(col - 1, 3840);
+                        headerCell.SetCellValue(this.dataGridView_0.Columns[col].HeaderText);
+                        headerCell.CellStyle = headerStyle;
+                    }
+                    ICell cell = row.CreateCell(col - 1);
+                    cell.CellStyle = rowStyle;
+                    cell.SetCellValue(this.dataGridView_0.Rows[gridRowIndex].Cells[col].Value.ToString());
+                }
+                rowIndex++;
+                if (this.int_1 == 3)
+                {
+                    // Grid column 1 is taken as the order code for the item lookup.
+                    DataTable dataTable = new OrderDetail().GetOrderDetailByOrderCode(this.dataGridView_0.Rows[gridRowIndex].Cells[1].Value.ToString());
+                    if ((dataTable != null) && (dataTable.Rows.Count > 0))
+                    {
+                        if (this.int_0 == 0)
+                        {
+                            IRow detailHeaderRow = sheet1.CreateRow(++rowIndex);
+                            ICell cell1 = detailHeaderRow.CreateCell(1);
+                            cell1.SetCellValue("序号");
+                            cell1.CellStyle = detailHeaderStyle;
+                            ICell cell2 = detailHeaderRow.CreateCell(2);
+                            cell2.SetCellValue("产品编号");
+                            cell2.CellStyle = detailHeaderStyle;
+                            ICell cell3 = detailHeaderRow.CreateCell(3);
+                            cell3.SetCellValue("产品名称");
+                            cell3.CellStyle = detailHeaderStyle;
+                            ICell cell4 = detailHeaderRow.CreateCell(4);
+                            cell4.SetCellValue("单价");
+                            cell4.CellStyle = detailHeaderStyle;
+                            ICell cell5 = detailHeaderRow.CreateCell(5);
+                            cell5.SetCellValue("数量");
+                            cell5.CellStyle = detailHeaderStyle;
+                            ICell cell6 = detailHeaderRow.CreateCell(6);
+                            cell6.SetCellValue("合计");
+                            cell6.CellStyle = detailHeaderStyle;
+                        }
+                        for (int i = 0; i < dataTable.Rows.Count; i++)
+                        {
+                            IRow detailRow = sheet1.CreateRow(++rowIndex);
+                            for (int j = 0; j < dataTable.Columns.Count; j++)
+                            {
+                                // Item cells start at sheet column 1, one column right of the
+                                // order's own cells.
+                                ICell detailCell = detailRow.CreateCell(j + 1);
+                                detailCell.CellStyle = detailStyle;
+                                detailCell.SetCellValue(dataTable.Rows[i][j].ToString());
+                            }
+                        }
+                        // Once any order has item lines, int_0 is 0, so every later order with
+                        // lines gets its own item header row.
+                        this.int_0 = 0;
+                    }
+                }
+                gridRowIndex++;
+            }
+            try
+            {
+                // File.Create replaces any existing file at this path.
+                using (FileStream stream = File.Create(this.string_4))
+                {
+                    workbook1.Write(stream);
+                }
+                if (MessageBox.Show(string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", this.string_4), "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                {
+                    this.OpenExportedFile(this.string_4);
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        private void OpenExportedFile(string string_8)
+        {
+            try
+            {
+                Process process1 = new Process();
+                // The file is opened through its shell association. Any failure to start is
+                // reported as Excel not being installed.
+                process1.StartInfo.FileName = string_8;
+                process1.StartInfo.Verb = "Open";
+                process1.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                process1.Start();
+            }
+            catch
+            {
+                MessageBox.Show(this, "你的计算机中未安装Excel,不能打开该文档!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        public void ExportProgress(object sender, ProgressChangedEventArgs e)
+        {
+            this.formStateDiagram_0.CommunicationBar = "已完成 : % " + e.ProgressPercentage.ToString();
+        }
+
+        public void ExportFinish(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // Disposing the progress dialog ends the modal ShowDialog in ExportOrderLog_Click.
+            this.formStateDiagram_0.Dispose();
+        }
+
+        private void ExportOrderLog_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = sender as ToolStripMenuItem;
+            if ((item == null) || (item.Tag == null))
+            {
+                return;
+            }
+            // The menu Tag is parsed as hexadecimal. For 1, 2 and 3 this gives the same values as
+            // decimal.
+            int num = Convert.ToInt32(item.Tag.ToString(), 16);
+            switch (num)
+            {
+                case 1:
+                    this.dataGridView_0 = this.dataGridView1;
+                    break;
+
+                case 2:
+                    this.dataGridView_0 = this.dataGridView_DetailList;
+                    break;
+
+                case 3:
+                    this.dataGridView_0 = this.dataGridView1;
+                    this.int_1 = 3;
+                    break;
+            }
+            if (this.dataGridView_0.Rows.Count <= 0)
+            {
+                MessageBox.Show("没有数据,无法导出数据!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            // An empty string means no save location was chosen.
+            this.string_4 = this.method_17("Microsoft Excel Document", "Microsoft Excel|*.xls", "会员订单数据");
+            if (this.string_4 != "")
+            {
+                this.formStateDiagram_0.CommunicationBar = "导出订单信息..";
+                this.backgroundWorker_0.DoWork += new DoWorkEventHandler(this.ExportExcelex);
+                this.backgroundWorker_0.ProgressChanged += new ProgressChangedEventHandler(this.ExportProgress);
+                this.backgroundWorker_0.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.ExportFinish);
+                this.backgroundWorker_0.WorkerReportsProgress = true;
+                this.backgroundWorker_0.RunWorkerAsync();
+                // This blocks the form until ExportFinish closes the dialog. Progress text arrives
+                // through ExportProgress.
+                this.formStateDiagram_0.ShowDialog();
+            }
+            else
+            {
+                MessageBox.Show("您必须选择一个存储位置并指定文件名.", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void txtCardNumber_KeyDown_1(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.btnQuery_Click(null, null);
+            }
+        }
+
+        private void ShowSelectedOrderDetail()
+        {
+            // Item lines are shown only when exactly one order row is selected.
+            if (this.dataGridView_OrderList.SelectedRows.Count == 1)
+            {
+                string orderCode = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_OrderCode"].Value.ToString();
+                DataTable orderDetailByOrderCode = new OrderDetail().GetOrderDetailByOrderCode(orderCode);
+                if ((orderDetailByOrderCode != null) && (orderDetailByOrderCode.Rows.Count > 0))
+                {
+                    // An order with no item lines leaves the item grid showing whatever it held
+                    // before.
+                    this.dataGridView_DetailList.DataSource = orderDetailByOrderCode;
+                }
+            }
+        }
+
+        private void dataGridView_OrderList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // A double-click on the column header has RowIndex -1 and does not change the
+            // selection.
+            if (e.RowIndex != -1)
+            {
+                this.dataGridView_OrderList.Rows[e.RowIndex].Selected = true;
+            }
+            this.ShowSelectedOrderDetail();
+        }
+
+        public void OrderPrint_Three(ModelOrderLog orderlog, ModelMemCard memInfo)
+        {
+            try
+            {
+                FastReport.Report report1 = new FastReport.Report();
+                // Quotes in the order code are doubled so the value stays inside the SQL string
+                // literal. The WHERE clause filters on the item table, so an order with no item
+                // lines returns no rows.
+                DataSet listCollect = new OrderDetail().GetListCollect("SELECT hy_dd_sp_t.GoodsCode,GoodsName,Number as numbers,price,DiscountPrice as sumMoneys,hy_dd_t.Remark,hy_dd_t.CreateTime,MasterName,hy_dd_t.OrderCode,hy_dd_t.TotalMoney,hy_dd_t.DiscountMoney,hy_dd_t.GavePoint,hy_dd_t.CardID,hy_dd_t.MemName,hy_dd_t.OrderType from hy_dd_t  left join hy_dd_sp_t on hy_dd_t.orderCode=hy_dd_sp_t.orderCode where  hy_dd_sp_t.orderCode='" + (orderlog.OrderCode ?? "").Replace("'", "''") + "' ");
+                // The report gets this data set registered with its first table named "Table".
+                listCollect.Tables[0].TableName = "Table";
+                // The order type chooses the template. Types 3 and 9 share one, type 2 has its
+                // own, and all others use the default.
+                if ((orderlog.OrderType == 3) || (orderlog.OrderType == 9))
+                {
+                    report1.Load(ZENRARENConfig.ThreePrintReportPath_Type3);
+                }
+                else if (orderlog.OrderType == 2)
+                {
+                    report1.Load(ZENRARENConfig.ThreePrintReportPath_Type2);
+                }
+                else
+                {
+                    report1.Load(ZENRARENConfig.ThreePrintReportPath);
+                }
+                report1.RegisterData(listCollect);
+                report1.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
+                report1.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
+                // This reads the first result row, so it needs at least one item line. With none,
+                // the generic error at the catch is shown instead of a receipt.
+                int cardId = Convert.ToInt32(listCollect.Tables[0].Rows[0]["CardID"].ToString());
+                // Card IDs 0 and 59 print a zero balance and zero points instead of the member's
+                // values.
+                if ((cardId == 0) || (cardId == 59))
+                {
+                    report1.SetParameterValue("MemMoney", "0");
+                    report1.SetParameterValue("MemPoint", "0");
+                }
+                else
+                {
+                    report1.SetParameterValue("MemMoney", memInfo.MemMoney);
+                    report1.SetParameterValue("MemPoint", memInfo.MemPoint);
+                }
+                report1.SetParameterValue("Remark", orderlog.Remark == "" ? "无" : orderlog.Remark);
+                // Style is split on '|'. Its fifth field, when present, is the FindZero amount,
+                // otherwise 0. For example "a|b|c|d|1.50" with TotalMoney 100 prints FindZero 1.50
+                // and MemPayMoney 98.50.
+                string[] strArray = orderlog.Style.Split(new char[] { '|' });
+                decimal num = 0M;
+                if (strArray.Length >= 5)
+                {
+                    num = Convert.ToDecimal(strArray[4]);
+                }
+                report1.SetParameterValue("FindZero", num.ToString("0.00"));
+                report1.SetParameterValue("MemPayMoney", ((Convert.ToDecimal(orderlog.TotalMoney)) - num).ToString("0.00"));
+                report1.Prepare();
+                report1.Print();
+            }
+            catch (Exception)
+            {
+                CustomMessageBox.Show("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
+            }
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Resources;
+using DevComponents.DotNetBar;
+using ZENRARENHelperLibrary;
+using ZENRARENControlLibrary.MsgDialog;
+using ZENRARENControlLibrary.GridControlEx;
+using TZXDBCommon;
+using ZenrarenCommonFunction;
+using System.Data.SQLite;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+
+
+namespace JaldaLio.frmPattern
+{
+    public partial class ConsumeHistory : KeyShortcutForm
+    {
+        private void BindGrid()
+        {
+            CysaLix.BLL.OrderLog bll = new CysaLix.BLL.OrderLog();
+            DataTable data = (DataTable)bll.GetList(int_2, int_3, string_3, ref int_4).Tables[0];
+            // This second query ignores the pager (size 10000, index 0) and fills the full list in
+            // dataGridView1. Because it runs last, int_4 keeps the count this call writes, and
+            // pageSet then uses that count.
+            DataTable temp = (DataTable)bll.GetList(10000, 0, string_3, ref int_4).Tables[0];
+            // Both grids are rebuilt from scratch on every call, so rows never pile up across
+            // searches.
+            dataGridView1.Rows.Clear();
+            dataGridView1.DataSource = null;
+            dataGridView_OrderList.Rows.Clear();
+            dataGridView_DetailList.DataSource = null;
+            foreach (DataRow item in temp.Rows)
+            {
+                string[] strs = item["PayInfo"].ToString().Split('|');
+                float Expmoney = 0;
+                // Field 7 of PayInfo is taken off DiscountMoney for the third amount column. For
+                // example, DiscountMoney 100 and field 7 "20" give 80.00. A missing or empty field
+                // leaves Expmoney at 0.
+                if (strs.Length > 7 && strs[7] != "")
+                {
+                    Expmoney += Convert.ToSingle(strs[7].ToString());
+                }
+                dataGridView1.Rows.Add(item["ID"].ToString(), item["OrderCode"].ToString(), item["CardID"].ToString(), item["MemName"].ToString(),
+Convert.ToDecimal(item["TotalMoney"].ToString()).ToString("0.00"),
+Convert.ToDecimal(item["DiscountMoney"].ToString()).ToString("0.00"),
+(Convert.ToDecimal(item["DiscountMoney"].ToString()) - Convert.ToDecimal(Expmoney)).ToString("0.00"),
+item["TotalNumber"].ToString(), item["GavePoint"].ToString(),
+ZenrarenPayTypeHelper.GetPayTypeName(item["PayType"].ToString()), GetExpPayInfo(item["PayInfo"].ToString()),
+item["OrderType"].ToString() == "0" ? "普通消费" : item["OrderType"].ToString() == "1" ? "记次消费" : item["OrderType"].ToString() == "2" ? "退货" : item["OrderType"].ToString() == "8" ? "积分返现" : item["OrderType"].ToString() == "10" ? "开台消费" : "快速消费",
+item["CreateTime"].ToString(), item["Remark"].ToString());
+            }
+            foreach (DataRow item in data.Rows)
+            {
+                string[] strs = item["PayInfo"].ToString().Split('|');
+                float Expmoney = 0;
+                if (strs.Length > 7 && strs[7] != "")
+                {
+                    Expmoney += Convert.ToSingle(strs[7].ToString());
+                }
+                // Each row is built the same way as in the full list, but only from the current
+                // page.
+                dataGridView_OrderList.Rows.Add(item["ID"].ToString(), item["OrderCode"].ToString(), item["CardID"].ToString(), item["MemName"].ToString(),
+                Convert.ToDecimal(item["TotalMoney"].ToString()).ToString("0.00"),
+                Convert.ToDecimal(item["DiscountMoney"].ToString()).ToString("0.00"),
+                (Convert.ToDecimal(item["DiscountMoney"].ToString()) - Convert.ToDecimal(Expmoney)).ToString("0.00"),
+                item["TotalNumber"].ToString(), item["GavePoint"].ToString(),
+                ZenrarenPayTypeHelper.GetPayTypeName(item["PayType"].ToString()), GetExpPayInfo(item["PayInfo"].ToString()),
+                item["OrderType"].ToString() == "0" ? "普通消费" : item["OrderType"].ToString() == "1" ? "记次消费" : item["OrderType"].ToString() == "2" ? "退货" : item["OrderType"].ToString() == "8" ? "积分返现" : item["OrderType"].ToString() == "10" ? "开台消费" : "快速消费",
+                item["CreateTime"].ToString(), item["Remark"].ToString());
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// 得到扩展支付类型
+        /// </summary>
+        /// <param name="payinfo"></param>
+        /// <returns></returns>
+        public string GetExpPayInfo(string payinfo)
+        {
+            string Exppayinfo = "";
+            string[] strs;
+            decimal julzz = 0;
+            if (payinfo == "")
+            {
+                return Exppayinfo;
+            }
+
+
+            // PayInfo is a '|'-separated list read by position: 0 余额, 1 现金, 2 银联, 3 代金券, 5 微信, 6
+            // 支付宝. Only "", "0" and "0.00" count as zero and are left out, so "0.0" would still be
+            // shown. Entries are joined with no separator, as in "余额:10.00现金:45.00".
+            strs = payinfo.Split('|');
+            if (strs.Length > 0)
+            {
+                if (strs[0] != "" && strs[0] != "0" && strs[0] != "0.00")
+                {
+                    Exppayinfo = Exppayinfo + "余额:" + Convert.ToDecimal(strs[0]).ToString("0.00");
+                }
+            }
+            if (strs.Length > 1)
+            {
+                // Field 4 is read whenever present, with no empty check, so an empty field 4
+                // throws a FormatException.
+                if (strs.Length > 4)
+                {
+                    julzz = Convert.ToDecimal(strs[4]);
+                }
+                if (strs[1] != "" && strs[1] != "0" && strs[1] != "0.00")
+                {
+                    // Field 4 is taken off the cash shown. For example, cash "50" and field 4 "5"
+                    // give "现金:45.00".
+                    Exppayinfo = Exppayinfo + "现金:" + (Convert.ToDecimal(strs[1]) - julzz).ToString("0.00");
+                }
+            }
+            if (strs.Length > 2)
+            {
+                if (strs[2] != "" && strs[2] != "0" && strs[2] != "0.00")
+                {
+                    Exppayinfo = Exppayinfo + "银联:" + Convert.ToDecimal(strs[2]).ToString("0.00");
+                }
+            }
+            if (strs.Length > 3)
+            {
+                if (strs[3] != "" && strs[3] != "0" && strs[3] != "0.00")
+                {
+                    Exppayinfo = Exppayinfo + "代金券:" + Convert.ToDecimal(strs[3]).ToString("0.00");
+                }
+            }
+            if (strs.Length > 5)
+            {
+                if (strs[5] != "" && strs[5] != "0" && strs[5] != "0.00")
+                {
+                    Exppayinfo = Exppayinfo + "微信:" + Convert.ToDecimal(strs[5]).ToString("0.00");
+                }
+            }
+            if (strs.Length > 6)
+            {
+                if (strs[6] != "" && strs[6] != "0" && strs[6] != "0.00")
+                {
+                    Exppayinfo = Exppayinfo + "支付宝:" + Convert.ToDecimal(strs[6]).ToString("0.00");
+                }
+            }
+
+
+
+            return Exppayinfo;
+
+        }
+
+        private void pageSet()
+        {
+            pager_List.PageSize = int_2;
+            pager_List.Index = int_3;
+            pager_List.Count = int_4;
+            pager_List.Draw();
+        }
+
+        #region 导出
+
+        /// <summary>
+        /// 导出excel
+        /// </summary>
+        /// <param name="caption"></param>
+        /// <param name="strTableName"></param>
+        /// <param name="strExtName"></param>
+        /// <returns></returns>
+        private string Rpt180_ToXLS(string caption, string strTableName, string strExtName)
+        {
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            string default_ext = strExtName;
+            // Everything up to and including the first dot is dropped, so ".xls" becomes "xls".
+            // With no dot, the whole string is used.
+            int extIndex = default_ext.IndexOf(".") + 1;
+            if (extIndex > 0)
+            {
+                default_ext = default_ext.Substring(extIndex, default_ext.Length - extIndex);
+            }
+            saveFileDialog.Title = "导出到" + caption;
+            saveFileDialog.DefaultExt = default_ext;
+            saveFileDialog.FileName = strTableName;
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                return saveFileDialog.FileName;
+            }
+            // An empty string means the dialog was cancelled.
+            return "";
+        }
+
+        #endregion
+
+        private void ConsumeHistory_Load(object sender, EventArgs e)
+        {
+            dateTimePicker_Start.Checked = true;
+            dateTimePicker_End.Checked = true;
+            dateTimePicker_Start.Value = DateTime.Now.AddDays(-1);
+            dateTimePicker_End.Value = DateTime.Now;
+            ComBoxBindOrderType();
+            ComboBoxBindPayType();
+            method_8();
+            // BindGrid must run before pageSet, because pageSet reads the total count that
+            // BindGrid stores in int_4.
+            BindGrid();
+            pageSet();
+            // These times are filled in only after the first BindGrid has run.
+            maskedTextBox_Start.Text = "00:00:00";
+            maskedTextBox_End.Text = "23:59:59";
+
+
+        }
+
+        private void ConsumeHistory_Activated(object sender, EventArgs e)
+        {
+            // The card number box takes focus every time the form is activated.
+            txtCardNumber.Focus();
+            txtCardNumber.Select();
+        }
+
+
+
+
+
+
+
+
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using TZXDBOperate;
+using DevComponents.DotNetBar.Controls;
+using ZENRARENControlLibrary;
+using CommonClass;
+using BelleRa.frmPayment;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.IDAL;
+
+namespace JaldaLio.frmPattern
+{
+    /// <summary>
+    /// 步骤一：预备下单之后生成委托触发事件；
+    /// 步骤二：下单成功之后调用委托的事件;
+    /// </summary>
+    public delegate void orderSuccessHander(string orderCode, bool isOk);
+}

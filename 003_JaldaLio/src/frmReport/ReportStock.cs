@@ -1,0 +1,279 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using JaldaLio.ZENRARENControls;
+using JaldaLio.CysaLix.BLL;
+using QuadeLio;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.frmReportBag;
+using FastReport;
+using ZENRARENControlLibrary.ButtonEx;
+
+namespace JaldaLio.frmReport
+{
+    /// <summary>
+    /// 进货统计
+    /// </summary>
+    public partial class ReportStock : KeyShortcutForm
+    {
+        /// <summary>
+        /// Reloads the supplier-return grid from scratch, with the filter GetReturnWhere leaves in
+        /// string_1, so the refresh always matches the current date and supplier controls.
+        /// </summary>
+        private void GetReturnList()
+        {
+            // This must run before the query, because string_1 is read straight after it and would
+            // otherwise still hold the previous filter.
+            GetReturnWhere();
+            this.dgv_ReturnOrder.Rows.Clear();
+            // Only the first table of the returned set is read; any further tables are ignored.
+            IEnumerator enumerator = new OrderGoods().GetList(this.string_1).Tables[0].Rows.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    DataRow current = (DataRow)enumerator.Current;
+                    this.dgv_ReturnOrder.Rows.Add(new object[] 
+                    { 
+                        current["ID"], current["OrderCode"], current["SupplierName"], current["TotalNumber"], current["TotalMoney"], 
+                        current["OrderType"].ToString() == "0" ? "采购进货" : "采购退货", current["OldOrderCode"], current["CreateTime"]
+                    });
+                }
+            }
+            finally
+            {
+                // The enumerator is disposed by hand, doing what a foreach loop would do for it.
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the per-item summary from string_2, showing purchased and returned quantities
+        /// for each goods code in one row.
+        /// </summary>
+        public void BindTotalList()
+        {
+            GetTotalWhere();
+            object obj = new OrderGoodsDetail().GetTotalList(this.string_2).Tables[0];
+            this.dgvTotal.Rows.Clear();
+            IEnumerator enumerator = ((DataTable)obj).Rows.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    DataRow current = (DataRow)enumerator.Current;
+                    this.dgvTotal.Rows.Add(new object[] 
+                    { current["GoodsCode"], current["GoodsName"], current["GoodsUnit"], current["TotalNumber"], current["TotalReturnNumber"] });
+                }
+            }
+            finally
+            {
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each of the three tabs starts with a seven-day range ending today. The ToString and
+        /// Convert round trip cuts off the time of day, so run at 15:30 on the 10th the range is
+        /// the 3rd 00:00 to the 10th 00:00.
+        /// </summary>
+        private void ReportStock_Load(object sender, EventArgs e)
+        {
+            // The check boxes let the user leave either end of a range unset.
+            this.dtpAddStart.ShowCheckBox = true;
+            this.dtpAddEnd.ShowCheckBox = true;
+            this.dtpAddStart.Value = Convert.ToDateTime(DateTime.Now.AddDays(-7.0).ToString("yyyy-MM-dd"));
+            this.dtpAddEnd.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+            this.dtpReturnStart.ShowCheckBox = true;
+            this.dtpReturnEnd.ShowCheckBox = true;
+            this.dtpReturnStart.Value = Convert.ToDateTime(DateTime.Now.AddDays(-7.0).ToString("yyyy-MM-dd"));
+            this.dtpReturnEnd.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+            this.dtp_Start.ShowCheckBox = true;
+            this.dtp_End.ShowCheckBox = true;
+            this.dtp_Start.Value = Convert.ToDateTime(DateTime.Now.AddDays(-7.0).ToString("yyyy-MM-dd"));
+            this.dtp_End.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+            this.tabStock.SelectedIndex = 0;
+            this.dataTable_0 = (DataTable)new GoodsClass().GetListByCache().Tables[0];
+            this.cbx_GoodsClass.DataSource = this.dataTable_0;
+            DataTable dataTable = (DataTable)this.cbx_GoodsClass.DataSource;
+            // The class table is also kept in Tag, so other code can reach the rows without going
+            // through DataSource.
+            this.cbx_GoodsClass.Tag = dataTable;
+            // This throws if the class cache comes back empty, since index 0 then does not exist.
+            this.cbx_GoodsClass.SelectedIndex = 0;
+            this.InitForm();
+            this.GetAddList();
+        }
+
+        private void btn_Query_AddStock_Click(object sender, EventArgs e)
+        {
+            this.GetAddList();
+        }
+
+        private void btn_Print_AddStock_Click(object sender, EventArgs e)
+        {
+            // Opens the print menu just below the button, at offset (2, 32), rather than at the
+            // cursor.
+            this.contextMenuStrip1.Show(this.btn_Print_AddStock, 2, 0x20);
+        }
+
+        /// <summary>
+        /// This handler is shared by both purchase print items, and the sender's Name chooses the
+        /// report. Renaming either menu item would silently make the click do nothing.
+        /// </summary>
+        private void ToolStripMenuItem_Print_Click(object sender, EventArgs e)
+        {
+            // Printing stops on an empty grid because the order code below needs a selected row.
+            // With rows but no selection, SelectedRows[0] throws.
+            if (this.dgv_AddOrder.Rows.Count == 0)
+            {
+                return;
+            }
+            string ordercode = this.dgv_AddOrder.SelectedRows[0].Cells["ColumnOrderCode"].Value.ToString();
+            Report report = new Report();
+            string s = ((ToolStripMenuItem)sender).Name;
+            if (s == "ToolStripMenuItem_Print")
+            {
+                // The list report queries again with the current filter instead of reusing the
+                // grid, so the preview can differ from the rows on screen if the filters changed
+                // since the last Query.
+                this.GetAddWhere();
+                DataSet dsList = new OrderGoods().GetList(this.string_0);
+                // The report templates bind to a data source named "Table", so the table is
+                // renamed before RegisterData.
+                dsList.Tables[0].TableName = "Table";
+                report.Load(ReportAdd());
+                report.RegisterData(dsList);
+                report.Prepare();
+                report.ShowPrepared();
+            }
+            else if (s == "ToolStripMenuItem_Detail")
+            {
+                DataSet dsDetail = new OrderGoods().GetDetailList(ordercode);
+                dsDetail.Tables[0].TableName = "Table";
+                report.Load(ReportAddDetail());
+                report.RegisterData(dsDetail);
+                report.Prepare();
+                report.ShowPrepared();
+            }
+        }
+
+        /// <summary>
+        /// This mirrors the purchase print handler, using the return grid, the ReturnCode column
+        /// and string_1.
+        /// </summary>
+        private void toolStripMenuItem_Return_Click(object sender, EventArgs e)
+        {
+            if (this.dgv_ReturnOrder.Rows.Count == 0)
+            {
+                return;
+            }
+            string ordercode = this.dgv_ReturnOrder.SelectedRows[0].Cells["ReturnCode"].Value.ToString();
+            Report report = new Report();
+            string s = ((ToolStripMenuItem)sender).Name;
+            if (s == "toolStripMenuItem_Return")
+            {
+                this.GetReturnWhere();
+                DataSet dsList = new OrderGoods().GetList(this.string_1);
+                dsList.Tables[0].TableName = "Table";
+                report.Load(ReportReturn());
+                report.RegisterData(dsList);
+                report.Prepare();
+                report.ShowPrepared();
+            }
+            else if (s == "toolStripMenuItem_ReturnDetail")
+            {
+                DataSet dsDetail = new OrderGoods().GetDetailList(ordercode);
+                dsDetail.Tables[0].TableName = "Table";
+                report.Load(ReportReturnDetail());
+                report.RegisterData(dsDetail);
+                report.Prepare();
+                report.ShowPrepared();
+            }
+        }
+
+        private void btn_Query_ReturnStock_Click(object sender, EventArgs e)
+        {
+            this.GetReturnList();
+        }
+
+        private void btn_Print_ReturnStock_Click(object sender, EventArgs e)
+        {
+            this.contextMenuStrip1_1.Show(this.btn_Print_ReturnStock, 2, 0x20);
+        }
+
+        private void btn_Query_Summary_Click(object sender, EventArgs e)
+        {
+            this.BindTotalList();
+        }
+
+        private void btn_Print_Summary_Click(object sender, EventArgs e)
+        {
+            this.GetTotalWhere();
+            Report report = new Report();
+            DataSet dsDetail = new OrderGoodsDetail().GetTotalList(this.string_2);
+            dsDetail.Tables[0].TableName = "Table";
+            report.Load(ReportSummary());
+            report.RegisterData(dsDetail);
+            report.Prepare();
+            report.ShowPrepared();
+        }
+
+        /// <summary>
+        /// Clicking any cell, the header included, reloads the detail lines for the selected order.
+        /// It returns early when nothing is selected.
+        /// </summary>
+        private void dgv_AddOrder_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (this.dgv_AddOrder.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            string ordercode = this.dgv_AddOrder.SelectedRows[0].Cells["ColumnOrderCode"].Value.ToString();
+            this.dgv_AddDetail.Rows.Clear();
+            foreach (DataRow row in new OrderGoods().GetDetailList(ordercode).Tables[0].Rows)
+            {
+                this.dgv_AddDetail.Rows.Add(new object[] 
+                { 
+                    row["ID"], row["GoodsID"], row["GoodsCode"], row["GoodsName"], row["GoodsUnit"], row["BuyPrice"], row["DetailNumbers"], row["DetailMoneys"], row["ReturnNumber"]
+                 });
+            }
+        }
+
+        private void dgv_ReturnOrder_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (this.dgv_ReturnOrder.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            string ordercode = this.dgv_ReturnOrder.SelectedRows[0].Cells["ReturnCode"].Value.ToString();
+            this.dgv_ReturnDetail.Rows.Clear();
+            foreach (DataRow row in new OrderGoods().GetDetailList(ordercode).Tables[0].Rows)
+            {
+                // The return detail has no ReturnNumber column, unlike the purchase detail grid.
+                this.dgv_ReturnDetail.Rows.Add(new object[] 
+                { 
+                    row["ID"], row["GoodsID"], row["GoodsCode"], row["GoodsName"], row["GoodsUnit"], row["BuyPrice"], row["DetailNumbers"], row["DetailMoneys"]
+                 });
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
