@@ -17,7 +17,7 @@ namespace JaldaLio.Common
         public OrderCode()
         {
             InitializeRuntime();
-            zhqhSpZYVdby7PXmTfQL(this);
+            ProtectionRuntime.RuntimeInitializer.InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +37,7 @@ namespace JaldaLio.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            cH8IXcwQY4Peh2qpAn.xrUtBVoaXtCT6B0w6a.lZIF7bEzeCtDU();
+            ProtectionRuntime.RuntimeInitializer.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

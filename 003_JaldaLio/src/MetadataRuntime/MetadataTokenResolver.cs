@@ -26,6 +26,14 @@ namespace MetadataRuntime
             return moduleHandle.GetRuntimeFieldHandleFromMetadataToken(token);
         }
 
+        /// <summary>
+        /// Per-instance start-up hook that constructors call; nothing is left to set up here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeInstance(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MetadataTokenResolver()
         {

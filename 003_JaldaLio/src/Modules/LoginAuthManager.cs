@@ -17,7 +17,7 @@ namespace JaldaLio.Modules
         public LoginAuthManager()
         {
             InitializeRuntime();
-            yLXp9LsMJgTRgyXCpaM1(this);
+            ProtectionRuntime.RuntimeInitializer.InitializeInstance(this);
         }
         /// <summary>
         /// A null or empty string counts as no key; a non-string key throws on the cast instead of
@@ -32,6 +32,6 @@ namespace JaldaLio.Modules
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void ShowInfo(object a) { MessageBoxFunction.showInfoMessageBox(a);}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool ReturnTrue() { return true;}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool ReturnFalse() { return false;}
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void InitializeRuntime() { cH8IXcwQY4Peh2qpAn.xrUtBVoaXtCT6B0w6a.lZIF7bEzeCtDU();}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void InitializeRuntime() { ProtectionRuntime.RuntimeInitializer.Initialize();}
     }
 }

@@ -16,6 +16,14 @@ namespace ProtectionRuntime
         {
         }
 
+        /// <summary>
+        /// Per-instance start-up hook that constructors call; nothing is left to set up here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeInstance(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RuntimeInitializer()
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Maticsoft.DBUtility;
 using System.Data;
 using JaldaLio.Common;
 using JaldaLio.CysaLix.Model;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using JaldaLio.CysaLix.Model;
-using DBUtility;
+using JaldaLio.CysaLix.DBUtility;
 namespace JaldaLio.CysaLix.BLL
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 namespace JaldaLio.CysaLix.BLL
 {
-    using NickLee.Common;
     using System.Collections.Generic;
     using System.Data;
 

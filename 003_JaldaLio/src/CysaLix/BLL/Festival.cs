@@ -2,7 +2,6 @@ namespace JaldaLio.CysaLix.BLL
 {
     using System;
     using System.Collections.Generic;
-    using NickLee.Common;
     using System.Data;
     using System.Linq;
     using JaldaLio.CysaLix.DAL;

@@ -145,7 +145,7 @@ namespace JaldaLio.CysaLix.BLL
                 return "管理员";
             }
 
-            cyvanor yg = EmployeeManager.Instance.getYGModel(getLoginerEmployeePK());
+            Model.cyvanor yg = EmployeeManager.Instance.getYGModel(getLoginerEmployeePK());
             if (yg == null)
             {
                 return loginAccount.v_user_account;
@@ -162,7 +162,7 @@ namespace JaldaLio.CysaLix.BLL
 
             accountDal.Update(loginAccount);
 
-            cyvanor yg = EmployeeManager.Instance.getYGModel(loginAccount.v_user_account);
+            Model.cyvanor yg = EmployeeManager.Instance.getYGModel(loginAccount.v_user_account);
             if (yg != null)
             {
                 yg.v_pwd = pwd;

@@ -247,14 +247,14 @@ namespace JaldaLio.CysaLix.BLL
         /// </summary>
         public MemberProfileManager()
         {
-            cardDal = new CardLevel();
-            memberDal = new MemCard();
+            cardDal = new DAL.CardLevel();
+            memberDal = new DAL.MemCard();
         }
         #endregion
 
         #region 类成员变量
-        private CardLevel cardDal = null;
-        private MemCard memberDal = null;
+        private DAL.CardLevel cardDal = null;
+        private DAL.MemCard memberDal = null;
         #endregion
 
         /// <summary>

@@ -492,7 +492,7 @@ namespace JaldaLio.CysaLix.DAL
                 "*",
                 "SELECT a.ID as ID,a.AreaCode,a.AreaName as ZoneName,c.AreaName,c.ID as areaClassId,a.AreaStatus,a.IsExistRent,a.CreateTime,a.AreaRent " +
                 "FROM hy_fj_zl_t a ,hy_fj_lx_t c where a.AreaClassID=c.ID ",
-                strWhere, "ID desc", out tempPageIndex, out resCount).Tables[0];
+                strWhere, "ID desc", ref tempPageIndex, ref resCount).Tables[0];
         }
 
         /// <summary>

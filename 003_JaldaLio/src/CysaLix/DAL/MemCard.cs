@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Common;
-using JaldaLio.MsgHelper;
 namespace JaldaLio.CysaLix.DAL
 {
     /// <summary>

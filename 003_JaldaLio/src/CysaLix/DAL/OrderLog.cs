@@ -1036,7 +1036,7 @@ namespace JaldaLio.CysaLix.DAL
             //如果不是空
             string strCondition = (strSearch.Equals("")) ? "" : " where " + strSearch;
             int pageCount = -1;
-            return DbHelperOleDb.ExecutePager(PageIndex, PageSize, "*", "select * from hy_dd_t", strCondition, "ID desc", out pageCount, out resCount);
+            return DbHelperOleDb.ExecutePager(PageIndex, PageSize, "*", "select * from hy_dd_t", strCondition, "ID desc", ref pageCount, ref resCount);
 
         }
         /// <summary>
@@ -1263,7 +1263,7 @@ namespace JaldaLio.CysaLix.DAL
         public DataSet GetConsumeHistoryByCardID(int pageSize, int pageIndex, ref int resCount, string cardID)
         {
             int cNum = -1;
-            return DbHelperOleDb.ExecutePager(pageIndex, pageSize, "*", "select * from hy_dd_t", "where CardID = '" + (cardID ?? "").Replace("'", "''") + "'", " ID desc", out cNum, out resCount);
+            return DbHelperOleDb.ExecutePager(pageIndex, pageSize, "*", "select * from hy_dd_t", "where CardID = '" + (cardID ?? "").Replace("'", "''") + "'", " ID desc", ref cNum, ref resCount);
         }
 
         /// <summary>
@@ -1290,7 +1290,7 @@ namespace JaldaLio.CysaLix.DAL
                 strSql.Append(" and " + strWhere);
             }
             int pageCount = -1;
-            return DbHelperOleDb.ExecutePager(PageIndex, PageSize, "*", strSql.ToString(), "", "ID desc", out pageCount, out resCount);
+            return DbHelperOleDb.ExecutePager(PageIndex, PageSize, "*", strSql.ToString(), "", "ID desc", ref pageCount, ref resCount);
         }
 
         /// <summary>

@@ -205,7 +205,7 @@ namespace JaldaLio.CysaLix.DAL
             {
                 strSql.Append(" where " + strWhere);
             }
-            object obj = JaldaLio.CysaLix.DBUtility.DbHelperSQL.GetSingle(strSql.ToString());
+            object obj = JaldaLio.CysaLix.DBUtility.DbHelperOleDb.GetSingle(strSql.ToString());
             if (obj == null)
             {
                 return 0;

@@ -13,7 +13,7 @@ namespace JaldaLio.CysaLix.DALFty
         private static readonly string dalAssembly;
         static DataAccess()
         {
-            dalAssembly = "QuadeLio";
+            dalAssembly = "JaldaLio";
             dalNamespace = "JaldaLio.CysaLix.DAL";
         }
 

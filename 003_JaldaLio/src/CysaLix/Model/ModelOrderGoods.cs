@@ -33,6 +33,16 @@ namespace JaldaLio.CysaLix.Model
         /// OrderState and OrderType are raw ints with no enum check, so any int value is accepted.
         /// </summary>
         private int _orderstate;
+        public ModelOrderGoods()
+        {
+        }
+        public ModelOrderGoods(ModelOrderGoods other)
+        {
+            _id = other._id; _ordercode = other._ordercode; _supplierid = other._supplierid; _ordertype = other._ordertype;
+            _totalnumber = other._totalnumber; _totalmoney = other._totalmoney; _stockaddtime = other._stockaddtime;
+            _createtime = other._createtime; _masterid = other._masterid; _oldordercode = other._oldordercode;
+            _remark = other._remark; _orderstate = other._orderstate;
+        }
         public int OrderState { get { return _orderstate; } set { _orderstate = value; } }
         public string OldOrderCode { get { return _oldordercode; } set { _oldordercode = value; } }
         public int ID { get { return _id; } set { _id = value; } }

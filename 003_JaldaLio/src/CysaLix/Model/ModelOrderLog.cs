@@ -282,9 +282,9 @@ namespace JaldaLio.CysaLix.Model
                 case OrderPayType.CashPay:
                     name = "现金";
                     break;
-                // ZenrarenPay shares the cash label, so on screen it cannot be told apart from
+                // TzxPay (online payment) shares the cash label, so on screen it cannot be told apart from
                 // CashPay.
-                case OrderPayType.ZenrarenPay:
+                case OrderPayType.TzxPay:
                     name = "现金";
                     break;
                 case OrderPayType.CardPay:

@@ -234,5 +234,17 @@ namespace JaldaLio.CysaLix.Model
                 this._createtime = value;
             }
         }
+
+        /// <summary>
+        /// Resets every field to its starting state: no ID, empty texts, zero codes and the
+        /// current time.
+        /// </summary>
+        public void Clear()
+        {
+            _id = 0;
+            _ordercode = _cardid = _cardname = _startname = _outname = _remark = "";
+            _cardtype = _state = _startid = _outid = _orderstate = _timeruleid = 0;
+            _marchtime = _outtime = _createtime = DateTime.Now;
+        }
     }
 }

@@ -35,6 +35,24 @@ namespace JaldaLio.CysaLix.Model
 
         #endregion
 
+        public ModelSupplier()
+        {
+        }
+
+        public ModelSupplier(string supplierCode, string supplierName, string phoneNumber, string netNumber, string address,
+            DateTime creatTime, DateTime endTime, decimal totalMoney, string remark)
+        {
+            _supplierCode = supplierCode;
+            _supplierName = supplierName;
+            _phoneNumber = phoneNumber;
+            _netNumber = netNumber;
+            _address = address;
+            _creatTime = creatTime;
+            _endTime = endTime;
+            _totalMoney = totalMoney;
+            _remark = remark;
+        }
+
         public int ID
         {
             get { return _id; }
