@@ -32,14 +32,14 @@ namespace JaldaLio.CysaLix.BLL
         {
             if (model == null)
             {
-                return (int)ErrorCode.IllegalOParam;
+                return (int)ReturnEnum.ParError;
             }
 
             // Duplicate rule for adding: same AreaCode within the same AreaClassID is refused with
             // Existed (257) before any insert.
             if (dal.Exists(model.AreaCode, model.AreaClassID))
             {
-                return (int)ErrorCode.Existed;
+                return (int)ReturnEnum.ObjectExist;
             }
 
 
@@ -47,11 +47,11 @@ namespace JaldaLio.CysaLix.BLL
             // reported as Default (336).
             if (dal.Add(model) == 1)
             {
-                return (int)ErrorCode.Successful;
+                return (int)ReturnEnum.Success;
             }
             else
             {
-                return (int)ErrorCode.Default;
+                return (int)ReturnEnum.Failing;
             }
 
         }
@@ -80,23 +80,23 @@ namespace JaldaLio.CysaLix.BLL
             // and come back as NotExisted.
             if (areaId == 0)
             {
-                return (int)ErrorCode.IllegalOParam;
+                return (int)ReturnEnum.ParError;
             }
 
             // 该房间ID不在数据中
             if (!dal.Exists(areaId))
             {
-                return (int)ErrorCode.NotExisted;
+                return (int)ReturnEnum.ObjectNoExist;
             }
 
             // Same one-row rule as Add: 512 only when a single row is deleted, otherwise 336.
             if (dal.Delete(areaId) == 1)
             {
-                return (int)ErrorCode.Successful;
+                return (int)ReturnEnum.Success;
             }
             else
             {
-                return (int)ErrorCode.Default;
+                return (int)ReturnEnum.Failing;
             }
         }
 
@@ -400,30 +400,30 @@ namespace JaldaLio.CysaLix.BLL
         {
             if (model == null)
             {
-                return (int)ErrorCode.IllegalOParam;
+                return (int)ReturnEnum.ParError;
             }
 
             // Existence is checked before the duplicate-code test, so a missing room yields
             // NotExisted (258) even when its code would also clash.
             if (!dal.Exists(model.ID))
             {
-                return (int)ErrorCode.NotExisted;
+                return (int)ReturnEnum.ObjectNoExist;
             }
 
             // Duplicate check excludes the room itself by passing model.ID, so saving a room with
             // its own unchanged code is not reported as Existed.
             if (dal.Exists(model.AreaCode, model.AreaClassID, model.ID))
             {
-                return (int)ErrorCode.Existed;
+                return (int)ReturnEnum.ObjectExist;
             }
 
             if (dal.Update(model) == 1)
             {
-                return (int)ErrorCode.Successful;
+                return (int)ReturnEnum.Success;
             }
             else
             {
-                return (int)ErrorCode.Default;
+                return (int)ReturnEnum.Failing;
             }
 
         }

@@ -463,7 +463,7 @@ namespace JaldaLio.CysaLix.DAL
                 strDetailSql = string.Format(strDetailSql, model.GoodsID, model.Price, model.DiscountPrice, model.Number);
                 cmp.Add(new DictionaryEntry(strDetailSql, CreateParameters(model.OrderCode, model.GoodsCode, model.GoodsName)));
 
-                string updateSql = "update Goods set [Number]=[Number]-" + model.Number + ",SaleNumber=SaleNumber+" + model.Number + " where ID=" + model.GoodsID + "";
+                string updateSql = "update hy_sp_t set [Number]=[Number]-" + model.Number + ",SaleNumber=SaleNumber+" + model.Number + " where ID=" + model.GoodsID + "";
                 if (model.IsServiceGoods)
                 {
                     updateSql = "update hy_sp_t set SaleNumber=SaleNumber+" + model.Number + " where ID=" + model.GoodsID + "";
