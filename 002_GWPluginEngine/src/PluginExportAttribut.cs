@@ -10,6 +10,8 @@ namespace GWPluginEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
     public class PluginExportAttribut : ExportAttribute
     {
+        public PluginExportAttribut() : base(typeof(IPlugin)) { }
+
         /// <summary>
         /// Exposed as export metadata so a host can filter plugins by type without creating them.
         /// </summary>
