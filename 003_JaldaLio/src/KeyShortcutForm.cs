@@ -224,7 +224,7 @@ namespace JaldaLio
                 hotKeys.Add(id, hWnd);
             }
             catch { }
-            JaldaLio.Common.HotKey.AddHotKey(hWnd, id, fsModifiers, vk);
+            JaldaLio.Common.HotKey.HotKeyManager.AddHotKey(hWnd, id, fsModifiers, vk);
         }
         #endregion
 
@@ -245,7 +245,7 @@ namespace JaldaLio
             {                
                 // Keys were added as int ids, so ToString then int.Parse returns the same id that
                 // was registered.
-                JaldaLio.Common.HotKey.RemoveHotKey((IntPtr)item.Value, int.Parse(item.Key.ToString()));
+                JaldaLio.Common.HotKey.HotKeyManager.RemoveHotKey((IntPtr)item.Value, int.Parse(item.Key.ToString()));
                 al.Add(item.Key);
             }
             foreach (object item in al)
@@ -426,7 +426,7 @@ namespace JaldaLio
                     {
                         // With IC cards in use, F2 does nothing and card entry does not take
                         // focus.
-                        if (!ZENRARENConfig.Sys_UseICCard)
+                        if (ZENRARENConfig.Sys_UseICCard == 0)
                         {
                             searchMember.Select();
                             searchMember.Focus();

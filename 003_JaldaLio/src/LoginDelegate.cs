@@ -15,6 +15,11 @@ namespace JaldaLio
         /// </summary>
         LoginProcessException = 255             // 登录过程出现异常
     }
+    public enum LoginProcessLocation
+    {
+        StartLogin = 1,                         // 开始登录
+        EndLogin                                // 登录结束
+    }
     public delegate void SendSuccessMsgToUIDelegate(string info);       // 发送成功信息委托
     public delegate void SendErrorMsgToUIDelegate(LoginErrorCode eErrorCode, string strMessage);    // 发送错误信息委托
 

@@ -24,13 +24,13 @@ namespace JaldaLio
             {
                 this.txtPassword.Focus();
             }
-            SendKeys.Send("{BKSP}");
+            this.TypeToInput(null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void numberBtn_Click(object sender, EventArgs e)
         {
-            ZenrarenRoundedButton button = (ZenrarenRoundedButton)sender;
+            Button button = (Button)sender;
             int nInputType = this.inputType;
             if (nInputType == 1)
             {
@@ -40,7 +40,32 @@ namespace JaldaLio
             {
                 this.txtPassword.Focus();
             }
-            SendKeys.Send(button.Text);
+            this.TypeToInput(button.Text);
+        }
+
+        /// <summary>
+        /// Keypad input into the box it serves (inputType 1: employee number, 2: password), at the
+        /// caret; null deletes the character before it. Done on the box itself, not by SendKeys,
+        /// which under Mono reaches only an active window (none without a window manager).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TypeToInput(string text)
+        {
+            TextBox box = this.inputType == 1 ? this.txtUserName : this.inputType == 2 ? (TextBox)this.txtPassword : null;
+            if (box == null)
+            {
+                return;
+            }
+            if (text != null || box.SelectionLength > 0)
+            {
+                box.SelectedText = text ?? "";
+            }
+            else if (box.SelectionStart > 0)
+            {
+                int caret = box.SelectionStart - 1;
+                box.Text = box.Text.Remove(caret, 1);
+                box.SelectionStart = caret;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,7 +179,7 @@ namespace JaldaLio
             }
             SoftRegisterManager.GRegisterHelper.m_strStationName = "";
             SafeSendSuccessMsgToUI("success");
-            Common.WriteOperationLogInfo("登录", Common.ManagerType.ManagerOther, "登录成功");
+            Modules.SystemLogManager.writeOperationLog("登录", Common.ManagerType.ManagerOther, "登录成功");
             return true;
         }
 
@@ -201,6 +226,23 @@ namespace JaldaLio
             }
         }
 
+        /// <summary>
+        /// Progress note from the login thread. It only writes the log: the window is switched by
+        /// loginBtn_Click, LoginLogicOfError and LoginLogicOfSueccess, and after a successful
+        /// login it is already closed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SafeSendMsgToUI(LoginProcessLocation eLocation, bool bLoginSuccess = false)
+        {
+            this.printMsg(eLocation == LoginProcessLocation.StartLogin ? "login start" : "login end, success = " + bLoginSuccess);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void printMsg(string msg)
+        {
+            ServiceLog.GetLoggerInstance().Info(msg);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SafeSendSuccessMsgToUI(string info)
         {
@@ -217,7 +259,7 @@ namespace JaldaLio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoginLogicOfSueccess(string sLogin)
         {
-            if (Common.CheckPurview("1-001"))
+            if (Modules.LoginAuthManager.isOwnerAuth("1-001"))
             {
                 this.OnNavigatedToMainForm();
                 return;

@@ -35,6 +35,11 @@ namespace JaldaLio
 
 		private INIFile m_iniFileData;
 
+		public LoginForm()
+		{
+			this.InitializeComponent();
+		}
+
 		public event LogonFormHandler ReLogined
 		{
 			add
@@ -146,31 +151,31 @@ namespace JaldaLio
 				if (fw_register_List == null || fw_register_List.Count <= 0)
 				{
 					CysaLix.Model.fw_register fw_register = new CysaLix.Model.fw_register();
-					fw_register.create_time = new DateTime?(DateTime.Now);
-					fw_register.tip = "试用期".EncryStr();
-					fw_register.degcmoljgn = "5".EncryStr();
+					fw_register.t_time = DateTime.Now;
+					fw_register.v_dog_status = "试用期".EncryStr();
+					fw_register.v_client_amount = "5".EncryStr();
 					// Only the date is stored. A record seeded at 14:00 on day N reads back as
 					// 00:00 on day N+15, so the trial ends at the start of that day.
-					fw_register.huigsrpy = DateTime.Now.AddDays(15.0).ToString("yyyy-MM-dd").EncryStr();
-					new FwRegisterManager().add_fw_register(fw_register);
+					fw_register.v_out_date = DateTime.Now.AddDays(15.0).ToString("yyyy-MM-dd").EncryStr();
+					new FwRegisterManager().fw_register_Add(fw_register);
 					fw_register_List.Add(fw_register);
 				}
-				if (string.IsNullOrEmpty(fw_register_List[0].tip) || string.IsNullOrEmpty(fw_register_List[0].degcmoljgn) || string.IsNullOrEmpty(fw_register_List[0].huigsrpy))
+				if (string.IsNullOrEmpty(fw_register_List[0].v_dog_status) || string.IsNullOrEmpty(fw_register_List[0].v_client_amount) || string.IsNullOrEmpty(fw_register_List[0].v_out_date))
 				{
 					errcode = "8";
 					err = "注册信息非法，请联系经销商。";
 					result = false;
 					return result;
 				}
-				string text = fw_register_List[0].tip.DecryStr();
-				string text2 = fw_register_List[0].degcmoljgn.DecryStr();
-				string d = fw_register_List[0].huigsrpy.DecryStr();
-				if (!string.IsNullOrEmpty(fw_register_List[0].dog_id))
+				string text = fw_register_List[0].v_dog_status.DecryStr();
+				string text2 = fw_register_List[0].v_client_amount.DecryStr();
+				string d = fw_register_List[0].v_out_date.DecryStr();
+				if (!string.IsNullOrEmpty(fw_register_List[0].v_dog_id))
 				{
-					GRegisterHelper.m_strDogID = fw_register_List[0].dog_id.DecryStr();
+					GRegisterHelper.m_strDogID = fw_register_List[0].v_dog_id.DecryStr();
 				}
 				// An expired trial blocks use only when no dog id is stored.
-				if (DateTime.Now > Convert.ToDateTime(d) && string.IsNullOrEmpty(fw_register_List[0].dog_id) && text == "试用期")
+				if (DateTime.Now > Convert.ToDateTime(d) && string.IsNullOrEmpty(fw_register_List[0].v_dog_id) && text == "试用期")
 				{
 					errcode = "7";
 					err = "试用期已过，请注册正式版。";
@@ -186,7 +191,7 @@ namespace JaldaLio
 					result = false;
 					return result;
 				}
-				if (!string.IsNullOrEmpty(fw_register_List[0].dog_id) && text == "正式版")
+				if (!string.IsNullOrEmpty(fw_register_List[0].v_dog_id) && text == "正式版")
 				{
 					if (DateTime.Now > Convert.ToDateTime(d))
 					{
@@ -240,7 +245,7 @@ namespace JaldaLio
 					}
 					// The dongle's dog_id_4 must equal the decrypted dog id from the register
 					// record.
-					if (JsonHelper.FromJson<CyroLio.Model.fw_dog_info>(str).dog_id_4 != fw_register_List[0].dog_id.DecryStr())
+					if (JsonHelper.FromJson<CyroLio.Model.fw_dog_info>(str).v_dog_no != fw_register_List[0].v_dog_id.DecryStr())
 					{
 						errcode = "3";
 						err = "请使用已授权的狗，狗不对应。请联系经销商！(err：" + err + ")";

@@ -25,14 +25,40 @@ namespace JaldaLio
             this.menuSystem = new ToolStripMenuItem("系统");
             this.menuExit = new ToolStripMenuItem("退出");
             this.menuExit.Click += delegate { this.Close(); };
-            this.menuSystem.DropDownItems.Add(this.menuExit);
             this.menuStripMain.Items.Add(this.menuSystem);
+            // One line a screen: menu, entry, and the window it opens.
+            AddScreen("系统", "操作员权限", () => new JaldaLio.SystemManager.OperatorAuthForm());
+            AddScreen("系统", "系统初始化", () => new JaldaLio.SystemManager.SysInitialize());
+            this.menuSystem.DropDownItems.Add(this.menuExit);
             this.Controls.Add(this.menuStripMain);
             this.MainMenuStrip = this.menuStripMain;
             this.ClientSize = new System.Drawing.Size(1024, 700);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "会员管理系统";
             this.Name = "MainForm";
+        }
+
+        /// <summary>
+        /// Adds an entry to the menu of the given title (made on first use) that opens a window.
+        /// </summary>
+        private void AddScreen(string menu, string entry, Func<Form> open)
+        {
+            ToolStripMenuItem top = null;
+            foreach (ToolStripMenuItem item in this.menuStripMain.Items)
+            {
+                if (item.Text == menu)
+                {
+                    top = item;
+                }
+            }
+            if (top == null)
+            {
+                top = new ToolStripMenuItem(menu);
+                this.menuStripMain.Items.Insert(this.menuStripMain.Items.Count - 1, top);
+            }
+            ToolStripMenuItem screen = new ToolStripMenuItem(entry);
+            screen.Click += delegate { open().Show(this); };
+            top.DropDownItems.Add(screen);
         }
 
         /// <summary>

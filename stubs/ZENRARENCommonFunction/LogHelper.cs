@@ -22,6 +22,11 @@ namespace ZENRARENCommonFunction.Log
             Write("ERROR", source, message);
         }
 
+        public static void WriteErrorLog(Type source, string message, Exception ex)
+        {
+            Write("ERROR", source, message + ": " + ex);
+        }
+
         private static void Write(string level, Type source, string message)
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log");

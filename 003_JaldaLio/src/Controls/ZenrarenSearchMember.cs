@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZENRARENControlLibrary.ControlManager;
+
 using ZENRARENControlLibrary.TextBoxEx;
 using JaldaLio.Modules;
 using JaldaLio.FormsMember;

@@ -352,7 +352,7 @@ namespace JaldaLio.FormsConsume
                 }
             }
 
-            tzx_zf_dd tzxZfDdModel = new tzx_zf_dd();
+            zenraren_zf_dd tzxZfDdModel = new zenraren_zf_dd();
 
             tzxZfDdModel.f_total_money = m_payMoney;
             tzxZfDdModel.i_operator_pk = LoginManager.Instance.getLoginerEmployeePK();
@@ -410,8 +410,8 @@ namespace JaldaLio.FormsConsume
             tzxZfDdModel.v_dd_no = currentBillsNo;
             tzxZfDdModel.v_return_no = null;
 
-            //指付业务订单(tzx_zf_dd)
-            TZXPaymentManager.Instance.ddAdd(tzxZfDdModel);
+            //指付业务订单(zenraren_zf_dd)
+            ZENRARENPaymentManager.Instance.ddAdd(tzxZfDdModel);
         }
 
     }

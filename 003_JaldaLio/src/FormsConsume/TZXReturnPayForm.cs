@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 using JaldaLio.Modules;
 
@@ -44,7 +43,7 @@ namespace JaldaLio.FormsConsume
         private bool m_bCurrentPaymentReturnResult;
         private System.Windows.Forms.Timer m_timerAutoHideResult;
 
-        private JaldaLio.CysaLix.Model.tzx_zf_dd zfModel;
+        private JaldaLio.CysaLix.Model.zenraren_zf_dd zfModel;
 
         private System.ComponentModel.IContainer components = null;
         
@@ -89,8 +88,8 @@ namespace JaldaLio.FormsConsume
                 return;
             }
 
-            System.Collections.Generic.List<JaldaLio.CysaLix.Model.tzx_zf_dd> ddList =
-                JaldaLio.CysaLix.BLL.TZXPaymentManager.Instance.getDDModelList(returnBillsNo);
+            System.Collections.Generic.List<JaldaLio.CysaLix.Model.zenraren_zf_dd> ddList =
+                JaldaLio.CysaLix.BLL.ZENRARENPaymentManager.Instance.getDDModelList(returnBillsNo);
 
             if (ddList == null)
             {
@@ -111,7 +110,7 @@ namespace JaldaLio.FormsConsume
             }
 
             TZXControlLibrary.List.ListView.TzxGridListViewItem item2 = null;
-            foreach (JaldaLio.CysaLix.Model.tzx_zf_dd ddModel in ddList)
+            foreach (JaldaLio.CysaLix.Model.zenraren_zf_dd ddModel in ddList)
             {
                 item2 = new TZXControlLibrary.List.ListView.TzxGridListViewItem();
                 item2.Sub1HeaderText = "可退金额：" + ddModel.f_total_money.ToString("0.00");
@@ -249,8 +248,8 @@ namespace JaldaLio.FormsConsume
             }
             // The selected tile's Remark holds v_out_trade_no, and that value is used to reload
             // the full payment record. If the lookup fails, the earlier selection is kept.
-            JaldaLio.CysaLix.Model.tzx_zf_dd temp =
-                (JaldaLio.CysaLix.Model.tzx_zf_dd)JaldaLio.CysaLix.BLL.TZXPaymentManager.Instance.getDDModel(item.Remark as String);
+            JaldaLio.CysaLix.Model.zenraren_zf_dd temp =
+                (JaldaLio.CysaLix.Model.zenraren_zf_dd)JaldaLio.CysaLix.BLL.ZENRARENPaymentManager.Instance.getDDModel(item.Remark as String);
             if (temp == null)
             {
                 return;
@@ -416,7 +415,7 @@ namespace JaldaLio.FormsConsume
                 }
             }
 
-            JaldaLio.CysaLix.Model.tzx_zf_dd zf_dd_model = new JaldaLio.CysaLix.Model.tzx_zf_dd();
+            JaldaLio.CysaLix.Model.zenraren_zf_dd zf_dd_model = new JaldaLio.CysaLix.Model.zenraren_zf_dd();
             // At this point m_payMoney has already been reduced by the attempt, so the stored
             // f_total_money is the amount still owed after this refund. It is not the amount that
             // was refunded.
@@ -470,7 +469,7 @@ namespace JaldaLio.FormsConsume
             
 
             //支付成功后，第一步是保存支付，写写操作
-            JaldaLio.CysaLix.BLL.TZXPaymentManager.Instance.ddAdd(zf_dd_model);
+            JaldaLio.CysaLix.BLL.ZENRARENPaymentManager.Instance.ddAdd(zf_dd_model);
         }
 
 

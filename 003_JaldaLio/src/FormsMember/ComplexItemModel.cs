@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using System.Data.SQLite;
+
 namespace JaldaLio.FormsMember
 {
     /// <summary>

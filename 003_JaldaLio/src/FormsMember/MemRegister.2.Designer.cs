@@ -1028,7 +1028,7 @@ namespace JaldaLio.FormsMember
             this.txtBalance.Size = new global::System.Drawing.Size(127, 26);
             this.txtBalance.TabIndex = 10;
             this.txtBalance.Text = "0.00";
-            this.txtBalance.Leave += new global::System.EventHandler(this.txtBalance_Leave);
+            this.txtBalance.Leave += new global::System.EventHandler(this.textBoxMoney_Leave);
             // 
             // txtPoint
             // 

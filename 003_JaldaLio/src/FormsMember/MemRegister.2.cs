@@ -3,8 +3,6 @@ using System.Collections;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ZENRARENCommonForm.Forms;
-using JaldaLio.Handle;
-using JaldaLio.Models;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix;
 using JaldaLio.CysaLix.BLL;

@@ -8,7 +8,7 @@ namespace JaldaLio.FormsMember
     using ZENRARENControlLibrary.ButtonEx;
     using ZENRARENControlLibrary.TextBoxEx;
 
-    public partial class MemRegister : JaldaLio.FormsMember.KeyShortcutForm
+    public partial class MemRegister : KeyShortcutForm
     {
         internal static void SetGridMultiSelect(object target, bool value)
         {

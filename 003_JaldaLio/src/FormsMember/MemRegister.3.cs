@@ -12,7 +12,6 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Modules;
 using JaldaLio;
-using JaldaLio.BelleRa;
 
 namespace JaldaLio.FormsMember
 {
@@ -55,7 +54,7 @@ namespace JaldaLio.FormsMember
                 this.dgvOverList.Rows.Clear();
                 // A fresh list drops the previous member's pending count cards, so they are not
                 // saved with the next member.
-                m_tempCountInfoList = new List<TempCountInfo>();
+                bumYyYePx4 = new List<TempCountInfo>();
             }
             else
             {
@@ -80,7 +79,7 @@ namespace JaldaLio.FormsMember
             {
                 foreach (ModelCardLevel info in list)//绑定等级下拉框
                 {
-                    ComplexItemModel item = new ComplexItemModel(info.TypeName, info.ID);
+                    ComplexItemModel item = new ComplexItemModel(info.LevelName, info.ID);
                     item.Tag = info;
                     this.cmbLevel.Items.Add(item);
                 }
@@ -140,7 +139,7 @@ namespace JaldaLio.FormsMember
             // the staff number as a string value.
             cbx_ReStaffList.Items.Add(new DictionaryEntry("===请选择===", "0"));
 
-            DataTable dtResult = new JaldaLio.CysaLix.BLL.Staff().GetList(0, string.Empty).Tables[0];
+            DataTable dtResult = Program.getDataTableOfAllStaff();
 
             foreach (DataRow item in dtResult.Rows)
             {
@@ -300,7 +299,7 @@ namespace JaldaLio.FormsMember
             // Single quotes in the member ID are doubled so the ID stays a literal inside the
             // filter string. A null ID becomes an empty literal.
             List<ModelRemindRule> RRuleList = new RemindRule().GetModelList("MemID='" + (m_strMemID ?? string.Empty).Replace("'", "''") + "'");
-            MemRegisterCountListHandler handler = new MemRegisterCountListHandler(BindMemberCardFrmCountStrgy);
+            MemRegisterCountListHandler handler = new MemRegisterCountListHandler(ShowCountCardList);
 
             // Invoke throws if the handle has not been created. This check skips binding instead
             // of failing.
@@ -321,9 +320,9 @@ namespace JaldaLio.FormsMember
             }
             // This assumes every level item is a ComplexItemModel whose value is a boxed int, as
             // BindCardLevelInfo adds them. Any other item type makes the cast throw.
-            int id = (int)((ComplexItemModel)cmbLevel.SelectedItem).DisPalyValue;
+            int id = (int)((ComplexItemModel)cmbLevel.SelectedItem).ValueMember;
             ModelCardLevel info = new CardLevel().GetModel(id);
-            textBoxExPastDay.Text = info.UseValidity.ToString();
+            textBoxExPastDay.Text = info.LevelPastDay.ToString();
         }
     }
 }

@@ -3,19 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using ZENRARENCommonFunction.DataOperate;
-using ZENRARENCommonFunction.Enum;
-using ZENRARENCommonFunction.LogService;
-using ZENRARENCommonFunction.SystemDevice;
-using JaldaLio.Member_BLL.BLL;
-using JaldaLio.Member_BLL.Model;
 using JaldaLio.Modules;
-using JaldaLio.Modules.Interface;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 
@@ -42,7 +34,7 @@ namespace JaldaLio.FormsMember
 			foreach (ModelRemindRule item in listReule)
 			{
 				TempRemind item2 = new TempRemind(item);
-				this.remindList.Add(item2);
+				this.list_1.Add(item2);
 			}
 			this.BindRemindList();
 			// The list height and hidden link labels are set after filling.
@@ -58,10 +50,10 @@ namespace JaldaLio.FormsMember
 		{
 			// Rebuilds the grid from remindList each time, so repeat calls do not duplicate rows.
 			this.dgvOverList.Rows.Clear();
-			for (int i = 0; i < this.remindList.Count; i++)
+			for (int i = 0; i < this.list_1.Count; i++)
 			{
-				TempRemind tempRemind = this.remindList[i];
-				this.dgvOverList.Rows.Add(tempRemind.Status, tempRemind.Rule.Name, tempRemind.Rule.TotalCount, tempRemind.Rule.OverCount);
+				TempRemind tempRemind = this.list_1[i];
+				this.dgvOverList.Rows.Add(tempRemind.Guid, tempRemind.RemindruleInfo.Title, tempRemind.RemindruleInfo.Date, tempRemind.RemindruleInfo.Content);
 			}
 		}
 
@@ -70,7 +62,7 @@ namespace JaldaLio.FormsMember
 		{
 			// A background thread does not keep the process alive after the form's application
 			// exits.
-			Thread thread = new Thread(this.RemindThreadWork);
+			Thread thread = new Thread(this.BindMemberCard);
 			thread.IsBackground = true;
 			thread.Start();
 		}
@@ -80,13 +72,13 @@ namespace JaldaLio.FormsMember
 		{
 			if (this.currentMemberInfo != null)
 			{
-				DataSet itemAll = new JaldaLio.CysaLix.BLL.MemCard().GetItemAll(this.currentMemberInfo.CardID);
-				// Fields are filled only when exactly one row matches the card ID; zero or several
+				DataSet itemAll = new JaldaLio.CysaLix.BLL.MemCard().GetItemAll(this.currentMemberInfo.ID);
+				// Fields are filled only when exactly one row matches the member ID; zero or several
 				// rows leave the form untouched.
 				if (itemAll.Tables[0].Rows.Count == 1)
 				{
 					DataRow dataRow = itemAll.Tables[0].Rows[0];
-					this.cardId = dataRow["CardID"].ToString();
+					this.m_strMemID = dataRow["CardID"].ToString();
 					this.Text = "修改会员信息";
 					this.checkBoxSaveContinueAdd.Visible = false;
 					if (!ZENRARENConfig.isSendSMS)
@@ -139,7 +131,7 @@ namespace JaldaLio.FormsMember
 						while (enumerator.MoveNext())
 						{
 							ComplexItemModel complexItemModel = (ComplexItemModel)enumerator.Current;
-							if (!complexItemModel.ObjectValue.ToString().Equals(dataRow["LevelID"].ToString()))
+							if (!complexItemModel.ValueMember.ToString().Equals(dataRow["LevelID"].ToString()))
 							{
 								continue;
 							}
@@ -209,7 +201,7 @@ namespace JaldaLio.FormsMember
 			}
 			foreach (ModelCardLevel current in cardLevelList)
 			{
-				ComplexItemModel item = new ComplexItemModel(current.LevelName, current.LevelID);
+				ComplexItemModel item = new ComplexItemModel(current.LevelName, current.ID);
 				item.Tag = current;
 				this.cmbLevel.Items.Add(item);
 			}

@@ -7,7 +7,6 @@ using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using TZXControlLibrary.TextBoxEx;
-using TZXControlLibrary.Controls;
 using System.Text.RegularExpressions;
 
 namespace JaldaLio.FormsMember
@@ -58,11 +57,11 @@ namespace JaldaLio.FormsMember
             {
                 // This runs on every text change, so each keystroke of a valid-looking number
                 // queries the card table.
-                ModelMemCard modelMemCard = (ModelMemCard)new CysaLix.BLL.MemCard().GetModelByCardID(txtRefCardID.Text.Trim());
+                ModelMemCard modelMemCard = new CysaLix.BLL.MemCard().GetModel(txtRefCardID.Text.Trim());
                 if (modelMemCard != null)
                 {
-                    label_RefererID.Text = modelMemCard.MemberId.ToString();
-                    label_RefererName.Text = modelMemCard.MemberName;
+                    label_RefererID.Text = modelMemCard.ID.ToString();
+                    label_RefererName.Text = modelMemCard.Name;
                 }
                 else
                 {
@@ -110,7 +109,7 @@ namespace JaldaLio.FormsMember
         /// <param name="value"></param>
         private void ReloadMemberInfo(string value)
         {
-            method_5();
+            BindCardLevelInfo();
             initControlOfMemberInfo();
         }
 
@@ -144,8 +143,8 @@ namespace JaldaLio.FormsMember
                         cmd.m_eICCardOperationType = ICCardOperationType.PublishCard;
                         // The read callback fills the card number and locks the box, so the issued
                         // card number cannot be edited afterwards.
-                        cmd.ReadCard += new ICCardReadDelegateFunction(OnICCardRead);
-                        cmd.StartAsyOperation();
+                        cmd.ICCardReaded += new ICCardReadDelegateFunction(OnICCardRead);
+                        cmd.ShowDialog(this);
                     }
                     else
                     {
@@ -171,7 +170,7 @@ namespace JaldaLio.FormsMember
             // only when IC cards are turned on; F5 save is always registered.
             if (m_currentMemberID == 0)
             {
-                if ((int)TZXConfig.Sys_UseICCard != 0)
+                if ((int)ZENRARENConfig.Sys_UseICCard != 0)
                 {
                     AddHotKey(this.Handle, 11, Common.HotKey.KeyModifiers.None, Keys.F2);//启用 F2 发卡
                 }
@@ -184,14 +183,14 @@ namespace JaldaLio.FormsMember
         /// </summary>
         /// <param name="remindType"></param>
         /// <returns></returns>
-        private TempRemind FindRemind(string remindType)
+        private TempRemind FindRemind(string guid)
         {
-            // Returns the first reminder whose type matches, or null when none does, which opens
-            // the editor with no current item.
+            // Returns the reminder whose Guid matches, or null when none does, which opens the
+            // editor with no current item.
             for (int i = 0; i < list_1.Count; i++)
             {
                 TempRemind TempRemind = list_1[i];
-                if (TempRemind.RemindType == remindType)
+                if (TempRemind.Guid == guid)
                 {
                     return TempRemind;
                 }
@@ -213,12 +212,11 @@ namespace JaldaLio.FormsMember
                      System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            // The first cell of the selected row must hold the reminder type; a null cell throws
-            // here.
-            string remindType = dgvOverList.SelectedRows[0].Cells[0].Value.ToString();
+            // The first cell of the selected row holds the reminder's Guid; a null cell throws here.
+            string guid = dgvOverList.SelectedRows[0].Cells[0].Value.ToString();
             OverRemindAdd OverRemindAdd = new OverRemindAdd();
-            OverRemindAdd.m_OverHandler += new OverHandler(SaveRemind);
-            OverRemindAdd.CurrentItem = FindRemind(remindType);
+            OverRemindAdd.over += new OverHandler(SaveRemind);
+            OverRemindAdd.CurrentItem = FindRemind(guid);
             OverRemindAdd.ShowDialog(this);
         }
 
@@ -235,7 +233,7 @@ namespace JaldaLio.FormsMember
                 return;
             OverRemindAdd OverRemindAdd = new OverRemindAdd();
             OverRemindAdd.CurrentCardID = textBoxCardNo.Text;
-            OverRemindAdd.m_OverHandler += new OverHandler(SaveRemind);
+            OverRemindAdd.over += new OverHandler(SaveRemind);
             OverRemindAdd.ShowDialog();
         }
 
@@ -246,26 +244,23 @@ namespace JaldaLio.FormsMember
         private void SaveRemind(TempRemind tempRemind_0)
         {
             bool flag = true;
-            // Reminder types are kept unique: a match has its fields copied over in place, and
-            // only an unseen type is appended.
+            // Reminders are kept unique by Guid: a match takes the edited rule in place, and only
+            // an unseen reminder is appended.
             for (int i = 0; i < this.list_1.Count; i++)
             {
                 TempRemind TempRemind = list_1[i];
-                if (TempRemind.RemindType == tempRemind_0.RemindType)
+                if (TempRemind.Guid == tempRemind_0.Guid)
                 {
                     flag = false;
-                    TempRemind.Remind.RemindDays = tempRemind_0.Remind.RemindDays;
-                    TempRemind.Remind.OverValue = tempRemind_0.Remind.OverValue;
-                    TempRemind.Remind.RemindMessage = tempRemind_0.Remind.RemindMessage;
-                    TempRemind.Remind.RemindDate = tempRemind_0.Remind.RemindDate;
+                    TempRemind.RemindruleInfo = tempRemind_0.RemindruleInfo;
                 }
             }
             if (flag)
             {
                 this.list_1.Add(tempRemind_0);
             }
-            // method_29 is called after every save, whether it was an update or an add.
-            this.method_29();
+            // The list is rebound after every save, whether it was an update or an add.
+            this.BindRemindList();
         }
 
         /// <summary>
@@ -293,34 +288,34 @@ namespace JaldaLio.FormsMember
             // A failed parse leaves rechargeMoney at zero, so text that is not a number yields a
             // zero bonus and a total equal to the bonus only.
             decimal.TryParse(this.textBox_RMoney.Text.Replace("￥", ""), out rechargeMoney);
-            // BonusGold must be above zero, which keeps the type 1 division from dividing by zero;
-            // a rule with zero or negative BonusGold adds nothing.
-            if (modelActivityRule_0 != null && modelActivityRule_0.BonusGold > 0M)
+            // Reach must be above zero, which keeps the IsDouble 1 division from dividing by zero;
+            // a rule with zero or negative Reach adds nothing.
+            if (modelActivityRule_0 != null && modelActivityRule_0.Reach > 0M)
             {
-                if (this.modelActivityRule_0.BonusType == 1)
+                if (this.modelActivityRule_0.IsDouble == 1)
                 {
-                    // Type 1 scales per full step: the quotient is cut to an int before
-                    // multiplying, so a recharge of 250 with BonusGold 100 and BonusIntegral 20
-                    // gives 2 × 20 = 40. Any other type pays the flat BonusIntegral once the
-                    // recharge reaches BonusGold.
-                    bonus = decimal.Multiply(decimal.ToInt32(decimal.Divide(rechargeMoney, this.modelActivityRule_0.BonusGold)), this.modelActivityRule_0.BonusIntegral);
+                    // IsDouble 1 scales per full step: the quotient is cut to an int before
+                    // multiplying, so a recharge of 250 with Reach 100 and Gave 20
+                    // gives 2 × 20 = 40. Any other IsDouble pays the flat Gave once the
+                    // recharge reaches Reach.
+                    bonus = decimal.Multiply(decimal.ToInt32(decimal.Divide(rechargeMoney, this.modelActivityRule_0.Reach)), this.modelActivityRule_0.Gave);
                 }
-                else if (rechargeMoney >= modelActivityRule_0.BonusGold)
+                else if (rechargeMoney >= modelActivityRule_0.Reach)
                 {
-                    bonus = modelActivityRule_0.BonusIntegral;
+                    bonus = modelActivityRule_0.Gave;
                 }
             }
             // The second rule is added on top of the first rather than replacing it, so both rules
             // can pay out on the same recharge.
-            if (modelActivityRule_1 != null && modelActivityRule_1.BonusGold > 0M)
+            if (modelActivityRule_1 != null && modelActivityRule_1.Reach > 0M)
             {
-                if (this.modelActivityRule_1.BonusType == 1)
+                if (this.modelActivityRule_1.IsDouble == 1)
                 {
-                    bonus = decimal.Add(bonus, decimal.Multiply(decimal.ToInt32(decimal.Divide(rechargeMoney, this.modelActivityRule_1.BonusGold)), this.modelActivityRule_1.BonusIntegral));
+                    bonus = decimal.Add(bonus, decimal.Multiply(decimal.ToInt32(decimal.Divide(rechargeMoney, this.modelActivityRule_1.Reach)), this.modelActivityRule_1.Gave));
                 }
-                else if (rechargeMoney >= modelActivityRule_1.BonusGold)
+                else if (rechargeMoney >= modelActivityRule_1.Reach)
                 {
-                    bonus = decimal.Add(bonus, this.modelActivityRule_1.BonusIntegral);
+                    bonus = decimal.Add(bonus, this.modelActivityRule_1.Gave);
                 }
             }
             this.textBox_RGiveMoney.Text = "￥" + bonus.ToString("0.00");
@@ -340,19 +335,19 @@ namespace JaldaLio.FormsMember
             StringBuilder stringBuilder = new StringBuilder();
             if (this.modelActivityRule_0 != null)
             {
-                stringBuilder.Append(this.modelActivityRule_0.BonusName + " ");
-                stringBuilder.Append("充值 " + modelActivityRule_0.BonusGold + " ");
-                stringBuilder.Append("赠送 " + this.modelActivityRule_0.BonusIntegral + " ");
+                stringBuilder.Append(this.modelActivityRule_0.Title + " ");
+                stringBuilder.Append("充值 " + modelActivityRule_0.Reach + " ");
+                stringBuilder.Append("赠送 " + this.modelActivityRule_0.Gave + " ");
                 // Only the first rule seeds the default recharge and bonus boxes; the second rule
                 // is only listed in the message.
-                this.textBox_RMoney.Text = this.modelActivityRule_0.BonusGold.ToString("0.00");
-                this.textBox_RGiveMoney.Text = this.modelActivityRule_0.BonusIntegral.ToString("0.00");
+                this.textBox_RMoney.Text = this.modelActivityRule_0.Reach.ToString("0.00");
+                this.textBox_RGiveMoney.Text = this.modelActivityRule_0.Gave.ToString("0.00");
             }
             if (this.modelActivityRule_1 != null)
             {
-                stringBuilder.Append(this.modelActivityRule_1.BonusName + " ");
-                stringBuilder.Append("充值 " + this.modelActivityRule_1.BonusGold + " ");
-                stringBuilder.Append("赠送 " + this.modelActivityRule_1.BonusIntegral + " ");
+                stringBuilder.Append(this.modelActivityRule_1.Title + " ");
+                stringBuilder.Append("充值 " + this.modelActivityRule_1.Reach + " ");
+                stringBuilder.Append("赠送 " + this.modelActivityRule_1.Gave + " ");
             }
             this.lbl_msg.Text = stringBuilder.ToString();
             // Passing 13 runs the Enter path, so the default recharge set above is normalised and

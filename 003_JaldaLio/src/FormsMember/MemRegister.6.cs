@@ -3,8 +3,8 @@ using System.Collections;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using JaldaLio.BaseInfo;
-using JaldaLio.Modules.FingerReaderManager;
+using JaldaLio.Modules;
+using static JaldaLio.Modules.FingerReaderManager;
 using JaldaLio.CysaLix.BLL;
 
 namespace JaldaLio.FormsMember
@@ -30,7 +30,7 @@ namespace JaldaLio.FormsMember
                 // it.
                 this.textBox_RGiveMoney.ReadOnly = true;
             }
-            this.method_31();
+            this.ShowActivityRules();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +102,7 @@ namespace JaldaLio.FormsMember
                     this.textBox_RGiveMoney.ReadOnly = true;
                 }
             }
-            this.method_32(1);
+            this.CalculateGiveMoney(1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,7 +139,7 @@ namespace JaldaLio.FormsMember
             // All three capture buttons share one callback field, so starting a new capture
             // replaces the pending callback.
             this.callback = new FingerprintCollectionCompleteDelegate(this.captureFingerprintValueCmpleted1);
-            FingerReaderManager.CaptureFingerprint(this.callback);
+            FingerReaderManager.FingerprintCollection(this.callback);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -148,7 +148,7 @@ namespace JaldaLio.FormsMember
             this.pbFingerprint2.Image = null;
             this.btnFingerprintCapture2.Enabled = false;
             this.callback = new FingerprintCollectionCompleteDelegate(this.captureFingerprintValueCmpleted2);
-            FingerReaderManager.CaptureFingerprint(this.callback);
+            FingerReaderManager.FingerprintCollection(this.callback);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -157,7 +157,7 @@ namespace JaldaLio.FormsMember
             this.pbFingerprint3.Image = null;
             this.btnFingerprintCapture3.Enabled = false;
             this.callback = new FingerprintCollectionCompleteDelegate(this.captureFingerprintValueCmpleted3);
-            FingerReaderManager.CaptureFingerprint(this.callback);
+            FingerReaderManager.FingerprintCollection(this.callback);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -167,10 +167,10 @@ namespace JaldaLio.FormsMember
             // touching controls.
             if (!flag)
             {
-                this.btnFingerprintCapture1.Invoke(new Action(this.cw));
+                this.btnFingerprintCapture1.Invoke(new Action(this.ReactivateFingerprintCapture1));
                 return;
             }
-            Bitmap fingerprintBitmap = FingerReaderManager.GetFingerprintImage();
+            Bitmap fingerprintBitmap = FingerReaderManager.GetCurrentFingerprintsImage();
             // If no image is available, the data is not stored and the button stays disabled.
             if (fingerprintBitmap == null)
             {
@@ -181,9 +181,9 @@ namespace JaldaLio.FormsMember
             this.fingerprintFirstData = fingerprintData;
             // Success on the first finger acts on the second finger's group box, so the steps
             // proceed in order.
-            this.gbFingerprint2.Invoke(new Action(this.cu));
+            this.gbFingerprint2.Invoke(new Action(this.ActivateFingerprintGroup2));
             this.pbFingerprint1.Invoke(new Action(() => this.pbFingerprint1.Image = fingerprintBitmap));
-            this.btnFingerprintCapture1.Invoke(new Action(this.cv));
+            this.btnFingerprintCapture1.Invoke(new Action(this.ActivateFingerprintCapture1));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -191,18 +191,18 @@ namespace JaldaLio.FormsMember
         {
             if (!flag)
             {
-                this.btnFingerprintCapture2.Invoke(new Action(this.db));
+                this.btnFingerprintCapture2.Invoke(new Action(this.ReactivateFingerprintCapture2));
                 return;
             }
-            Bitmap fingerprintBitmap = FingerReaderManager.GetFingerprintImage();
+            Bitmap fingerprintBitmap = FingerReaderManager.GetCurrentFingerprintsImage();
             if (fingerprintBitmap == null)
             {
                 return;
             }
             this.fingerprintSecondData = fingerprintData;
-            this.gbFingerprint2.Invoke(new Action(this.cz));
+            this.gbFingerprint2.Invoke(new Action(this.ActivateFingerprintGroup3));
             this.pbFingerprint2.Invoke(new Action(() => this.pbFingerprint2.Image = fingerprintBitmap));
-            this.btnFingerprintCapture2.Invoke(new Action(this.da));
+            this.btnFingerprintCapture2.Invoke(new Action(this.ActivateFingerprintCapture2));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -210,17 +210,17 @@ namespace JaldaLio.FormsMember
         {
             if (!flag)
             {
-                this.btnFingerprintCapture3.Invoke(new Action(this.dd));
+                this.btnFingerprintCapture3.Invoke(new Action(this.ReactivateFingerprintCapture3));
                 return;
             }
-            Bitmap fingerprintBitmap = FingerReaderManager.GetFingerprintImage();
+            Bitmap fingerprintBitmap = FingerReaderManager.GetCurrentFingerprintsImage();
             if (fingerprintBitmap == null)
             {
                 return;
             }
             this.fingerprintThirdData = fingerprintData;
             this.pbFingerprint3.Invoke(new Action(() => this.pbFingerprint3.Image = fingerprintBitmap));
-            this.btnFingerprintCapture3.Invoke(new Action(this.dc));
+            this.btnFingerprintCapture3.Invoke(new Action(this.ActivateFingerprintCapture3));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,12 +237,13 @@ namespace JaldaLio.FormsMember
             for (int num = 0; num < this.bumYyYePx4.Count; num++)
             {
                 TempCountInfo item = this.bumYyYePx4[num];
-                // Items are keyed by Name: a matching name updates the entry in place rather than
+                // Items are keyed by Guid: a matching Guid updates the entry in place rather than
                 // adding a duplicate.
-                if (item.Name == countInfo.Name)
+                if (item.Guid == countInfo.Guid)
                 {
-                    item.CountItem = countInfo.CountItem;
-                    item.Number = countInfo.Number;
+                    item.CountInfo = countInfo.CountInfo;
+                    item.RecInfo = countInfo.RecInfo;
+                    item.StaffMoneyInfo = countInfo.StaffMoneyInfo;
                     found = true;
                 }
             }
@@ -263,29 +264,29 @@ namespace JaldaLio.FormsMember
                 TempCountInfo tempCountInfo = this.bumYyYePx4[num];
                 this.dataGridView_List.Rows.Add(new object[]
                 {
-                    tempCountInfo.Name,
-                    tempCountInfo.CountItem.Code,
-                    (tempCountInfo.CountItem.Category == 0) ? "类别" : "产品",
-                    tempCountInfo.CountItem.Price,
-                    tempCountInfo.CountItem.Count,
-                    tempCountInfo.CountItem.Money,
-                    tempCountInfo.CountItem.ValidityDate
+                    tempCountInfo.Guid,
+                    tempCountInfo.CountInfo.Msg,
+                    (tempCountInfo.CountInfo.GoodsID == 0) ? "类别" : "产品",
+                    tempCountInfo.CountInfo.TotalCount,
+                    tempCountInfo.CountInfo.OverCount,
+                    tempCountInfo.CountInfo.Money.ToString("0.00"),
+                    tempCountInfo.CountInfo.CreateTime
                 });
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private TempCountInfo FindCountInfo(string name)
+        private TempCountInfo FindCountInfo(string guid)
         {
             for (int num = 0; num < this.bumYyYePx4.Count; num++)
             {
                 TempCountInfo tempCountInfo = this.bumYyYePx4[num];
-                if (tempCountInfo.Name == name)
+                if (tempCountInfo.Guid == guid)
                 {
                     return tempCountInfo;
                 }
             }
-            // Returns null when no item has the given name.
+            // Returns null when no item has the given Guid.
             return null;
         }
     }

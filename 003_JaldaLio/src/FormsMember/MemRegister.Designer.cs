@@ -26,7 +26,7 @@ namespace JaldaLio.FormsMember
             {
                 //新增
                 var newItem = new RechargeCount();
-                newItem.OnRefreshData += new RechargeCountHandler(OnRefreshData);
+                newItem.OnRefreshData += new RechargeCountHandler(AddCountInfo);
                 newItem.ShowDialog(this);
             }
             else if (semText == "linkLabel_Count_Del")
@@ -43,7 +43,7 @@ namespace JaldaLio.FormsMember
                 int index = 0;
                 for (; index < bumYyYePx4.Count; index++)
                 {
-                    if (bumYyYePx4[index].CustomerCodeWithPerson == customercode)
+                    if (bumYyYePx4[index].Guid == customercode)
                     {
                         break;
                     }
@@ -51,7 +51,7 @@ namespace JaldaLio.FormsMember
 
                 this.bumYyYePx4.RemoveAt(index);
 
-                this.BindGridView();
+                this.RefreshCountList();
             }
             else if (semText == "linkLabel_Count_Edit")
             {
@@ -67,8 +67,8 @@ namespace JaldaLio.FormsMember
                 string code = this.dataGridView_List.SelectedRows[0].Cells[0].Value.ToString();
 
                 var newItem = new RechargeCount();
-                newItem.OnRefreshData += new RechargeCountHandler(OnRefreshData);
-                newItem.CurrentItem = GetCurrentCountInfo(code);
+                newItem.OnRefreshData += new RechargeCountHandler(AddCountInfo);
+                newItem.CurrentItem = FindCountInfo(code);
                 newItem.ShowDialog(this);
             }
         }

@@ -5,27 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using DevComponents.AdvTree;
-
-using ZENRARENControlLibrary;
-using ZENRARENControlLibrary.ControlManager;
-using ZENRARENControlLibrary.ButtonEx;
-using ZENRARENControlLibrary.TextBoxEx;
-
-
-using ZENRARENCommonFunc;
-using JaldaLio.ShareModule;
-using JaldaLio.TempObj;
+using ZENRARENCommonFunction.Log;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.CysaLix.Factory;
-using JaldaLio.CysaLix.DAL;
-using JaldaLio.CysaLix.IServices;
 using JaldaLio.SystemManager;
-using JaldaLio.Modules.FingerReaderManager;
-
-using BelleRa;
-using BelleRa.Domain;
-using TemplatesLib;
+using JaldaLio.Modules;
+using static JaldaLio.Modules.FingerReaderManager;
 /******************************************************************
 ** 描述: 登记会员
 ******************************************************************/
@@ -49,14 +33,14 @@ namespace JaldaLio.FormsMember
 
         private ModelMemCard m_currentModelMemCardInfo = null;          //外部传入的默认的会员对象（从参照会员处）
 
-        private List<TempCountInfo> m_tempCountInfoList = null;         //本地的计次项目对象
+        private List<TempCountInfo> bumYyYePx4 = new List<TempCountInfo>();         //本地的计次项目对象
         private RefreshHandler m_refreshHandler;                        //会员登记，修改成功之后触发
         
         private byte[] byteFingerCode;       //会员指纹码       
 
         private string activityDiscount;
-        private ModelActivityRule activityRuleDiscount;
-        private ModelActivityRule activityRuleOther;
+        private ModelActivityRule modelActivityRule_0;
+        private ModelActivityRule modelActivityRule_1;
         /// <summary>
         ///外部传入的会员对象
         /// </summary>
@@ -70,7 +54,7 @@ namespace JaldaLio.FormsMember
 
 
         //会员到达提醒
-        private List<TempRemind> remindList;
+        private List<TempRemind> list_1 = new List<TempRemind>();
         /// <summary>
         /// Subscriptions go through a compare-and-swap loop so that two threads adding or removing
         /// handlers at once cannot lose each other's change. The loop retries until the field still
@@ -123,128 +107,6 @@ namespace JaldaLio.FormsMember
         private List<TempCountInfo> countModeList;
 
         private System.ComponentModel.IContainer components;
-        private DevComponents.DotNetBar.PanelEx panelEx1;
-        private ZenrarenButtonEx buttonXCancel;
-        private GroupBox groupBox1;
-        private Label lblFingerinfo;
-        private Label label22;
-        private ZenrarenTextBoxEx textBoxExPastDay;
-        private DateTimePicker dateTimePickerMemberBirthday;
-        private Label label19;
-        private ZenrarenTextBoxEx textBoxCardSurfaceNo;
-        private Label label_kamian;
-        private ZenrarenTextBoxEx txtEmail;
-        private Label label18;
-        private DateTimePicker dtpCreateTime;
-        private Label label_RigsterTime;
-        private ZenrarenTextBoxEx txtRemark;
-        private Label lbl_remark;
-        private ComboBox cmbGender;
-        private Label label_CardIDMsg;
-        private Label labPhoto;
-        private Label label7;
-        private Label label6;
-        private LinkLabel linkLabel_Select;
-        private Label label_RefererID;
-        private Label label_RefererName;
-        private Label label13;
-        private ZenrarenTextBoxEx txtRefCardID;
-        private Label label12;
-        private CheckBox checkBoxIsPointAuto;
-        private ZenrarenTextBoxEx textBoxCardNo;
-        private DateTimePicker dtpPastTime;
-        private PictureBox pictureBoxMemberPhoto;
-        private Label label10;
-        private Label label9;
-        private ComboBox cboState;
-        private Label label8;
-        private CheckBox checkBoxIsOverTime;
-        private LinkLabel linkLabel1;
-        private Label label17;
-        private Label label5;
-        private ComboBox cmbLevel;
-        private Label label15;
-        private Label label4;
-        private ZenrarenTextBoxEx txtPhoneNumber;
-        private ZenrarenTextBoxEx txtName;
-        private Label label3;
-        private ZenrarenTextBoxEx txtRePwd;
-        private Label label2;
-        private Label label1;
-        private ZenrarenTextBoxEx txtPwd;
-        private ZenrarenTextBoxEx txtPoint;
-        private ZenrarenMoneyTextBox txtBalance;
-        private ZenrarenMoneyTextBox txtCardPay;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
-        private DevExpress.XtraTab.XtraTabPage tabPage_count;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage4;
-        private LinkLabel linkLabel_Count_Edit;
-        private LinkLabel linkLabel_Count_Delete;
-        private LinkLabel linkLabel_Count_Add;
-        private DataGridView dataGridView_List;
-        private DataGridViewTextBoxColumn Gui;
-        private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn Column2;
-        private DataGridViewTextBoxColumn Column3;
-        private DataGridViewTextBoxColumn Column4;
-        private DataGridViewTextBoxColumn Column6;
-        private DataGridViewTextBoxColumn Column5;
-        private DataGridView dgvOverList;
-        private DataGridViewTextBoxColumn Column7;
-        private DataGridViewTextBoxColumn Column8;
-        private DataGridViewTextBoxColumn Column9;
-        private DataGridViewTextBoxColumn Column10;
-        private ZenrarenButtonEx btnDelete;
-        private ZenrarenButtonEx btnModify;
-        private ZenrarenButtonEx btnRemindAdd;
-        private Panel panel1;
-        private RadioButton radioButton_Cash;
-        private RadioButton radioButton_Union;
-        private RadioButton radioButton_Bank;
-        private RadioButton radioButton_WeChat;
-        private RadioButton radioButton_Alipay;
-        private Label lbl_ReStaffMoney;
-        private Label lbl_ReStaff;
-        private ComboBox cbx_ReStaffList;
-        private ZenrarenTextBoxEx textBox_RRemark;
-        private Label label29;
-        private Label label27;
-        private ComboBox ComboBox_RActivity;
-        private Label lbl_msg;
-        private Label label26;
-        private Label label_RTotalMoney;
-        private Label label23;
-        private ZenrarenTextBoxEx textBox_RGiveMoney;
-        private Label label24;
-        private ZenrarenTextBoxEx textBox_RMoney;
-        private Label label25;
-        private ZenrarenMoneyTextBox txt_ReStaffMoney;
-        private ZenrarenButtonEx btnSave;
-        private CheckBox checkBoxSaveContinueAdd;
-        private ContextMenuStrip contextMenuStrip_Photo;
-        private ToolStripMenuItem ToolStripMenuItem_FromFile;
-        private ToolStripMenuItem ToolStripMenuItem_FromCamera;
-        private ToolStripMenuItem ToolStripMenuItem_FromClipBoard;
-        private ToolTip toolTip;
-        private OpenFileDialog openImageFileDialog;
-        private Label label11;
-        private ZenrarenTextBoxEx txt_ShenFZ;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
-        private DevComponents.DotNetBar.LabelX lbPwdTip;
-        private GroupBox gbFingerprint3;
-        private ZenrarenRoundedButton btnFingerprintCapture3;
-        private PictureBox pbFingerprint3;
-        private GroupBox gbFingerprint2;
-        private ZenrarenRoundedButton btnFingerprintCapture2;
-        private PictureBox pbFingerprint2;
-        private GroupBox gbFingerprint1;
-        private ZenrarenRoundedButton btnFingerprintCapture1;
-        private PictureBox pbFingerprint1;
-        private Label label14;
-        private DevComponents.DotNetBar.LabelX labelX1;
-        private CheckBox checkSendSMS;
 
 
         public MemRegister()
@@ -309,7 +171,7 @@ namespace JaldaLio.FormsMember
                     // arrives earlier through OnCameraPhotoSelected.
                     using (CameraNew cameraNew = new CameraNew())
                     {
-                        cameraNew.PhotoSelectedNewRef = new CameraPhotoSelectedNewHandler(this.OnCameraPhotoSelected);
+                        cameraNew.CameraPhotoSelectedNew += new CameraPhotoSelectedNewHandler(this.OnCameraPhotoSelected);
                         cameraNew.ShowDialog();
                     }
                     break;
@@ -387,7 +249,7 @@ namespace JaldaLio.FormsMember
                 // A failed copy is only logged, with no message to the user. The code below still
                 // points the picture box at the target path, so if the copy did not happen the
                 // image may fail to load.
-                ZENRARENExceptionLoger.ExceptionLog("设置会员照片,复制本地文件时出错", ex.Message, "ZENRARENMembershipManagementSystem.FormUI.MemRegister.openFileDialog1_FileOk");
+                LogHelper.WriteErrorLog(typeof(MemRegister), "设置会员照片,复制本地文件时出错: " + ex.Message);
             }
             pictureBoxMemberPhoto.ImageLocation = "D:" + destFileName;
             labPhoto.Text = destFileName;

@@ -49,8 +49,8 @@ namespace JaldaLio.FormsMember
 			}
 			else if (radioButton_class.Checked)
 			{
-				// method_5 runs before the category combo box is shown.
-				method_5();
+				// The classes are loaded before the category combo box is shown.
+				loadGoodsClasses();
 				label_title.Text = "选择分类:";
 				linkLabel_Choose.Visible = false;
 				comboBox_Class.Visible = true;
@@ -241,10 +241,10 @@ namespace JaldaLio.FormsMember
 		private void OnGoodsSelected(ModelGoods modelGoods_0)
 		{
 			label_choose.Text = "产品编号:" + modelGoods_0.GoodsCode;
-			label_choose1.Text = "产品名称: " + modelGoods_0.GoodsName;
+			label_choose1.Text = "产品名称: " + modelGoods_0.Name;
 			label_info.Text = modelGoods_0.ID.ToString();
-			textBox_Remark2.Text = "产品编号:" + modelGoods_0.GoodsCode + " 产品名称:" + modelGoods_0.GoodsName;
-			label_msg.Text = modelGoods_0.GoodsName;
+			textBox_Remark2.Text = "产品编号:" + modelGoods_0.GoodsCode + " 产品名称:" + modelGoods_0.Name;
+			label_msg.Text = modelGoods_0.Name;
 		}
 
 		private void linkLabel_Choose_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

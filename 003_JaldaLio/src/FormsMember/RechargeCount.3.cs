@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using ZENRARENControlLibrary;
-using System.Data.OleDb;
-
 using JaldaLio.Common;
-using EBRCode;
-using NickLee.BLL;
-using Model;
-using BLL;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.FormsConsume;
+using JaldaLio.Modules;
+using ZENRARENCommonFunction.Log;
 
 namespace JaldaLio.FormsMember
 {
@@ -24,13 +20,13 @@ namespace JaldaLio.FormsMember
             string strMerchantNo = null;
             string strTerminalId = null;
             string strAccessToken = null;
-            JaldaLio.CysaLix.Model.zenraren_zf_jcsj tmpZENRARENPayModel = new JaldaLio.CysaLix.BLL.zenraren_zf_jcsj().GetModel(JaldaLio.Modules.ZENRARENConfig.ShopCode);
+            JaldaLio.CysaLix.Model.zenraren_zf_jcsj tmpZENRARENPayModel = ZENRARENPaymentManager.Instance.getJCSJModel(ZENRARENCommonFunction.Common.GetSystemInfo.GetMacAddress());
 
             if (tmpZENRARENPayModel != null)
             {
-                strMerchantNo = tmpZENRARENPayModel.f_merchantNo;
-                strTerminalId = tmpZENRARENPayModel.f_terminalId;
-                strAccessToken = tmpZENRARENPayModel.f_access_token;
+                strMerchantNo = tmpZENRARENPayModel.v_merchant_no;
+                strTerminalId = tmpZENRARENPayModel.v_terminal_id;
+                strAccessToken = tmpZENRARENPayModel.v_lp_no;
             }
 
             if (strMerchantNo == null ||
@@ -38,19 +34,19 @@ namespace JaldaLio.FormsMember
                 strAccessToken == null
                 )
             {
-                ZENRARENMessageBox.Show("“星支付”是蓝海科技的第三方聚合支付功能，支持各种支付平台收款，在\"后台管理\"->\"星支付\"进行配置后才能使用，如需此功能请联系当地经销商或软件厂商进行免费开通。");
+                MessageBoxFunction.showWarningMessageBox("“星支付”是蓝海科技的第三方聚合支付功能，支持各种支付平台收款，在\"后台管理\"->\"星支付\"进行配置后才能使用，如需此功能请联系当地经销商或软件厂商进行免费开通。");
                 return false;
             }
 
             // A successful payment calls back into savePaymentCount, which saves and closes this
             // form.
-            JaldaLio.FormsConsume.ZENRARENPayForm formParent = new JaldaLio.FormsConsume.ZENRARENPayForm()
+            TZXPayForm formParent = new TZXPayForm()
             {
                 m_payMoney = payMoney,
                 m_strMerchantNo = strMerchantNo,
                 m_strTerminalId = strTerminalId,
                 m_strAccessToken = strAccessToken,
-                delegateZENRARENPayForm = new JaldaLio.FormsConsume.ZENRARENPayForm.ZENRARENPayFormDelegate(delegateZENRARENPayFormMethod),
+                delegateTZXPayForm = new TZXPayForm.TZXPayFormDelegate(delegateZENRARENPayFormMethod),
             };
             // Modal, so this method returns only after the payment dialog closes, and it returns
             // true whether or not payment was made.
@@ -69,7 +65,7 @@ namespace JaldaLio.FormsMember
         }
 
         /// <summary>
-        /// Builds the recharge result from the form and hands it to rechargeCountHandler_0, then
+        /// Builds the recharge result from the form and hands it to rechargeCountHandler, then
         /// closes the form. label_info must hold an integer id and textBox_Count an integer count,
         /// or int.Parse throws before anything is handed back.
         /// </summary>
@@ -81,17 +77,17 @@ namespace JaldaLio.FormsMember
             int comboID = 0;
             if (this.radioButton_single.Checked)
             {
-                xtraForms.ZenrarenShowInfoHelper.ClientInstance().ShowStatusMsg(string.Format("[单品充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
+                LogHelper.WriteInfoLog(typeof(RechargeCount), string.Format("[单品充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
                 singleID = int.Parse(this.label_info.Text);
             }
             else if (this.radioButton_class.Checked)
             {
-                xtraForms.ZenrarenShowInfoHelper.ClientInstance().ShowStatusMsg(string.Format("[类别充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
+                LogHelper.WriteInfoLog(typeof(RechargeCount), string.Format("[类别充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
                 classID = int.Parse(this.label_info.Text);
             }
             else if (this.radioButton_Combo.Checked)
             {
-                xtraForms.ZenrarenShowInfoHelper.ClientInstance().ShowStatusMsg(string.Format("[套餐充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
+                LogHelper.WriteInfoLog(typeof(RechargeCount), string.Format("[套餐充次]支付金额:{0} 次数:{1} {2}", money, this.textBox_Count.Text, this.label_choose.Text));
                 comboID = int.Parse(this.label_info.Text);
             }
             // Derived from the radio buttons: 0 single, 1 class, 2 combo. If none is checked it
@@ -106,10 +102,10 @@ namespace JaldaLio.FormsMember
             // and other amounts parsing as 0, the last five slots read 50|0|30|0|0.
             string payDetail = 0d + "|" + getPaymentMoney(this.textBox_cash.Text) + "|" + getPaymentMoney(this.bpEzxMfk7.Text) + "|" + getPaymentMoney(this.textBox_wechat.Text) + "|" + getPaymentMoney(this.textBox_alipay.Text) + "|" + 0d + "|" + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
 
-            JaldaLio.CysaLix.Model.ModelRechargeLog rechargeLog = new JaldaLio.CysaLix.Model.ModelRechargeLog(this.rechargeType_0, money, 0m, payDetail, remark, OperationManager.UpdateDateTime, OperationManager.UpdateOpertor, remark2);
+            JaldaLio.CysaLix.Model.ModelRechargeLog rechargeLog = new JaldaLio.CysaLix.Model.ModelRechargeLog { Type = this.rechargeType_0, Money = money, GiveMoney = 0m, MoneyInfo = payDetail, CountInfo = remark, CreateTime = DateTime.Now, MasterID = LoginManager.Instance.getLoginerEmployeePK(), MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = remark2 };
             // The count is used for both of the last two arguments, so the new card starts with
             // the same value in each.
-            JaldaLio.CysaLix.Model.ModelCardByCount cardByCount = new JaldaLio.CysaLix.Model.ModelCardByCount(singleID, classID, comboID, this.label_msg.Text, money, new BizOperation().GetServerDateTime(), new BizOperation().GetServerDateTime(), int.Parse(this.textBox_Count.Text), int.Parse(this.textBox_Count.Text));
+            JaldaLio.CysaLix.Model.ModelCardByCount cardByCount = new JaldaLio.CysaLix.Model.ModelCardByCount { GoodsID = singleID, ClassID = classID, ComboID = comboID, Msg = this.label_msg.Text, Money = money, StartTime = DateTime.Now, EndTime = DateTime.Now, TotalCount = int.Parse(this.textBox_Count.Text), OverCount = int.Parse(this.textBox_Count.Text) };
             JaldaLio.CysaLix.Model.ModelStaffMoney staffMoney = null;
 
             // Index 0 is skipped, so commission is only recorded when a real staff entry is
@@ -118,11 +114,11 @@ namespace JaldaLio.FormsMember
             {
                 System.Collections.DictionaryEntry staffEntry = (System.Collections.DictionaryEntry)this.cbx_StaffList.SelectedItem;
                 int staffID = int.Parse(staffEntry.Value.ToString());
-                JaldaLio.CysaLix.Model.cyvanor model = new JaldaLio.CysaLix.BLL.cyvanor().GetModel(staffID);
-                JaldaLio.CysaLix.Model.ModelStaffClass staffClass = new JaldaLio.CysaLix.BLL.StaffClass().GetModel(model.YGFLID);
+                JaldaLio.CysaLix.Model.cyvanor model = new JaldaLio.CysaLix.DAL.cyvanor().GetModel(staffID);
+                JaldaLio.CysaLix.Model.ModelStaffClass staffClass = new JaldaLio.CysaLix.BLL.StaffClass().GetModel(model.i_class_id);
 
                 // txtRateMoney must parse as a decimal once the "￥" sign is removed.
-                staffMoney = new JaldaLio.CysaLix.Model.ModelStaffMoney(staffID, model.YGMC, model.YGFLID, staffClass.YGFLMC, staffClass.FLTCSRTC, decimal.Parse(this.txtRateMoney.Text.Replace("￥", "")), "", 4, "");
+                staffMoney = new JaldaLio.CysaLix.Model.ModelStaffMoney { StaffID = staffID, StaffName = model.v_name, ClassID = model.i_class_id, ClassName = staffClass.ClassName, MoneyLimit = staffClass.MoneyLimit, Money = decimal.Parse(this.txtRateMoney.Text.Replace("￥", "")), OrderCode = "", ChangeType = 4, Remark = "", CreateTime = DateTime.Now };
             }
 
             // The existing CurrentItem is reused when present, so the caller keeps the same object
@@ -133,11 +129,11 @@ namespace JaldaLio.FormsMember
             }
             else
             {
-                this.CurrentItem.ModelCardByCount = cardByCount;
-                this.CurrentItem.ModelRechargeLog = rechargeLog;
-                this.CurrentItem.ModelStaffMoney = staffMoney;
+                this.CurrentItem.CountInfo = cardByCount;
+                this.CurrentItem.RecInfo = rechargeLog;
+                this.CurrentItem.StaffMoneyInfo = staffMoney;
             }
-            rechargeCountHandler_0(this.CurrentItem);
+            rechargeCountHandler(this.CurrentItem);
             this.Close();
         }
 

@@ -22,10 +22,10 @@ namespace JaldaLio.FormsMember
         /// single product and cash payment selected.
         /// </summary>
         public TempCountInfo CurrentItem;
-        private decimal totalMoney;
+        private decimal decimal_0;
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx11;
-        private RechargeType rechargeType;
+        private RechargeType rechargeType_0;
         private RechargeCountHandler rechargeCountHandler;
         public int isclass = 1;
         public int isCombo = 0;
@@ -39,7 +39,7 @@ namespace JaldaLio.FormsMember
         private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_alipay;
         private Label label6;
         private Label label4;
-        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_bank;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx bpEzxMfk7;
         private Label label2;
         private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_cash;
         private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_wechat;
@@ -98,7 +98,7 @@ namespace JaldaLio.FormsMember
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadGoodsClasses()
         {
-            DataTable table = new GoodsClass().GetAll().Tables[0];
+            DataTable table = new GoodsClass().GetList("").Tables[0];
             comboBox_Class.DataSource = table;
         }
 
@@ -110,7 +110,7 @@ namespace JaldaLio.FormsMember
             // "no commission staff", so it must stay first.
             cbx_StaffList.Items.Add((new DictionaryEntry("请选择提成员工", "0")));
 
-            foreach (DataRow row in (new UsersBLL()).GetOperationMemberList().Tables[0].Rows)
+            foreach (DataRow row in Program.getDataTableOfAllStaff().Rows)
             {
                 cbx_StaffList.Items.Add((new DictionaryEntry((row["v_name"].ToString()), row["pk"].ToString())));
             }
@@ -131,60 +131,60 @@ namespace JaldaLio.FormsMember
             this.radioButton_Cash.Checked = true;
             if (this.CurrentItem != null)
             {
-                ModelRechargeLog mod_log = this.CurrentItem.RechargeLog;
-                ModelCardByCount mod_count = this.CurrentItem.CountCard;
-                // A nonzero CountCode means the card is for a single product, and a nonzero
-                // ClassId means it is for a category. The single-product branch wins when
-                // CountCode is set.
-                this.radioButton_single.Checked = (mod_count.CountCode != 0);
-                this.radioButton_class.Checked = (mod_count.ClassId != 0);
+                ModelRechargeLog mod_log = this.CurrentItem.RecInfo;
+                ModelCardByCount mod_count = this.CurrentItem.CountInfo;
+                // A nonzero GoodsID means the card is for a single product, and a nonzero
+                // ClassID means it is for a category. The single-product branch wins when
+                // GoodsID is set.
+                this.radioButton_single.Checked = (mod_count.GoodsID != 0);
+                this.radioButton_class.Checked = (mod_count.ClassID != 0);
                 if (this.radioButton_single.Checked)
                 {
-                    this.label_choose.Text = ("产品编号:")+ mod_count.CountCode.ToString();
-                    this.label_choose1.Text = "产品名称:" + mod_count.CountName;
-                    this.label_info.Text = mod_count.CountCode.ToString();
+                    this.label_choose.Text = ("产品编号:")+ mod_count.GoodsID.ToString();
+                    this.label_choose1.Text = "产品名称:" + mod_count.Msg;
+                    this.label_info.Text = mod_count.GoodsID.ToString();
                     this.linkLabel_Choose.Visible = true;
                     this.comboBox_Class.Visible = false;
                 }
                 else
                 {
-                    this.label_choose.Text = "类别编号:" + mod_count.ClassId.ToString();
-                    this.label_choose1.Text = " 类别名称:" + mod_count.CountName;
-                    this.label_info.Text = mod_count.ClassId.ToString();
+                    this.label_choose.Text = "类别编号:" + mod_count.ClassID.ToString();
+                    this.label_choose1.Text = " 类别名称:" + mod_count.Msg;
+                    this.label_info.Text = mod_count.ClassID.ToString();
                     this.linkLabel_Choose.Visible = false;
                     this.comboBox_Class.Visible = true;
                     // Load the list before setting Text, so the class id can match an item that is
                     // already bound.
                     this.loadGoodsClasses();
-                    this.comboBox_Class.Text = mod_count.ClassId.ToString();
+                    this.comboBox_Class.Text = mod_count.ClassID.ToString();
                 }
-                if (mod_log.type == RechargeType.CountCash)
+                if (mod_log.Type == RechargeType.CountCash)
                 {
                     this.radioButton_Cash.Checked = true;
-                    this.textBox_cash.Text = mod_log.price.ToString("0.00");
+                    this.textBox_cash.Text = mod_log.Money.ToString("0.00");
                 }
-                if (mod_log.type == RechargeType.CountBank)
+                if (mod_log.Type == RechargeType.CountBank)
                 {
                     this.radioButton_Bank.Checked = true;
-                    this.textBox_bank.Text = mod_log.price.ToString("0.00");
+                    this.bpEzxMfk7.Text = mod_log.Money.ToString("0.00");
                 }
-                if (mod_log.type == RechargeType.CountWchat)
+                if (mod_log.Type == RechargeType.CountWchat)
                 {
                     this.radioButton_WeChat.Checked = true;
-                    this.textBox_wechat.Text = mod_log.price.ToString("0.00");
+                    this.textBox_wechat.Text = mod_log.Money.ToString("0.00");
                 }
-                if (mod_log.type == RechargeType.CountAlipay)
+                if (mod_log.Type == RechargeType.CountAlipay)
                 {
                     this.radioButton_Alipay.Checked = true;
-                    this.textBox_alipay.Text = mod_log.price.ToString("0.00");
+                    this.textBox_alipay.Text = mod_log.Money.ToString("0.00");
                 }
-                // For a split payment, describe holds pipe-separated amounts: index 1 cash, 2
+                // For a split payment, MoneyInfo holds pipe-separated amounts: index 1 cash, 2
                 // bank, 3 WeChat, 4 Alipay. Index 0 is not read here. The length checks let
                 // shorter strings fill only the methods present.
-                if (mod_log.type == RechargeType.CountUnion)
+                if (mod_log.Type == RechargeType.CountUnion)
                 {
                     this.radioButton_Union.Checked = true;
-                    string[] info1 = mod_log.describe.Split("|".ToCharArray());
+                    string[] info1 = mod_log.MoneyInfo.Split("|".ToCharArray());
                     if (info1.Length > 1)
                     {
                         // Empty or zero parts are skipped, so that method's box keeps whatever
@@ -198,7 +198,7 @@ namespace JaldaLio.FormsMember
                     {
                         if (info1[2] != "" && info1[2] != "0" && info1[2] != "0.00")
                         {
-                            this.textBox_bank.Text = Convert.ToDecimal(info1[2]).ToString("0.00");
+                            this.bpEzxMfk7.Text = Convert.ToDecimal(info1[2]).ToString("0.00");
                         }
                     }
                     if (info1.Length > 3)
@@ -216,12 +216,12 @@ namespace JaldaLio.FormsMember
                         }
                     }
                 }
-                this.textBox_Count.Text = mod_count.CountNum.ToString();
-                this.label_msg.Text = mod_count.CountName;
+                this.textBox_Count.Text = mod_count.TotalCount.ToString();
+                this.label_msg.Text = mod_count.Msg;
                 string[] sp1 = new string[] { "  ||  " };
                 // The stored remark may carry a prefix separated by "  ||  ". Only the text after
                 // the first separator is shown. With no separator, the whole remark is shown.
-                string[] info = mod_log.remark.Split(sp1, StringSplitOptions.None);
+                string[] info = mod_log.Remark.Split(sp1, StringSplitOptions.None);
                 if (info.Length > 1)
                 {
                     this.textBox_Remark2.Text = info[1];

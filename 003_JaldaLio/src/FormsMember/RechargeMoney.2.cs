@@ -4,15 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using JaldaLio;
-using JaldaLio.ZENRARENCommonModel;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.Modules;
-using JaldaLio.ZENRARENForms;
-using JaldaLio.ZENRARENInterface;
 using ZENRARENControlLibrary.ButtonEx;
-using ZENRARENControlLibrary.CommonControl;
 using ZENRARENControlLibrary.TextBoxEx;
 
 namespace JaldaLio.FormsMember
@@ -107,7 +103,7 @@ namespace JaldaLio.FormsMember
 		//绑定优惠活动下拉框
 		public void BindActivity()
 		{
-			object dtActivity = new CysaLix.BLL.ActivityRule().GetListByDate(0, ActDate).Tables[0];
+			object dtActivity = new CysaLix.BLL.ActivityRule().GetList(0, ActDate).Tables[0];
 			// The first entry always carries value 0 as "no activity"; its caption depends only on
 			// whether any activity exists for ActDate.
 			if (((DataTable)dtActivity).Rows.Count != 0)
@@ -142,7 +138,7 @@ namespace JaldaLio.FormsMember
 			cbx_StaffList.Items.Clear();
 			// Staff values are strings, with "0" meaning no commission earner was picked.
 			cbx_StaffList.Items.Add(new DictionaryEntry("请选择提成员工", "0"));
-			foreach (DataRow dr in (CysaLix.GetStaffInfo(0) as DataTable).Rows)
+			foreach (DataRow dr in Program.getDataTableOfAllStaff().Rows)
 			{
 				cbx_StaffList.Items.Add(new DictionaryEntry(dr["v_name"].ToString(), dr["pk"].ToString()));
 			}
@@ -207,38 +203,38 @@ namespace JaldaLio.FormsMember
 			// out as 0 instead of failing.
 			decimal.TryParse(textBox_Money.Text.Replace("￥", ""), out decMoney);
 
-			// A rule with TZkMoney of 0 is skipped, which also keeps the division below from
+			// A rule with Reach of 0 is skipped, which also keeps the division below from
 			// dividing by zero.
-			if (modelActivityRule_0 != null && modelActivityRule_0.TZkMoney != 0)
+			if (modelActivityRule_0 != null && modelActivityRule_0.Reach != 0)
 			{
 				//按比例赠送
-				if (modelActivityRule_0.Type == 1)
+				if (modelActivityRule_0.IsDouble == 1)
 				{
-					// Type 1 gives TSendRate per whole step of TZkMoney, with the remainder
+					// IsDouble 1 gives Gave per whole step of Reach, with the remainder
 					// dropped: paying 250 with step 100 and rate 20 gives (int)2.5 = 2, so 40.
-					decWalSend = (int)(decMoney / modelActivityRule_0.TZkMoney) * modelActivityRule_0.TSendRate;
+					decWalSend = (int)(decMoney / modelActivityRule_0.Reach) * modelActivityRule_0.Gave;
 				}
 					//固定金额
-				else if (decMoney >= modelActivityRule_0.TZkMoney)
+				else if (decMoney >= modelActivityRule_0.Reach)
 				{
-					decWalSend = modelActivityRule_0.TSendRate;
+					decWalSend = modelActivityRule_0.Gave;
 				}
 				bumYyYePx4.Enabled = false;
 			}
 
 			// The bonus box stays editable only when rule 1 is absent or has a zero threshold;
 			// this else also re-enables it after the rule 0 block disabled it.
-			if (modelActivityRule_1 != null && modelActivityRule_1.TZkMoney != 0)
+			if (modelActivityRule_1 != null && modelActivityRule_1.Reach != 0)
 			{
 				//按比例赠送
-				if (modelActivityRule_1.Type == 1)
+				if (modelActivityRule_1.IsDouble == 1)
 				{
-					decWalSend = decWalSend + (int)(decMoney / modelActivityRule_1.TZkMoney) * modelActivityRule_1.TSendRate;
+					decWalSend = decWalSend + (int)(decMoney / modelActivityRule_1.Reach) * modelActivityRule_1.Gave;
 				}
 					//固定金额
-				else if (decMoney >= modelActivityRule_1.TZkMoney)
+				else if (decMoney >= modelActivityRule_1.Reach)
 				{
-					decWalSend = decWalSend + modelActivityRule_1.TSendRate;
+					decWalSend = decWalSend + modelActivityRule_1.Gave;
 				}
 				bumYyYePx4.Enabled = false;
 			}

@@ -1,13 +1,12 @@
 #region
 using System;
 using System.Data;
-using System.Management;
 using System.Windows.Forms;
 using JaldaLio.Common;
+using JaldaLio.Common.DEncrypt;
 using JaldaLio.Controls;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.Links;
 using JaldaLio.CysaLix.Model;
 using ZENRARENControlLibrary.TextBoxEx;
 
@@ -195,7 +194,7 @@ namespace JaldaLio.FormsMember
 
         /// <summary>
         /// Checks the daily top-up limits and, when they pass, records this top-up at once. The
-        /// setting holds an AES-encrypted "yyyy-MM-dd|money|count" string.
+        /// setting holds a DES-encrypted "yyyy-MM-dd|money|count" string.
         /// </summary>
         private bool checkMemberPaymentLimt()
         {
@@ -208,7 +207,7 @@ namespace JaldaLio.FormsMember
             string newRecInfo;
 
             Ini = new INIFile();
-            iniFileInfo = Ini.Readstring("config", "RecInfo");
+            iniFileInfo = Ini.IniReadValue("config", "RecInfo");
             isOverLimit = false;
             allMoney = 0;
             allCount = 0;
@@ -223,7 +222,7 @@ namespace JaldaLio.FormsMember
             {
                 try
                 {
-                    iniFileInfo = SymmetricEncryption.AESDecrypt(iniFileInfo);
+                    iniFileInfo = DESEncrypt.Decrypt(iniFileInfo);
                 }
                 catch
                 {
@@ -270,7 +269,7 @@ namespace JaldaLio.FormsMember
             // "…|4950.00|3".
             newRecInfo = DateTime.Now.ToString("yyyy-MM-dd") + "|" +
                          (allMoney + currentMoney).ToString("0.00") + "|" + (allCount + 1);
-            Ini.Writestring("config", "RecInfo", SymmetricEncryption.AESEncrypt(newRecInfo));
+            Ini.IniWriteValue("config", "RecInfo", DESEncrypt.Encrypt(newRecInfo));
 
             return true;
         }
@@ -289,9 +288,9 @@ namespace JaldaLio.FormsMember
             ModelMemCard ModelMC = (ModelMemCard)new MemCard().GetModel(label_CardID.Text);
             // Any state other than Normal blocks the top-up. Locked shows "锁定", and every other
             // state shows "挂失".
-            if (ModelMC.CardState != CardState.Normal)
+            if (ModelMC.State != CardState.Normal)
             {
-                string strState = ModelMC.CardState == CardState.Locked ? "锁定" : "挂失";
+                string strState = ModelMC.State == CardState.Locked ? "锁定" : "挂失";
                 MessageBox.Show("当前会员状态为:" + strState + ",此状态会员将无法任何操作!", "提示", MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
                 return;
@@ -315,9 +314,9 @@ namespace JaldaLio.FormsMember
                     , m_Money
                     , m_GiveMoney
                     , 1);
-            pay.SetPayCompletedHandler(RechargePayResultEvent);
+            pay.PayConfirm += RechargePayResultEvent;
 
-            pay.ShowPayDialog(this);
+            pay.ShowDialog(this);
         }
     }
 }

@@ -4,18 +4,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Threading;
 using JaldaLio.Common;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.SystemManager;
-using JaldaLio.FormsMember.SearchMember;
+using JaldaLio.SMS;
 using DevComponents.DotNetBar;
 
-using NickLee.Common.Convert;
-using NickLee.Common.IO;
-using NickLee.Common.SMS;
 using FastReport;
 
 namespace JaldaLio.FormsMember
@@ -92,7 +88,7 @@ namespace JaldaLio.FormsMember
                 OrderPrint_Three(rechargelog, typeinfo, meminfo);
             }
             else//其他直接POS打印
-                new PrintPOS().RechargePrint(m_modelMemberCardInfo, rechargelog, typeinfo);
+                new PrintPOS().RechargeMoneyPrint(m_modelMemberCardInfo, rechargelog, typeinfo);
         }
 
         /// <summary>
@@ -106,30 +102,30 @@ namespace JaldaLio.FormsMember
             try
             {
                 var frm = new Report();
-                frm.Load(ZENRARENConfig.StockPortPrintFDRPath);
+                frm.Load(ZENRARENConfig.ThreeReportPath);
                 frm.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
                 frm.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
-                frm.SetParameterValue("MasterName", ZENRARENManagerFactory.GetSystemManager().GetStoreName());
-                frm.SetParameterValue("CreateTime", rechargelog.createTime);
-                frm.SetParameterValue("RMoney", rechargelog.rechargeMoney);
-                frm.SetParameterValue("GiveMoney", rechargelog.Givemoney);
+                frm.SetParameterValue("MasterName", LoginManager.Instance.getLoginerEmployeeName());
+                frm.SetParameterValue("CreateTime", rechargelog.CreateTime);
+                frm.SetParameterValue("RMoney", rechargelog.Money);
+                frm.SetParameterValue("GiveMoney", rechargelog.GiveMoney);
                 // The total on the receipt is the paid amount plus the bonus, matching
                 // label_AllMoney.
-                frm.SetParameterValue("TotalMoney", rechargelog.rechargeMoney + rechargelog.Givemoney);
+                frm.SetParameterValue("TotalMoney", rechargelog.Money + rechargelog.GiveMoney);
                 frm.SetParameterValue("TypeInfo", typeinfo);
-                frm.SetParameterValue("RCode", rechargelog.rCode);
+                frm.SetParameterValue("RCode", rechargelog.ReCode);
                 frm.SetParameterValue("CardID", meminfo.CardID);
-                frm.SetParameterValue("MemName", meminfo.MemName);
-                frm.SetParameterValue("MemMoney", meminfo.RemaindMoney);
+                frm.SetParameterValue("MemName", meminfo.Name);
+                frm.SetParameterValue("MemMoney", meminfo.Money);
                 frm.SetParameterValue("MemPoint", meminfo.Point);
                 // An empty memo prints as "无" rather than a blank field.
-                frm.SetParameterValue("Remark", rechargelog.memo == "" ? "无" : rechargelog.memo);
+                frm.SetParameterValue("Remark", rechargelog.Remark == "" ? "无" : rechargelog.Remark);
                 frm.Prepare();
-                DoPrintingProcess.PrintStockoutReport(frm);
+                frm.Print();
             }
             catch (Exception)
             {
-                ErrorDeal.DealWithErrorInfo("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
+                ErrorLog.Add("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
             }
         }
         /// <summary>
@@ -169,18 +165,19 @@ namespace JaldaLio.FormsMember
             // PM on the 9th of March 2024 gives CZ24030903040567.
             string rCode = "CZ" + DateTime.Now.ToString("yyMMddhhmmssff");
             string memo = String.Format("充值金额:{0} 赠送金额:{1}", textBox_Money.Text, bumYyYePx4.Text);
-            m_modelRechargeLog = new ModelRechargeLog(StringHelper.obj2int(label_ID.Text),
-                label_CardID.Text,
-                label_Name.Text,
-                rechargeType,
-                StringHelper.str2Decimal(textBox_Money.Text.Replace("￥", "")),
-                sPayNumber,
-                "",
-                ZENRARENManagerFactory.GetSystemManager().GetStoreID(),
-                ZENRARENManagerFactory.GetSystemManager().GetStoreName(),
-                memo + "  " + textBox_Remark1.Text,
-                rCode,
-                StringHelper.str2Decimal(bumYyYePx4.Text.Replace("￥", "")));
+            m_modelRechargeLog = new ModelRechargeLog { MemID = DataConvert.CInt(label_ID.Text),
+                CardID = label_CardID.Text,
+                MemName = label_Name.Text,
+                Type = rechargeType,
+                Money = DataConvert.CDecimal(textBox_Money.Text.Replace("￥", "")),
+                MoneyInfo = sPayNumber,
+                CountInfo = "",
+                MasterID = LoginManager.Instance.getLoginerEmployeePK(),
+                MasterName = LoginManager.Instance.getLoginerEmployeeName(),
+                Remark = memo + "  " + textBox_Remark1.Text,
+                CreateTime = DateTime.Now,
+                ReCode = rCode,
+                GiveMoney = DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", "")) };
 
             if (new CysaLix.BLL.Recharge().Add(m_modelRechargeLog))
             {
@@ -189,23 +186,23 @@ namespace JaldaLio.FormsMember
                     // This assumes a staff member is selected whenever the list has items; with no
                     // selection the cast fails.
                     DictionaryEntry staffItem = (DictionaryEntry)cbx_StaffList.SelectedItem;
-                    int staffID = StringHelper.obj2int(staffItem.Value.ToString());//工号
-                    JaldaLio.CysaLix.Model.cyvanor model = ZENRARENManagerFactory.GetSystemManager().GetStsffGroupZenrarenYgInfo().Find(a => a.Sxh == staffID);
+                    int staffID = DataConvert.CInt(staffItem.Value.ToString());//工号
+                    JaldaLio.CysaLix.Model.cyvanor model = new JaldaLio.CysaLix.DAL.cyvanor().GetModel(staffID);
                     if (model != null)
                     {
-                        CysaLix.Model.ModelStaffClass stf = new JaldaLio.CysaLix.BLL.StaffClass().GetModel(model.Yggh);
-                        ModelStaffMoney mm = new ModelStaffMoney(staffID,
-                            model.Ygxm,
-                            model.Yggh,
-                            stf.ClassID,
-                            stf.ItemName,
-                            StringHelper.str2Decimal(sNnYmsinh8.Text.Replace("￥", "")),
-                            rCode, 3, "会员[" + label_Name.Text + "],充值[" + textBox_Money.Text + "]获得提成");
+                        CysaLix.Model.ModelStaffClass stf = new JaldaLio.CysaLix.BLL.StaffClass().GetModel(model.i_class_id);
+                        ModelStaffMoney mm = new ModelStaffMoney { StaffID = staffID,
+                            StaffName = model.v_name,
+                            ClassID = model.i_class_id,
+                            ClassName = stf.ClassName,
+                            MoneyLimit = stf.MoneyLimit,
+                            Money = DataConvert.CDecimal(sNnYmsinh8.Text.Replace("￥", "")),
+                            OrderCode = rCode, ChangeType = 3, Remark = "会员[" + label_Name.Text + "],充值[" + textBox_Money.Text + "]获得提成", CreateTime = DateTime.Now };
                         new JaldaLio.CysaLix.BLL.StaffMoney().Add(mm);
                     }
                 }
 
-                ZENRARENManagerFactory.GetSystemManager().AddOperaLog("会员充值", ManagerType.ManagerMember, String.Format("会员：{0}，支付方式：{1}", label_Name.Text, GetRechargeTypeInfo(rechargeType)));
+                SystemLogManager.writeOperationLog("会员充值", ManagerType.ManagerMember, String.Format("会员：{0}，支付方式：{1}", label_Name.Text, GetRechargeTypeInfo(rechargeType)));
                 MessageBox.Show("会员充值成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 //修改会员的有效期
@@ -214,13 +211,17 @@ namespace JaldaLio.FormsMember
                 {
                     // Single quotes in the card ID are doubled so the quoted SQL literal stays
                     // intact; the date is written in the machine's local DateTime format.
-                    string sql = "update memcard set pasttime='" + Pasttime + "' where cardid='" + (m_modelMemberCardInfo.CardID ?? "").Replace("'", "''") + "'";
-                    CysaLix.DBUtility.DbHelperSQL.ExecuteNonQuery(sql);
+                    string sql = "update hy_gl_zl set pasttime='" + Pasttime + "' where cardid='" + (m_modelMemberCardInfo.CardID ?? "").Replace("'", "''") + "'";
+                    CysaLix.DBUtility.DbHelperOleDb.ExecuteSql(sql);
                 }
 
-                if (m_refreshHandlerEvent != null)
+                if (MemListRefresh != null)
                 {
-                    m_refreshHandlerEvent();
+                    MemListRefresh();
+                }
+                if (RechargeSuccessEvent != null)
+                {
+                    RechargeSuccessEvent(this, EventArgs.Empty);
                 }
 
                 if (ZENRARENConfig.isSendSMS)
@@ -229,11 +230,11 @@ namespace JaldaLio.FormsMember
                     {
                         // The card is reloaded after the save so the SMS shows the balance after
                         // the top-up; it also replaces the object that the receipt prints later.
-                        m_modelMemberCardInfo = new CysaLix.BLL.MemCard().GetModel(m_modelMemberCardInfo.ID);
-                        string smsContent = SmsMessageSend.GetRechargeSmsContent(m_modelMemberCardInfo, m_modelRechargeLog.rechargeMoney, 2);
+                        m_modelMemberCardInfo = new CysaLix.BLL.MemCard().GetModel(m_modelMemberCardInfo.CardID);
+                        string smsContent = SMSTemplateFunction.GetSMSContentForTemplate(m_modelMemberCardInfo, m_modelRechargeLog.Money, 2);
                         if (smsContent != "")
                         {
-                            SmsMessageSend.SendSmsMessage(smsContent, "5", "商品消费", m_modelMemberCardInfo.Phone);
+                            SMSFunctionManager.SendSMSToClient(smsContent, "5", "商品消费", m_modelMemberCardInfo.Mobile);
                         }
                     }
                 }
@@ -244,29 +245,10 @@ namespace JaldaLio.FormsMember
             }
             else
             {
-                ZENRARENManagerFactory.GetSystemManager().AddOperaLog("会员充值", ManagerType.ManagerMember, string.Format("失败，卡号：{0}，姓名：{1}", label_CardID.Text, label_Name.Text) + memo);
+                SystemLogManager.writeOperationLog("会员充值", ManagerType.ManagerMember, string.Format("失败，卡号：{0}，姓名：{1}", label_CardID.Text, label_Name.Text) + memo);
                 MessageBox.Show("充值失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            // This block runs whether or not the top-up was saved, and it uses the on-screen
-            // figures, not the saved record.
-            if (ZENRARENConfig.SmsTest)
-            {//发送信息
-                RechargeSmsSender sms = new RechargeSmsSender();
-                sms.ownerForm = this;
-                sms.cardId = label_CardID.Text;
-                sms.memName = label_Name.Text;
-                sms.lastMoney = StringHelper.str2Decimal(label_Money.Text.Replace("￥", ""));
-                sms.rechargeMoney = StringHelper.str2Decimal(textBox_Money.Text.Replace("￥", ""));
-                sms.donateMoney = StringHelper.str2Decimal(bumYyYePx4.Text.Replace("￥", ""));
-                sms.memPoint = StringHelper.obj2int(label_Point.Text);
-                sms.levelName = label_Level.Text;
-                // The SMS total is new balance = paid + bonus + old balance shown on screen, e.g.
-                // 100 + 20 + 50 = 170.
-                sms.totalMoney = StringHelper.str2Decimal(textBox_Money.Text.Replace("￥", "")) + StringHelper.str2Decimal(bumYyYePx4.Text.Replace("￥", "")) + StringHelper.str2Decimal(label_Money.Text.Replace("￥", ""));
-                sms.opera = ZENRARENManagerFactory.GetAccountManager().GetAccountName();
-                (new Thread(new ThreadStart(sms.RechSmsThActivty))).Start();
-            }
             // The form closes on both success and failure, so a failed top-up has to be entered
             // again from the start.
             Close();
@@ -334,8 +316,8 @@ namespace JaldaLio.FormsMember
         /// </summary>
         public void GetTotalRechargeMoney()
         {
-            decimal textBox_MoneyCount = StringHelper.str2Decimal(textBox_Money.Text.Replace("￥", ""));
-            decimal bumYyYePx4Count = StringHelper.str2Decimal(bumYyYePx4.Text.Replace("￥", ""));
+            decimal textBox_MoneyCount = DataConvert.CDecimal(textBox_Money.Text.Replace("￥", ""));
+            decimal bumYyYePx4Count = DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", ""));
             // The total is the paid amount plus the bonus, e.g. 100 + 20 shows "120.00".
             label_AllMoney.Text = (textBox_MoneyCount + bumYyYePx4Count).ToString("0.00");
         }
@@ -363,7 +345,7 @@ namespace JaldaLio.FormsMember
             }
             // The activity options are worked out again on every keystroke, including while the
             // amount is only partly typed.
-            RefreshCardActivtyOption(1);
+            CalcRechargeSend(1);
         }
         private void bumYyYePx4_KeyDown(object sender, KeyEventArgs e)
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using JaldaLio.CysaLix.DAL;
+using JaldaLio.SMS;
 using JaldaLio.CysaLix.Model;
 using JaldaLio;
 using JaldaLio.Controls;
@@ -84,11 +84,11 @@ namespace JaldaLio.FormsMember
         {
             // An expired time-limited card clears the selection and returns early, so no card
             // details or history are loaded for it.
-            if (m_modelMemberCardInfo.VIP_IsPeriod == 1 && m_modelMemberCardInfo.VIP_Period < UCDateTime.Now)
+            if (m_modelMemberCardInfo.IsPast == 1 && m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 m_modelMemberCardInfo = null;
                 modelActivityRule_1 = null;
-                method_11();
+                ShowActivityMsg();
                 MessageBox.Show("对不起,此会员卡有效期限已过,无法进行充值充次操作.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 searchMemberControl.Text = "";
                 return;
@@ -116,11 +116,11 @@ namespace JaldaLio.FormsMember
                 MessageBox.Show("请先选择会员,再保存计次数据.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (m_modelMemberCardInfo.CardState != CardState.Normal)
+            if (m_modelMemberCardInfo.State != CardState.Normal)
             {
                 string a = "挂失";
 
-                if (m_modelMemberCardInfo.CardState == CardState.Locked)
+                if (m_modelMemberCardInfo.State == CardState.Locked)
                 {
                     a = "锁定";
                 }
@@ -145,7 +145,7 @@ namespace JaldaLio.FormsMember
             decimal num = 0M;
             foreach (TempCountInfo temp in m_countInfoList)
             {
-                num = num + temp.Payment.PayMoney;
+                num = num + temp.RecInfo.Money;
             }
             // num is the sum of all pending PayMoney values, e.g. 50 + 30 is shown as "80.00".
             string str = "您确定要为会员 " + this.label_Name.Text + " 充次" + num.ToString("0.00") + "吗?";
@@ -153,7 +153,7 @@ namespace JaldaLio.FormsMember
             // The card check comes after the message text is built but before any dialog or save.
             if (string.IsNullOrEmpty(label_CardID.Text))
             {
-                OperationCommon.ShowZENRARENError("请输入会员卡号", "系统提示");
+                MessageBoxFunction.showErrorMessageBox("请输入会员卡号");
                 return;
             }
 
@@ -171,34 +171,34 @@ namespace JaldaLio.FormsMember
                 // The ID has a resolution of hundredths of a second and "hh" is a 12-hour clock,
                 // so items saved within the same hundredth share one ID, and morning and afternoon
                 // times can collide.
-                string paymentID = "CC" + UCDateTime.Now.ToString("yyMMddhhmmssff");
-                temp.Payment.CardID = this.label_CardID.Text;
-                temp.Payment.PaymentID = paymentID;
+                string paymentID = "CC" + DateTime.Now.ToString("yyMMddhhmmssff");
+                temp.RecInfo.CardID = this.label_CardID.Text;
+                temp.RecInfo.ReCode = paymentID;
                 // int.Parse throws if label_ID is empty or not numeric; this runs before the first
                 // insert, so nothing has been saved at that point.
-                temp.MemberCount.MemberID = int.Parse(this.label_ID.Text);
-                temp.MemberCount.CardID = this.label_CardID.Text;
-                temp.MemberCount.MemberName = this.label_Name.Text;
-                temp.MemberCount.PaymentID = paymentID;
-                if (temp.Commission != null)
+                temp.RecInfo.MemID = int.Parse(this.label_ID.Text);
+                temp.CountInfo.CardID = this.label_CardID.Text;
+                temp.RecInfo.MemName = this.label_Name.Text;
+                temp.CountInfo.ReCountCode = paymentID;
+                if (temp.StaffMoneyInfo != null)
                 {
-                    temp.Commission.PaymentType = temp.Payment.PaymentType;
-                    temp.Commission.Name = temp.Payment.Name;
-                    temp.Commission.PaymentID = paymentID;
+                    temp.StaffMoneyInfo.GoodsID = temp.CountInfo.GoodsID;
+                    temp.StaffMoneyInfo.GoodsName = temp.CountInfo.Msg;
+                    temp.StaffMoneyInfo.OrderCode = paymentID;
                     // The remark quotes the total of all pending items, not this item's own
                     // amount.
-                    temp.Commission.Remark = "会员[" + this.label_Name.Text + "],充次[" + num.ToString("0.00") + "获得提成";
+                    temp.StaffMoneyInfo.Remark = "会员[" + this.label_Name.Text + "],充次[" + num.ToString("0.00") + "获得提成";
                 }
 
                 // Each item is saved on its own; a failure is only recorded in strBuilder and does
                 // not stop the later items.
-                if (recharge.InsertOrUpdateCount(temp.MemberCount, temp.Payment, temp.Commission))
+                if (recharge.Add(temp.RecInfo, temp.CountInfo, temp.StaffMoneyInfo))
                 {
-                    strBuilder.AppendFormat(number + ":[成功] 名称:{0} 类型:{1} 金额:{2} 次数:{3}", temp.Payment.Name, (temp.Payment.PaymentType == 0) ? "分类" : "产品", temp.Payment.PayMoney.ToString("0.00"), temp.Payment.Count.ToString());
+                    strBuilder.AppendFormat(number + ":[成功] 名称:{0} 类型:{1} 金额:{2} 次数:{3}", temp.CountInfo.Msg, (temp.CountInfo.GoodsID == 0) ? "分类" : "产品", temp.RecInfo.Money.ToString("0.00"), temp.CountInfo.TotalCount.ToString());
                 }
                 else
                 {
-                    strBuilder.AppendFormat(number + ":[失败] 名称:{0} 类型:{1} 金额:{2} 次数:{3}", temp.Payment.Name, (temp.Payment.PaymentType == 0) ? "分类" : "产品", temp.Payment.PayMoney.ToString("0.00"), temp.Payment.Count.ToString());
+                    strBuilder.AppendFormat(number + ":[失败] 名称:{0} 类型:{1} 金额:{2} 次数:{3}", temp.CountInfo.Msg, (temp.CountInfo.GoodsID == 0) ? "分类" : "产品", temp.RecInfo.Money.ToString("0.00"), temp.CountInfo.TotalCount.ToString());
                 }
                 number++;
             }
@@ -215,19 +215,19 @@ namespace JaldaLio.FormsMember
                 {
                     foreach (TempCountInfo temp in m_countInfoList)
                     {
-                        int count = temp.Payment.Count;
+                        int count = temp.CountInfo.TotalCount;
                         // The card is reloaded before each SMS so the message reflects the balance
                         // after saving, while num is still the total over all items.
-                        m_modelMemberCardInfo = new MemCard().GetModel(m_modelMemberCardInfo.VIP_CardID);
-                        string smsContent = OperationCommon.NetAssistant_RechargeCount_SMSContent(m_modelMemberCardInfo, num, 3, count);
+                        m_modelMemberCardInfo = new MemCard().GetModel(m_modelMemberCardInfo.CardID);
+                        string smsContent = SMSTemplateFunction.GetSMSContentForTemplate_jicichongzhi(m_modelMemberCardInfo, num, 3, count);
                         if (smsContent != "")
                         {
-                            OperationCommon.SendSMS(smsContent, "5", "商品消费", m_modelMemberCardInfo.VIP_Phone);
+                            SMSFunctionManager.SendSMSToClient(smsContent, "5", "商品消费", m_modelMemberCardInfo.Mobile);
                         }
                     }
                 }
-                OperationCommon.SaveHistoryOperation("会员充次", Common.ManagerType.ManagerMember, string.Format("会员卡号：{0}，姓名：{1}", this.label_CardID.Text, this.label_Name.Text));
-                method_15();
+                SystemLogManager.writeOperationLog("会员充次", Common.ManagerType.ManagerMember, string.Format("会员卡号：{0}，姓名：{1}", this.label_CardID.Text, this.label_Name.Text));
+                loadPaymentHistoryList();
                 ResetUIControlValue();
             }
             catch (Exception exception)
@@ -255,11 +255,11 @@ namespace JaldaLio.FormsMember
 
             // Clearing the search control as well as its text box leaves no member selected for
             // the next operation.
-            searchMemberControl.Clear();
+            searchMemberControl.txtCardNumber.Tag = null;
             #endregion
 
             modelActivityRule_1 = null;
-            method_11();
+            ShowActivityMsg();
         }
         private void UpdateCountListUIControl()
         {
@@ -267,9 +267,9 @@ namespace JaldaLio.FormsMember
             for (int num = 0; num < m_countInfoList.Count; num++)
             {
                 TempCountInfo temp = m_countInfoList[num];
-                // Value order must match the grid's column order: ID, name, type, count, payment
-                // ID, money, seller.
-                dataGridViewCountListTemp.Rows.Add(new object[] { temp.ID, temp.Payment.Name, (temp.Payment.PaymentType == 0) ? "类别" : "产品", temp.Payment.Count, temp.Payment.PaymentID, temp.Payment.PayMoney, temp.Payment.SellerID });
+                // Value order must match the grid's column order: Guid, name, type, count, payment
+                // code, money, seller.
+                dataGridViewCountListTemp.Rows.Add(new object[] { temp.Guid, temp.CountInfo.Msg, (temp.CountInfo.GoodsID == 0) ? "类别" : "产品", temp.CountInfo.TotalCount, temp.RecInfo.ReCode, temp.RecInfo.Money, temp.StaffMoneyInfo == null ? "" : temp.StaffMoneyInfo.StaffName });
             }
         }
     }

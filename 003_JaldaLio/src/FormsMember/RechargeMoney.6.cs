@@ -6,19 +6,14 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ZENRARENCommon;
-using JaldaLio.Common.Cashier;
 using JaldaLio.Common.HotKey;
-using JaldaLio.Common.RuleParas;
 using JaldaLio.Controls;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.Common;
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.CysaLix.PaymentMode;
 using ZENRARENControlLibrary.TextBoxEx;
-using QuadeLio.Common;
+using ZENRARENCommonFunction.Log;
 
 namespace JaldaLio.FormsMember
 {
@@ -38,16 +33,16 @@ namespace JaldaLio.FormsMember
             {
                 this.m_countInfoList.Clear();
             }
-            // Merges by CountCodeID: an existing entry takes the new quantity and money in place,
+            // Merges by Guid: an existing entry takes the new quantity and money in place,
             // so the list holds at most one entry per item code and editing never duplicates a
             // row.
             for (int i = 0; i < this.m_countInfoList.Count; i++)
             {
                 TempCountInfo info = this.m_countInfoList[i];
-                if (info.CountCodeID == countInfo.CountCodeID)
+                if (info.Guid == countInfo.Guid)
                 {
-                    info.CountQuantity = countInfo.CountQuantity;
-                    info.CountMoney = countInfo.CountMoney;
+                    info.CountInfo = countInfo.CountInfo;
+                    info.RecInfo = countInfo.RecInfo;
                     flag = true;
                 }
             }
@@ -64,7 +59,7 @@ namespace JaldaLio.FormsMember
             for (int i = 0; i < this.m_countInfoList.Count; i++)
             {
                 TempCountInfo info = this.m_countInfoList[i];
-                if (info.CountCodeID == countCodeId)
+                if (info.Guid == countCodeId)
                 {
                     return info;
                 }
@@ -82,15 +77,8 @@ namespace JaldaLio.FormsMember
             }
             if (name == "linkLabel_Count_Add")
             {
-                // With visible cards only one item may be topped up at a time, so adding is
-                // refused once the grid holds a row.
-                if (ZENRARENConfig.Sys_UseVisibleCard && this.dataGridViewCountListTemp.Rows.Count > 0)
-                {
-                    MessageBoxEx.Show("启用可视卡时只能选择一个项目进行充次", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
-                }
                 RechargeCount count = new RechargeCount();
-                count.RechargeCountReturn += new RechargeCountHandler(this.AddCount);
+                count.RechargeCountSelected += new RechargeCountHandler(this.AddCount);
                 count.ShowDialog(this);
             }
             else if (name == "linkLabel_Count_Edit")
@@ -100,11 +88,11 @@ namespace JaldaLio.FormsMember
                     MessageBoxEx.Show("请选择要编辑的行.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                // Cell 0 of the grid row holds the CountCodeID used to find the matching list
+                // Cell 0 of the grid row holds the Guid used to find the matching list
                 // entry.
                 string str = this.dataGridViewCountListTemp.SelectedRows[0].Cells[0].Value.ToString();
                 RechargeCount count2 = new RechargeCount();
-                count2.RechargeCountReturn += new RechargeCountHandler(this.AddCount);
+                count2.RechargeCountSelected += new RechargeCountHandler(this.AddCount);
                 // CurrentItem may be null when no list entry has this code; the dialog then opens
                 // without a preselected item.
                 count2.CurrentItem = this.FindCountInfo(str);
@@ -124,7 +112,7 @@ namespace JaldaLio.FormsMember
                 // same codes.
                 for (index = 0; index < this.m_countInfoList.Count; index++)
                 {
-                    if (this.m_countInfoList[index].CountCodeID == countCodeId)
+                    if (this.m_countInfoList[index].Guid == countCodeId)
                     {
                         break;
                     }
@@ -149,9 +137,10 @@ namespace JaldaLio.FormsMember
                 // The selected item is a DictionaryEntry whose Value is the rule ID as text;
                 // int.Parse throws if it is not an integer.
                 this.modelActivityRule_0 = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_Activity.SelectedItem).Value.ToString()));
+                this.modelActivityRule_0.RuleXMLCastRules();
                 this.bumYyYePx4.ShowErrorText = true;
             }
-            this.method_11();
+            this.ShowActivityMsg();
         }
 
         #region btnVerifyFingerCode_Click - 异步指纹验证
@@ -248,7 +237,7 @@ namespace JaldaLio.FormsMember
             // Only the length of the fingerprint data is logged, never its content.
             string LogInformation = String.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, strIdentifyFingerprintBase64 == null ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
 
-            LogManager.GetLogger(typeof(RechargeMoney)).Debug(LogInformation);
+            LogHelper.WriteDebugLog(typeof(RechargeMoney), LogInformation);
 
             // A success flag with an empty fingerprint string changes nothing and shows no hint.
             if (bVerificationSuccess)
@@ -257,7 +246,7 @@ namespace JaldaLio.FormsMember
                 if (strIdentifyFingerprintBase64 != null && strIdentifyFingerprintBase64.Length > 0)
                 {
                     // 取当前验证通过的 指纹特征信息
-                    m_modelMemberCardInfo = (ModelMemCard)new MemberProfileManager().GetMemberInfoByIdentifyFinger(strIdentifyFingerprintBase64);
+                    m_modelMemberCardInfo = (ModelMemCard)new MemberProfileManager().getZLModelByFinger(strIdentifyFingerprintBase64);
 
                     // 显示会员信息
                     showMemberInfo();
@@ -265,7 +254,7 @@ namespace JaldaLio.FormsMember
             }
             else
             {
-                SoundAndUIHelper.ShowUserDataHint("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
+                MessageBoxFunction.showHintMessageBox("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
             }
         }
 
@@ -293,7 +282,7 @@ namespace JaldaLio.FormsMember
         private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
         {
             // 指纹设备打开异常的处理
-            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.Success)
+            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
             {
                 btnVerifyFingerCode.Enabled = true;
 
@@ -324,7 +313,7 @@ namespace JaldaLio.FormsMember
         public void ic_ICCardReaded(string cardID)
         {
             this.searchMemberControl.txtCardNumber.Text = cardID;
-            this.searchMemberControl.SearchMember();
+            this.searchMemberControl.CardInputKeyDown();
         }
 
 
@@ -345,7 +334,7 @@ namespace JaldaLio.FormsMember
                 // or swiped number replaces the old one.
                 case "1020":
                     {
-                        if (ZENRARENConfig.Sys_UseICCard)
+                        if (ZENRARENConfig.Sys_UseICCard != 0)
                         {
                             // A new ICCardMgr is created on each key press with its own handler,
                             // so repeated presses do not pile extra handlers onto one reader.

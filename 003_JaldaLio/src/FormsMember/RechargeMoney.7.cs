@@ -1,19 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using ZENRARENControlLibrary;
-using ZENRARENCommonFunction;
-using JaldaLio.Controls;
-using JaldaLio.DataSetMember.DALMember;
-using JaldaLio.DataSetMember.DSMemberTableAdapters;
-using JaldaLio.Function;
-using JaldaLio.Global;
-using JaldaLio.Properties;
-using SdkExprotFunction;
-
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
-using JaldaLio.DataSetMember;
 
 namespace JaldaLio.FormsMember
 {
@@ -26,7 +12,7 @@ namespace JaldaLio.FormsMember
         private void btnAddMemberCardInfo_Click(object sender, EventArgs e)
         {
             // Staff pick the member here whose card is being recharged.
-            zenrarenSearchMember1.ShowMemberList();
+            searchMemberControl.ShowMemberList();
         }
     }
 }

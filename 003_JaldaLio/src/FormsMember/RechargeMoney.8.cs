@@ -1,6 +1,5 @@
 using System.Windows.Forms;
-using ZENRARENControlLibrary;
-using JaldaLio.Modules.FingerReaderManager;
+using JaldaLio.Modules;
 
 namespace JaldaLio.FormsMember
 {
@@ -18,7 +17,7 @@ namespace JaldaLio.FormsMember
         /// Carries the result of opening the fingerprint device back to the form; the form's own
         /// code decides how it reaches the UI thread.
         /// </summary>
-        private delegate void OpenFingerprintDeviceCompleteDelegate(FingerprintDeviceOpenCode openCode);
+        private delegate void OpenFingerprintDeviceCompleteDelegate(FingerReaderManager.FingerprintDeviceOpenCode openCode);
 
         /// <summary>
         /// Carries the verification outcome, the captured fingerprint as Base64 text and the match

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Management;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -12,13 +11,10 @@ using DevExpress.XtraTab;
 using JaldaLio.Common;
 using JaldaLio.Controls;
 using JaldaLio.Modules;
-using JaldaLio.RigisterFingerPrint;
 using JaldaLio.SystemManager;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.Voice;
 using ZENRARENControlLibrary.ButtonEx;
-using ZENRARENControlLibrary.ControlHelper;
 using ZENRARENControlLibrary.TextBoxEx;
 
 namespace JaldaLio.FormsMember
@@ -34,7 +30,7 @@ namespace JaldaLio.FormsMember
         /// </summary>
         private ModelMemCard m_modelMemberCardInfo;//顾客信息实体
 
-        private IsSure isSure = IsSure.NonePayType;
+        private IsSure isSure_0;
 
         //充值成功事件
         public event EventHandler RechargeSuccessEvent;
@@ -43,12 +39,12 @@ namespace JaldaLio.FormsMember
         /// Custom promotion rule. When it is set, ShowActivityMsg overwrites the recharge and bonus
         /// boxes with its amounts.
         /// </summary>
-        private ModelActivityRule modelActivityRule2;
+        private ModelActivityRule modelActivityRule_0;
         /// <summary>
         /// Birthday promotion rule. LoadBirthdayActivity rebuilds it for each card, and it only
         /// adds text to the hint, never to the amount boxes.
         /// </summary>
-        private ModelActivityRule modelActivityRule3;
+        private ModelActivityRule modelActivityRule_1;
 
         /// <summary>
         /// 充值类型：普通充值或者生日特别充值
@@ -62,7 +58,7 @@ namespace JaldaLio.FormsMember
         public DateTime ActDate;
         private ModelRechargeLog m_modelRechargeLog; //充值实体
 
-        private RechargeType m_eRechargeType = RechargeType.MemberReCharge; //默认为会员普通充值
+        private RechargeType m_eRechargeType = RechargeType.RechargeCash; //默认为会员普通充值
 
         //计次表记录信息集合
         private List<TempCountInfo> m_countInfoList;
@@ -99,7 +95,7 @@ namespace JaldaLio.FormsMember
         private Label label1;
         private GroupBox groupBox_Recharge;
         private CheckBox cbx_SmsRechargeMoney;
-        private ZenrarenTextBoxEx textBox_RateMoney;
+        private ZenrarenTextBoxEx sNnYmsinh8;
         private Label lblratemoney;
         private ComboBox cbx_StaffList;
         private Label lblAllowRate;
@@ -109,7 +105,7 @@ namespace JaldaLio.FormsMember
         private Label label_AllMoney;
         private Label label_ActivityMsg;
         private Label label18;
-        private ZenrarenTextBoxEx textBox_FreeMoney;
+        private ZenrarenTextBoxEx bumYyYePx4;
         private ZenrarenTextBoxEx textBox_Money;
         private Label label17;
         private Label label_Activity;
@@ -162,27 +158,27 @@ namespace JaldaLio.FormsMember
         /// <param name="model"></param>
         private void ShowCurrentMemberCardInfo(ModelMemCard model)
         {
-            label_CardID.Text = model.ID; //卡号
+            label_CardID.Text = model.CardID; //卡号
 
-            label_ID.Text = model.AutoID.ToString(); //自增Id
+            label_ID.Text = model.ID.ToString(); //自增Id
 
-            label_Level.Text = BLLMemCardType.GetCardType(model.Memberlevel).Name; //会员卡类型
+            label_Level.Text = new CardLevel().GetModel(model.LevelID).LevelName; //会员卡类型
 
-            label_Money.Text = model.Monery.ToString("0.00"); //卡余额
+            label_Money.Text = model.Money.ToString("0.00"); //卡余额
 
             label_Point.Text = model.Point.ToString(); //卡积分
 
-            // Any nonzero BirthdayUnset means no birthday is stored, and BirthDay and BirthMonth
+            // An EnableBirthday of 0 means no birthday is stored, and Birthday_Day and Birthday_Month
             // are then left as they were.
-            if (m_modelMemberCardInfo.BirthdayUnset != 0)//是否设置生日
+            if (m_modelMemberCardInfo.EnableBirthday == 0)//是否设置生日
                 label_Birthday.Text = @"未设置";
             else//已设置生日
             {
-                // BirthDay and BirthMonth are refreshed from Birthday each time a card is shown,
+                // Birthday_Day and Birthday_Month are refreshed from Birthday each time a card is shown,
                 // so they always match the stored date.
-                m_modelMemberCardInfo.BirthDay = m_modelMemberCardInfo.Birthday.Date.Day;
-                m_modelMemberCardInfo.BirthMonth = m_modelMemberCardInfo.Birthday.Date.Month;
-                label_Birthday.Text = m_modelMemberCardInfo.BirthMonth + @"月" + m_modelMemberCardInfo.BirthDay + @"日";//设置生日
+                m_modelMemberCardInfo.Birthday_Day = m_modelMemberCardInfo.Birthday.Date.Day;
+                m_modelMemberCardInfo.Birthday_Month = m_modelMemberCardInfo.Birthday.Date.Month;
+                label_Birthday.Text = m_modelMemberCardInfo.Birthday_Month + @"月" + m_modelMemberCardInfo.Birthday_Day + @"日";//设置生日
                 // The red highlight compares the full date with today, year included. A birthday
                 // in an earlier year stays black even when day and month match, while the
                 // promotion lookup matches on day and month alone.
@@ -190,18 +186,18 @@ namespace JaldaLio.FormsMember
                     label_Birthday.ForeColor = Color.Red;
             }
 
-            if (model.IsLimitValidity == 0)
+            if (model.IsPast == 0)
                 label_Time.Text = @"不限";//有效日期
             else
-                label_Time.Text = model.ValidityDate.ToShortDateString();//有效期
+                label_Time.Text = model.PastTime.ToShortDateString();//有效期
 
             label_Name.Text = model.Name; //姓名
 
-            label_TotalMoney.Text = model.Money.ToString("0.00"); //累计充值金额
+            label_TotalMoney.Text = model.TotalMoney.ToString("0.00"); //累计充值金额
 
-            memberPhoto1.ShowImage(model.MemberPhoto);//显示头像
+            memberPhoto1.ShowImage(model.Photo);//显示头像
 
-            searchMemberControl.CardID = model.ID;
+            searchMemberControl.CardID = model.CardID;
 
             // This runs after the labels are filled, because it can overwrite the amount boxes and
             // the hint that belong to this card.
@@ -219,7 +215,7 @@ namespace JaldaLio.FormsMember
         {
             // The birthday rule is cleared first so a rule found for the previous card never
             // carries over, even when the lookup below is skipped.
-            modelActivityRule3 = null;
+            modelActivityRule_1 = null;
 
             // When the setting is 2, birthday promotions are switched off, and the hint is not
             // refreshed either.
@@ -234,14 +230,14 @@ namespace JaldaLio.FormsMember
                 {
                     // The first rule with CustomType 3 from the list for today is taken. If there
                     // are several, only that first one applies.
-                    modelActivityRule3 = new ActivityRule().GetActivityRuleList(0, DateTime.Now).Find(
+                    modelActivityRule_1 = new ActivityRule().GetActivityRuleList(0, DateTime.Now).Find(
                         delegate(ModelActivityRule modelActivityRule)
                         {
-                            return modelActivityRule.CustomType == 3;
+                            return modelActivityRule.Type == 3;
                         });//生日赠送规则
 
-                    if (modelActivityRule3 != null)
-                        modelActivityRule3.CheckValid();
+                    if (modelActivityRule_1 != null)
+                        modelActivityRule_1.RuleXMLCastRules();
                 }
             }
 
@@ -257,30 +253,30 @@ namespace JaldaLio.FormsMember
 
             // The custom rule both writes its text and pre-fills the boxes. For example, with
             // MinMoney 500 and FreeMoney 50, the boxes show "500.00" and "50.00".
-            if (modelActivityRule2 != null)
+            if (modelActivityRule_0 != null)
             {
-                msg.Append("【" + modelActivityRule2.RuleTitle + "】");
-                msg.Append("充值 " + modelActivityRule2.MinMoney + " ");
-                msg.Append("赠送 " + modelActivityRule2.FreeMoney + " ");
+                msg.Append("【" + modelActivityRule_0.Title + "】");
+                msg.Append("充值 " + modelActivityRule_0.Reach + " ");
+                msg.Append("赠送 " + modelActivityRule_0.Gave + " ");
 
-                textBox_Money.Text = modelActivityRule2.MinMoney.ToString("0.00");
-                textBox_FreeMoney.Text = modelActivityRule2.FreeMoney.ToString("0.00");
+                textBox_Money.Text = modelActivityRule_0.Reach.ToString("0.00");
+                bumYyYePx4.Text = modelActivityRule_0.Gave.ToString("0.00");
             }
 
             // The birthday text comes after the custom text, so when both rules exist the hint
             // shows both, custom first.
-            if (modelActivityRule3 != null)
+            if (modelActivityRule_1 != null)
             {
-                msg.Append("【" + modelActivityRule3.RuleTitle + "】");
-                msg.Append("充值 " + modelActivityRule3.MinMoney + " ");
-                msg.Append("赠送 " + modelActivityRule3.FreeMoney + " ");
+                msg.Append("【" + modelActivityRule_1.Title + "】");
+                msg.Append("充值 " + modelActivityRule_1.Reach + " ");
+                msg.Append("赠送 " + modelActivityRule_1.Gave + " ");
             }
 
             // If neither rule is set, the hint is emptied, but the amount boxes keep whatever they
             // held before.
             labelPromptMsg.Text = msg.ToString();
 
-            ShowPrompt(13);
+            CalcRechargeSend(13);
         }
     }
 }

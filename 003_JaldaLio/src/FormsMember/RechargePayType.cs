@@ -3,10 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using JaldaLio.TZXControls;
+using JaldaLio.ZENRARENControls;
 using JaldaLio.Common;
 using JaldaLio.CysaLix.BLL;
-using TZXCommonFunction.Common;
 using JaldaLio.Modules;
 using JaldaLio.FormsConsume;
 
@@ -53,6 +52,19 @@ namespace JaldaLio.FormsMember
         public RechargePayType()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Total due (paid plus gift), the part paid, the gift, and the recharge kind (1 money). The
+        /// caller hears the result once, through PayConfirm.
+        /// </summary>
+        public RechargePayType(decimal totalMoney, decimal actuallyPaidMoney, decimal givenMoney, int rType) : this()
+        {
+            m_dTotalMoney = totalMoney;
+            m_dActuallyPaidMoney = actuallyPaidMoney;
+            m_dGivenMoney = givenMoney;
+            RType = rType;
+            m_bNotifyPending = true;
         }
         private decimal m_dTotalMoney;
         private decimal m_dActuallyPaidMoney;
@@ -379,7 +391,7 @@ namespace JaldaLio.FormsMember
 
             string access_token = null;
 
-            JaldaLio.CysaLix.Model.tzx_zf_jcsj model = TZXPaymentManager.Instance.getJCSJModel(TZXCommonFunction.Common.GetSystemInfo.GetMacAddress());
+            JaldaLio.CysaLix.Model.zenraren_zf_jcsj model = ZENRARENPaymentManager.Instance.getJCSJModel(ZENRARENCommonFunction.Common.GetSystemInfo.GetMacAddress());
 
             if (model != null)
             {
@@ -460,43 +472,43 @@ namespace JaldaLio.FormsMember
         private Label label5;
         private Label lbl_RechargeMoney;
         private Label label4;
-        private TZXControlLibrary.TextBoxEx.TzxTextBoxEx textBox_alipay;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_alipay;
         private Label label3;
-        private TZXControlLibrary.TextBoxEx.TzxTextBoxEx textBox_wechat;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_wechat;
         private Label label2;
-        private TZXControlLibrary.TextBoxEx.TzxTextBoxEx textBox_cash;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_cash;
         private Label label20;
         private Label label_AllRechargeMoney;
-        private TZXGroupBox groupPay;
+        private ZENRARENGroupBox groupPay;
         private RadioButton radioButton_Alipay;
         private RadioButton radioButton_WeChat;
         private RadioButton radioButton_Bank;
         private RadioButton radioButton_Union;
         private RadioButton radioButton_Cash;
-        private TZXControlLibrary.TextBoxEx.TzxTextBoxEx textBox_bank;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_bank;
         private Label label1;
-        private TZXControlLibrary.ButtonEx.TzxButtonEx btnExit;
-        private TZXControlLibrary.ButtonEx.TzxButtonEx button_Save;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnExit;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx button_Save;
         private RadioButton radioButtonTzxPay;
-        private TZXGroupBox tzxGroupBox1;
+        private ZENRARENGroupBox tzxGroupBox1;
         private Label label6;
-        private TZXControlLibrary.TextBoxEx.TzxTextBoxEx tzxTextBoxExTzxPay;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx tzxTextBoxExTzxPay;
 
         private void InitializeComponent()
         {
             this.panelEx11 = new DevComponents.DotNetBar.PanelEx();
-            this.btnExit = new TZXControlLibrary.ButtonEx.TzxButtonEx();
-            this.button_Save = new TZXControlLibrary.ButtonEx.TzxButtonEx();
-            this.groupPay = new JaldaLio.TZXControls.TZXGroupBox();
+            this.btnExit = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.button_Save = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.groupPay = new JaldaLio.ZENRARENControls.ZENRARENGroupBox();
             this.radioButtonTzxPay = new System.Windows.Forms.RadioButton();
             this.radioButton_Alipay = new System.Windows.Forms.RadioButton();
             this.radioButton_WeChat = new System.Windows.Forms.RadioButton();
             this.radioButton_Bank = new System.Windows.Forms.RadioButton();
             this.radioButton_Union = new System.Windows.Forms.RadioButton();
             this.radioButton_Cash = new System.Windows.Forms.RadioButton();
-            this.tzxGroupBox1 = new JaldaLio.TZXControls.TZXGroupBox();
+            this.tzxGroupBox1 = new JaldaLio.ZENRARENControls.ZENRARENGroupBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.tzxTextBoxExTzxPay = new TZXControlLibrary.TextBoxEx.TzxTextBoxEx();
+            this.tzxTextBoxExTzxPay = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
             this.lbl_Zero = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.lblGiveInfo = new System.Windows.Forms.Label();
@@ -504,14 +516,14 @@ namespace JaldaLio.FormsMember
             this.label5 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.lbl_RechargeMoney = new System.Windows.Forms.Label();
-            this.textBox_bank = new TZXControlLibrary.TextBoxEx.TzxTextBoxEx();
+            this.textBox_bank = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
             this.label4 = new System.Windows.Forms.Label();
             this.label_AllRechargeMoney = new System.Windows.Forms.Label();
-            this.textBox_alipay = new TZXControlLibrary.TextBoxEx.TzxTextBoxEx();
-            this.textBox_cash = new TZXControlLibrary.TextBoxEx.TzxTextBoxEx();
+            this.textBox_alipay = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
+            this.textBox_cash = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.textBox_wechat = new TZXControlLibrary.TextBoxEx.TzxTextBoxEx();
+            this.textBox_wechat = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
             this.panelEx11.SuspendLayout();
             this.groupPay.SuspendLayout();
             this.tzxGroupBox1.SuspendLayout();

@@ -7,9 +7,6 @@ using System.Drawing;
 using ZENRARENCommonFunction.Device;
 using ZENRARENCommonFunction.Log;
 using ZENRARENCommonFunction;
-using ZENRARENCommonFunction.Net;
-using ZENRARENCommonFunction.GlobalVar;
-using ZENRARENCommonFunction.Database;
 
 namespace JaldaLio.Modules
 {

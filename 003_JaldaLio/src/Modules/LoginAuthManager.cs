@@ -29,7 +29,7 @@ namespace JaldaLio.Modules
         /// Throws if either argument is not of the cast type.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool HasLoginerAuth(object a, object b) { return ((JaldaLio.CysaLix.BLL.LoginManager)a).getLoginerAuth((System.String)b);}
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void ShowInfo(object a) { MessageBoxFunction.showInfoMessageBox(a);}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void ShowInfo(object a) { MessageBoxFunction.showInfoMessageBox((System.String)a);}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool ReturnTrue() { return true;}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool ReturnFalse() { return false;}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void InitializeRuntime() { ProtectionRuntime.RuntimeInitializer.Initialize();}

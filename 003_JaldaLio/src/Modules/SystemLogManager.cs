@@ -14,7 +14,7 @@ namespace JaldaLio.Modules
         /// </summary>
         public static void writeOperationLog(Object functionName, ManagerType type, Object funDescribe)
         {
-            new SysLog().Add(new ModelSysLog((String)functionName, type, (String)funDescribe, DateTime.Now));
+            new SysLog().Add(new ModelSysLog { Area = (String)functionName, Type = (int)type, Detail = (String)funDescribe, CreateTime = DateTime.Now });
         }
     }
 }

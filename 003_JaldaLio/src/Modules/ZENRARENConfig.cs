@@ -401,6 +401,10 @@ namespace JaldaLio.Modules
         /// </summary>
         public static string Print_FootNote = "";
         /// <summary>
+        /// 三联小票模板 (report template of the three-part receipt, beside the program)
+        /// </summary>
+        public static string ThreeReportPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "OrderPrintThree.frx");
+        /// <summary>
         /// 打印的份数(BUF23)
         /// </summary>
         public static int Print_Number = 1;
@@ -836,6 +840,7 @@ namespace JaldaLio.Modules
             #endregion
 
             #region Êý¾Ý¿â²Ù×÷
+            Sys_AutoClearLog = getBoolValue(xmlDocument, "Sys_AutoClearLog");
             Sys_ClearLogBeforeDays = getIntValue(xmlDocument, "Sys_ClearLogBeforeDays");
             #endregion
 
@@ -868,11 +873,12 @@ namespace JaldaLio.Modules
 
             // SMSAuth is a separate encrypted INI entry of '|'-separated fields. The code below
             // needs at least 14 fields. Fields 0 to 2 must each hold two '&'-separated parts: the
-            // normal value first, then the marketing value. A shorter or missing entry throws
-            // IndexOutOfRangeException and ends the load here, leaving the serial port, e-mail,
-            // phone and backup fields below unread.
-            configString = DESEncrypt.Decrypt(new INIFile().IniReadLongValue("config", "SMSAuth"));
-            string[] SMSCheckMessage = configString.Split(new char[] { '|' });
+            // normal value first, then the marketing value. A missing or shorter entry (no SMS
+            // account set up yet) leaves the SMS fields as they are and the load goes on.
+            configString = new INIFile().IniReadLongValue("config", "SMSAuth");
+            string[] SMSCheckMessage = (configString.Length == 0 ? "" : DESEncrypt.Decrypt(configString)).Split(new char[] { '|' });
+            if (SMSCheckMessage.Length >= 14)
+            {
             string[] Passwords = SMSCheckMessage[2].Split(new char[] { '&' });
             // Field 5 is matched as the whole text "Sys_AutoSystemSMS=1" after trimming. Any other
             // text, including "=0", a different key or a different case, gives false.
@@ -896,6 +902,7 @@ namespace JaldaLio.Modules
             bolSmsQuickConsume = SMSCheckMessage[11].Trim() == "bolSmsQuickConsume=1";//¼ò¿ìÏûºÄ¶ÌÐÅ
             bolSmsCountConsume = SMSCheckMessage[12].Trim() == "bolSmsCountConsume=1"; //¼ÆÊ±ÏûºÄ¶ÌÐÅ
             bolSmsQuickCountConsume = SMSCheckMessage[13].Trim() == "bolSmsQuickCountConsume=1";//¼ò¿ì¼ÆÊ±ÏûºÄ¶ÌÐÅ
+            }
             #endregion
 
             #region ¼ÓÔØÈí¼þ¶Ë¿Ú²¨ÌØÂÊÉèÖÃ

@@ -9,7 +9,7 @@ namespace JaldaLio.SystemManager
     /// <summary>
     /// 部门设置
     /// </summary>
-    public partial class StaffDepartmentSet : JaldaLio.Common.HotKey.KeyShortcutForm
+    public partial class StaffDepartmentSet : KeyShortcutForm
     {
         public StaffDepartmentSet()
         {
@@ -278,11 +278,11 @@ namespace JaldaLio.SystemManager
             if (checkParam() == true)
             {
                 JaldaLio.CysaLix.Model.ModelStaffClass model =
-                new JaldaLio.CysaLix.Model.ModelStaffClass(
-                this.txtDepartmentName.Text,
-                this.rbtnScale.Checked == true ? 2 : 1,
-                this.txtMoneyLimit.EditValue,
-                this.txtRemark.Text);
+                new JaldaLio.CysaLix.Model.ModelStaffClass {
+                ClassName = this.txtDepartmentName.Text,
+                MoneyType = this.rbtnScale.Checked == true ? 2 : 1,
+                MoneyLimit = this.txtMoneyLimit.EditValue,
+                Remark = this.txtRemark.Text };
 
                 int courseNumber;
                 string operationName;

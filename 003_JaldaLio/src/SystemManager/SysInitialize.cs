@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.DAL;
 
 using JaldaLio.Common;
 using JaldaLio.Modules;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZENRARENControlLibrary;
 using JaldaLio.Modules;
 
 //系统设置模块
@@ -11,7 +10,7 @@ namespace JaldaLio.SystemManager
     /// <summary>
     /// System——系统设置功能界面类源程序类
     /// </summary>
-    public partial class SystemSetting : ZENRARENControlLibrary.KeyShortcutForm
+    public partial class SystemSetting : KeyShortcutForm
     {
         /// <summary>
         /// Copies each saved setting into its control, one way only; nothing here writes back to
@@ -141,7 +140,7 @@ namespace JaldaLio.SystemManager
             CB_Sys_AutoClearLog.Checked = ZENRARENConfig.Sys_AutoClearLog;
             CB_Sys_ClearLogBeforeDays.Text = ZENRARENConfig.Sys_ClearLogBeforeDays.ToString();
             TB_Sys_DBBakPath.Text = ZENRARENConfig.dataBackupPath; 
-            CB_Sys_ShowZhiLuoMessage.Checked = ZENRARENConfig.Sys_ShowZhiLuoMessage;
+            CB_Sys_ShowZhiLuoMessage.Checked = ZENRARENConfig.Sys_ShowGarmeRixMessage;
             CB_Sys_AutoUpdate.Checked = ZENRARENConfig.Sys_AutoUpdate;
 
             // Any non-zero value turns the card option on, not only 1.

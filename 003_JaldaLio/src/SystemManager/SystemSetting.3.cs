@@ -1,19 +1,13 @@
 using System.IO.Ports;
 using DevComponents.DotNetBar;
 using FastReport;
-using NickLee.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Management;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ZENRARENCommonFunction;
-using JaldaLio.PostCode;
-using JaldaLio.SMS;
 using BelleRa;
-using BelleRa.TCPModel;
 namespace JaldaLio.SystemManager
 {
     public partial class SystemSetting : KeyShortcutForm
@@ -46,8 +40,8 @@ namespace JaldaLio.SystemManager
             this.m_iniFile.IniReadValue("SystemImage", "Login");
             this.m_iniFile.IniReadValue("SystemImage", "Bar");
             this.m_iniFile.IniReadValue("SystemImage", "LR");
-            method_6();
-            this.method_5();
+            LoadPrinters();
+            this.data_bind();
             BindRecFormat();
             // The check box state is copied here as well, because CheckedChanged does not fire for
             // a value that was already set before the form loaded.
@@ -68,7 +62,7 @@ namespace JaldaLio.SystemManager
         private void CB_Member_AutoLessenLevel_Click(object sender, EventArgs e)
         {
             string str = "当会员兑换礼品、或者手动增、减积分过后,是否重新计算等级!";
-            ToolTip toolTip = toolTip_0;
+            ToolTip toolTip = toolTipMain;
             // The tooltip field may be null, so the text is only attached when a tooltip exists.
             if (toolTip != null)
             {
@@ -79,7 +73,7 @@ namespace JaldaLio.SystemManager
         private void CB_Member_AllowEditMoneyInfo_Click(object sender, EventArgs e)
         {
             string str = "允许修改会员余额!会造成报表一些小误差!";
-            ToolTip toolTip = ZcxYxWwkxb;
+            ToolTip toolTip = toolTipHint;
             if (toolTip != null)
             {
                 toolTip.SetToolTip(this.CB_Member_AllowEditMoneyInfo, str);
@@ -209,12 +203,12 @@ namespace JaldaLio.SystemManager
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            this.toolTip_1.SetToolTip(this.linkLabel1, "当选择时间为固定时间段时\n此处填可选择任意时间\n当选择为按每月设置会员日\n则在文本框内填写具体每月的哪天\n例如设置每月8号为会员日\n则对应文本框内填写8即可");
+            this.toolTipInfo.SetToolTip(this.linkLabel1, "当选择时间为固定时间段时\n此处填可选择任意时间\n当选择为按每月设置会员日\n则在文本框内填写具体每月的哪天\n例如设置每月8号为会员日\n则对应文本框内填写8即可");
         }
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            this.toolTip_1.SetToolTip(this.linkLabel2, "填写0-1之间的数字,表示商品折扣\n会员日期间消费任意商品都可享受此折扣");
+            this.toolTipInfo.SetToolTip(this.linkLabel2, "填写0-1之间的数字,表示商品折扣\n会员日期间消费任意商品都可享受此折扣");
         }
 
         private void cbPhonePopBox_CheckedChanged(object sender, EventArgs e)

@@ -1,44 +1,13 @@
 namespace JaldaLio.SystemManager
 {
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.SuperGrid;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using ZENRARENCommonFunction;
-    using ZENRARENCommonFunction.DataTableAlgorithms;
-    using ZENRARENCommonFunction.DataTableOperaMethlod;
-    using ZENRARENCommonFunction.WinFormOperaMethod;
     using JaldaLio;
     using JaldaLio.Common;
-    using JaldaLio.CommonAPIs;
-    using JaldaLio.CommonMemberGridOperaMethod;
-    using JaldaLio.Entity;
     using JaldaLio.FormsMember;
-    using JaldaLio.MagtekManager.Common;
-    using JaldaLio.MagtekManager.ExtensionMethods;
-    using JaldaLio.MagtekManager.MSR;
     using JaldaLio.Modules;
-    using JaldaLio.SystemManager;
-    using ZENRARENControlLibrary;
-    using ZENRARENControlLibrary.CheckBoxEx;
-    using ZENRARENControlLibrary.CommonAPIs;
-    using ZENRARENControlLibrary.CommonControls;
-    using ZENRARENControlLibrary.DataGridViewEx;
-    using ZENRARENControlLibrary.DateControls;
-    using ZENRARENControlLibrary.FormatEx;
-    using ZENRARENControlLibrary.ImageControls;
-    using ZENRARENControlLibrary.Modules;
-    using ZENRARENControlLibrary.Panels;
-    using ZENRARENControlLibrary.PanelWithButton;
-    using ZENRARENControlLibrary.RichTextBoxEx;
-    using ZENRARENControlLibrary.StaticClass;
-    using ZENRARENControlLibrary.TextBoxEx;
-    using ZENRARENControlLibrary.ToolStripEx;
-    using BelleRa;
-    using BelleRa.Modules;
-    using ZenrarenPrintDocument;
-
     public partial class SystemSetting : KeyShortcutForm
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -101,7 +70,7 @@ namespace JaldaLio.SystemManager
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadICCardParametersControlData()
         {
-            string str = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_ic_card;
+            string str = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_ic_card);
             if (str != null)
             {
                 this.m_i_enable_ic_card = int.Parse(str);
@@ -117,7 +86,7 @@ namespace JaldaLio.SystemManager
                     this.zenrarenCheckBoxEnableICCard.Checked = true;
                 }
             }
-            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index;
+            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index);
             if (str2 != null)
             {
                 this.m_i_ic_card_device_name_index = int.Parse(str2);
@@ -126,25 +95,25 @@ namespace JaldaLio.SystemManager
                 // loaded device rather than the default one.
                 this.ChanageSelectedICCardDeviceName();
             }
-            string s = JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_interface_index;
+            string s = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_interface_index);
             if (s != null)
             {
                 this.m_i_ic_card_device_interface_index = int.Parse(s);
                 this.comboBoxICCardInterface.SelectedIndex = this.m_i_ic_card_device_interface_index;
             }
-            string str4 = JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index;
+            string str4 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index);
             if (str4 != null)
             {
                 this.m_i_ic_card_device_types_index = int.Parse(str4);
                 this.comboBoxICCardTypes.SelectedIndex = this.m_i_ic_card_device_types_index;
             }
-            string str5 = JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate;
+            string str5 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate);
             if (str5 != null)
             {
                 this.m_s_ic_card_device_baud_rate = str5;
                 this.zenrarenTextBoxExICCardBaudRate.Text = this.m_s_ic_card_device_baud_rate;
             }
-            string str6 = JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password;
+            string str6 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password);
             if (str6 != null)
             {
                 this.m_s_ic_card_device_read_write_password = str6;
@@ -152,7 +121,7 @@ namespace JaldaLio.SystemManager
                 // loads as an empty box.
                 if (this.m_s_ic_card_device_read_write_password != "")
                 {
-                    this.m_s_ic_card_device_read_write_password = DeEncrypt.Decrypt(this.m_s_ic_card_device_read_write_password);
+                    this.m_s_ic_card_device_read_write_password = JaldaLio.Common.DEncrypt.DESEncrypt.Decrypt(this.m_s_ic_card_device_read_write_password);
                 }
                 this.zenrarenTextBoxExICCardPassword.Text = this.m_s_ic_card_device_read_write_password;
             }
@@ -161,7 +130,7 @@ namespace JaldaLio.SystemManager
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadMagcardParametersControlData()
         {
-            string str = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num;
+            string str = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num);
             if (str != null)
             {
                 this.m_i_enable_magcard_manual_input_num = int.Parse(str);
@@ -174,7 +143,7 @@ namespace JaldaLio.SystemManager
                     this.zenrarenCheckBoxEnableManualInputNum.Checked = true;
                 }
             }
-            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send;
+            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send);
             if (str2 != null)
             {
                 this.m_i_enable_magcard_create_auto_send = int.Parse(str2);
@@ -192,7 +161,7 @@ namespace JaldaLio.SystemManager
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadFingerprintCardParametersControlData()
         {
-            string str = JaldaLio.Modules.MemberManagerParameterSetting.i_enable_fingerprint_card;
+            string str = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_fingerprint_card);
             if (str != null)
             {
                 this.m_i_enable_fingerprint_card = int.Parse(str);
@@ -205,13 +174,13 @@ namespace JaldaLio.SystemManager
                     this.zenrarenCheckBoxEnableFingerprintCard.Checked = true;
                 }
             }
-            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index;
+            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index);
             if (str2 != null)
             {
                 this.m_i_fingerprint_card_device_name_index = int.Parse(str2);
                 this.comboBoxFingerprintDeviceList.SelectedIndex = this.m_i_fingerprint_card_device_name_index;
             }
-            string str3 = JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index;
+            string str3 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index);
             if (str3 != null)
             {
                 this.m_i_fingerprint_card_device_interface_index = int.Parse(str3);
@@ -225,7 +194,7 @@ namespace JaldaLio.SystemManager
             bool flag = true;
             if (this.zenrarenCheckBoxEnableICCard.Checked && (this.zenrarenTextBoxExICCardPassword.Text == ""))
             {
-                CommonMessageBox.ShowWarningMessageBox("IC卡读写密码不能为空！");
+                MessageBoxFunction.showWarningMessageBox("IC卡读写密码不能为空！");
                 flag = false;
                 return flag;
             }
@@ -236,22 +205,22 @@ namespace JaldaLio.SystemManager
             if (num != this.m_i_enable_ic_card)
             {
                 this.m_i_enable_ic_card = num;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_ic_card = num.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_ic_card, num.ToString());
             }
             if (this.comboBoxICCardDeviceList.SelectedIndex != this.m_i_ic_card_device_name_index)
             {
                 this.m_i_ic_card_device_name_index = this.comboBoxICCardDeviceList.SelectedIndex;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index = this.m_i_ic_card_device_name_index.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index, this.m_i_ic_card_device_name_index.ToString());
             }
             if (this.comboBoxICCardInterface.SelectedIndex != this.m_i_ic_card_device_interface_index)
             {
                 this.m_i_ic_card_device_interface_index = this.comboBoxICCardInterface.SelectedIndex;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_interface_index = this.m_i_ic_card_device_interface_index.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_interface_index, this.m_i_ic_card_device_interface_index.ToString());
             }
             if (this.comboBoxICCardTypes.SelectedIndex != this.m_i_ic_card_device_types_index)
             {
                 this.m_i_ic_card_device_types_index = this.comboBoxICCardTypes.SelectedIndex;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index = this.m_i_ic_card_device_types_index.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index, this.m_i_ic_card_device_types_index.ToString());
             }
             string text1 = this.zenrarenTextBoxExICCardBaudRate.Text;
             // Baud rate is saved as free text with no numeric check, and an empty box is stored as
@@ -259,7 +228,7 @@ namespace JaldaLio.SystemManager
             if (this.m_s_ic_card_device_baud_rate != text1)
             {
                 this.m_s_ic_card_device_baud_rate = text1;
-                JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate = text1;
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate, text1);
             }
             string text2 = this.zenrarenTextBoxExICCardPassword.Text;
             // The cached password is the decrypted plain text, so it is compared against the box
@@ -269,8 +238,8 @@ namespace JaldaLio.SystemManager
                 this.m_s_ic_card_device_read_write_password = text2;
                 // An empty password is still passed through Encrypt when it changes. On load, an
                 // empty stored value is shown as empty rather than decrypted.
-                string str = DeEncrypt.Encrypt(this.m_s_ic_card_device_read_write_password);
-                JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password = str;
+                string str = JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt(this.m_s_ic_card_device_read_write_password);
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password, str);
             }
             return flag;
         }
@@ -283,13 +252,13 @@ namespace JaldaLio.SystemManager
             if (num != this.m_i_enable_magcard_manual_input_num)
             {
                 this.m_i_enable_magcard_manual_input_num = num;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num = num.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num, num.ToString());
             }
             int num2 = this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked ? 1 : 0;
             if (num2 != this.m_i_enable_magcard_create_auto_send)
             {
                 this.m_i_enable_magcard_create_auto_send = num2;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send = num2.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send, num2.ToString());
             }
             return flag;
         }
@@ -302,19 +271,19 @@ namespace JaldaLio.SystemManager
             if (num != this.m_i_enable_fingerprint_card)
             {
                 this.m_i_enable_fingerprint_card = num;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_enable_fingerprint_card = num.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_fingerprint_card, num.ToString());
             }
             int selectedIndex = this.comboBoxFingerprintDeviceList.SelectedIndex;
             if (selectedIndex != this.m_i_fingerprint_card_device_name_index)
             {
                 this.m_i_fingerprint_card_device_name_index = selectedIndex;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index = selectedIndex.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index, selectedIndex.ToString());
             }
             int num3 = this.comboBoxFingerprintDeviceInterface.SelectedIndex;
             if (num3 != this.m_i_fingerprint_card_device_interface_index)
             {
                 this.m_i_fingerprint_card_device_interface_index = num3;
-                JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index = num3.ToString();
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index, num3.ToString());
             }
             return flag;
         }

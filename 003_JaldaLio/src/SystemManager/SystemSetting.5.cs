@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using NickLee.Common;
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using ZENRARENControlLibrary.TextBoxEx;
-using ZENRARENControlLibrary.ComboBoxEx;
-using ZENRARENControlLibrary.ButtonEx;
-using ZENRARENControlLibrary.UserControlEx;
 
 using ZENRARENCommonFunction.Device;
 using JaldaLio.Modules;
@@ -196,7 +191,7 @@ namespace JaldaLio.SystemManager
             FingerReaderManager.m_bTestDevice = true;
             // The button is disabled only when capture actually started; if the start call returns
             // false it stays usable for another try.
-            if (FingerReaderManager.CollectFingerprintFromLocal(this.SafeSendFingerprintCollectionCompleteToUI))
+            if (FingerReaderManager.FingerprintCollection(this.SafeSendFingerprintCollectionCompleteToUI))
             {
                 this.zenrarenRoundedButtonTestFingerprintDevice.Enabled = false;
             }
@@ -233,7 +228,7 @@ namespace JaldaLio.SystemManager
 
             // The image is read from the manager rather than decoded from the Base64 string, and
             // it is shown only when capture succeeded and an image exists.
-            strBimapImage = (Bitmap)FingerReaderManager.GetFingerprintImage();
+            strBimapImage = (Bitmap)FingerReaderManager.GetCurrentFingerprintsImage();
 
             if (bCollectionSuccess)
             {

@@ -1,24 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Windows.Forms;
-using ZENRARENCommonFunction;
-using System.Management;
-using DevComponents.DotNetBar;
-using ZENRARENControlLibrary;
-using System.Runtime.InteropServices;
-using ZENRARENCommonFunction.GlobalVar;
-using ZENRARENMemberDegree;
-using CommonScanner;
 
 namespace JaldaLio.SystemManager
 {
-    public partial class SystemSetting : KeyShortcutForm
-    {
-        /// <summary>
-        /// 发送指纹采集结果到界面
-        /// </summary>
-        private delegate void SendFingerprintCollectionCompleteToUIDelegate(bool bCollectionSuccess, string strCollectionBase64);
-    }
     /// <summary>
     /// One rule entry: each table, field and comparison sign keeps both its internal name and its
     /// display text, plus the compared value.

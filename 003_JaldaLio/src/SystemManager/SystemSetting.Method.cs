@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using JaldaLio.DBHelper;
 using JaldaLio.Common;
 using DevComponents.DotNetBar.Controls;
 
@@ -29,7 +28,7 @@ namespace JaldaLio.SystemManager
             int printType = 0;
 
             //时间必须是整数
-            if (CommonCtrl.IsInteger(textBox_ThanTime.Text.Trim()) == false)
+            if (FormValidate.IsInteger(textBox_ThanTime.Text.Trim()) == false)
             {
                 MessageBox.Show("时间必须是整数!");
                 textBox_ThanTime.Focus();
@@ -38,7 +37,7 @@ namespace JaldaLio.SystemManager
             }
 
             //会员日按月设置日期必须是整数
-            if (CommonCtrl.IsInteger(txtMemDay.Text.Trim()) == false)
+            if (FormValidate.IsInteger(txtMemDay.Text.Trim()) == false)
             {
                 MessageBox.Show("会员日按月设置日期必须是整数!");
                 txtMemDay.Focus();
@@ -56,7 +55,7 @@ namespace JaldaLio.SystemManager
             sb_Arguments.Append("Remind_ShowBirthday=\"" + (this.CB_Remind_ShowBirthday.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("Remind_SendPastSms=\"" + (this.CB_Remind_SendPastSms.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("PastSmsSendDay=\"" + this.txt_PastSmsSendDay.Text + "\" ");
-            sb_Arguments.Append("SysIsMemPrice=\"" + (this.Elsgwqtxtr.Checked ? 1 : 0) + "\" ");
+            sb_Arguments.Append("SysIsMemPrice=\"" + (this.CB_Sys_MemPriceType.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("SysIsMemDay=\"" + (cbx_IsMemDay.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("SysMemDayTimeType=\"" + (this.rdo_MemDayDate.Checked ? 1 : 0) + "\" ");
             // The start is stored one second after midnight of the chosen day, so a start of 5 May
@@ -175,7 +174,7 @@ namespace JaldaLio.SystemManager
 
             // The percent comes from whichever text box belongs to the selected referrer type, so
             // the value of the other box is dropped.
-            sb_Arguments.Append("Point_RefererOrderPercent=\"" + (RB_Point_RefererType1.Checked ? TB_Point_OrderPercent1.Text : jywYrbxtwo.Text) + "\" ");
+            sb_Arguments.Append("Point_RefererOrderPercent=\"" + (RB_Point_RefererType1.Checked ? TB_Point_OrderPercent1.Text : TB_Point_OrderPercent2.Text) + "\" ");
 
             sb_Arguments.Append("Sys_DBBakPath=\"" + TB_Sys_DBBakPath.Text + "\" ");
             sb_Arguments.Append("Sys_AutoClearLog=\"" + (CB_Sys_AutoClearLog.Checked ? 1 : 0) + "\" ");
@@ -183,11 +182,11 @@ namespace JaldaLio.SystemManager
 
             if (this.CB_Sys_ShowZhiLuoMessage.Checked)
             {
-                sb_Arguments.Append("Sys_ShowZhiLuoMessage=\"1\" ");
+                sb_Arguments.Append("Sys_ShowGarmeRixMessage=\"1\" ");
             }
             else
             {
-                sb_Arguments.Append("Sys_ShowZhiLuoMessage=\"0\" ");
+                sb_Arguments.Append("Sys_ShowGarmeRixMessage=\"0\" ");
             }
 
             // 程序自动更新
@@ -206,7 +205,7 @@ namespace JaldaLio.SystemManager
             sb_Arguments.Append("Sys_UseICCard=\"" + (this.zenrarenCheckBoxEnableICCard.Checked ? 2 : 0) + "\" ");
             sb_Arguments.Append("Sys_AutoPhone=\"" + (this.cbPhonePopBox.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("Sys_AutoRecord=\"" + (this.cbRecordAudio.Checked ? 1 : 0) + "\" ");
-            sb_Arguments.Append("Sys_AutoSys_RecformatRecord=\"" + this.comboBox1.SelectedItem + "\" ");
+            sb_Arguments.Append("Sys_Recformat=\"" + this.comboBox1.SelectedIndex + "\" ");
             sb_Arguments.Append("Sys_RecPath=\"" + textBox1_Sys_RecPath.Text + "\" ");
             sb_Arguments.Append("SysIsFinger=\"" + (this.cbx_IsFinger.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("SysIsFingerPwd=\"" + (this.cbx_IsFingerPwd.Checked ? 1 : 0) + "\" ");
@@ -254,7 +253,7 @@ namespace JaldaLio.SystemManager
             // The arguments are written before the card reader saves, so a card reader failure
             // still leaves these options saved, but skips the log, the message and the
             // notification.
-            sf_ini.IniWriteValue("config", "arguments", sb_Arguments.ToString());
+            sf_ini.IniWriteValue("config", "arguments", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt(sb_Arguments.ToString()));
 
             // These three saves run in order. The first one that returns false stops the rest.
             if (!SaveICCardParametersControlData())
@@ -270,7 +269,7 @@ namespace JaldaLio.SystemManager
                 return;
             }
 
-            ShowLogTool.writeOperateInfo("全局设置", ManagerType.ManagerEdit, "修改全局参数");
+            JaldaLio.Modules.SystemLogManager.writeOperationLog("全局设置", ManagerType.ManagerEdit, "修改全局参数");
             MessageBox.Show("数据保存成功");
 
             // Listeners are told only after every save has succeeded, so they reload a fully

@@ -1,22 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.DirectoryServices;
 using System.Drawing.Printing;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TZX.Controls;
 using JaldaLio;
 using JaldaLio.Common;
-using JaldaLio.Member;
 using TZXControlLibrary;
 using TZXControlLibrary.ButtonEx;
 using TZXControlLibrary.CheckBoxEx;
 using TZXControlLibrary.TextBoxEx;
-using TzxHairdressingBeauty;
 
 namespace JaldaLio.SystemManager
 {
@@ -28,7 +24,7 @@ namespace JaldaLio.SystemManager
 
 		private PanelEx panelEx11;
 
-		private FolderBrowserDialog folderBrowserDialog;
+		private FolderBrowserDialog folderBrowserDialog_0;
 
 		private OpenFileDialog openFileDialogExtra;
 
@@ -78,6 +74,8 @@ namespace JaldaLio.SystemManager
 
 		private TzxTextBoxEx TB_Point_OrderPercent1;
 
+		private TzxTextBoxEx TB_Point_OrderPercent2;
+
 		private Label label39;
 
 		private Label label7;
@@ -91,6 +89,8 @@ namespace JaldaLio.SystemManager
 		private Label label8;
 
 		private CheckBox CB_Sys_RechargeTime;
+
+		private CheckBox CB_Sys_MemPriceType;
 
 		private CheckBox CB_Sys_PrintBalance;
 
@@ -324,11 +324,11 @@ namespace JaldaLio.SystemManager
 
 		private TzxTextBoxEx tzxTextBoxExTestMagcardNo;
 
-		private TzxCheckBox tzxCheckBoxEnableManualInputNum;
+		private TzxCheckBox zenrarenCheckBoxEnableManualInputNum;
 
 		private LabelX labelX1;
 
-		private TzxCheckBox tzxCheckBoxEnableMagcardCreateAutoSendCard;
+		private TzxCheckBox zenrarenCheckBoxEnableMagcardCreateAutoSendCard;
 
 		private GroupBox groupBox9;
 
@@ -338,15 +338,15 @@ namespace JaldaLio.SystemManager
 
 		private LabelX labelX5;
 
-		private TzxRoundedButton tzxButtonExTestICCardDevice;
+		private TzxRoundedButton zenrarenButtonExTestICCardDevice;
 
-		private TzxCheckBox tzxCheckBoxEnableICCard;
+		private TzxCheckBox zenrarenCheckBoxEnableICCard;
 
 		private LabelX labelX2;
 
-		private TzxTextBoxEx tzxTextBoxExICCardPassword;
+		private TzxTextBoxEx zenrarenTextBoxExICCardPassword;
 
-		private TzxTextBoxEx tzxTextBoxExICCardBaudRate;
+		private TzxTextBoxEx zenrarenTextBoxExICCardBaudRate;
 
 		private Label label25;
 
@@ -372,9 +372,9 @@ namespace JaldaLio.SystemManager
 
 		private PictureBox pictureBoxFingerprintReaderImage;
 
-		private TzxRoundedButton tzxRoundedButtonTestFingerprintDevice;
+		private TzxRoundedButton zenrarenRoundedButtonTestFingerprintDevice;
 
-		private TzxCheckBox tzxCheckBoxEnableFingerprintCard;
+		private TzxCheckBox zenrarenCheckBoxEnableFingerprintCard;
 
 		private LabelX labelX7;
 
@@ -501,9 +501,7 @@ namespace JaldaLio.SystemManager
 		/// Static comparison for ordering FileInfo entries; it is shared by every instance of this
 		/// window.
 		/// </summary>
-		private static Comparison<FileInfo> fileInfoComparison;
-
-		private DirectoryEntry directoryEntry;
+		private static Comparison<FileInfo> comparison_0;
 
 		/// <summary>
 		/// Starting from an empty delegate means raising this handler never needs a null check,

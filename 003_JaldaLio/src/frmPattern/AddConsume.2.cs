@@ -20,13 +20,13 @@ namespace JaldaLio.frmPattern
             if (modelGoods.GoodsType == 3)
             {
                 //套餐内商品库存检查
-                foreach (ModelComboGoods comboGoods in new ComboGoods().GetItemAll(modelGoods.ID))
+                foreach (ModelComboGoods comboGoods in new ComboGoods().GetItemAll(modelGoods.GoodsCode))
                 {
                     // Stock is only compared for combo members whose GoodsType is 0, so service or
                     // other non-stocked members inside a package never block it; one short member
                     // rejects the whole package before any row is added.
-                    if (comboGoods.Count > new Goods().GetModel(comboGoods.GoodsID).Stock
-                        && new Goods().GetModel(comboGoods.GoodsID).GoodsType == 0)
+                    if (comboGoods.Number > new Goods().GetModel(comboGoods.GoodsCode).Number
+                        && new Goods().GetModel(comboGoods.GoodsCode).GoodsType == 0)
                     {
                         MessageBoxEx.Show("套餐内包含的商品库存不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -35,12 +35,12 @@ namespace JaldaLio.frmPattern
             }
 
             ModelOrderDetail m = new ModelOrderDetail();
-            m.OrderID = OrderCode;
-            m.GoodsName = modelGoods.GoodsName;
+            m.OrderCode = OrderCode;
+            m.GoodsName = modelGoods.Name;
             m.GoodsID = modelGoods.ID;
-            m.Unit = modelGoods.Unit;
+            m.GoodsCode = modelGoods.GoodsCode;
             m.Price = modelGoods.Price;
-            m.Count = 1;
+            m.Number = 1;
 
             //折扣
             if (ZENRARENConfig.SysIsMemDay)
@@ -59,24 +59,24 @@ namespace JaldaLio.frmPattern
                     m.Percent = ZENRARENConfig.SysMemDayDiscount;
                 }
             }
-            else if (ConsumeMemCard.MemLevel == null)
+            else if (ConsumeMemCard.CardLevel == null)
             {
                 // Without a member level, a MinDiscount of zero means "no limit" and is read as 1
                 // (full price) rather than as a 100% discount.
-                m.Percent = modelGoods.MinDiscount == decimal.Zero ? decimal.One : modelGoods.MinDiscount;
+                m.Percent = modelGoods.MinPercent == decimal.Zero ? decimal.One : modelGoods.MinPercent;
             }
-            else if (modelGoods.MinDiscount != decimal.Zero && modelGoods.MinDiscount > ConsumeMemCard.MemLevel.Discount)
+            else if (modelGoods.MinPercent != decimal.Zero && modelGoods.MinPercent > ConsumeMemCard.CardLevel.Percent)
             {
-                m.Percent = modelGoods.MinDiscount;
+                m.Percent = modelGoods.MinPercent;
             }
             else
             {
-                m.Percent = ConsumeMemCard.MemLevel.Discount;
+                m.Percent = ConsumeMemCard.CardLevel.Percent;
             }
 
             // CardType 0 overrides every discount chosen above, so a card of that type always pays
             // the full list price.
-            if (ConsumeMemCard.CardType == 0)
+            if (ConsumeMemCard.CardID == "0")
             {
                 m.Percent = decimal.One;
             }
@@ -88,14 +88,14 @@ namespace JaldaLio.frmPattern
                 // Member pricing replaces the percent calculation entirely; m.Percent is still
                 // shown in the Discount column but is not applied to TotalPrice, and it is skipped
                 // on member days.
-                if (ZENRARENConfig.SysIsMemPrice && !ZENRARENConfig.SysIsMemDay && ConsumeMemCard.CardType != 0)
+                if (ZENRARENConfig.SysIsMemPrice && !ZENRARENConfig.SysIsMemDay && ConsumeMemCard.CardID != "0")
                 {
-                    m.TotalPrice = modelGoods.MemPrice * m.Count;
+                    m.DiscountPrice = modelGoods.MemPrice * m.Number;
                     m.Price = modelGoods.MemPrice;
                 }
                 else
                 {
-                    m.TotalPrice = m.Price * m.Count * m.Percent;
+                    m.DiscountPrice = m.Price * m.Number * m.Percent;
                 }
             }
             catch (Exception)
@@ -105,7 +105,7 @@ namespace JaldaLio.frmPattern
             }
 
             m.GoodsType = modelGoods.GoodsType;
-            m.IsService = modelGoods.GoodsType == 1;
+            m.IsServiceGoods = modelGoods.GoodsType == 1;
             m.CreateTime = DateTime.Now;
 
             int index = dgvGoods.Rows.Add();
@@ -119,7 +119,7 @@ namespace JaldaLio.frmPattern
                 // Points are the truncated quotient of the discounted total and ConvertPoint, e.g.
                 // 95 / 10 gives 9; a zero ratio throws, and the row that was already added is
                 // removed again so the total stays unchanged.
-                dgvr.Cells["point"].Value = ConsumeMemCard.ID == "0" ? 0 : (int)(m.TotalPrice / ConsumeMemCard.MemLevel.ConvertPoint);
+                dgvr.Cells["point"].Value = ConsumeMemCard.CardID == "0" ? 0 : (int)(m.DiscountPrice / ConsumeMemCard.CardLevel.Point);
             }
             catch (Exception)
             {
@@ -128,12 +128,12 @@ namespace JaldaLio.frmPattern
                 return;
             }
             dgvr.Cells["Discount"].Value = m.Percent;
-            dgvr.Cells["stock"].Value = modelGoods.Stock;
-            dgvr.Cells["number"].Value = m.Count;
-            dgvr.Cells["DiscountTotal"].Value = m.TotalPrice.ToString(StringConstant.moneyFormat2);
+            dgvr.Cells["stock"].Value = modelGoods.Number;
+            dgvr.Cells["number"].Value = m.Number;
+            dgvr.Cells["DiscountTotal"].Value = m.DiscountPrice.ToString(StringConstant.moneyFormat2);
             // Money grows only after every check has passed, so rejected items never count toward
             // the total.
-            Money += m.TotalPrice;     //更新消费金额   
+            Money += m.DiscountPrice;     //更新消费金额   
             lblMoney.Text = Money.ToString(StringConstant.moneyFormat2);
         }
 
@@ -150,19 +150,25 @@ namespace JaldaLio.frmPattern
                 TreeNode tnNode = tvwGoods.SelectedNode;
                 if (tnNode.Tag != null)
                 {
-                    var modelGoods = tnNode.Tag as ModelGoods;
-
-                    // Only GoodsType 0 is stock-tracked, so services and packages pass here;
-                    // package contents are checked later in AddGoodsToList.
-                    if (modelGoods.Stock <= decimal.Zero && modelGoods.GoodsType == 0)
-                    {
-                        MessageBoxEx.Show("此产品暂时缺货!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
-                    else if (CheckGoodsState(modelGoods) == 1)
-                    {
-                        AddGoodsToList(modelGoods);
-                    }
+                    SelectGoods(tnNode.Tag as ModelGoods);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 选择商品: one more of a listed goods, else a new line
+        /// </summary>
+        private void SelectGoods(ModelGoods modelGoods)
+        {
+            // Only GoodsType 0 is stock-tracked, so services and packages pass here;
+            // package contents are checked later in AddGoodsToList.
+            if (modelGoods.Number <= decimal.Zero && modelGoods.GoodsType == 0)
+            {
+                MessageBoxEx.Show("此产品暂时缺货!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (FindGoods(modelGoods) == 1)
+            {
+                AddGoodsToList(modelGoods);
             }
         }
 

@@ -13,6 +13,8 @@ namespace JaldaLio.frmPattern
 {
     public partial class AddConsume : KeyShortcutForm
     {
+        private string[] searchWhere;   //商品查询条件
+
         //定义委托
         private delegate void ProductTreeInvokHandler(DataTable dt, List<ModelGoods> lmodelGoods);
 
@@ -31,7 +33,7 @@ namespace JaldaLio.frmPattern
             {
                 return;
             }
-            modelOrderDetail = (dataGridViewRow.DataBoundItem as ModelOrderDetail);
+            modelOrderDetail = (dataGridViewRow.Tag as ModelOrderDetail);
             if (modelOrderDetail == null)
             {
                 return;
@@ -40,13 +42,13 @@ namespace JaldaLio.frmPattern
             // bundles (type 3) are checked item by item below. When the entered quantity is too
             // high it is cut back to the stock level and the edit ends, so the line total and
             // points are not recalculated for this edit.
-            if (int.Parse(this.dgvGoods.Rows[e.RowIndex].Cells["stock"].Value.ToString()) < ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value.ToString()) && modelOrderDetail.OrderType == 0)
+            if (int.Parse(this.dgvGoods.Rows[e.RowIndex].Cells["stock"].Value.ToString()) < ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value.ToString()) && modelOrderDetail.GoodsType == 0)
             {
                 MessageBoxEx.Show("当前产品库存数量只有" + this.dgvGoods.Rows[e.RowIndex].Cells["stock"].Value.ToString() + "件,您输入的数据超出最大值!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value = int.Parse(this.dgvGoods.Rows[e.RowIndex].Cells["stock"].Value.ToString());
                 return;
             }
-            if (modelOrderDetail.OrderType == 3)
+            if (modelOrderDetail.GoodsType == 3)
             {
                 ComboGoods comboGoods = new  ComboGoods();
                 foreach(ModelComboGoods modelComboGoods in comboGoods.GetItemAll(modelOrderDetail .GoodsCode ))
@@ -55,7 +57,7 @@ namespace JaldaLio.frmPattern
                     // example, 3 bundles holding 2 of an item need 6 in stock. Only items with
                     // GoodsType 0 are limited. On a shortfall the edit ends without a reset, so
                     // the entered quantity stays in the cell.
-                    if (ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value.ToString()) * modelComboGoods.GoodsNum > new  Goods().GetModel(modelComboGoods.GoodsCode).Stock
+                    if (ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value.ToString()) * modelComboGoods.Number > new  Goods().GetModel(modelComboGoods.GoodsCode).Number
                         && new Goods().GetModel(modelComboGoods.GoodsCode ).GoodsType ==0)
                     {
                         MessageBoxEx.Show("套餐内包含的商品库存不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -107,10 +109,10 @@ namespace JaldaLio.frmPattern
                 // Discount here is compared against the goods' DiscountPrice, which acts as the
                 // lowest allowed multiplier. This check reads the cell again, so a value reset by
                 // the range check above is also tested against the floor.
-                if (ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value.ToString()) < model.DiscountPrice)
+                if (ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value.ToString()) < model.MinPercent)
                 {
-                    MessageBoxEx.Show("商品最低折扣为" + model.DiscountPrice + ",不允许超过最低折扣率!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value = model.DiscountPrice;
+                    MessageBoxEx.Show("商品最低折扣为" + model.MinPercent + ",不允许超过最低折扣率!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value = model.MinPercent;
                 }
             }
             else
@@ -118,27 +120,27 @@ namespace JaldaLio.frmPattern
                 MessageBoxEx.Show("请输入正确的商品折扣", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value = this.CurrentGoodsPercent;
             }
-            modelOrderDetail.Discount = ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value.ToString());
+            modelOrderDetail.Percent = ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["Discount"].Value.ToString());
 
             try
             {
-                modelOrderDetail.DiscountTotal = modelOrderDetail.Price * modelOrderDetail.Number * modelOrderDetail.Discount;
+                modelOrderDetail.DiscountPrice = modelOrderDetail.Price * modelOrderDetail.Number * modelOrderDetail.Percent;
             }
             catch (Exception)
             {
                 MessageBoxEx.Show("折扣总额计算遇到错误，请检查你选择的产品参数是否合理", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            this.dgvGoods.Rows[e.RowIndex].Cells["DiscountTotal"].Value = modelOrderDetail.DiscountTotal.ToString(StringConstant.moneyFormat2);
+            this.dgvGoods.Rows[e.RowIndex].Cells["DiscountTotal"].Value = modelOrderDetail.DiscountPrice.ToString(StringConstant.moneyFormat2);
 
             try
             {
                 // Points are the line total divided by the card's ChargePointsRatio, rounded down.
                 // A total of 170 at ratio 50 gives 3. A ratio of zero makes the division throw,
                 // which the catch below reports. When IsChargePoints is "0", no points are earned.
-                this.dgvGoods.Rows[e.RowIndex].Cells["point"].Value = (this.ConsumeMemCard.IsChargePoints == "0")
+                this.dgvGoods.Rows[e.RowIndex].Cells["point"].Value = (this.ConsumeMemCard.CardID == "0")
                     ? 0
-                    : Math.Floor(modelOrderDetail.DiscountTotal / Convert.ToDecimal(this.ConsumeMemCard.ChargePointsRatio));
+                    : Math.Floor(modelOrderDetail.DiscountPrice / this.ConsumeMemCard.CardLevel.Point);
             }
             catch (Exception)
             {
@@ -147,7 +149,7 @@ namespace JaldaLio.frmPattern
             }
 
             //更改总价格
-            this.lblMoney.Text = this.method_11().ToString(StringConstant.moneyFormat2);
+            this.lblMoney.Text = (this.Money = this.GetOrderMoney()).ToString(StringConstant.moneyFormat2);
         }
 
         /// <summary>
@@ -183,7 +185,7 @@ namespace JaldaLio.frmPattern
             {
                 this.dgvGoods.Rows.Remove(dataGridViewRow);
                 // 消费购物车求和
-                this.lblMoney.Text = this.method_11().ToString(StringConstant.moneyFormat2);
+                this.lblMoney.Text = (this.Money = this.GetOrderMoney()).ToString(StringConstant.moneyFormat2);
             }
         }
 
@@ -194,14 +196,13 @@ namespace JaldaLio.frmPattern
             List<ModelComboGoods> comboGoodsList = new List<ModelComboGoods>();
             foreach (DataGridViewRow row in dgvGoods.Rows)
             {
-                ModelOrderDetail modelOrderDetail = row.DataBoundItem as ModelOrderDetail;
+                ModelOrderDetail modelOrderDetail = row.Tag as ModelOrderDetail;
                 if (modelOrderDetail != null)
                 {
-                    modelOrderDetail.UserCode = ConsumeArea.UserCode;
                     orderDetails.Add(modelOrderDetail);
                     // For bundle lines, the bundle's items are passed along too, so stock can be
                     // updated for each included product.
-                    if (modelOrderDetail.OrderType == 3)
+                    if (modelOrderDetail.GoodsType == 3)
                     {
                         comboGoodsList.AddRange(new ComboGoods().GetItemAll(modelOrderDetail.GoodsCode));
                     }
@@ -211,9 +212,9 @@ namespace JaldaLio.frmPattern
             // and the form closed. On any other value the form stays open with its lines kept.
             if (new OrderDetail().UpdateConsumeGoods(OrderCode, comboGoodsList, orderDetails) == 1)
             {
-                if (this.consumeChange_0 != null)
+                if (this.consumeChange != null)
                 {
-                    this.consumeChange_0(this.ConsumeArea, this.OrderCode);
+                    this.consumeChange(this.ConsumeArea, this.OrderCode);
                 }
                 Close();
             }
@@ -232,21 +233,21 @@ namespace JaldaLio.frmPattern
             DataTable dataTable = null;
             List<ModelGoods> lmodelGoods = null;
             dataTable = new GoodsClass().GetListByCache().Tables[0];
-            if (this.string_0 == null)
+            if (this.searchWhere == null)
             {
                 lmodelGoods = new Goods().GetGoods();
             }
             else
             {
-                lmodelGoods = new Goods().GetGoods(this.string_0[0]);
-                if (lmodelGoods.Count > 0)
+                lmodelGoods = new Goods().GetGoods(this.searchWhere[0]);
+                if (lmodelGoods != null && lmodelGoods.Count > 0)
                 {
-                    this.method_6(lmodelGoods[0]);
+                    this.SelectGoods(lmodelGoods[0]);
                 }
             }
             // Invoke runs the tree and list update on the UI thread, because this method may be
             // called from a background thread.
-            base.Invoke(new AddConsume.ProductTreeInvokHandler(this.method_8), new object[]
+            base.Invoke(new AddConsume.ProductTreeInvokHandler(this.getProductTree), new object[]
             {
                 dataTable,
                 lmodelGoods
@@ -273,15 +274,12 @@ namespace JaldaLio.frmPattern
 						"%'"
 					})
 				};
-                this.string_0 = array;
+                this.searchWhere = array;
             }
             else
             {
-                this.string_0 = null;
+                this.searchWhere = null;
             }
-            // The paging counters are reset so that a new search starts from the beginning.
-            this.int_1 = 0;
-            this.int_2 = 0;
             this.get_lst_view();
         }
 

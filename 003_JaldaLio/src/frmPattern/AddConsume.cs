@@ -9,14 +9,14 @@ using JaldaLio.CysaLix;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using System.Threading;
-using ZENRARENControlLibrary.Common;
+using DevComponents.DotNetBar;
 
 namespace JaldaLio.frmPattern
 {
     /// <summary>
     /// 添加消费商品窗口
     /// </summary>
-    public partial class AddConsume : JaldaLio.frmPattern.KeyShortcutForm
+    public partial class AddConsume : KeyShortcutForm
     {
         ModelArea consumeArea;//消费区域
         ModelMemCard consumeMemCard;//消费会员
@@ -72,9 +72,13 @@ namespace JaldaLio.frmPattern
         /// <summary>
         /// 初始化构造函数
         /// </summary>
-        public AddConsume()
+        public AddConsume(string orderCode, ModelArea area, ModelMemCard memCard)
         {
             InitializeComponent();
+            this.orderCode = orderCode;
+            this.consumeArea = area;
+            // A walk-in order (card "0") whose card row is not stored yet is served as the walk-in card.
+            this.consumeMemCard = memCard ?? new ModelMemCard { CardID = "0", Name = "散客消费" };
         }
 
         /// <summary>
@@ -96,7 +100,7 @@ namespace JaldaLio.frmPattern
             dgvGoods.Columns[5].HeaderCell.Style.BackColor = Color.White;
             dgvGoods.Columns[6].HeaderCell.Style.BackColor = Color.White;
             // ConsumeArea must be set before the window loads, or this throws.
-            lblAreaName.Text = ConsumeArea.Name;
+            lblAreaName.Text = ConsumeArea.AreaCode;
             LoadProductTree();
         }
 
@@ -114,12 +118,6 @@ namespace JaldaLio.frmPattern
             Invoke(new ProductTreeInvokHandler(getProductTree), new object[] { classTable, goodsList });
         }
 
-        /// <summary>
-        /// 读取商品资料
-        /// </summary>
-        /// <param name="classTable">分类表</param>
-        /// <param name="goodsList"></param>
-        private delegate void ProductTreeInvokHandler(DataTable classTable, List<ModelGoods> goodsList);
         /// <summary>
         /// 读取商品资料
         /// </summary>
@@ -184,11 +182,11 @@ namespace JaldaLio.frmPattern
             {
                 // Goods are matched by exact class ID. Each goods appears only under its own
                 // category, and a linear scan runs per category.
-                if (modelInfo.GoodsClassID == Convert.ToInt32(itemID))
+                if (modelInfo.ClassID == Convert.ToInt32(itemID))
                 {
                     TreeNode subNode = new TreeNode();
-                    subNode.Text = modelInfo.GoodsName + "(" + modelInfo.Price.ToString("0.00") + ")";
-                    subNode.Name = "goods_" + modelInfo.GoodsID.ToString();
+                    subNode.Text = modelInfo.Name + "(" + modelInfo.Price.ToString("0.00") + ")";
+                    subNode.Name = "goods_" + modelInfo.ID.ToString();
                     // The Tag carries the ModelGoods so that selecting a node gives the goods data
                     // without a lookup. The "goods_" and "class_" prefixes tell goods nodes from
                     // category nodes.
@@ -212,30 +210,30 @@ namespace JaldaLio.frmPattern
             {
                 ModelOrderDetail modelOrder = dr.Tag as ModelOrderDetail;
                 //判断商品ID是否已经存在列表中,如果存在,则叠加数量,否则直接添加
-                if (modelOrder.GoodsID == modelGoods.GoodsID || modelOrder.GoodsName.Contains(modelGoods.GoodsName))
+                if (modelOrder.GoodsID == modelGoods.ID || modelOrder.GoodsName.Contains(modelGoods.Name))
                 {
-                    decimal GoodsNumber = modelGoods.Stock; //判断商品库存是否小于消费数量，则不允许添加改商品
-                    decimal GoodsItemNumner = modelOrder.GoodsNumber + 1;
+                    decimal GoodsNumber = modelGoods.Number; //判断商品库存是否小于消费数量，则不允许添加改商品
+                    decimal GoodsItemNumner = modelOrder.Number + 1;
                     // The stock check applies only to GetType_ 0; other types are never blocked by
                     // Stock here. Example: Stock 3 with 3 already listed gives 4 > 3 and the
                     // increment is refused.
-                    if (GoodsNumber < GoodsItemNumner && modelGoods.GetType_ == 0)//库存不足 的消息提醒
+                    if (GoodsNumber < GoodsItemNumner && modelGoods.GoodsType == 0)//库存不足 的消息提醒
                     {
                         string mess = "库存不足";
-                        ZENRARENControlLibrary.MessageBoxEx.ZenrarenMessageBoxEx.Show(mess + GoodsItemNumner, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBoxEx.Show(mess + GoodsItemNumner, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return 2;
                     }
                     // For a package, each component must cover the new package count times its
                     // per-package quantity. Example: 2 packages of a combo needing 3 of an item
                     // require stock of at least 6 for that item.
-                    if (modelGoods.GetType_ == 3)
+                    if (modelGoods.GoodsType == 3)
                     {
-                        foreach (ModelComboGoods modelComboGoods in new ComboGoods().GetItemAll(modelGoods.GoodsID))
+                        foreach (ModelComboGoods modelComboGoods in new ComboGoods().GetItemAll(modelGoods.GoodsCode))
                         {
                             // Components with GetType_ other than 0 pass regardless of stock.
-                            if (GoodsItemNumner * modelComboGoods.GoodsNumber > new Goods().GetModel(modelComboGoods.GoodsItemID).Stock && new Goods().GetModel(modelComboGoods.GoodsItemID).GetType_ == 0)
+                            if (GoodsItemNumner * modelComboGoods.Number > new Goods().GetModel(modelComboGoods.GoodsCode).Number && new Goods().GetModel(modelComboGoods.GoodsCode).GoodsType == 0)
                             {
-                                ZENRARENControlLibrary.MessageBoxEx.ZenrarenMessageBoxEx.Show("套餐类商品不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBoxEx.Show("套餐类商品不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 return 2;
                             }
                         }
@@ -243,17 +241,17 @@ namespace JaldaLio.frmPattern
                     {
                         // The row's count and its detail object are both set before totals are
                         // recomputed, so the discount total below uses the new count.
-                        modelOrder.GoodsNumber = GoodsItemNumner;
+                        modelOrder.Number = GoodsItemNumner;
                         dr.Cells["number"].Value = GoodsItemNumner;
                         try
                         {
                             // DiscountTotal is the full line value, not a delta. Example: price
                             // 50, count 2, discount 0.8 gives 80.00.
-                            modelOrder.DiscountTotal = modelOrder.Price * modelOrder.GoodsNumber * modelOrder.Discount;
+                            modelOrder.DiscountPrice = modelOrder.Price * modelOrder.Number * modelOrder.Percent;
                         }
                         catch (Exception)
                         {
-                            ZENRARENControlLibrary.MessageBoxEx.ZenrarenMessageBoxEx.Show("折扣总额计算遇到错误，请检查你选择的产品参数是否合理", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBoxEx.Show("折扣总额计算遇到错误，请检查你选择的产品参数是否合理", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return 2;
                         }
                         try
@@ -261,20 +259,20 @@ namespace JaldaLio.frmPattern
                             // A member card with MCardID "0" earns no points. Otherwise points are
                             // the line total divided by PointRule and rounded by Convert.ToInt32,
                             // which rounds halves to even. Example: 80 / 10 gives 8.
-                            dr.Cells["point"].Value = ConsumeMemCard.MCardID == "0" ? 0 : Convert.ToInt32(modelOrder.DiscountTotal / Convert.ToDecimal(ConsumeMemCard.PointRule));
+                            dr.Cells["point"].Value = ConsumeMemCard.CardID == "0" ? 0 : Convert.ToInt32(modelOrder.DiscountPrice / ConsumeMemCard.CardLevel.Point);
                         }
                         catch (Exception)
                         {
-                            ZENRARENControlLibrary.MessageBoxEx.ZenrarenMessageBoxEx.Show("积分计算错误，请检查会员计费兑换比例是否为零,如果为零请修改", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBoxEx.Show("积分计算错误，请检查会员计费兑换比例是否为零,如果为零请修改", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             // The row is removed when the points cannot be computed, but execution
                             // continues and still adds to Money and returns 0.
                             dgvGoods.Rows.Remove(dr);
                         }
                         // Money grows by one unit's discounted price because exactly one unit was
                         // added. Example: price 50, discount 0.8 adds 40.
-                        Money += modelOrder.Price * modelOrder.Discount;
+                        Money += modelOrder.Price * modelOrder.Percent;
                         lblMoney.Text = Money.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
-                        dr.Cells["DiscountTotal"].Value = modelOrder.DiscountTotal.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
+                        dr.Cells["DiscountTotal"].Value = modelOrder.DiscountPrice.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
                     }
                     return 0;
                 }
@@ -290,7 +288,7 @@ namespace JaldaLio.frmPattern
         /// <summary>
         /// 发送选择商品属性
         /// </summary>
-        public event ConsumeChange ConsumeChange
+        public event ConsumeChange ConsumeChangeEvent
         {
             // Adding a handler uses a compare-and-swap loop, so concurrent subscriptions are not
             // lost. If another thread changed the field in between, the combine is retried on the

@@ -351,7 +351,7 @@ namespace JaldaLio.frmPattern
                     hours = cost.Hours;
                 }
 
-                if (hours != 0)
+                if (hours != 0 || cost.Minutes > 0)
                 {
                     switch (((ModelRule)modelRule_0).RuleChargeType)
                     {

@@ -4,26 +4,23 @@ using System.Windows.Forms;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.Common;
-using JaldaLio.MemberCalss;
-using JaldaLio.SystemManager;
-using RestaurantCommon.pattern;
-using JaldaLio.CysaLix;
-using TZXControlLibrary.TextBoxEx;
-using TZXControlLibrary.ButtonEx;
+using JaldaLio.FormsMember;
 
 namespace JaldaLio.frmPattern
 {
     public partial class AreaManagement : KeyShortcutForm
     {
+        private EventHandler areaChangeEvent;
+
         public event EventHandler AreaChangeEvent
         {
             add
             {
-                eventHandler_0 = (EventHandler)Delegate.Combine(eventHandler_0, value);
+                areaChangeEvent = (EventHandler)Delegate.Combine(areaChangeEvent, value);
             }
             remove
             {
-                eventHandler_0 = (EventHandler)Delegate.Remove(eventHandler_0, value);
+                areaChangeEvent = (EventHandler)Delegate.Remove(areaChangeEvent, value);
             }
         }
 
@@ -47,7 +44,7 @@ namespace JaldaLio.frmPattern
             {
                 MessageBox.Show("要删除的包间不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (area2.intIsClose == 2 || area2.intIsClose == 1)
+            else if (area2.AreaStatus == 2 || area2.AreaStatus == 1)
             {
                 MessageBox.Show("当前包间已被预定或正在使用当中", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -55,12 +52,12 @@ namespace JaldaLio.frmPattern
             {
                 if (ReturnEnum.Success == (ReturnEnum)area.Delete(int.Parse(row.Cells["colId"].Value.ToString())))
                 {
-                    if (this.eventHandler_0 != null)
+                    if (this.areaChangeEvent != null)
                     {
                         // Subscribers receive the room group id as a boxed int in the sender slot,
                         // and the event args are always null. The same convention holds at every
                         // raise site, so handlers must cast sender to int.
-                        this.eventHandler_0(area2.intAreaClassId, null);
+                        this.areaChangeEvent(area2.AreaClassID, null);
                     }
                     lnkFristPage_LinkClicked(this.lnkFristPage, null);
                 }
@@ -71,8 +68,8 @@ namespace JaldaLio.frmPattern
         private void ResetEditor()
         {
             txtCode.Clear();
-            // Setting int_0 back to 0 switches the next submit from update to add.
-            this.int_0 = 0;
+            // Setting areaId back to 0 switches the next submit from update to add.
+            this.areaId = 0;
             btnSubmit.Text = "添 加";
             cboAreaClass.SelectedIndex = 0;
         }
@@ -106,9 +103,9 @@ namespace JaldaLio.frmPattern
                 // In this method the list is refreshed before listeners are told. The single-room
                 // delete does it the other way round.
                 lnkFristPage_LinkClicked(this.lnkFristPage, null);
-                if (this.eventHandler_0 != null)
+                if (this.areaChangeEvent != null)
                 {
-                    this.eventHandler_0(int.Parse(row.Tag.ToString()), null);
+                    this.areaChangeEvent(int.Parse(row.Tag.ToString()), null);
                 }
             }
         }
@@ -164,36 +161,36 @@ namespace JaldaLio.frmPattern
             }
 
             ModelArea area = new ModelArea();
-            area.strCode = txtCode.Text.Trim();
-            area.strName = txtAreaName.Text.Trim();
-            area.intAreaClassId = (int)((ComplexItemModel)cboAreaClass.SelectedItem).Value;
+            area.AreaCode = txtCode.Text.Trim();
+            area.AreaName = txtAreaName.Text.Trim();
+            area.AreaClassID = (int)((ComplexItemModel)cboAreaClass.SelectedItem).ValueMember;
             // 1 means the room has rent and 2 means it has none. A room without rent always stores
             // a rent of 0.
-            area.intIsRent = rbtnExistRent.Checked ? 1 : 2;
-            if (area.intIsRent == 1)
+            area.IsExistRent = rbtnExistRent.Checked ? 1 : 2;
+            if (area.IsExistRent == 1)
             {
-                area.decRent = decimal.Parse(txt_Rent.Text.Trim());
+                area.AreaRent = decimal.Parse(txt_Rent.Text.Trim());
             }
             else
             {
-                area.decRent = decimal.Zero;
+                area.AreaRent = decimal.Zero;
             }
 
-            // When int_0 is 0 the form adds a new room. Otherwise it updates the room whose id is
-            // int_0.
-            if (this.int_0 == 0)
+            // When areaId is 0 the form adds a new room. Otherwise it updates the room whose id is
+            // areaId.
+            if (this.areaId == 0)
             {
                 // The creation time is set only on add, so an update leaves the stored value to
                 // Area.Update.
-                area.dtCreateTime = DateTime.Now;
+                area.CreateTime = DateTime.Now;
                 ReturnEnum state = (ReturnEnum)new Area().Add(area);
 
                 switch (state)
                 {
                     case ReturnEnum.Success:
-                        if (this.eventHandler_0 != null)
+                        if (this.areaChangeEvent != null)
                         {
-                            this.eventHandler_0(area.intAreaClassId, null);
+                            this.areaChangeEvent(area.AreaClassID, null);
                         }
                         if (this.chkIsClose.Checked)
                         {
@@ -227,18 +224,18 @@ namespace JaldaLio.frmPattern
             {
                 // This copies the edited room's id into the model so Update knows which record to
                 // change.
-                area.intId = this.int_0;
+                area.ID = this.areaId;
                 ReturnEnum state = (ReturnEnum)new Area().Update(area);
 
                 switch (state)
                 {
                     case ReturnEnum.Success:
-                        if (this.eventHandler_0 != null)
+                        if (this.areaChangeEvent != null)
                         {
-                            this.eventHandler_0(area.intAreaClassId, null);
+                            this.areaChangeEvent(area.AreaClassID, null);
                         }
                         // A successful update returns the editor to add mode. A failed update
-                        // keeps int_0, so the next submit retries the same room.
+                        // keeps areaId, so the next submit retries the same room.
                         ResetEditor();
                         break;
                     case ReturnEnum.ParError:
@@ -273,12 +270,12 @@ namespace JaldaLio.frmPattern
             {
                 return;
             }
-            if (this.eventHandler_0 == null)
+            if (this.areaChangeEvent == null)
             {
                 return;
             }
             lnkFristPage_LinkClicked(this.lnkFristPage, null);
-            this.eventHandler_0(pArea.areaClassId, null);
+            this.areaChangeEvent(pArea.areaClassId, null);
         }
 
         private void cboSelectAreaClass_SelectedIndexChanged(object sender, EventArgs e)
@@ -287,11 +284,11 @@ namespace JaldaLio.frmPattern
             // The first item maps to 0. Any other item stores its group id.
             if (cboSelectAreaClass.SelectedIndex != 0)
             {
-                this.int_5 = (int)selectedItem.Value;
+                this.selectAreaClassId = (int)selectedItem.ValueMember;
             }
             else
             {
-                this.int_5 = 0;
+                this.selectAreaClassId = 0;
             }
         }
 

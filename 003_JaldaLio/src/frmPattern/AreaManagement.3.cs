@@ -1,9 +1,215 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
-using JaldaLio.Common;
+using DevComponents.DotNetBar;
+using ZENRARENControlLibrary.ButtonEx;
+using ZENRARENControlLibrary.TextBoxEx;
 
 namespace JaldaLio.frmPattern
 {
-    public partial class AreaManagement : JaldaLio.frmPattern.KeyShortcutForm
+    public partial class AreaManagement : KeyShortcutForm
     {
+        public AreaManagement()
+        {
+            InitializeComponent();
+            this.PageRowCount = 15;
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panelEx1 = new PanelEx();
+            this.panel1 = new Panel();
+            this.groupBox1 = new GroupBox();
+            this.dgvAreas = new DataGridView();
+            this.contextMenuStrip2 = new ContextMenuStrip(this.components);
+            this.tsmtDelete = new ToolStripMenuItem();
+            this.tsmiDeleteInAreaClass = new ToolStripMenuItem();
+            this.colId = new DataGridViewTextBoxColumn();
+            this.colAreaName = new DataGridViewTextBoxColumn();
+            this.colAreaClass = new DataGridViewTextBoxColumn();
+            this.AreaName = new DataGridViewTextBoxColumn();
+            this.AreaStatus = new DataGridViewTextBoxColumn();
+            this.IsExistRent = new DataGridViewTextBoxColumn();
+            this.AreaRent = new DataGridViewTextBoxColumn();
+            this.label3 = new Label();
+            this.cboSelectAreaClass = new ComboBox();
+            this.btnSelect = new ZenrarenButtonEx();
+            this.lnkFristPage = new LinkLabel();
+            this.lnkPreviousPage = new LinkLabel();
+            this.lnkNextPage = new LinkLabel();
+            this.lnkLastPage = new LinkLabel();
+            this.txtPage = new ZenrarenTextBoxEx();
+            this.lblPage = new Label();
+            this.lnkSelect = new LinkLabel();
+            this.label1 = new Label();
+            this.txtCode = new ZenrarenTextBoxEx();
+            this.label5 = new Label();
+            this.txtAreaName = new ZenrarenTextBoxEx();
+            this.label2 = new Label();
+            this.cboAreaClass = new ComboBox();
+            this.rbtnExistRent = new RadioButton();
+            this.rbtnNoExistRent = new RadioButton();
+            this.label4 = new Label();
+            this.txt_Rent = new ZenrarenTextBoxEx();
+            this.chkIsInitCode = new CheckBox();
+            this.chkIsInitAreaClass = new CheckBox();
+            this.chkIsClose = new CheckBox();
+            this.lblDesc1 = new Label();
+            this.lblDesc2 = new Label();
+            this.lblDesc3 = new Label();
+            this.btnSubmit = new ZenrarenButtonEx();
+            this.btnBatchAdd = new ZenrarenButtonEx();
+            this.buttonX1 = new ZenrarenButtonEx();
+            ((System.ComponentModel.ISupportInitialize)this.dgvAreas).BeginInit();
+            this.SuspendLayout();
+            // 查询: area class filter, pager
+            this.label3.Text = "所属场地:";
+            this.label3.Location = new Point(10, 14);
+            this.label3.Size = new Size(70, 20);
+            this.cboSelectAreaClass.Location = new Point(80, 10);
+            this.cboSelectAreaClass.Size = new Size(150, 20);
+            this.cboSelectAreaClass.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboSelectAreaClass.Name = "cboSelectAreaClass";
+            this.cboSelectAreaClass.SelectedIndexChanged += new EventHandler(this.cboSelectAreaClass_SelectedIndexChanged);
+            this.btnSelect.Text = "查 询";
+            this.btnSelect.Location = new Point(240, 8);
+            this.btnSelect.Size = new Size(75, 24);
+            this.btnSelect.Click += new EventHandler(this.btnSelect_Click);
+            this.tsmtDelete.Text = "删除包间";
+            this.tsmtDelete.Click += new EventHandler(this.tsmtDelete_Click);
+            this.tsmiDeleteInAreaClass.Text = "删除该场地下所有空闲包间";
+            this.tsmiDeleteInAreaClass.Click += new EventHandler(this.tsmiDeleteInAreaClass_Click);
+            this.contextMenuStrip2.Items.AddRange(new ToolStripItem[] { this.tsmtDelete, this.tsmiDeleteInAreaClass });
+            this.colId.Name = "colId";
+            this.colId.Visible = false;
+            this.colAreaName.Name = "colAreaName";
+            this.colAreaName.HeaderText = "包间编号";
+            this.colAreaClass.Name = "colAreaClass";
+            this.colAreaClass.HeaderText = "所属场地";
+            this.AreaName.Name = "AreaName";
+            this.AreaName.HeaderText = "区域名称";
+            this.AreaStatus.Name = "AreaStatus";
+            this.AreaStatus.HeaderText = "状态";
+            this.IsExistRent.Name = "IsExistRent";
+            this.IsExistRent.HeaderText = "场租";
+            this.AreaRent.Name = "AreaRent";
+            this.AreaRent.HeaderText = "租赁费用";
+            this.dgvAreas.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colAreaName, this.colAreaClass, this.AreaName, this.AreaStatus, this.IsExistRent, this.AreaRent });
+            this.dgvAreas.Name = "dgvAreas";
+            this.dgvAreas.Location = new Point(10, 40);
+            this.dgvAreas.Size = new Size(560, 300);
+            this.dgvAreas.ReadOnly = true;
+            this.dgvAreas.AllowUserToAddRows = false;
+            this.dgvAreas.AllowUserToDeleteRows = false;
+            this.dgvAreas.RowHeadersVisible = false;
+            this.dgvAreas.MultiSelect = false;
+            this.dgvAreas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvAreas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvAreas.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvAreas_CellDoubleClick);
+            this.dgvAreas.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgvAreas_CellMouseClick);
+            this.lnkFristPage.Text = "首页";
+            this.lnkFristPage.Tag = "FristPage";
+            this.lnkPreviousPage.Text = "上一页";
+            this.lnkPreviousPage.Tag = "PreviousPage";
+            this.lnkNextPage.Text = "下一页";
+            this.lnkNextPage.Tag = "NextPage";
+            this.lnkLastPage.Text = "末页";
+            this.lnkLastPage.Tag = "LastPage";
+            int x = 10;
+            foreach (LinkLabel link in new LinkLabel[] { this.lnkFristPage, this.lnkPreviousPage, this.lnkNextPage, this.lnkLastPage })
+            {
+                link.Location = new Point(x, 350);
+                link.Size = new Size(50, 20);
+                link.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkFristPage_LinkClicked);
+                x += 55;
+            }
+            this.txtPage.Location = new Point(235, 347);
+            this.txtPage.Size = new Size(40, 21);
+            this.lblPage.Location = new Point(278, 350);
+            this.lblPage.Size = new Size(40, 20);
+            this.lnkSelect.Text = "跳转";
+            this.lnkSelect.Location = new Point(320, 350);
+            this.lnkSelect.Size = new Size(40, 20);
+            this.lnkSelect.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkSelect_LinkClicked);
+            // 编辑: one station
+            this.groupBox1.Text = "包间信息";
+            this.groupBox1.Location = new Point(580, 10);
+            this.groupBox1.Size = new Size(240, 360);
+            this.label1.Text = "包间编号:";
+            this.label1.Location = new Point(10, 25);
+            this.label1.Size = new Size(70, 20);
+            this.txtCode.Location = new Point(80, 22);
+            this.txtCode.Size = new Size(145, 21);
+            this.txtCode.Name = "txtCode";
+            this.label5.Text = "区域名称:";
+            this.label5.Location = new Point(10, 55);
+            this.label5.Size = new Size(70, 20);
+            this.txtAreaName.Location = new Point(80, 52);
+            this.txtAreaName.Size = new Size(145, 21);
+            this.txtAreaName.Name = "txtAreaName";
+            this.label2.Text = "所属场地:";
+            this.label2.Location = new Point(10, 85);
+            this.label2.Size = new Size(70, 20);
+            this.cboAreaClass.Location = new Point(80, 82);
+            this.cboAreaClass.Size = new Size(145, 20);
+            this.cboAreaClass.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboAreaClass.Name = "cboAreaClass";
+            this.rbtnExistRent.Text = "有场租";
+            this.rbtnExistRent.Location = new Point(10, 115);
+            this.rbtnExistRent.Size = new Size(80, 20);
+            this.rbtnNoExistRent.Text = "无场租";
+            this.rbtnNoExistRent.Location = new Point(100, 115);
+            this.rbtnNoExistRent.Size = new Size(80, 20);
+            this.rbtnNoExistRent.Checked = true;
+            this.label4.Text = "租赁费用:";
+            this.label4.Location = new Point(10, 145);
+            this.label4.Size = new Size(70, 20);
+            this.txt_Rent.Location = new Point(80, 142);
+            this.txt_Rent.Size = new Size(145, 21);
+            this.txt_Rent.Name = "txt_Rent";
+            this.chkIsInitCode.Text = "添加后清空编号";
+            this.chkIsInitCode.Location = new Point(10, 175);
+            this.chkIsInitCode.Size = new Size(200, 20);
+            this.chkIsInitAreaClass.Text = "添加后重置场地";
+            this.chkIsInitAreaClass.Location = new Point(10, 200);
+            this.chkIsInitAreaClass.Size = new Size(200, 20);
+            this.chkIsClose.Text = "添加后关闭窗口";
+            this.chkIsClose.Location = new Point(10, 225);
+            this.chkIsClose.Size = new Size(200, 20);
+            this.lblDesc1.Text = "双击列表中的包间可修改";
+            this.lblDesc1.Location = new Point(10, 255);
+            this.lblDesc1.Size = new Size(220, 18);
+            this.lblDesc2.Text = "右击列表中的包间可删除";
+            this.lblDesc2.Location = new Point(10, 275);
+            this.lblDesc2.Size = new Size(220, 18);
+            this.lblDesc3.Text = "使用中或预定的包间不能删除";
+            this.lblDesc3.Location = new Point(10, 295);
+            this.lblDesc3.Size = new Size(220, 18);
+            this.btnSubmit.Text = "添 加";
+            this.btnSubmit.Location = new Point(10, 325);
+            this.btnSubmit.Size = new Size(70, 26);
+            this.btnSubmit.Click += new EventHandler(this.btnSubmit_Click);
+            this.btnBatchAdd.Text = "批量添加";
+            this.btnBatchAdd.Location = new Point(85, 325);
+            this.btnBatchAdd.Size = new Size(70, 26);
+            this.btnBatchAdd.Click += new EventHandler(this.btnBatchAdd_Click);
+            this.buttonX1.Text = "关 闭";
+            this.buttonX1.Location = new Point(160, 325);
+            this.buttonX1.Size = new Size(70, 26);
+            this.buttonX1.Click += delegate { this.Close(); };
+            this.groupBox1.Controls.AddRange(new Control[] { this.label1, this.txtCode, this.label5, this.txtAreaName, this.label2, this.cboAreaClass, this.rbtnExistRent, this.rbtnNoExistRent, this.label4, this.txt_Rent, this.chkIsInitCode, this.chkIsInitAreaClass, this.chkIsClose, this.lblDesc1, this.lblDesc2, this.lblDesc3, this.btnSubmit, this.btnBatchAdd, this.buttonX1 });
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Controls.AddRange(new Control[] { this.label3, this.cboSelectAreaClass, this.btnSelect, this.dgvAreas, this.lnkFristPage, this.lnkPreviousPage, this.lnkNextPage, this.lnkLastPage, this.txtPage, this.lblPage, this.lnkSelect, this.groupBox1 });
+            this.panelEx1.Dock = DockStyle.Fill;
+            this.panelEx1.Controls.Add(this.panel1);
+            this.ClientSize = new Size(830, 380);
+            this.Controls.Add(this.panelEx1);
+            this.Name = "AreaManagement";
+            this.Text = "包间管理";
+            this.Load += new EventHandler(this.AreaManagement_Load);
+            ((System.ComponentModel.ISupportInitialize)this.dgvAreas).EndInit();
+            this.ResumeLayout(false);
+        }
     }
 }

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using JaldaLio.FormsMember;
-using JaldaLio.SystemManager;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using ZENRARENControlLibrary.ButtonEx;
@@ -375,7 +374,7 @@ namespace JaldaLio.frmPattern
                 {
                     // The loop stops at the first category whose Id matches. If none match, the
                     // picker keeps its previous selection.
-                    if ((int)item.Id == Convert.ToInt32(dgvr.Tag.ToString()))
+                    if ((int)item.ValueMember == Convert.ToInt32(dgvr.Tag.ToString()))
                     {
                         cboAreaClass.SelectedItem = item;
                         return;

@@ -410,7 +410,7 @@ namespace JaldaLio.frmPattern
             // depending on Sys_UseICCard.
             if (hotKeyID == "1020")
             {
-                if (ZENRARENConfig.Sys_UseICCard)//如果IC卡启用
+                if (ZENRARENConfig.Sys_UseICCard != 0)//如果IC卡启用
                 {
                     JaldaLio.FormsMember.ICCardMgr ic = new JaldaLio.FormsMember.ICCardMgr();
                     ic.ICCardReaded += new FormsMember.ICCardReadDelegateFunction(ic_ICCardReaded);
@@ -470,7 +470,7 @@ namespace JaldaLio.frmPattern
             // expiry is saved, not only shown.
             if (modelMemCard.IsPast == 1 && modelMemCard.PastTime <= DateTime.Now)//如果会员过期 根据控制有效期是否控制消费
             {
-                if (modelMemCard.State == Common.CardState.正常)
+                if (modelMemCard.State == Common.CardState.Normal)
                 {
                     new MemCard().UpdateState(modelMemCard.ID, 1);
                 }

@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using JaldaLio.ZENRARENControls;
-using JaldaLio.CysaLix.SQLHelper;
 using JaldaLio.Modules;
 using JaldaLio.Common;
 using JaldaLio.FormsMember;
-using ZENRARENControlLibrary.Interface;
-using JaldaLio.frmAreaInfo;
 using JaldaLio.CysaLix.Model;
 using ZENRARENControlLibrary.List.ListView;
-using BelleRa;
-using JaldaLio.frmEasyloan;
+
 using JaldaLio.CysaLix.BLL;
-using BelleRa.BarCode;
 using System.Data;
 
 namespace JaldaLio.frmPattern
@@ -29,7 +24,7 @@ namespace JaldaLio.frmPattern
             new PrintPOS();
             // The room's Tag holds the ModelAreaInfo of the current order. When it is null, no
             // member lookup happens and no receipt is printed.
-            ModelAreaInfo modelAreaInfo = (ModelAreaInfo)zenrarenPatternItemTable.Tag;
+            ModelAreaInfo modelAreaInfo = (ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel;
             if (modelAreaInfo != null)
             {
                 ModelMemCard modelMemCard = new MemCard().GetMemCardInfo(modelAreaInfo.CardID);
@@ -66,8 +61,8 @@ namespace JaldaLio.frmPattern
                 report.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote); //小票结尾
                 // Balance and points come from the member card passed in, not from the order
                 // query.
-                report.SetParameterValue("MemMoney", memInfo.MemMoney); //消费和可用余额
-                report.SetParameterValue("MemPoint", memInfo.MemPoint); //会员积分
+                report.SetParameterValue("MemMoney", memInfo.Money); //消费和可用余额
+                report.SetParameterValue("MemPoint", memInfo.Point); //会员积分
                 report.Prepare();
                 report.PrintPrepared();
             }
@@ -107,7 +102,7 @@ namespace JaldaLio.frmPattern
         private void tcAreaClass_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Rooms load only when at least one area class tab exists.
-            if (tcAreaClass.Count > 0)//有场地类型
+            if (tcAreaClass.TabCount > 0)//有场地类型
             {
                 loadRoomOfArea();
             }
@@ -134,7 +129,7 @@ namespace JaldaLio.frmPattern
             {
                 return;
             }
-            List<ModelArea> listArea = new Area().GetAreaListByAreaClassId(modelAreaClass.AreaClassId);
+            List<ModelArea> listArea = new Area().GetAreaListByAreaClassId(modelAreaClass.Id);
 
             ZenrarenGridListViewItem itemAll = null;
             itemAll = new ZenrarenGridListViewItem();
@@ -187,7 +182,7 @@ namespace JaldaLio.frmPattern
                 itemAll.Text = modelArea.AreaName;
                 // Area items use the AreaID as a string Tag, and the duplicate check compares Tags
                 // with Equals.
-                itemAll.Tag = modelArea.AreaID.ToString();
+                itemAll.Tag = modelArea.ID.ToString();
                 bl = true;
                 foreach (ZenrarenGridListViewItem item in zenrarenGridListViewExPayKind.Items)
                 {
@@ -202,21 +197,21 @@ namespace JaldaLio.frmPattern
                     zenrarenGridListViewExPayKind.Items.Add(itemAll);
                 }
                 ZENRARENPatternItem item1 = new ZENRARENPatternItem();
-                item1.Init(modelArea);
-                item1.tlblName.Text = modelArea.AreaName + "(" + modelArea.Remark + ")";
+                item1.AreaModel = modelArea;
+                item1.GetlblName.Text = modelArea.AreaName + "(" + modelArea.AreaCode + ")";
                 // The state counters are updated before the filter check, so the totals include
                 // rooms the filter hides.
-                int stateStatus = (int)modelArea.StateStatus;
-                if ((int)AreaStatus.空闲 == stateStatus)
+                int stateStatus = (int)modelArea.AreaStatus;
+                if (0 == stateStatus)
                 {
                     item1.BackColor = Color.FromArgb(205, 255, 204);
-                    item1.tslblCardID.Text = "";
-                    item1.lblUseTime.Text = "";
-                    item1.tslblName.Text = "";
-                    item1.lblStartTime.Text = ""; 
+                    item1.GetlblMemCard.Text = "";
+                    item1.GetlblStartTime.Text = "";
+                    item1.GetlblMemName.Text = "";
+                    item1.GetlblStart.Text = ""; 
                     Kongxian++;
                 }
-                else if ((int)AreaStatus.忙碌 == stateStatus)
+                else if ((int)AreaStatus.UseIng == stateStatus)
                 {
                     item1.BackColor = c_Zhanyong;                   
                     Zhanyong++;
@@ -225,38 +220,34 @@ namespace JaldaLio.frmPattern
                     {
                         // A busy room takes its card, name and class from every area info with the
                         // same AreaID. If several match, the last one wins.
-                        if (areaInfo.AreaID == modelArea.AreaID)
+                        if (areaInfo.AreaID == modelArea.ID)
                         {
-                            item1.Tag = areaInfo;
-                            item1.tslblCardID.Text = "卡号:" + areaInfo.CardID;
-                            item1.tslblName.Text = "姓名:" + areaInfo.MemName;
-                            item1.lblUseTime.Text = areaInfo.AreaClass.ToString();
-                            item1.lblStartTime.Text = "开始时间:";
+                            item1.AreaInfoModel = areaInfo;
+                            item1.GetlblMemCard.Text = "卡号:" + areaInfo.CardID;
+                            item1.GetlblMemName.Text = "姓名:" + areaInfo.MemName;
+                            item1.GetlblStartTime.Text = areaInfo.StartTime.ToString();
+                            item1.GetlblStart.Text = "开始时间:";
                         }
                     }
                 }
-                else if ((int)AreaStatus.停用 == stateStatus)
+                else if ((int)AreaStatus.Stop == stateStatus)
                 {
                     item1.BackColor = c_TingYong;
                     Tingyong++;
                 }
-                else if ((int)AreaStatus.必须预约 == stateStatus)
+                else if ((int)AreaStatus.Reserve == stateStatus)
                 {
                     // Rooms that must be booked are counted, but their count is shown in no label.
                     Yuyue++;
                 }
-                item1.lblLead.MouseUp += new MouseEventHandler(method_10);
-                item1.lblLead.MouseDown += new MouseEventHandler(method_9);
-                item1.tList.MouseDoubleClick += new MouseEventHandler(tcAreaClass_MouseDoubleClick);
-                item1.MouseDown += new MouseEventHandler(method_13);
-                item1.tslblTitle.MouseDoubleClick += new MouseEventHandler(openTable_Click);
-                item1.tList.MouseDoubleClick += new MouseEventHandler(openTable_Click);
-                item1.lblLead.MouseUp += new MouseEventHandler(method_10);
-                item1.lblLead.MouseDown += new MouseEventHandler(method_9);
+                item1.ImageMouseDown += new MouseEventHandler(tControl_MouseDown_1);
+                item1.ImageMouseUp += new MouseEventHandler(method_9);
+                item1.lblMouseClick += new MouseEventHandler(method_13);
+                item1.ControlMouseDoubleClick += new MouseEventHandler(openTable_Click);
                
                 // A null filter or a filter value of 4 shows every room. Any other value shows
                 // only rooms whose StateStatus equals it.
-                if (complexItemModel == null || Convert.ToInt32(complexItemModel.Value) == 4 || Convert.ToInt32(modelArea.StateStatus) == Convert.ToInt32(complexItemModel.Value))
+                if (complexItemModel == null || Convert.ToInt32(complexItemModel.ValueMember) == 4 || Convert.ToInt32(modelArea.AreaStatus) == Convert.ToInt32(complexItemModel.ValueMember))
                 {
                     item1.Margin = new Padding(5);
                     // Below 200 rooms each item is added on its own. From 200 upward, items are

@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using JaldaLio.FormsMember;
-using JaldaLio.TZXControls;
+using JaldaLio.ZENRARENControls;
+using JaldaLio.Common;
+using ZENRARENControlLibrary.List.ListView;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using TZXControlLibrary.List.ListView;
-using TZXCommonFunction.TZXFunction;
 namespace JaldaLio.frmPattern
 {
     /// <summary>
@@ -34,12 +34,12 @@ namespace JaldaLio.frmPattern
             // Without a category model on the tab there is nothing to query, and the tab stays
             // empty.
             if (modelAreaClass == null) return;
-            List<ModelArea> modelCountAreaList = new Area().GetAreaListByAreaClassId(modelAreaClass.ID, strAreaName);
-            TzxGridListViewItem gListItem;
-            gListItem = new TzxGridListViewItem();
+            List<ModelArea> modelCountAreaList = new Area().GetAreaListByAreaClassId(modelAreaClass.Id, strAreaName);
+            ZenrarenGridListViewItem gListItem;
+            gListItem = new ZenrarenGridListViewItem();
             gListItem.Text = "全部";
             gListItem.Tag = "全部";
-            tzxGridListViewExPayKind.Items.Add(gListItem);
+            zenrarenGridListViewExPayKind.Items.Add(gListItem);
             // All open-room records are loaded once here and matched to rooms by AreaID in the
             // loop, rather than fetched per room.
             List<ModelAreaInfo> areaInfoList = new AreaInfo().GetAreaInfoListAll();
@@ -67,13 +67,13 @@ namespace JaldaLio.frmPattern
             int controlAddIndex = 0;
             foreach (ModelArea modelArea in modelCountAreaList)
             {
-                gListItem = new TzxGridListViewItem();
+                gListItem = new ZenrarenGridListViewItem();
                 gListItem.Text = modelArea.AreaName;
                 gListItem.Tag = modelArea.ID.ToString();
                 bool isAdd = true;
                 // A room name already in the list is not added again, so same-named rooms share
                 // one entry.
-                foreach (TzxGridListViewItem item in tzxGridListViewExPayKind.Items)
+                foreach (ZenrarenGridListViewItem item in zenrarenGridListViewExPayKind.Items)
                 {
                     if (item.Text == gListItem.Text)
                     {
@@ -83,23 +83,23 @@ namespace JaldaLio.frmPattern
                 }
                 if (isAdd)
                 {
-                    tzxGridListViewExPayKind.Items.Add(gListItem);
+                    zenrarenGridListViewExPayKind.Items.Add(gListItem);
                 }
-                TZXPatternItem _TZXPatternItem = new TZXPatternItem();
+                ZENRARENPatternItem _TZXPatternItem = new ZENRARENPatternItem();
                 _TZXPatternItem.AreaModel = modelArea;
-                _TZXPatternItem.GetLabelName.Text = string.Format("{0}({1})", modelArea.AreaName, modelArea.AreaClassName);//包间信息
+                _TZXPatternItem.GetlblName.Text = string.Format("{0}({1})", modelArea.AreaName, modelArea.AreaCode);//包间信息
 
                 switch (modelArea.AreaStatus)
                 {
-                    case (int)BoxStatus.Empty:
+                    case 0:
                         _TZXPatternItem.GetPictureBox.BackColor = Color.FromArgb(205, 255, 204);
-                        _TZXPatternItem.GetLabel_WaiterName.Text = "";
-                        _TZXPatternItem.GetLabel_OpenRoomTime.Text = "";
-                        _TZXPatternItem.GetLabel_Client.Text = "";
-                        _TZXPatternItem.GetLabel_Time.Text = "";
+                        _TZXPatternItem.GetlblMemName.Text = "";
+                        _TZXPatternItem.GetlblMemCard.Text = "";
+                        _TZXPatternItem.GetlblStartTime.Text = "";
+                        _TZXPatternItem.GetlblStart.Text = "";
                         freeCount++;
                         break;
-                    case (int)BoxStatus.IsUsed:
+                    case (int)AreaStatus.UseIng:
                         _TZXPatternItem.GetPictureBox.BackColor = c_Zhanyong;
                         usingCount++;
                         // Every info record with this room's ID overwrites the tile's details, so
@@ -108,34 +108,30 @@ namespace JaldaLio.frmPattern
                         {
                             if (modelAreaInfo.AreaID != modelArea.ID) continue;
                             _TZXPatternItem.AreaInfoModel = modelAreaInfo;
-                            _TZXPatternItem.GetLabel_OpenRoomTime.Text = "卡号:" + modelAreaInfo.RoomCartNo;
-                            _TZXPatternItem.GetLabel_WaiterName.Text = "姓名:" + modelAreaInfo.EmployeeName;
-                            _TZXPatternItem.GetLabel_Client.Text = modelAreaInfo.ClientCount.ToString();
-                            _TZXPatternItem.GetLabel_Time.Text = "开始时间:";
+                            _TZXPatternItem.GetlblMemCard.Text = "卡号:" + modelAreaInfo.CardID;
+                            _TZXPatternItem.GetlblMemName.Text = "姓名:" + modelAreaInfo.MemName;
+                            _TZXPatternItem.GetlblStartTime.Text = modelAreaInfo.StartTime.ToString();
+                            _TZXPatternItem.GetlblStart.Text = "开始时间:";
                         }
                         break;
-                    case (int)BoxStatus.Out:
+                    case (int)AreaStatus.Stop:
                         _TZXPatternItem.GetPictureBox.BackColor = c_TingYong;
                         stopCount++; break;
                     // Rooms being cleaned are counted but keep the tile's default colour, and
                     // their count is not shown in any label.
-                    case (int)BoxStatus.Clear:
+                    case (int)AreaStatus.Reserve:
                         maintenanceCount++;
                         break;
                     default: break;
                 }
-                _TZXPatternItem.MouseDown += new MouseEventHandler(method_10);
-                _TZXPatternItem.MouseUp += new MouseEventHandler(method_9);
-                _TZXPatternItem.MouseDoubleClick += new MouseEventHandler(tcAreaClass_MouseDoubleClick);//打开台
-                _TZXPatternItem.ChildMouseDoubleClick += new MouseEventHandler(method_13);//打开台
-                _TZXPatternItem.MouseClick += new MouseEventHandler(openTable_Click);
-                _TZXPatternItem.ChildMouseClick += new MouseEventHandler(openTable_Click);
-                _TZXPatternItem.ChildMouseDown += new MouseEventHandler(method_10);
-                _TZXPatternItem.ChildMouseUp += new MouseEventHandler(method_9);
+                _TZXPatternItem.ImageMouseDown += new MouseEventHandler(tControl_MouseDown_1);
+                _TZXPatternItem.ImageMouseUp += new MouseEventHandler(method_9);
+                _TZXPatternItem.lblMouseClick += new MouseEventHandler(method_13);
+                _TZXPatternItem.ControlMouseDoubleClick += new MouseEventHandler(openTable_Click);//打开台
                 // Only tiles whose status matches the chosen status filter are shown; a null
                 // filter or status 4 shows every room. The counters above are still kept for every
                 // room, shown or not.
-                if (complexItemModel == null || (int)complexItemModel.Status == 4 || modelArea.AreaStatus == (int)complexItemModel.Status)
+                if (complexItemModel == null || Convert.ToInt32(complexItemModel.ValueMember) == 4 || modelArea.AreaStatus == Convert.ToInt32(complexItemModel.ValueMember))
                 {
                     _TZXPatternItem.Padding = new Padding(5);
                     // Under 200 rooms each tile is added straight away; from 200 on, tiles are
@@ -184,23 +180,23 @@ namespace JaldaLio.frmPattern
         {
             // Only a left click opens a room or adds consumption.
             if (e.Button != MouseButtons.Left) return;
-            tzxPatternItemTable = sender as TZXPatternItem;
-            if (tzxPatternItemTable == null) { return; }
-            ModelArea modelArea = tzxPatternItemTable.AreaModel as ModelArea;
+            zenrarenPatternItemTable = sender as ZENRARENPatternItem;
+            if (zenrarenPatternItemTable == null) { return; }
+            ModelArea modelArea = zenrarenPatternItemTable.AreaModel as ModelArea;
             if (modelArea == null) return;
             // An occupied room needs both its open-room record and a member card found by the card
             // number on that record before consumption can be added.
-            if (modelArea.AreaStatus == (int)BoxStatus.IsUsed)  //已经开台
+            if (modelArea.AreaStatus == (int)AreaStatus.UseIng)  //已经开台
             {
                 // A tile can carry the in-use status with no matching open-room record; the user
                 // is then sent to open the room first.
-                if (tzxPatternItemTable.AreaInfoModel == null)
+                if (zenrarenPatternItemTable.AreaInfoModel == null)
                 {
                     MessageBoxEx.Show("未开台的包间不允许消费 ，请先开台", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                ModelAreaInfo modelAreaInfo = tzxPatternItemTable.AreaInfoModel as ModelAreaInfo;
-                ModelMemCard modelMemCard = new MemCard().GetMemCardInfo((string)modelAreaInfo.RoomCartNo);
+                ModelAreaInfo modelAreaInfo = zenrarenPatternItemTable.AreaInfoModel as ModelAreaInfo;
+                ModelMemCard modelMemCard = new MemCard().GetMemCardInfo((string)modelAreaInfo.CardID);
                 if (modelMemCard == null)
                 {
                     MessageBoxEx.Show("请录入人员信息", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -208,15 +204,15 @@ namespace JaldaLio.frmPattern
                 }
                 // After items are added, loadGoods refreshes the goods list through the
                 // ConsumeChange event.
-                AddConsume AddConsumeFrom = new AddConsume((string)((ModelAreaInfo)tzxPatternItemTable.AreaInfoModel).OrderId, (ModelArea)tzxPatternItemTable.AreaModel, modelMemCard);
-                AddConsumeFrom.ConsumeChange += new ConsumeChange(loadGoods);
+                AddConsume AddConsumeFrom = new AddConsume((string)((ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode, (ModelArea)zenrarenPatternItemTable.AreaModel, modelMemCard);
+                AddConsumeFrom.ConsumeChangeEvent += new ConsumeChange(loadGoods);
                 AddConsumeFrom.ShowDialog();
                 return;
             }
             // Only a free room can be opened; stopped and cleaning rooms ignore the click.
-            if (modelArea.AreaStatus == (int)BoxStatus.Empty)
+            if (modelArea.AreaStatus == 0)
             {
-                OpenArea CashierForm = new OpenArea((ModelArea)tzxPatternItemTable.AreaModel);
+                OpenArea CashierForm = new OpenArea((ModelArea)zenrarenPatternItemTable.AreaModel);
                 CashierForm.UpdateEvent += new updateEventHandler(open_UpdateEvent);
                 CashierForm.ShowDialog();
             }
@@ -247,7 +243,7 @@ namespace JaldaLio.frmPattern
             {
                 foreach (var m in ((Control)v).Controls)
                 {
-                    TZXPatternItem changeitem = m as TZXPatternItem;
+                    ZENRARENPatternItem changeitem = m as ZENRARENPatternItem;
                     if (changeitem == null)
                     {
                         continue;
@@ -259,7 +255,7 @@ namespace JaldaLio.frmPattern
                             // Each room returned from the open dialog is marked in use and its
                             // open-room record is fetched again, so a later click can add
                             // consumption.
-                            ma.AreaStatus = (int)BoxStatus.IsUsed;
+                            ma.AreaStatus = (int)AreaStatus.UseIng;
                             changeitem.AreaModel = ma;
                             changeitem.GetPictureBox.BackColor = c_Zhanyong;
                             changeitem.AreaInfoModel = new AreaInfo().GetAreaInfoByAreaId(ma.ID);
@@ -295,21 +291,21 @@ namespace JaldaLio.frmPattern
         private void method_9(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
-            TZXPatternItem changeitem = sender as TZXPatternItem;
+            ZENRARENPatternItem changeitem = sender as ZENRARENPatternItem;
             if (changeitem == null) return;
             ModelArea modelArea = changeitem.AreaModel as ModelArea;
             if (modelArea == null) return;
             changeitem.AreaModel = modelArea;
-            changeitem.GetLabelName.Text = string.Format("{0}({1})", modelArea.AreaName, modelArea.AreaClassName);
+            changeitem.GetlblName.Text = string.Format("{0}({1})", modelArea.AreaName, modelArea.AreaCode);
             switch (modelArea.AreaStatus)
             {
-                case (int)BoxStatus.Empty:
+                case 0:
                     changeitem.GetPictureBox.BackColor = Color.FromArgb(205, 255, 204);
                     break;
-                case (int)BoxStatus.IsUsed:
+                case (int)AreaStatus.UseIng:
                     changeitem.GetPictureBox.BackColor = c_Zhanyong;
                     break;
-                case (int)BoxStatus.Out:
+                case (int)AreaStatus.Stop:
                     changeitem.GetPictureBox.BackColor = c_TingYong;
                     break;
                 default:

@@ -22,29 +22,29 @@ namespace JaldaLio.frmPattern
             // anything else is ignored without error.
             ZENRARENPatternItem pitem = sender as ZENRARENPatternItem;
             if (pitem == null) return;
-            ModelArea area = pitem.Tag as ModelArea;
+            ModelArea area = pitem.AreaModel as ModelArea;
             if (area == null) return;
-            pitem.DataItem = area;
-            pitem.Title.Text = string.Format("{0}({1})", area.Name, area.Code);
+            pitem.AreaModel = area;
+            pitem.GetlblName.Text = string.Format("{0}({1})", area.AreaName, area.AreaCode);
             // Status 0 uses a fixed light green and statuses 1 and 3 use the form's colour fields;
             // status 2 and any other value keep the tile's current colour.
-            switch (area.Status)
+            switch (area.AreaStatus)
             {
                 case 0:
-                    pitem.Skin.BackColor = System.Drawing.Color.FromArgb(205, 255, 204);
+                    pitem.GetPictureBox.BackColor = System.Drawing.Color.FromArgb(205, 255, 204);
                     break;
                 case 1:
-                    pitem.Skin.BackColor = c_Zhanyong;
+                    pitem.GetPictureBox.BackColor = c_Zhanyong;
                     break;
                 case 2:
                     break;
                 case 3:
-                    pitem.Skin.BackColor = c_TingYong;
+                    pitem.GetPictureBox.BackColor = c_TingYong;
                     break;
             }
             // Each click shifts the body one pixel right and down, and the offset builds up over
             // repeated clicks.
-            pitem.Body.Location = new Point(pitem.Body.Location.X + 1, pitem.Body.Location.Y + 1);
+            pitem.GetPictureBox.Location = new Point(pitem.GetPictureBox.Location.X + 1, pitem.GetPictureBox.Location.Y + 1);
         }
         #endregion
         public void lnk_LinkAddSiteClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -63,7 +63,7 @@ namespace JaldaLio.frmPattern
 
             // The class list is handed over through ReportProgress so that the tabs are built in
             // ProgressChanged, which runs on the UI thread, and not in DoWork.
-            backgroundWorker_0.ReportProgress(10, items);
+            backgroundWorker1.ReportProgress(10, items);
         }
         public void lnk_LinkClickedAddAreaClass(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -110,7 +110,7 @@ namespace JaldaLio.frmPattern
                 {
                     tp = new TabPage();
                     tp.BackColor = System.Drawing.Color.Transparent;
-                    tp.Text = item.Name;
+                    tp.Text = item.AreaName;
                     tp.Tag = item;
 
                     tcAreaClass.TabPages.Add(tp);

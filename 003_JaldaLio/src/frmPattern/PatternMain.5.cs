@@ -9,7 +9,6 @@ using JaldaLio.CysaLix.Model;
 using DevComponents.DotNetBar;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.Controls;
-using NickLee.Common;
 using BLL = JaldaLio.CysaLix.BLL;
 
 namespace JaldaLio.frmPattern
@@ -36,20 +35,20 @@ namespace JaldaLio.frmPattern
             {
                 case "Account":
                     {
-                        if (zenrarenPatternItemTable.AreaInfo == null)
+                        if (zenrarenPatternItemTable.AreaInfoModel == null)
                         {
                             return;
                         }
                         // Checkout works on the whole order: every room and area-info row sharing
                         // this order code is loaded, together with the pricing rules and festivals
                         // for the room's class, and priced at DateTime.Now.
-                        ModelAreaInfo areaInfo = (ModelAreaInfo)zenrarenPatternItemTable.AreaInfo;
-                        ModelMemCard memCard = new BLL.MemCard().GetMemCardInfo((string)areaInfo.MemCardNo);
-                        ModelArea area = (ModelArea)zenrarenPatternItemTable.Area;
-                        List<ModelArea> areaList = new BLL.Area().GetAreaListByAreaClassIdAndOrderCode(area.AreaClassId, (string)areaInfo.OrderCode);
+                        ModelAreaInfo areaInfo = (ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel;
+                        ModelMemCard memCard = new BLL.MemCard().GetMemCardInfo((string)areaInfo.CardID);
+                        ModelArea area = (ModelArea)zenrarenPatternItemTable.AreaModel;
+                        List<ModelArea> areaList = new BLL.Area().GetAreaListByAreaClassIdAndOrderCode(area.AreaClassID, (string)areaInfo.OrderCode);
                         List<ModelAreaInfo> areaInfoList = new BLL.AreaInfo().GetAreaInfoListByOrderCode((string)areaInfo.OrderCode);
-                        List<ModelRule> ruleList = new BLL.Rule().GetRuleModelListByAreaClassId(area.AreaClassId);
-                        List<ModelRuleInfo> ruleInfoList = new BLL.RuleInfo().GetRuleInfoModelListByAreaClassId(area.AreaClassId);
+                        List<ModelRule> ruleList = new BLL.Rule().GetRuleModelListByAreaClassId(area.AreaClassID);
+                        List<ModelRuleInfo> ruleInfoList = new BLL.RuleInfo().GetRuleInfoModelListByAreaClassId(area.AreaClassID);
                         // The festival list comes from the selected tab's class, while the rules
                         // come from the room's own AreaClassId; the two are taken to be the same
                         // class.
@@ -64,14 +63,14 @@ namespace JaldaLio.frmPattern
                     }
                 case "Setleisure":
                     {
-                        ModelArea area = (ModelArea)zenrarenPatternItemTable.Area;
+                        ModelArea area = (ModelArea)zenrarenPatternItemTable.AreaModel;
                         if (area == null)
                         {
                             return;
                         }
                         // Status 0 is idle, so an idle room has nothing to reset; status 3 is out
                         // of service and 1 is occupied, as set in the Stop and Change branches.
-                        if (area.Status == 0)
+                        if (area.AreaStatus == 0)
                         {
                             return;
                         }
@@ -82,56 +81,56 @@ namespace JaldaLio.frmPattern
                         // The board is changed only after the database update reports success, so
                         // a failed update leaves both the screen and the stored status as they
                         // were.
-                        if (!new BLL.Area().UpdateStatus(area.Id, 0))
+                        if (!new BLL.Area().UpdateStatus(area.ID, 0))
                         {
                             return;
                         }
-                        area.Status = 0;
-                        zenrarenPatternItemTable.itemPanel.BackColor = Color.FromArgb(205, 255, 204);
-                        zenrarenPatternItemTable.memCardNo.Text = "";
-                        zenrarenPatternItemTable.otherInfo.Text = "";
-                        zenrarenPatternItemTable.consumeTime.Text = "";
-                        zenrarenPatternItemTable.timeTitle.Text = "";
+                        area.AreaStatus = 0;
+                        zenrarenPatternItemTable.GetPictureBox.BackColor = Color.FromArgb(205, 255, 204);
+                        zenrarenPatternItemTable.GetlblMemCard.Text = "";
+                        zenrarenPatternItemTable.GetlblMemName.Text = "";
+                        zenrarenPatternItemTable.GetlblStartTime.Text = "";
+                        zenrarenPatternItemTable.GetlblStart.Text = "";
                         // The order code is read before AreaInfo is set to null below; reading it
                         // after that would throw. The order's goods and its area-info rows are
                         // deleted by this code, so resetting a room drops its unpaid bill.
-                        string text = (string)((ModelAreaInfo)zenrarenPatternItemTable.AreaInfo).OrderCode;
+                        string text = (string)((ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode;
                         new OrderDetail().DeleteAllGoods(text);
                         new BLL.AreaInfo().DeleteByOrderCode(text);
                         clearAreaInfo();
-                        zenrarenPatternItemTable.AreaInfo = null;
+                        zenrarenPatternItemTable.AreaInfoModel = null;
                         goodsListDataGridView.Rows.Clear();
                         return;
                     }
                 case "Stop":
                     {
-                        ModelArea area = (ModelArea)zenrarenPatternItemTable.Area;
+                        ModelArea area = (ModelArea)zenrarenPatternItemTable.AreaModel;
                         // The menu text decides the direction: "停用" takes the room out of service
                         // (status 0 to 3), any other text brings it back (3 to 0). The menu text
                         // has to be kept in step with the selected room's status.
                         if (this.tsmiStop.Text.ToString() == "停用")
                         {
-                            if (AreaStop(area.Id, 0, 3) == 1)
+                            if (AreaStop(area.ID, 0, 3) == 1)
                             {
-                                area.Status = 3;
-                                zenrarenPatternItemTable.itemPanel.BackColor = c_TingYong;
+                                area.AreaStatus = 3;
+                                zenrarenPatternItemTable.GetPictureBox.BackColor = c_TingYong;
                                 // The two counter labels are shifted by one each way before the
                                 // full recount below; they must hold integers, or Convert.ToInt32
                                 // throws.
                                 this.lblStop.Text = (Convert.ToInt32(this.lblStop.Text) + 1).ToString();
                                 this.lblLeisure.Text = (Convert.ToInt32(this.lblLeisure.Text) - 1).ToString();
-                                zenrarenPatternItemTable.memCardNo.Text = "";
-                                zenrarenPatternItemTable.otherInfo.Text = "";
-                                zenrarenPatternItemTable.consumeTime.Text = "";
-                                zenrarenPatternItemTable.timeTitle.Text = "";
+                                zenrarenPatternItemTable.GetlblMemCard.Text = "";
+                                zenrarenPatternItemTable.GetlblMemName.Text = "";
+                                zenrarenPatternItemTable.GetlblStartTime.Text = "";
+                                zenrarenPatternItemTable.GetlblStart.Text = "";
                             }
                         }
                         else
                         {
-                            if (AreaStop(area.Id, 3, 0) == 1)
+                            if (AreaStop(area.ID, 3, 0) == 1)
                             {
-                                area.Status = 0;
-                                zenrarenPatternItemTable.itemPanel.BackColor = Color.FromArgb(205, 255, 204);
+                                area.AreaStatus = 0;
+                                zenrarenPatternItemTable.GetPictureBox.BackColor = Color.FromArgb(205, 255, 204);
                                 this.lblStop.Text = (Convert.ToInt32(this.lblStop.Text) - 1).ToString();
                                 this.lblLeisure.Text = (Convert.ToInt32(this.lblLeisure.Text) + 1).ToString();
                             }
@@ -146,13 +145,13 @@ namespace JaldaLio.frmPattern
                     return;
                 case "Add":
                     {
-                        if (zenrarenPatternItemTable.AreaInfo == null)
+                        if (zenrarenPatternItemTable.AreaInfoModel == null)
                         {
                             return;
                         }
-                        ModelAreaInfo areaInfo = zenrarenPatternItemTable.AreaInfo as ModelAreaInfo;
-                        ModelMemCard memCard = new BLL.MemCard().GetMemCardInfo((string)areaInfo.MemCardNo);
-                        AddConsume addConsume = new AddConsume((string)areaInfo.OrderCode, (ModelArea)zenrarenPatternItemTable.Area, memCard);
+                        ModelAreaInfo areaInfo = zenrarenPatternItemTable.AreaInfoModel as ModelAreaInfo;
+                        ModelMemCard memCard = new BLL.MemCard().GetMemCardInfo((string)areaInfo.CardID);
+                        AddConsume addConsume = new AddConsume((string)areaInfo.OrderCode, (ModelArea)zenrarenPatternItemTable.AreaModel, memCard);
                         // loadGoods runs each time the dialog changes the order's goods, so the
                         // goods list stays current while the dialog is open.
                         addConsume.ConsumeChangeEvent += new ConsumeChange(this.loadGoods);
@@ -161,14 +160,14 @@ namespace JaldaLio.frmPattern
                     }
                 case "Change":
                     {
-                        ChangeArea changeArea = new ChangeArea((ModelArea)zenrarenPatternItemTable.Area, (ModelAreaInfo)zenrarenPatternItemTable.AreaInfo);
+                        ChangeArea changeArea = new ChangeArea((ModelArea)zenrarenPatternItemTable.AreaModel, (ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel);
                         changeArea.changeEvent += new changeEventHander(this.cArea_changeEvent);
                         changeArea.ShowDialog();
                         return;
                     }
                 case "Open":
                     {
-                        OpenArea openArea = new OpenArea((ModelArea)zenrarenPatternItemTable.Area);
+                        OpenArea openArea = new OpenArea((ModelArea)zenrarenPatternItemTable.AreaModel);
                         openArea.UpdateEvent += new updateEventHandler(this.open_UpdateEvent);
                         openArea.ShowDialog();
                         return;
@@ -200,43 +199,43 @@ namespace JaldaLio.frmPattern
                     }
                     // The same tile is tested against both the old and the new room, so a move
                     // onto the same room clears it and then marks it occupied again.
-                    if (parArea.Id == ((ModelArea)zenrarenPatternItem.Area).Id)
+                    if (parArea.ID == ((ModelArea)zenrarenPatternItem.AreaModel).ID)
                     {
-                        ModelArea oldArea = zenrarenPatternItem.Area as ModelArea;
+                        ModelArea oldArea = zenrarenPatternItem.AreaModel as ModelArea;
                         // Returns from the whole method rather than skipping the tile, so
                         // updateAreaStatusCount is then not called.
                         if (oldArea == null)
                         {
                             return;
                         }
-                        oldArea.Status = 0;
-                        zenrarenPatternItem.Area = oldArea;
-                        zenrarenPatternItem.AreaInfo = null;
-                        zenrarenPatternItem.itemPanel.BackColor = Color.FromArgb(205, 255, 204);
-                        zenrarenPatternItem.memCardNo.Text = "";
-                        zenrarenPatternItem.otherInfo.Text = "";
-                        zenrarenPatternItem.consumeTime.Text = "";
-                        zenrarenPatternItem.timeTitle.Text = "";
+                        oldArea.AreaStatus = 0;
+                        zenrarenPatternItem.AreaModel = oldArea;
+                        zenrarenPatternItem.AreaInfoModel = null;
+                        zenrarenPatternItem.GetPictureBox.BackColor = Color.FromArgb(205, 255, 204);
+                        zenrarenPatternItem.GetlblMemCard.Text = "";
+                        zenrarenPatternItem.GetlblMemName.Text = "";
+                        zenrarenPatternItem.GetlblStartTime.Text = "";
+                        zenrarenPatternItem.GetlblStart.Text = "";
                     }
-                    if (area.Id == ((ModelArea)zenrarenPatternItem.Area).Id)
+                    if (area.ID == ((ModelArea)zenrarenPatternItem.AreaModel).ID)
                     {
-                        ModelArea newArea = zenrarenPatternItem.Area as ModelArea;
+                        ModelArea newArea = zenrarenPatternItem.AreaModel as ModelArea;
                         if (newArea == null)
                         {
                             return;
                         }
-                        newArea.Status = 1;
-                        zenrarenPatternItem.Area = newArea;
+                        newArea.AreaStatus = 1;
+                        zenrarenPatternItem.AreaModel = newArea;
                         // The shared areaInfo object is pointed at the new room and attached to
                         // its tile; the old tile's AreaInfo is cleared above, so only one tile
                         // refers to the order.
-                        areaInfo.AreaId = area.Id;
-                        zenrarenPatternItem.AreaInfo = areaInfo;
-                        zenrarenPatternItem.itemPanel.BackColor = c_Zhanyong;
-                        zenrarenPatternItem.memCardNo.Text = (string)areaInfo.MemCardNo;
-                        zenrarenPatternItem.otherInfo.Text = Convert.ToString(areaInfo.warnTime);
-                        zenrarenPatternItem.consumeTime.Text = areaInfo.BookingTime.ToString();
-                        zenrarenPatternItem.timeTitle.Text = "开始时间";
+                        areaInfo.AreaID = area.ID;
+                        zenrarenPatternItem.AreaInfoModel = areaInfo;
+                        zenrarenPatternItem.GetPictureBox.BackColor = c_Zhanyong;
+                        zenrarenPatternItem.GetlblMemCard.Text = (string)areaInfo.CardID;
+                        zenrarenPatternItem.GetlblMemName.Text = areaInfo.MemName;
+                        zenrarenPatternItem.GetlblStartTime.Text = areaInfo.StartTime.ToString();
+                        zenrarenPatternItem.GetlblStart.Text = "开始时间";
                     }
                 }
             }

@@ -7,8 +7,6 @@ using JaldaLio.Common;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.ZENRARENDevComponents;
-using JaldaLio.ZENRARENInvokeForms;
 using ZENRARENControlLibrary.List.ListView;
 using JaldaLio.FormsMember;
 namespace JaldaLio.frmPattern
@@ -27,7 +25,7 @@ namespace JaldaLio.frmPattern
             // The menu items offered follow the status of the station that was double-clicked
             // last: 0 idle, 1 open, 2 reserved, 3 stopped. Any other status leaves the menu as it
             // was last set.
-            switch (((ModelArea)zenrarenPatternItemTable.GetModelSource()).AreaStatus)
+            switch (((ModelArea)zenrarenPatternItemTable.AreaModel).AreaStatus)
             {
                 case 0:  //空闲
                     tsmiAccount.Visible = false;
@@ -127,15 +125,15 @@ namespace JaldaLio.frmPattern
             if (zenrarenPatternItemTable == null)
                 return;
 
-            getAreaInfo(((ModelArea)zenrarenPatternItemTable.GetModelSource()).AreaID);
+            getAreaInfo(((ModelArea)zenrarenPatternItemTable.AreaModel).ID);
 
             if (e.Button == MouseButtons.Left)
             {
                 goodsListDataGridView.Rows.Clear();
                 // Only a station with order info loads its goods, keyed by that trade number.
                 // Without it the list stays empty after being cleared.
-                if (zenrarenPatternItemTable.GetModelInfo() != null)
-                    loadGoodsOfArea(((ModelAreaInfo)zenrarenPatternItemTable.GetModelInfo()).TradeNo, ((ModelArea)zenrarenPatternItemTable.GetModelSource()).AreaID);
+                if (zenrarenPatternItemTable.AreaInfoModel != null)
+                    loadGoodsOfArea(((ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode, ((ModelArea)zenrarenPatternItemTable.AreaModel).ID);
             }
 
             if (e.Button == MouseButtons.Right)
@@ -154,9 +152,9 @@ namespace JaldaLio.frmPattern
             // Registered whenever the form is activated. The IDs 101–103 are the strings that
             // ProcessHotkey switches on: Divide opens a station, Multiply adds items, Add checks
             // out.
-            AddHotKey(this.Handle, 101, HotKey.KeyModifiers.None, Keys.Divide);
-            AddHotKey(this.Handle, 102, HotKey.KeyModifiers.None, Keys.Multiply);
-            AddHotKey(this.Handle, 103, HotKey.KeyModifiers.None, Keys.Add);
+            AddHotKey(this.Handle, 101, Common.HotKey.KeyModifiers.None, Keys.Divide);
+            AddHotKey(this.Handle, 102, Common.HotKey.KeyModifiers.None, Keys.Multiply);
+            AddHotKey(this.Handle, 103, Common.HotKey.KeyModifiers.None, Keys.Add);
         }
         #endregion
 
@@ -204,8 +202,8 @@ namespace JaldaLio.frmPattern
 
                 // The row's bound ModelOrderDetail supplies the detail ID. The new price, quantity
                 // and discount are written back to the stored order detail after every edit.
-                ModelOrderDetail detail = (ModelOrderDetail)row.DataBoundItem;
-                new OrderDetail().UpdateOrderDetail(detail.OrderDetailID, amount, percent, price);
+                ModelOrderDetail detail = (ModelOrderDetail)row.Tag;
+                new OrderDetail().UpdateGoods(detail.ID, amount, percent, price);
             }
             catch (Exception)
             {
@@ -230,46 +228,46 @@ namespace JaldaLio.frmPattern
             switch (hotKeyID)
             {
                 case "101"://开台快捷功能
-                    OpenArea open = new OpenArea((ModelArea)zenrarenPatternItemTable.GetModelSource());
+                    OpenArea open = new OpenArea((ModelArea)zenrarenPatternItemTable.AreaModel);
                     open.UpdateEvent += new updateEventHandler(open_UpdateEvent);
                     open.ShowDialog();
                     break;
                 case "102":  //加单快捷功能
                     // Adding items and checking out need an open order, so a station without order
                     // info is ignored.
-                    if (zenrarenPatternItemTable.GetModelInfo() != null)
+                    if (zenrarenPatternItemTable.AreaInfoModel != null)
                     {
-                        ModelAreaInfo areaInfo = zenrarenPatternItemTable.GetModelInfo() as ModelAreaInfo;
+                        ModelAreaInfo areaInfo = zenrarenPatternItemTable.AreaInfoModel as ModelAreaInfo;
 
-                        ModelMemCard card = new MemCard().GetMemCardInfo(areaInfo.MemCardID);
+                        ModelMemCard card = new MemCard().GetMemCardInfo(areaInfo.CardID);
 
-                        AddConsume addd = new AddConsume(((ModelAreaInfo)zenrarenPatternItemTable.GetModelInfo()).TradeNo, (ModelArea)zenrarenPatternItemTable.GetModelSource(), card);
+                        AddConsume addd = new AddConsume(((ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode, (ModelArea)zenrarenPatternItemTable.AreaModel, card);
 
-                        addd.ConsumeChange += new ConsumeChange(loadGoods);
+                        addd.ConsumeChangeEvent += new ConsumeChange(loadGoods);
                         addd.ShowDialog();
                     }
                     break;
                 case "103":  //结账快捷功能
-                    if (zenrarenPatternItemTable.GetModelInfo() != null)
+                    if (zenrarenPatternItemTable.AreaInfoModel != null)
                     {
-                        ModelAreaInfo accountInfo = (ModelAreaInfo)zenrarenPatternItemTable.GetModelInfo();
-                        ModelMemCard memCard = new MemCard().GetMemCardInfo(accountInfo.MemCardID);
-                        ModelArea area = (ModelArea)zenrarenPatternItemTable.GetModelSource();
+                        ModelAreaInfo accountInfo = (ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel;
+                        ModelMemCard memCard = new MemCard().GetMemCardInfo(accountInfo.CardID);
+                        ModelArea area = (ModelArea)zenrarenPatternItemTable.AreaModel;
 
                         // Checkout collects every station and order record that shares this trade
                         // number, together with the area class's pricing rules and festivals. The
                         // price is then worked out as of the current time.
-                        List<ModelArea> areaList = new Area().GetAreaListByAreaClassIdAndOrderCode(area.AreaClassID, accountInfo.TradeNo);
-                        List<ModelAreaInfo> areaInfoList = new AreaInfo().GetAreaInfoListByOrderCode(accountInfo.TradeNo);
+                        List<ModelArea> areaList = new Area().GetAreaListByAreaClassIdAndOrderCode(area.AreaClassID, accountInfo.OrderCode);
+                        List<ModelAreaInfo> areaInfoList = new AreaInfo().GetAreaInfoListByOrderCode(accountInfo.OrderCode);
                         List<ModelRule> ruleList = new Rule().GetRuleModelListByAreaClassId(area.AreaClassID);
                         List<ModelRuleInfo> ruleInfoList = new RuleInfo().GetRuleInfoModelListByAreaClassId(area.AreaClassID);
                         // The area class is taken from the selected tab, while the rules above use
                         // the clicked station's own area class ID.
                         ModelAreaClass areaClass = tcAreaClass.SelectedTab.Tag as ModelAreaClass;
-                        List<ModelFestival> festivalList = new Festival().GetFestivalListByAreaClassId(areaClass.AreaClassID);
+                        List<ModelFestival> festivalList = new Festival().GetFestivalListByAreaClassId(areaClass.Id);
 
                         ConsumeAccount cAccount = new ConsumeAccount(areaList, areaInfoList, ruleList, ruleInfoList, areaClass, festivalList, DateTime.Now, memCard);
-                        cAccount.CousumeOver += new orderSuccessHander(cAccount_CousumeOver);
+                        cAccount.orderSuccessEvent += new orderSuccessHander(cAccount_CousumeOver);
                         cAccount.ShowDialog();
                     }
                     break;

@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.FormsMember;
-using System.Data.SQLite;
-using JaldaLio.OtherPositionServices;
-using BelleRa.frmMemberCard;
-using JaldaLio.TZXControls;
+
 using JaldaLio.Common;
-using TZX_CommonClass;
 
 namespace JaldaLio.frmPattern
 {
@@ -37,17 +33,17 @@ namespace JaldaLio.frmPattern
                 {
                     int curRow = goodsListDataGridView.Rows.Add();
                     var group = goodsListDataGridView.Rows[curRow];
-                    group.Cells["goodsId"].Value = model.goodsId;
-                    group.Cells["goodsCode"].Value = model.goodsCode;
-                    group.Cells["goodsName"].Value = model.goodsName;
+                    group.Cells["goodsId"].Value = model.GoodsID;
+                    group.Cells["goodsCode"].Value = model.GoodsCode;
+                    group.Cells["goodsName"].Value = model.GoodsName;
                     group.Cells["goodsPrice"].Value =
-                        (model.goodsPrice).ToString(StringConstant.moneyFormat2);
-                    group.Cells["goodsNumber"].Value = (model.goodsNumber);
-                    group.Cells["discount"].Value = model.discount;
+                        (model.Price).ToString(StringConstant.moneyFormat2);
+                    group.Cells["goodsNumber"].Value = (model.Number);
+                    group.Cells["discount"].Value = model.Percent;
                     // The line total is price × quantity × discount, where discount is a
                     // multiplier: 30.00 × 2 × 0.8 gives 48.00.
                     group.Cells["discountPrice"].Value =
-                        (model.goodsPrice * model.goodsNumber * model.discount).ToString(StringConstant.moneyFormat2);
+                        (model.Price * model.Number * model.Percent).ToString(StringConstant.moneyFormat2);
                     group.Cells["GoodsType"].Value = model.GoodsType;
                     // The row keeps its whole detail model in Tag, so later code can read it
                     // without parsing the cell text.
@@ -79,27 +75,27 @@ namespace JaldaLio.frmPattern
             }
             else
             {
-                if (tzxPatternItemTable != null)
+                if (zenrarenPatternItemTable != null)
                 {
                     // The loaded area info is handed to the selected pattern item only when one
                     // exists; with no selection the labels are still filled.
-                    tzxPatternItemTable.MoArea_Info = model;
+                    zenrarenPatternItemTable.AreaInfoModel = model;
                 }
-                lblName.Text = model.customerName;
+                lblName.Text = model.MemName;
                 lblDeposit.Text = model.Deposit.ToString(StringConstant.moneyFormat2);
-                lblStartTime.Text = model.startTime.ToString("yyyy-MM-dd HH:mm");
+                lblStartTime.Text = model.StartTime.ToString("yyyy-MM-dd HH:mm");
                 // The elapsed time is worked out once per call from the current clock, so the
                 // label stays the same until getAreaInfo runs again.
-                TimeSpan ts = DateTime.Now.Subtract(model.startTime);
+                TimeSpan ts = DateTime.Now.Subtract(model.StartTime);
                 // Whole days are folded into the hour count, so the hours can pass 24: a span of 1
                 // day 3 h 20 min shows as 27时20分. Seconds are dropped.
                 lblUseTime.Text = ((ts.Hours + (ts.Days > 0 ? ts.Days * 24 : 0))).ToString() + "时" + ts.Minutes.ToString() + "分";
             }
-            if (tzxPatternItemTable != null)
+            if (zenrarenPatternItemTable != null)
             {
                 // The area name is read from the selected pattern item even when no area info was
                 // found, so it shows after the other labels are cleared.
-                lblCurrent.Text = ((ModelArea)tzxPatternItemTable.ModelArea).areaName;
+                lblCurrent.Text = ((ModelArea)zenrarenPatternItemTable.AreaModel).AreaName;
             }
         }
 
@@ -122,10 +118,10 @@ namespace JaldaLio.frmPattern
         {
             // Clearing first keeps repeated calls from adding the four entries twice.
             tsmtShowStatus.Items.Clear();
-            ComplexItemModel leisureStatusV = new ComplexItemModel("显示空闲", AreaStatus.Leisure);
+            ComplexItemModel leisureStatusV = new ComplexItemModel("显示空闲", 0);
             ComplexItemModel userStatusV = new ComplexItemModel("显示占用", AreaStatus.UseIng);
             ComplexItemModel lockStatusV = new ComplexItemModel("显示停用", AreaStatus.Stop);
-            ComplexItemModel allStatusV = new ComplexItemModel("显示全部", AreaStatus.AllStatus);
+            ComplexItemModel allStatusV = new ComplexItemModel("显示全部", 4);
             tsmtShowStatus.Items.Add(leisureStatusV);
             tsmtShowStatus.Items.Add(userStatusV);
             tsmtShowStatus.Items.Add(lockStatusV);

@@ -8,25 +8,11 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.ZENRARENFunction;
 using JaldaLio.FormsConsume;
-using DevComponents.Schedule.Model;
-using JaldaLio.FormsDiyRunHang;
 using System.Collections.Generic;
 using JaldaLio.CysaLix.Model;
-using QuadeLio;
-using JaldaLio.FormsReprot;
 
 
-using ZENRARENControlLibrary.HotKeyControl;
-using FastReport;
-using DevComponents.Editors;
-using ZENRARENControlLibrary.Tool.ToolTip;
-using JaldaLio.ZENRARENFunction.Common;
-using ZENRARENControlLibrary.ComboboxEx;
-using DevComponents.DotNetBar.Keyboard;
 using DevComponents.DotNetBar.Controls;
-using ZENRARENControlLibrary.Print;
-using JaldaLio.frmPayWindows;
-using JaldaLio.frmMem;
 namespace JaldaLio.frmPattern
 {
     public partial class PatternMain : KeyShortcutForm
@@ -200,6 +186,35 @@ namespace JaldaLio.frmPattern
             this.lblName.Text = "";
         }
 
+        /// <summary>
+        /// 状态筛选: the chosen status entry becomes the filter and the stations of the selected
+        /// tab are shown again.
+        /// </summary>
+        private void tsmtShowStatus_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            JaldaLio.FormsMember.ComplexItemModel selected = tsmtShowStatus.SelectedItem as JaldaLio.FormsMember.ComplexItemModel;
+            if (selected == null)
+            {
+                return;
+            }
+            complexItemModel = selected;
+            if (tcAreaClass.TabCount > 0 && tcAreaClass.SelectedTab != null)
+            {
+                loadRoomOfArea();
+            }
+        }
+
+        /// <summary>
+        /// 关闭通知: tells the program that the station console is gone.
+        /// </summary>
+        private void SendMessagetoE()
+        {
+            if (Program.m_mainPatternMain == this)
+            {
+                Program.m_mainPatternMain = null;
+            }
+        }
+
         private void PatternMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             ZENRARENLogger.GetLogger(ConstClass.OPERATION).Write("Logout Success!");
@@ -316,9 +331,9 @@ namespace JaldaLio.frmPattern
                 case "kaitai":
                     // Opening a station needs both a loaded station view and a selected station;
                     // otherwise the user is asked to pick a room.
-                    if (zenrarenPatternItemTable != null && (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.GetCurrentObject() != null)
+                    if (zenrarenPatternItemTable != null && (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.AreaModel != null)
                     {
-                        OpenArea oa = new OpenArea((JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.GetCurrentObject());
+                        OpenArea oa = new OpenArea((JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.AreaModel);
                         oa.UpdateEvent += new updateEventHandler(open_UpdateEvent);
                         oa.ShowDialog();
                     }
@@ -330,13 +345,13 @@ namespace JaldaLio.frmPattern
                 case "xiaof":
                     // Only a station with an open order (non-null area info) can take added items;
                     // with none selected nothing happens.
-                    if (zenrarenPatternItemTable.GetCurrentAreaInfo() != null)
+                    if (zenrarenPatternItemTable.AreaInfoModel != null)
                     {
-                        JaldaLio.CysaLix.Model.ModelAreaInfo currentInfo = zenrarenPatternItemTable.GetCurrentAreaInfo() as JaldaLio.CysaLix.Model.ModelAreaInfo;
+                        JaldaLio.CysaLix.Model.ModelAreaInfo currentInfo = zenrarenPatternItemTable.AreaInfoModel as JaldaLio.CysaLix.Model.ModelAreaInfo;
                         // The member card is looked up from the order's MemID and passed to the
                         // add-items dialog.
-                        JaldaLio.CysaLix.Model.ModelMemCard memCard = new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(currentInfo.MemID);
-                        AddConsume cc = new AddConsume(((JaldaLio.CysaLix.Model.ModelAreaInfo)zenrarenPatternItemTable.GetCurrentAreaInfo()).OrderCode, (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.GetCurrentObject(), memCard);
+                        JaldaLio.CysaLix.Model.ModelMemCard memCard = new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(currentInfo.CardID);
+                        AddConsume cc = new AddConsume(((JaldaLio.CysaLix.Model.ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode, (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.AreaModel, memCard);
                         // loadGoods runs whenever items change in the dialog, so the item list for
                         // the order stays current.
                         cc.ConsumeChangeEvent += new ConsumeChange(loadGoods);
@@ -347,9 +362,9 @@ namespace JaldaLio.frmPattern
                 // together with the area class's rules, rule details and festivals, so the bill
                 // can be priced across all of them as of DateTime.Now.
                 case "jiez":
-                    JaldaLio.CysaLix.Model.ModelAreaInfo ma = (JaldaLio.CysaLix.Model.ModelAreaInfo)zenrarenPatternItemTable.GetCurrentAreaInfo();
-                    JaldaLio.CysaLix.Model.ModelMemCard mmc = new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(ma.MemID);
-                    JaldaLio.CysaLix.Model.ModelArea area = (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.GetCurrentObject();
+                    JaldaLio.CysaLix.Model.ModelAreaInfo ma = (JaldaLio.CysaLix.Model.ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel;
+                    JaldaLio.CysaLix.Model.ModelMemCard mmc = new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(ma.CardID);
+                    JaldaLio.CysaLix.Model.ModelArea area = (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.AreaModel;
                     List<JaldaLio.CysaLix.Model.ModelArea> listArea = new JaldaLio.CysaLix.BLL.Area().GetAreaListByAreaClassIdAndOrderCode(area.AreaClassID, ma.OrderCode);
                     List<JaldaLio.CysaLix.Model.ModelAreaInfo> listAreaInfos = new JaldaLio.CysaLix.BLL.AreaInfo().GetAreaInfoListByOrderCode(ma.OrderCode);
                     List<JaldaLio.CysaLix.Model.ModelRule> listRule = new JaldaLio.CysaLix.BLL.Rule().GetRuleModelListByAreaClassId(area.AreaClassID);
@@ -358,7 +373,7 @@ namespace JaldaLio.frmPattern
                     // above use the station's own AreaClassID; both have to refer to the same
                     // class.
                     JaldaLio.CysaLix.Model.ModelAreaClass areaClass = tcAreaClass.SelectedTab.Tag as JaldaLio.CysaLix.Model.ModelAreaClass;
-                    List<JaldaLio.CysaLix.Model.ModelFestival> listFestival = new JaldaLio.CysaLix.BLL.Festival().GetFestivalListByAreaClassId(areaClass.ClassID);
+                    List<JaldaLio.CysaLix.Model.ModelFestival> listFestival = new JaldaLio.CysaLix.BLL.Festival().GetFestivalListByAreaClassId(areaClass.Id);
                     ConsumeAccount ic = new ConsumeAccount(listArea, listAreaInfos, listRule, listRuleInfo, areaClass, listFestival, DateTime.Now, mmc);
                     // cAccount_CousumeOver runs after a successful payment so the console can
                     // refresh its state.

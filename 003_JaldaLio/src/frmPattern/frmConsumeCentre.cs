@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using CommonClass;
 using DevComponents.DotNetBar.Controls;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.IDAL;
-using BelleRa.frmPayment;
 
 namespace JaldaLio.frmPattern
 {

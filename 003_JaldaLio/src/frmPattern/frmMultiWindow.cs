@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using TZXDBOperate;
 using DevComponents.DotNetBar.Controls;
-using ZENRARENControlLibrary;
-using CommonClass;
-using BelleRa.frmPayment;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.IDAL;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZENRARENControlLibrary;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;

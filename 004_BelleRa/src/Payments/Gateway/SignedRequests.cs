@@ -5,8 +5,6 @@ using ZENRARENCommonFunction.Common;
 using ZENRARENCommonFunction.DataAlgorithm;
 using ZENRARENCommonFunction.Log;
 using ZENRARENCommonFunction.Core;
-using P0kl6rDBl1MvHfgxLk;
-using hxZMFkJPJTrFKDVIUg;
 using SharedUtilities;
 using CoreLibrary;
 
@@ -291,6 +289,14 @@ namespace Payments.Gateway
 		internal static object ConcatFour(object first, object second, object third, object fourth)
 		{
 			return string.Concat((string)first, (string)second, (string)third, (string)fourth);
+		}
+
+		/// <summary>
+		/// Per-instance start-up hook that the constructor calls; nothing is left to set up here.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void jprdnPTKgZ16f8edet(object instance)
+		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

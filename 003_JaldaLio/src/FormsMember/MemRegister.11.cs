@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ZENRARENCommonForm.Forms;
+using JaldaLio.Common;
+using JaldaLio.Modules;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+
+namespace JaldaLio.FormsMember
+{
+    /// <summary>
+    /// The members the other pieces call but none of them holds: the card ID of the member being
+    /// edited, the edit-mode start, and saving.
+    /// </summary>
+    public partial class MemRegister : KeyShortcutForm
+    {
+        /// <summary>
+        /// Card ID of the member being edited; the count cards and reminders are stored under it.
+        /// </summary>
+        private string m_strMemID;
+
+        private string FormatCardNo(string cardNo)
+        {
+            return cardNo.Trim();
+        }
+
+        /// <summary>
+        /// Edit mode: a caller that passed only the member ID gets the member loaded here, then the
+        /// member's count cards and reminders are read off the UI thread.
+        /// </summary>
+        private void InitUpdateMemberInfo()
+        {
+            if (currentMemberInfo == null)
+            {
+                currentMemberInfo = new MemCard().GetModel(m_currentMemberID);
+                if (currentMemberInfo == null)
+                {
+                    return;
+                }
+                initControlOfMemberInfo();
+            }
+            m_currentMemberID = currentMemberInfo.ID;
+            StartRemindThread();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (!CheckInputFormatIsValid())
+            {
+                return;
+            }
+            bool isNew = currentMemberInfo == null;
+            ModelMemCard model = isNew ? new ModelMemCard() : new MemCard().GetModel(currentMemberInfo.ID);
+            model.CardID = textBoxCardNo.Text.Trim();
+            model.Password = txtPwd.Text;
+            model.Name = txtName.Text.Trim();
+            model.Mobile = txtPhoneNumber.Text.Trim();
+            model.Email = txtEmail.Text.Trim();
+            model.IDCard = txt_ShenFZ.Text.Trim();
+            model.Remark = txtRemark.Text;
+            model.Photo = labPhoto.Text;
+            model.CardmianID = ZENRARENConfig.Member_IsCardmianID ? model.CardID : textBoxCardSurfaceNo.Text.Trim();
+            model.LevelID = (int)((ComplexItemModel)cmbLevel.SelectedItem).ValueMember;
+            model.State = (CardState)cboState.SelectedIndex;
+            model.Sex = cmbGender.SelectedIndex;
+            model.IsPointAuto = checkBoxIsPointAuto.Checked ? 1 : 0;
+            model.IsPast = checkBoxIsOverTime.Checked ? 1 : 0;
+            model.PastTime = dtpPastTime.Value;
+            model.PastDay = textBoxExPastDay.Text.Trim() == "" ? 0 : int.Parse(textBoxExPastDay.Text.Trim());
+            model.CreateTime = dtpCreateTime.Value;
+            // EnableBirthday 0 means the birthday is set, as initControlOfMemberInfo reads it back.
+            model.EnableBirthday = dateTimePickerMemberBirthday.Checked ? 0 : 1;
+            model.Birthday = dateTimePickerMemberBirthday.Value;
+            model.Birthday_Month = model.Birthday.Month;
+            model.Birthday_Day = model.Birthday.Day;
+            model.Money = decimal.Parse(txtBalance.Text.Replace("￥", ""));
+            model.Point = int.Parse(txtPoint.Text);
+            model.RefererCard = label_RefererID.Text == "" ? "" : txtRefCardID.Text.Trim();
+            model.RefererID = label_RefererID.Text == "" ? 0 : int.Parse(label_RefererID.Text);
+            model.RefererName = label_RefererID.Text == "" ? "" : label_RefererName.Text;
+            model.v_zhiwen1 = fingerprintFirstData;
+            model.v_zhiwen2 = fingerprintSecondData;
+            model.v_zhiwen3 = fingerprintThirdData;
+            List<ModelRemindRule> remindRules = new List<ModelRemindRule>();
+            foreach (TempRemind remind in list_1)
+            {
+                remindRules.Add(remind.RemindruleInfo);
+            }
+            int result;
+            if (isNew)
+            {
+                model.PayMoney = decimal.Parse(txtCardPay.Text.Replace("￥", ""));
+                model.TotalMoney = model.Money;
+                model.MasterID = LoginManager.Instance.getLoginerEmployeePK();
+                List<ModelPointLog> pointList = new List<ModelPointLog>();
+                if (model.Point > 0)
+                {
+                    pointList.Add(new ModelPointLog(model.CardID, model.Name, model.Point, PointLogType.InitRegisterPoint, "会员注册赠送起始积分", DateTime.Now, model.MasterID, LoginManager.Instance.getLoginerEmployeeName()));
+                }
+                result = new MemCard().Add(model, CreateHashtable(), new List<ModelCardByCount>(), new List<ModelRechargeLog>(), pointList, remindRules);
+            }
+            else
+            {
+                result = new MemCard().Update(model, CreateHashtable(), remindRules);
+            }
+            switch (result)
+            {
+                case 1:
+                    break;
+                case -1:
+                    CCMessageBox.Show(isNew ? "该会员卡号已经存在,请更换卡号." : "该手机号码已被其他会员使用.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    (isNew ? textBoxCardNo : txtPhoneNumber).Focus();
+                    return;
+                case -2:
+                    CCMessageBox.Show("该手机号码已被其他会员使用.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    txtPhoneNumber.Focus();
+                    return;
+                case -3:
+                    CCMessageBox.Show("该卡面号已经存在,请更换卡面号.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    textBoxCardSurfaceNo.Focus();
+                    return;
+                default:
+                    CCMessageBox.Show("保存会员信息失败.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+            }
+            if (isNew)
+            {
+                // The count cards bought at registration are booked once the member exists.
+                foreach (TempCountInfo countInfo in bumYyYePx4)
+                {
+                    countInfo.CountInfo.CardID = model.CardID;
+                    countInfo.RecInfo.CardID = model.CardID;
+                    countInfo.RecInfo.MemName = model.Name;
+                    new Recharge().Add(countInfo.RecInfo, countInfo.CountInfo, countInfo.StaffMoneyInfo);
+                }
+                m_currentMemberID = new MemCard().GetModel(model.CardID).ID;
+            }
+            SystemLogManager.writeOperationLog("会员管理", isNew ? ManagerType.ManagerInsert : ManagerType.ManagerEdit, (isNew ? "登记会员:" : "修改会员:") + model.CardID + " " + model.Name);
+            if (m_refreshHandler != null)
+            {
+                m_refreshHandler();
+            }
+            if (isNew)
+            {
+                IsSaveContinueAddNewMember();
+            }
+            else
+            {
+                Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace JaldaLio.frmPattern
+{
+    public partial class AddConsume
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
+            this.groupBox5 = new JaldaLio.ZENRARENControls.ZENRARENGroupBox();
+            this.label_Tree_load = new Label();
+            this.tvwGoods = new TreeView();
+            this.label3 = new Label();
+            this.textBox_Key = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
+            this.btnSel = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.panel1 = new Panel();
+            this.label1 = new Label();
+            this.lblAreaName = new Label();
+            this.dgvGoods = new DataGridView();
+            this.GoodsID = new DataGridViewTextBoxColumn();
+            this.goodsName = new DataGridViewTextBoxColumn();
+            this.price = new DataGridViewTextBoxColumn();
+            this.number = new DataGridViewTextBoxColumn();
+            this.point = new DataGridViewTextBoxColumn();
+            this.Discount = new DataGridViewTextBoxColumn();
+            this.DiscountTotal = new DataGridViewTextBoxColumn();
+            this.stock = new DataGridViewTextBoxColumn();
+            this.contextMenuStrip1 = new ContextMenuStrip(this.components);
+            this.tsmiDeleteGoods = new ToolStripMenuItem();
+            this.label2 = new Label();
+            this.lblMoney = new Label();
+            this.btnSubmit = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.buttonX1 = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            ((System.ComponentModel.ISupportInitialize)this.dgvGoods).BeginInit();
+            this.SuspendLayout();
+            // 商品树
+            this.groupBox5.Text = "商品";
+            this.groupBox5.Location = new Point(10, 10);
+            this.groupBox5.Size = new Size(230, 440);
+            this.label3.Text = "查询:";
+            this.label3.Location = new Point(8, 24);
+            this.label3.Size = new Size(40, 20);
+            this.textBox_Key.Location = new Point(48, 20);
+            this.textBox_Key.Size = new Size(110, 21);
+            this.textBox_Key.Name = "textBox_Key";
+            this.textBox_Key.KeyDown += new KeyEventHandler(this.textBox_Key_KeyDown);
+            this.btnSel.Text = "查询";
+            this.btnSel.Location = new Point(162, 18);
+            this.btnSel.Size = new Size(60, 24);
+            this.btnSel.Click += new EventHandler(this.btnSel_Click);
+            this.label_Tree_load.Text = "正在加载商品...";
+            this.label_Tree_load.Location = new Point(8, 50);
+            this.label_Tree_load.Size = new Size(200, 20);
+            this.tvwGoods.Location = new Point(8, 50);
+            this.tvwGoods.Size = new Size(214, 380);
+            this.tvwGoods.Name = "tvwGoods";
+            this.tvwGoods.DoubleClick += new EventHandler(this.tvwGoods_DoubleClick);
+            this.groupBox5.Controls.AddRange(new Control[] { this.label3, this.textBox_Key, this.btnSel, this.label_Tree_load, this.tvwGoods });
+            // 消费列表
+            this.label1.Text = "包间:";
+            this.label1.Location = new Point(0, 4);
+            this.label1.Size = new Size(40, 20);
+            this.lblAreaName.Location = new Point(40, 4);
+            this.lblAreaName.Size = new Size(200, 20);
+            this.GoodsID.Name = "GoodsID";
+            this.GoodsID.Visible = false;
+            this.goodsName.Name = "goodsName";
+            this.goodsName.HeaderText = "商品名称";
+            this.goodsName.ReadOnly = true;
+            this.price.Name = "price";
+            this.price.HeaderText = "单价";
+            this.number.Name = "number";
+            this.number.HeaderText = "数量";
+            this.point.Name = "point";
+            this.point.HeaderText = "积分";
+            this.point.ReadOnly = true;
+            this.Discount.Name = "Discount";
+            this.Discount.HeaderText = "折扣";
+            this.DiscountTotal.Name = "DiscountTotal";
+            this.DiscountTotal.HeaderText = "金额";
+            this.DiscountTotal.ReadOnly = true;
+            this.stock.Name = "stock";
+            this.stock.HeaderText = "库存";
+            this.stock.ReadOnly = true;
+            this.dgvGoods.Columns.AddRange(new DataGridViewColumn[] { this.GoodsID, this.goodsName, this.price, this.number, this.point, this.Discount, this.DiscountTotal, this.stock });
+            this.dgvGoods.Name = "dgvGoods";
+            this.dgvGoods.Location = new Point(0, 28);
+            this.dgvGoods.Size = new Size(520, 360);
+            this.dgvGoods.RowHeadersVisible = false;
+            this.dgvGoods.MultiSelect = false;
+            this.dgvGoods.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvGoods.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvGoods.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dgvGoods_CellBeginEdit);
+            this.dgvGoods.CellEndEdit += new DataGridViewCellEventHandler(this.dgvGoods_CellEndEdit);
+            this.dgvGoods.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgvGoods_CellMouseClick);
+            this.tsmiDeleteGoods.Text = "删除商品";
+            this.tsmiDeleteGoods.Click += new EventHandler(this.tsmiDeleteGoods_Click);
+            this.contextMenuStrip1.Items.Add(this.tsmiDeleteGoods);
+            this.label2.Text = "消费金额:";
+            this.label2.Location = new Point(0, 400);
+            this.label2.Size = new Size(70, 20);
+            this.lblMoney.Text = "0.00";
+            this.lblMoney.Location = new Point(70, 400);
+            this.lblMoney.Size = new Size(100, 20);
+            this.lblMoney.ForeColor = Color.Red;
+            this.btnSubmit.Text = "确 定";
+            this.btnSubmit.Location = new Point(350, 396);
+            this.btnSubmit.Size = new Size(80, 28);
+            this.btnSubmit.Click += new EventHandler(this.btnSubmit_Click);
+            this.buttonX1.Text = "取 消";
+            this.buttonX1.Location = new Point(440, 396);
+            this.buttonX1.Size = new Size(80, 28);
+            this.buttonX1.DialogResult = DialogResult.Cancel;
+            this.buttonX1.Click += new EventHandler(this.buttonX1_Click);
+            this.panel1.Location = new Point(250, 18);
+            this.panel1.Size = new Size(520, 432);
+            this.panel1.Controls.AddRange(new Control[] { this.label1, this.lblAreaName, this.dgvGoods, this.label2, this.lblMoney, this.btnSubmit, this.buttonX1 });
+            this.panelEx1.Dock = DockStyle.Fill;
+            this.panelEx1.Controls.AddRange(new Control[] { this.groupBox5, this.panel1 });
+            this.CancelButton = this.buttonX1;
+            this.ClientSize = new Size(780, 460);
+            this.Controls.Add(this.panelEx1);
+            this.Name = "AddConsume";
+            this.Text = "添加消费";
+            this.Load += new EventHandler(this.AddConsume_Load);
+            ((System.ComponentModel.ISupportInitialize)this.dgvGoods).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

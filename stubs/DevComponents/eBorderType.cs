@@ -1,0 +1,13 @@
+// Stand-in for the outside DevComponents DotNetBar library: its border kinds (styling only).
+namespace DevComponents.DotNetBar
+{
+    public enum eBorderType
+    {
+        None,
+        SingleLine,
+        Etched,
+        Raised,
+        Sunken,
+        DoubleLine
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the outside DevComponents DotNetBar library: the colour scheme parts a colour can
+// follow (styling only).
+namespace DevComponents.DotNetBar
+{
+    public enum eColorSchemePart
+    {
+        None,
+        PanelBackground,
+        PanelBackground2,
+        PanelBorder,
+        PanelText,
+        BarDockedBorder
+    }
+}

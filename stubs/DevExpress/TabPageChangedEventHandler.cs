@@ -1,0 +1,4 @@
+namespace DevExpress.XtraTab
+{
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+}

@@ -1,0 +1,10 @@
+// Stand-in for the outside TZXControlLibrary: the kinds of input its text box accepts.
+namespace TZXControlLibrary.TextBoxEx
+{
+    public enum InputType
+    {
+        String,
+        Number,
+        PassWord
+    }
+}

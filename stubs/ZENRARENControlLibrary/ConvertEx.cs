@@ -1,0 +1,12 @@
+// Stand-in for the vendor control library's conversion helper: text that is not a number gives 0.
+namespace ZENRARENControlLibrary.Common
+{
+    public static class ConvertEx
+    {
+        public static decimal ToDecimal(object value)
+        {
+            decimal result;
+            return value != null && decimal.TryParse(value.ToString(), out result) ? result : 0m;
+        }
+    }
+}

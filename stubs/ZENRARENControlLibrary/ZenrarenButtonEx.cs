@@ -1,0 +1,14 @@
+// Stand-in for the outside ZENRARENControlLibrary: its flat image-and-text button, as a plain
+// Windows Forms button.
+using System.Windows.Forms;
+
+namespace ZENRARENControlLibrary.ButtonEx
+{
+    public class ZenrarenButtonEx : Button
+    {
+        /// <summary>
+        /// Space between image and text; styling only.
+        /// </summary>
+        public int ImageTextSpace { get; set; }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.FormsConsume;
+using Xunit;
+
+namespace JaldaLio.Tests
+{
+    /// <summary>
+    /// The gateway's address is a hidden string, so a payment or refund reaches no gateway: the
+    /// result arrives through the form's callback as a failure and nothing is saved.
+    /// </summary>
+    [Collection("db")]
+    public class OnlinePaymentTests
+    {
+        internal static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        internal static object Call(object form, string name, params object[] args)
+        {
+            return form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
+        internal static bool PumpUntil(Func<bool> condition, int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void BarCodePayWithoutGatewayEndsUnpaidAndSavesNothing()
+        {
+            TestDatabase.Fresh();
+            decimal reported = -1;
+            TZXPayForm form = new TZXPayForm { m_payMoney = 12.50m, currentBillsNo = "XF0001", m_strMerchantNo = "m", m_strTerminalId = "t", m_strAccessToken = "a" };
+            form.delegateTZXPayForm = money => reported = money;
+            form.Show();
+            try
+            {
+                Label info = Field<Label>(form, "labelPayResultInfo");
+                TextBox code = Field<TextBox>(form, "tzxTextBoxSearch");
+
+                code.Text = "134567890123456789";
+                Call(form, "tzxRoundedButtonOK_Click", null, null);
+                Assert.False(code.Enabled);
+                Assert.True(PumpUntil(() => info.Text != "支付中...", 20000));
+                Assert.False(Field<bool>(form, "m_bCurrentPaymentReturnResult"));
+
+                // After the result timer the input opens again for a retry; the form stays open.
+                Assert.True(PumpUntil(() => code.Enabled, 5000));
+                Assert.False(info.Visible);
+                Assert.False(form.isPaySuccess);
+                Assert.False(form.IsDisposed);
+                Assert.Equal(-1, reported);
+                Assert.Empty(ZENRARENPaymentManager.Instance.getDDModelList("XF0001"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void RefundWithoutGatewayRestoresTheAmountOwed()
+        {
+            TestDatabase.Fresh();
+            ZENRARENPaymentManager.Instance.ddAdd(new zenraren_zf_dd { v_dd_no = "XF0002", i_pay_type = "2", f_total_money = 30m, v_out_trade_no = "T0002", t_create_time = DateTime.Now, t_end_time = DateTime.Now });
+            decimal reported = -1;
+            TZXReturnPayForm form = new TZXReturnPayForm { m_payMoney = -20m, returnBillsNo = "XF0002", currentBillsNo = "TH0002" };
+            form.delegateTZXReturnPayForm = money => reported = money;
+            form.Show();
+            try
+            {
+                Label info = Field<Label>(form, "labelPayResultInfo");
+                Label left = Field<Label>(form, "labelLastMoney");
+                Assert.Equal(20m, form.m_payMoney);
+
+                Call(form, "tzxRoundedButtonOK_Click", null, null);
+                Assert.Equal(0m, form.m_payMoney);
+                Assert.True(PumpUntil(() => info.Text != "退款中...", 20000));
+
+                Assert.Equal(20m, form.m_payMoney);
+                Assert.Equal("20.00 元", left.Text);
+                Assert.True(PumpUntil(() => !info.Visible, 5000));
+                Assert.False(form.IsDisposed);
+                Assert.Equal(-1, reported);
+                Assert.Single(ZENRARENPaymentManager.Instance.getDDModelList("XF0002"));
+                Assert.Empty(ZENRARENPaymentManager.Instance.getDDModelList("TH0002"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

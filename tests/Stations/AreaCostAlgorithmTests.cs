@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using JaldaLio.Common;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.frmPattern;
+using Xunit;
+
+namespace JaldaLio.Tests.Stations
+{
+    public class AreaCostAlgorithmTests
+    {
+        static readonly DateTime Day = new DateTime(2024, 5, 6);
+        static readonly ModelAreaClass Hall = new ModelAreaClass { Id = 1, AreaName = "Hall", StandardRule = 7 };
+        static readonly List<ModelFestival> NoFestival = new List<ModelFestival>();
+
+        static List<ModelRule> Rule(AreaClassRuleChargeType type, int chargeMinutes = 30) =>
+            new List<ModelRule> { new ModelRule { Id = 7, RuleName = "R", RuleChargeType = (int)type, RuleChargeTime = chargeMinutes } };
+
+        static List<ModelRuleInfo> Slots(params (string start, string stop, decimal price)[] slots)
+        {
+            var list = new List<ModelRuleInfo>();
+            foreach (var s in slots) list.Add(new ModelRuleInfo { RuleId = 7, Start = s.start, Stop = s.stop, Unit = 1, Price = s.price });
+            return list;
+        }
+
+        static decimal Cost(DateTime from, DateTime to, List<ModelRule> rule, List<ModelRuleInfo> slots, List<ModelFestival> festivals = null) =>
+            AreaCostAlgorithm.GetCost(from, to, Hall, rule, slots, festivals ?? NoFestival);
+
+        [Fact]
+        public void EachChargeTypePricesTheStartedTime()
+        {
+            // Whole units: 2h20m at 10 an hour is three started hours.
+            Assert.Equal(30m, Cost(Day.AddHours(10), Day.AddHours(12).AddMinutes(20), Rule(AreaClassRuleChargeType.Integer), Slots(("00:00:00", "24:00:00", 10m))));
+            // Exact: whole hours, then blocks of 30 minutes at 5 each; a partial block is free.
+            Assert.Equal(20m, Cost(Day.AddHours(10), Day.AddHours(12).AddMinutes(20), Rule(AreaClassRuleChargeType.Decimal), Slots(("00:00:00", "24:00:00", 10m))));
+            Assert.Equal(25m, Math.Round(Cost(Day.AddHours(10), Day.AddHours(12).AddMinutes(40), Rule(AreaClassRuleChargeType.Decimal), Slots(("00:00:00", "24:00:00", 10m))), 2));
+            // A class without a standard rule costs nothing.
+            Assert.Equal(0m, AreaCostAlgorithm.GetCost(Day.AddHours(10), Day.AddHours(12), new ModelAreaClass { StandardRule = 0 },
+                Rule(AreaClassRuleChargeType.Integer), Slots(("00:00:00", "24:00:00", 10m)), NoFestival));
+        }
+
+        [Fact]
+        public void StayAcrossRuleBoundariesTakesEachSlotsPrice()
+        {
+            var slots = Slots(("08:00:00", "18:00:00", 10m), ("18:00:00", "24:00:00", 20m));
+            Assert.Equal(30m, Cost(Day.AddHours(17), Day.AddHours(19), Rule(AreaClassRuleChargeType.Integer), slots));
+            // Across midnight: the rest of the first day and the start of the next are billed apart.
+            Assert.Equal(20m, Cost(Day.AddHours(23), Day.AddDays(1).AddHours(1), Rule(AreaClassRuleChargeType.Integer), Slots(("00:00:00", "24:00:00", 10m))));
+            // A stay of more than a day adds every slot of each whole day between.
+            Assert.Equal(10m + 240m + 10m, Cost(Day.AddHours(23), Day.AddDays(2).AddHours(1), Rule(AreaClassRuleChargeType.Integer), Slots(("00:00:00", "24:00:00", 10m))));
+        }
+
+        [Fact]
+        public void FestivalDayIsPricedByTheStandardRuleAndReported()
+        {
+            var festivals = new List<ModelFestival> { new ModelFestival { Type = (int)AreaClassCharge.FestivalOne, AreaClassId = 1, FestivalInfo = Day.ToString("MM-dd") } };
+            decimal reported = -1m;
+            int row = -1;
+            GetCost listener = (money, rowIndex) => { reported = money; row = rowIndex; };
+            AreaCostAlgorithm.GetCostEvent += listener;
+            try
+            {
+                AreaCostAlgorithm.rowIndex = 3;
+                Assert.Equal(30m, Cost(Day.AddHours(10), Day.AddHours(12).AddMinutes(20), Rule(AreaClassRuleChargeType.Integer), Slots(("00:00:00", "24:00:00", 10m)), festivals));
+            }
+            finally
+            {
+                AreaCostAlgorithm.GetCostEvent -= listener;
+            }
+            Assert.Equal(30m, reported);
+            Assert.Equal(3, row);
+        }
+    }
+}
