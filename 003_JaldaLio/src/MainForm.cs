@@ -27,6 +27,16 @@ namespace JaldaLio
             this.menuExit.Click += delegate { this.Close(); };
             this.menuStripMain.Items.Add(this.menuSystem);
             // One line a screen: menu, entry, and the window it opens.
+            AddScreen("站台", "站台管理", () => new JaldaLio.frmPattern.PatternMain());
+            AddScreen("短信", "短信模板", () => new JaldaLio.SMS.SMSTemplateForm());
+            AddScreen("短信", "短信设置", () => new JaldaLio.SMS.ParameterSetting.MemberSMSSettingForm());
+            AddScreen("会员", "会员充值", () => new JaldaLio.FormsMember.RechargeMoney());
+            AddScreen("商品", "采购进货", () => new JaldaLio.FormsProduct.Stock_AddGoods());
+            AddScreen("商品", "采购退货", () => new JaldaLio.FormsProduct.Stock_ReturnGoods());
+            AddScreen("会员", "积分变动", () => new JaldaLio.FormsMember.PointModify());
+            AddScreen("会员", "会员打印", () => new JaldaLio.FormsMember.MemPrint());
+            AddScreen("会员", "会员登记", () => new JaldaLio.FormsMember.MemRegister());
+            AddScreen("会员", "会员签到", () => new JaldaLio.FormsMember.FormQian());
             AddScreen("系统", "操作员权限", () => new JaldaLio.SystemManager.OperatorAuthForm());
             AddScreen("系统", "系统初始化", () => new JaldaLio.SystemManager.SysInitialize());
             this.menuSystem.DropDownItems.Add(this.menuExit);

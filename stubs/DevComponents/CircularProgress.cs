@@ -36,6 +36,10 @@ namespace DevComponents.DotNetBar.Controls
 
         public Color ProgressTextColor { get; set; }
 
+        public Color PieBorderDark { get; set; }
+
+        public Color SpokeBorderDark { get; set; }
+
         public eDotNetBarStyle Style { get; set; }
 
         public int Value { get; set; }

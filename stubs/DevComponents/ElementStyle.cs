@@ -6,6 +6,8 @@ namespace DevComponents.DotNetBar
     {
         public eCornerType CornerType { get; set; }
 
+        public string Class { get; set; }
+
         public byte BackgroundImageAlpha { get; set; }
     }
 }

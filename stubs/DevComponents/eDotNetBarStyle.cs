@@ -7,6 +7,7 @@ namespace DevComponents.DotNetBar
         Office2003,
         VS2005,
         Office2007,
-        StyleManagerControlled
+        StyleManagerControlled,
+        Metro
     }
 }

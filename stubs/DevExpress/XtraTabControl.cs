@@ -1,3 +1,4 @@
+// Stand-in for the outside DevExpress XtraTab library: its tab control as the Windows Forms one.
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -39,6 +39,11 @@ namespace FastReport
             }
         }
 
+        public void RegisterData(DataSet data, string name)
+        {
+            RegisterData(data);
+        }
+
         public void RegisterData(DataTable data, string name)
         {
             data.TableName = name;

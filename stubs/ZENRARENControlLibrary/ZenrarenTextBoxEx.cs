@@ -16,6 +16,8 @@ namespace ZENRARENControlLibrary.TextBoxEx
 
         public int ItemHeight { get; set; }
 
+        public int LeftPadding { get; set; }
+
         public bool ShowErrorText { get; set; }
 
         public Font NullTextFont { get; set; }

@@ -13,7 +13,7 @@ namespace JaldaLio.Common
         public string Path;
 
         public INIFile()
-            : this(Application.StartupPath + "\\config.ini")
+            : this(System.AppDomain.CurrentDomain.BaseDirectory + "\\config.ini")
         {
         }
 

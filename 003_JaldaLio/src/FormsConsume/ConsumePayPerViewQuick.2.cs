@@ -380,7 +380,7 @@ namespace JaldaLio.FormsConsume
         {
             SearchGoods searchGoods = new SearchGoods();
             searchGoods.Location = new Point(this.Location.X + 300, this.Location.Y + 100);
-            searchGoods.SelectedEvent += searchGoods_SelectedEvent;
+            searchGoods.SearchGoodsSelected += searchGoods_SelectedEvent;
             searchGoods.ShowDialog();
         }
 

@@ -1,36 +1,8 @@
 using System;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using DevComponents.DotNetBar;
-using FlashCap;
 using DevComponents.DotNetBar.Controls;
-using FingerprintIdentify;
-using NickLee.Bll;
 using NickLee.Common;
-using NickLee.Controls;
-using NickLee.IDAL;
-using NickLee.Model;
-using NickLee.UTILITY.DBUtility;
-using NickLee.BLL;
-using NickLee.Model.Common;
-using NickLee.PaymentLibrary.Model;
-using JaldaLio.WebApi;
-using ZENRARENControlLibrary.Tools;
-using NickLee.Common.TZEnum;
-using NickLee.Common.TZModel;
-using TZI_IDCard;
-using TZI_IDCard.Controls;
-using ZENRARENCommonFunction.Logic;
-using JaldaLio.Electron;
-using ZENRARENFingerprintInterface;
-using ZENRARENFingerprintLibrary;
-using BelleRa.Logic;
-using QuadeLio.Class;
-using JaldaLio.WebApi.Log;
-using JaldaLio.WebApi.Server;
-using JaldaLio.Class.NotPile;
-using JaldaLio.Modules.FingerReaderManager;
-using ZENRARENFingerprintDriver;
 using JaldaLio;
 using JaldaLio.FormsMember;
 using System.Runtime.CompilerServices;
@@ -68,7 +40,7 @@ namespace JaldaLio.FormsConsume {
             }
         }
 
-        private delegate void OpenFingerprintDeviceCompleteDelegate(FingerprintDeviceOpenCode openCode);
+        private delegate void OpenFingerprintDeviceCompleteDelegate(JaldaLio.Modules.FingerReaderManager.FingerprintDeviceOpenCode openCode);
 
         /// <summary>
         /// Arguments must keep this order: success flag, Base64 fingerprint, then score.

@@ -1,24 +1,15 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TZXCommonFunction.TzxCommonFunFrom;
 using JaldaLio.FormsConsume;
-using JaldaLio.FormsFastQuery;
 using JaldaLio.Common;
-using JaldaLio.Common.ToolSet;
 using JaldaLio.Modules;
-using TZXControlLibrary.MessageBoxUnitd;
-using TZXControlLibrary.PublicControl;
 using JaldaLio.Properties;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.FormsFinance;
-using DataManagementProject;
-using BelleRa.TzxPaymentInterface;
-using cons = JaldaLio.Modules.TZXConsts;
-using Printer = BelleRa.TzxPaymentInterface.EnumPayface;
-using JaldaLio.Common.NetProc;
 using JaldaLio.FormsMember;
+using TZXControlLibrary.MessageBoxUnitd;
+using HotKey = JaldaLio.Common.HotKey;
 
 namespace JaldaLio.FormsConsume
 {
@@ -43,14 +34,14 @@ namespace JaldaLio.FormsConsume
             #region"初始化会员信息"
             this.ClearCurrentMemberInfo();
             #endregion
-            btnVerifyFingerCode.Visible = TZXConfig.SysIsFinger;
-            lblFingerinfo.Text = TZXConfig.SysIsFinger ? "输入指纹请点击：" : "";
+            btnVerifyFingerCode.Visible = ZENRARENConfig.SysIsFinger;
+            lblFingerinfo.Text = ZENRARENConfig.SysIsFinger ? "输入指纹请点击：" : "";
 
             // When a card is given up front, the member loads from cache and goods entry opens at
             // once. Otherwise goods entry stays disabled until a member is found.
             if (CurrentCardID != "")
             {
-                this.m_modelMemberCardInfo = new MemCard().GetModelByCache(CurrentCardID);
+                this.m_modelMemberCardInfo = new MemCard().GetMemCardInfo(CurrentCardID);
                 this.InitCurrentMemberInfo();
                 this.BindGoodsCountList();
                 textBox_GoodsCode.Select();
@@ -65,24 +56,25 @@ namespace JaldaLio.FormsConsume
             #region"自动打印"
             // The print option appears only when auto-print is configured. When it does appear, it
             // starts checked.
-            this.checkBox_Print.Visible = (TZXConfig.Print_AutoPrint == true) ? true : false;
+            this.checkBox_Print.Visible = (ZENRARENConfig.Print_AutoPrint == true) ? true : false;
             #endregion
 
             #region "员工可以收钱"
-            if (TZXConfig.Order_AllowStaffMoney)
+            if (ZENRARENConfig.Order_AllowStaffMoney)
             {
                 dataGridView_Goods.Width = dataGridView_Goods.Width - 40;
-                dataTableStaff = BasisManageBLL.方法_5();
+                dataTableStaff = Program.getDataTableOfAllStaff();
                 dataTableStaffClass = new StaffClass().GetList("");
+                // The staff lists are filled from dataTableStaff, which is only read here.
+                method_6();
             }
-            method_6();
             #endregion
 
-            this.checkBox_Print.Checked = TZXConfig.Print_AutoPrint;
+            this.checkBox_Print.Checked = ZENRARENConfig.Print_AutoPrint;
 
             #region 获取短信通知配置
-            cbx_SmsCountConsume.Checked = TZXConfig.isSendSMS;
-            cbx_SmsCountConsume.Visible = TZXConfig.isSendSMS;
+            cbx_SmsCountConsume.Checked = ZENRARENConfig.isSendSMS;
+            cbx_SmsCountConsume.Visible = ZENRARENConfig.isSendSMS;
             #endregion
         }
         #endregion
@@ -97,9 +89,6 @@ namespace JaldaLio.FormsConsume
                 case "30":
                     // 会员消费
                     this.button_Expense_Click(null, null);
-                    // The search is limited to member cards and count cards. Members whose group
-                    // value is '公海' are left out, and a null YjID is read as 0.
-                    searchMemberControl.GetQuerySQLWhereWhole(" t1.CardType in ('" + TZXConsts.cardType_会员卡 + "','" + TZXConsts.cardType_充次卡 + "') and  TZXCommonFunction.GetConfigValue(t1.GsClass,'Name',isnull(t1.YjID,0))!='公海'");                
                     searchMemberControl.Focus();
                     searchMemberControl.Select();
                     break;
@@ -118,13 +107,13 @@ namespace JaldaLio.FormsConsume
                 case "1020":
                     // A non-zero setting means a card reader is used. Otherwise the card number
                     // box is focused for manual entry.
-                    if ((int)TZXConfig.Sys_UseICCard != 0)
+                    if ((int)ZENRARENConfig.Sys_UseICCard != 0)
                     {
                         ICCardMgr iccard = new ICCardMgr();
                         // The reader dialog passes back the card number, which is then searched as
                         // if typed.
-                        iccard.Delegatefunction = ReadICCardNumber;
-                        FormDispatcher.OpenFormModal(iccard);
+                        iccard.ICCardReaded += ReadICCardNumber;
+                        iccard.ShowDialog();
                     }
                     else
                     {
@@ -134,7 +123,7 @@ namespace JaldaLio.FormsConsume
                     break;
                 case "1030":
                     //读取会员信息 
-                    searchMemberControl.ReadMemberInfo();
+                    searchMemberControl.CardInputKeyDown();
                     break;
             }
         }
@@ -142,7 +131,7 @@ namespace JaldaLio.FormsConsume
         private void ReadICCardNumber(string cardNumber)
         {
             searchMemberControl.txtCardNumber.Text = cardNumber;
-            this.searchMemberControl.Search();
+            this.searchMemberControl.CardInputKeyDown();
         }
         #endregion
 
@@ -156,7 +145,7 @@ namespace JaldaLio.FormsConsume
             this.AddHotKey(this.Handle, 1030, HotKey.KeyModifiers.None, Keys.F3);       //读取会员信息                
             // F8 to F10 open the staff pickers, so they are bound only when staff selection is
             // enabled.
-            if (TZXConfig.Order_AllowStaffMoney)
+            if (ZENRARENConfig.Order_AllowStaffMoney)
             {
                 this.AddHotKey(this.Handle, 1001, HotKey.KeyModifiers.None, Keys.F8);      //销售员一
                 this.AddHotKey(this.Handle, 1002, HotKey.KeyModifiers.None, Keys.F9);             //销售员二
@@ -199,7 +188,7 @@ namespace JaldaLio.FormsConsume
         private void PrintOrder()
         {
             // Print type 3 selects the three-part form. Every other value prints the small slip.
-            if (TZXConfig.Print_Type != 3)
+            if (ZENRARENConfig.Print_Type != 3)
             {
                 PrintPOS printPOS = new PrintPOS();
                 printPOS.OrderCountPrint(this.modelOrderLog_0, listOrder, m_modelMemberCardInfo);
@@ -230,12 +219,12 @@ namespace JaldaLio.FormsConsume
                 // The report template reads its data from a source named "Table", so the first
                 // table is renamed before registering.
                 ds.Tables[0].TableName = "Table";
-                report.LoadFromString(Resources.OrderPrintThree);
+                report.Load(ZENRARENConfig.ThreeReportPath);
                 report.RegisterData(ds);
-                report.SetParameterValue("PrintTitle", TZXConfig.Print_Title);
-                report.SetParameterValue("PrintFoot", TZXConfig.Print_FootNote);
-                report.SetParameterValue("MemMoney", memInfo.CashMoney);
-                report.SetParameterValue("MemPoint", memInfo.Points);
+                report.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
+                report.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
+                report.SetParameterValue("MemMoney", memInfo.Money);
+                report.SetParameterValue("MemPoint", memInfo.Point);
                 // An empty remark prints as "无". A null remark is not equal to "" and is passed
                 // through unchanged.
                 report.SetParameterValue("Remark", orderlog.Remark == ("") ? "无" : orderlog.Remark);

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using System.Threading;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.BasicSet.BaseForms;
 using JaldaLio.Modules;
 using JaldaLio.Common;
-using ZENRARENCommon;
 using ZENRARENCommonFunction;
 using ZENRARENControlLibrary.Common; 
 using JaldaLio.Controls;
@@ -35,18 +33,18 @@ namespace JaldaLio.FormsConsume
                     // The item discount is capped by the member level discount, so the smaller of
                     // the two is used. For example, 0.9 on the item and 0.8 on the level gives
                     // 0.8.
-                    decimal discount = (orde0.Discount > m_modelMemberCardInfo.MemberLevel.Discount) ? m_modelMemberCardInfo.MemberLevel.Discount : orde0.Discount;
+                    decimal discount = (orde0.Discount > m_modelMemberCardInfo.LevelPercent) ? m_modelMemberCardInfo.LevelPercent : orde0.Discount;
                     // SaleMode 0 derives points as price × count × discount / PointPercent, so 100
                     // × 2 × 0.8 / 10 gives 16. Any other SaleMode value is taken as points per
                     // use, so SaleMode 5 × 3 gives 15. PointPercent must be non-zero here.
-                    bbhYfxsTbe = bbhYfxsTbe + ((orde0.SaleMode == 0)
-                        ? (orde0.Price * orde0.nConsumptionQuantity * discount / m_modelMemberCardInfo.MemberLevel.PointPercent)
-                        : (Convert.ToDecimal(orde0.SaleMode) * orde0.nConsumptionQuantity));
+                    bbhYfxsTbe = bbhYfxsTbe + ((orde0.GInfo.Point == 0)
+                        ? (orde0.GInfo.Price * orde0.Number * discount / m_modelMemberCardInfo.LevelPoint)
+                        : (Convert.ToDecimal(orde0.GInfo.Point) * orde0.Number));
                 }
 
-                m_nConsumptionQuantity += Convert.ToInt32(orde0.nConsumptionQuantity.ToString());
+                m_nConsumptionQuantity += Convert.ToInt32(orde0.Number);
 
-                dataGridView_List.Rows.Add(orde0.ProductCode, orde0.ProductName, orde0.Price.ToString("0.00"), orde0.nConsumptionQuantity.ToString(), orde0.SaleMode, orde0.Total);
+                dataGridView_List.Rows.Add(orde0.Guid, orde0.GInfo.Name, orde0.GInfo.Price.ToString("0.00"), orde0.Number.ToString("0"), orde0.GInfo.Point, orde0.CountID);
             }
             label_OTNumber.Text = m_nConsumptionQuantity.ToString();
 
@@ -86,7 +84,7 @@ namespace JaldaLio.FormsConsume
             if (!bVerifyPassword)
                 return;
 
-            String orderCode = GetOrderCode();
+            String orderCode = CreateOrderCode();
             // This is the same rounding as the label, so saved points match the shown points.
             // Decimal Math.Round rounds halves to even, so 2.5 becomes 2 and 3.5 becomes 4.
             decimal num = Math.Round(bbhYfxsTbe);
@@ -101,13 +99,13 @@ namespace JaldaLio.FormsConsume
                 {
                     // The per-use commission is scaled by the number of uses. For example, 5 × 3
                     // uses gives 15.
-                    staffMoneyList.Add(new ModelStaffMoney(var.StaffID, var.StaffName, var.PositionID, var.PositionName, var.MoneyGive,
-                        var.MoneyPercent * orde0.nConsumptionQuantity, orderCode, 1, "会员[" + m_modelMemberCardInfo.MEMBER_NAME + "],计次消费获得提成"));
+                    staffMoneyList.Add(new ModelStaffMoney(var.StaffID, var.StaffName, var.ClassID, var.ClassName, var.MoneyLimit,
+                        var.Money * orde0.Number, orderCode, 1, "会员[" + m_modelMemberCardInfo.Name + "],计次消费获得提成"));
                 }
-                list.Add(new ModelOrderDetail(orderCode, orde0.ClassUpGoodID, (int)orde0.StoreStrategy, orde0.ClassUpGoodName,
-                        orde0.ProductName, orde0.Price, orde0.Amount, orde0.nConsumptionQuantity, orde0.StoreStrategy != 0) { StaffMoneyList = staffMoneyList });
+                list.Add(new ModelOrderDetail(orderCode, orde0.GInfo.ID, orde0.GInfo.GoodsType, orde0.GInfo.GoodsCode,
+                        orde0.GInfo.Name, orde0.GInfo.Price, orde0.DiscountPrice, orde0.Number, orde0.GInfo.GoodsType != 0) { StaffMoneyList = staffMoneyList });
                 // This total is price × count with no discount. It feeds only the referrer points.
-                total = total + orde0.Price * orde0.nConsumptionQuantity;
+                total = total + orde0.GInfo.Price * orde0.Number;
             }//foreach>>End
 
             Hashtable countTable = new Hashtable();
@@ -115,13 +113,13 @@ namespace JaldaLio.FormsConsume
             {
                 // Hashtable.Add throws on a duplicate key, so list_1 must hold one entry per
                 // nClassUpID.
-                countTable.Add(var.nClassUpID, var.nTotal);
+                countTable.Add(var.CountID, var.CurrentCount);
             }
 
             int shopPoint = 0; //推荐人积分
             // Both conditions must hold before any referrer points are given. The non-zero percent
             // check also guards the divisions below.
-            if (MemInfo.REFERER_ID != "" && JaldaLio.Modules.ZENRARENConfig.Point_RefererOrderPercent != 0)
+            if (!string.IsNullOrEmpty(MemInfo.RefererCard) && JaldaLio.Modules.ZENRARENConfig.Point_RefererOrderPercent != 0)
             {
                 if (JaldaLio.Modules.ZENRARENConfig.Point_RefererOrderType == 0)
                 {
@@ -139,54 +137,37 @@ namespace JaldaLio.FormsConsume
 
                 if (shopPoint > 0)
                 {
-                    ModelPointLog pointLog = new ModelPointLog(m_modelMemberCardInfo.REFERER_ID, m_modelMemberCardInfo.REFERER_NAME, Convert.ToDecimal(shopPoint),
-                        PointLogType.RefererOrderPoint, "推荐会员:" + m_modelMemberCardInfo.MEMBER_NAME + ",消费获得积分", DateTime.Now,
-                        JaldaLio.Modules.ZENRARENConfig.CurrentUser.UserID, JaldaLio.Modules.ZENRARENConfig.CurrentUser.UserName, orderCode, m_modelMemberCardInfo.MEMBER_CODE);
+                    ModelPointLog pointLog = new ModelPointLog(m_modelMemberCardInfo.RefererCard, m_modelMemberCardInfo.RefererName, Convert.ToDecimal(shopPoint),
+                        PointLogType.RefererOrderPoint, "推荐会员:" + m_modelMemberCardInfo.Name + ",消费获得积分", DateTime.Now,
+                        LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderCode, m_modelMemberCardInfo.CardID);
                     new PointLog().Add(pointLog);
                 }
             }
 
             OrderLog orderLog = new OrderLog();
-            modelOrderLog_0 = new ModelOrderLog(orderCode, OperationType.OrderCountPay, 
-                m_modelMemberCardInfo.MEMBER_ID, m_modelMemberCardInfo.MEMBER_CODE, m_modelMemberCardInfo.MEMBER_NAME,
+            modelOrderLog_0 = new ModelOrderLog(orderCode, (byte)OrderType.OrderTypeJCXF, 
+                m_modelMemberCardInfo.ID, m_modelMemberCardInfo.CardID, m_modelMemberCardInfo.Name,
                 m_nConsumptionQuantity, decimal.Zero,decimal.Zero, "",
                 orderPoint,
                 dateTime_0, 
-                JaldaLio.Modules.ZENRARENConfig.CurrentUser.UserID, JaldaLio.Modules.ZENRARENConfig.CurrentUser.UserName, OrderPayType.CountPay, "",textBox_Remark.Text.Trim());
+                LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), OrderPayType.CountPay, "",textBox_Remark.Text.Trim());
             // On failure this returns before the reset below, so the order list and grid stay
             // filled.
-            if (!orderLog.Add(modelOrderLog_0, list, countTable, shopPoint, m_modelMemberCardInfo.REFERER_ID))
+            if (!orderLog.Add(modelOrderLog_0, list, countTable, shopPoint, m_modelMemberCardInfo.RefererCard))
             {
-                SysLogHelper.AddLog("会员计次消费", ManagerType.ManagerMember, string.Concat("会员：", m_modelMemberCardInfo.MEMBER_NAME, " 消费失败"));
-                MsgHelper.ShowError("消费失败");
+                SystemLogManager.writeOperationLog("会员计次消费", ManagerType.ManagerMember, string.Concat("会员：", m_modelMemberCardInfo.Name, " 消费失败"));
+                DevComponents.DotNetBar.MessageBoxEx.ShowError("消费失败");
                 return;
             }
 
-            SysLogHelper.AddLog("会员计次消费", ManagerType.ManagerMember, "会员：" + m_modelMemberCardInfo.MEMBER_NAME + " 卡号：" + m_modelMemberCardInfo.MEMBER_CODE + " 消费成功");
+            SystemLogManager.writeOperationLog("会员计次消费", ManagerType.ManagerMember, "会员：" + m_modelMemberCardInfo.Name + " 卡号：" + m_modelMemberCardInfo.CardID + " 消费成功");
             // The card is reloaded after the save so the cache and screen show the spent counts
             // and new points.
-            m_modelMemberCardInfo = new MemCard().GetModel(m_modelMemberCardInfo.MEMBER_ID);
-            MemCardCache.Update(1, m_modelMemberCardInfo);
-            method_24();
+            m_modelMemberCardInfo = new MemCard().GetModel(m_modelMemberCardInfo.ID);
 
             if (cbx_SmsCountConsume.Checked && JaldaLio.Modules.ZENRARENConfig.isSendSMS)
             {
-                ModelMemCard card = m_modelMemberCardInfo;
-                decimal cashPay = modelOrderLog_0.CashPay;
-                String content = SendSmsService.PointToMsgConsume(card, Convert.ToInt32(cashPay.ToString()), orderPoint);
-                if (content != "")
-                {
-                    SendSmsService.SendSmsWxTemplateMsg5(content, "5", "计次消费", m_modelMemberCardInfo.OPEN_ID);
-                }
-            }
-
-            if (SendSmsService.IsWxTemplateEnabled())
-            {
-                // The send runs on its own thread so the form is not blocked while it runs.
-                new Thread(new ThreadStart(() =>
-                {
-                    SendSmsService.DataSend();
-                })).Start();
+                JaldaLio.SMS.SMSFunctionManager.SendSMSNofityForXiaoFei(new List<ModelMemCard> { m_modelMemberCardInfo });
             }
 
             MessageBox.Show("消费成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -205,7 +186,7 @@ namespace JaldaLio.FormsConsume
                 m_CurrentOrderDetail = null;
                 m_tempOrderStaffMoneyInfoList.Clear();
                 dataGridView_Goods.Rows.Clear();
-                searchMemberControl.SetText("");
+                searchMemberControl.CardID = "";
                 searchMemberControl.Focus();
             }
             else
@@ -220,6 +201,7 @@ namespace JaldaLio.FormsConsume
             listOrder = null;
             list_1 = new List<TempOrderCountInfo>();
             dataGridView_List.Rows.Clear();
+            BindGoodsCountList();
         }
  
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -227,13 +209,12 @@ namespace JaldaLio.FormsConsume
         {
             if (m_modelMemberCardInfo == null || null == listOrder || listOrder.Count == 0)
             {
-                MsgHelper.ShowError("");
                 MessageBox.Show("当前没有可用订单.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (m_modelMemberCardInfo.CARD_STATE != CardState.Normal)
+            else if (m_modelMemberCardInfo.State != CardState.Normal)
             {
                 // Every non-normal state other than Locked is reported as lost.
-                string sState = m_modelMemberCardInfo.CARD_STATE == CardState.Locked ? "锁定" : "挂失";
+                string sState = m_modelMemberCardInfo.State == CardState.Locked ? "锁定" : "挂失";
                 MessageBox.Show("当前会员状态为:" + sState + ",此状态会员将无法进行消费.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
@@ -252,8 +233,8 @@ namespace JaldaLio.FormsConsume
                 if (JaldaLio.Modules.ZENRARENConfig.Member_EnablePassword)
                 {
                     JaldaLio.FormsMember.PasswordConfirm passwordConfirmForm = new JaldaLio.FormsMember.PasswordConfirm();
-                    passwordConfirmForm.MemInfo = m_modelMemberCardInfo;
-                    passwordConfirmForm.InitEnterEvent(PasswordConfirmEventEnter);
+                    passwordConfirmForm.CurrentMember = m_modelMemberCardInfo;
+                    passwordConfirmForm.eventEnter += PasswordConfirmEventEnter;
                     // ShowDialog blocks until the form closes, so the order is handled before the
                     // search box is reset below.
                     passwordConfirmForm.ShowDialog();
@@ -266,9 +247,9 @@ namespace JaldaLio.FormsConsume
                 // A null sender skips the focus change.
                 if (sender != null)
                 {
-                    searchMemberControl.SetText("");
+                    searchMemberControl.CardID = "";
                     searchMemberControl.Focus();
-                    searchMemberControl.SelectAll();
+                    searchMemberControl.txtCardNumber.SelectAll();
                 }
             }
         }

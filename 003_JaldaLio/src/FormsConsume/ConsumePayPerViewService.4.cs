@@ -7,27 +7,11 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using JaldaLio.FormsMember;
+using JaldaLio.Common;
 using JaldaLio.CysaLix;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.CysaLix.Service;
-using ZENRARENControlLibrary.DateTimeConsume;
-using ZENRARENControlLibrary.ButtomPrint;
 using ZENRARENControlLibrary;
-using JaldaLio.FormsMember.MemberSearch;
-using JaldaLio.ZENRARENHelpLibrary.Print;
-using JaldaLio.ZENRARENHelpLibrary;
-using ZenrarenSqlLiteProvider;
-using System.Data.SQLite;
-using ZENRARENCommonFunction.WriteLog;
-using ZENRARENControlLibrary.BoxConsume;
-using ZENRARENControlLibrary.BoxConsume.SuiteBox;
-using BelleRa.ZENRARENResponseConstant;
-using BelleRa.ZENRARENUploadMemberBusinessData;
-using JaldaLio.ZENRARENHelpLibrary.Crypto;
-using ZENRARENCommonFunction.PathHelp;
-using BelleRa.ZENRARENPayment;
 using NickLee.Common;
-using JaldaLio.FormsConsume.PayStyle;
 
 namespace JaldaLio.FormsConsume
 {
@@ -59,7 +43,7 @@ namespace JaldaLio.FormsConsume
 
             listOrder = new List<ConsumeProductTempOrde>();
 
-            InitConsumeLableInfo();
+            method_15();
 
             textBox_GoodsCode.Focus();
         }
@@ -68,7 +52,7 @@ namespace JaldaLio.FormsConsume
         {
             label_CurrentTime.Text = selectedTime.ToString("yyyy-MM-dd HH:mm:ss");
             // Stopping the clock keeps the label on the chosen time.
-            timer_0.Stop();
+            timer1.Stop();
             DateTime lastTime = dateTime_0;
             dateTime_0 = selectedTime;
             // Only a change of date refreshes the member and consumption labels. A new time on the
@@ -80,7 +64,7 @@ namespace JaldaLio.FormsConsume
                     InitCurrentMemberInfo();
                 }
 
-                InitConsumeLableInfo();
+                method_15();
             }
         }
 
@@ -90,7 +74,7 @@ namespace JaldaLio.FormsConsume
             dateTimeSet.StartPosition = FormStartPosition.Manual;
             // Opens the picker near the cursor, 150 px left of it and 10 px below.
             dateTimeSet.Location = new Point(MousePosition.X - 150, MousePosition.Y + 10);
-            dateTimeSet.ExpEvent = new ExpTimeSelectedHandler(ExpTimeSelected);
+            dateTimeSet.expTimeSelectedEvent += new ExpTimeSelectedHandler(ExpTimeSelected);
             dateTimeSet.Show();
         }
 
@@ -101,7 +85,7 @@ namespace JaldaLio.FormsConsume
             foreach (ConsumeProductTempOrde current in this.listOrder)
             {
                 // ProductCode is compared as a string.
-                if (string.Equals(System.Convert.ToString(current.ProductCode), productCode))
+                if (string.Equals(current.GInfo.GoodsCode, productCode))
                 {
                     return current;
                 }
@@ -135,13 +119,13 @@ namespace JaldaLio.FormsConsume
             // becomes 5 and is refused.
             for (int i = 0; i < this.dataGridView_List.Rows.Count; i++)
             {
-                if (string.Equals(this.dataGridView_List.Rows[i].Cells[1].Value.ToString(), this.currentSelectModelGoodsInfo.GName))
+                if (string.Equals(this.dataGridView_List.Rows[i].Cells[1].Value.ToString(), this.currentSelectModelGoodsInfo.Name))
                 {
                     orderedNumber = System.Convert.ToInt32(this.dataGridView_List.Rows[i].Cells[3].Value.ToString()) + 1;
                 }
             }
             // The text must parse as a non-negative integer first; zero is then refused below.
-            if (!ZenrarenRegular.IsPositiveIntegerIncludeZeroReal(this.textBox_Number.Text))
+            if (!FormValidate.IsInteger(this.textBox_Number.Text))
             {
                 this.textBox_Number.Focus();
                 this.textBox_Number.SelectAll();
@@ -154,9 +138,9 @@ namespace JaldaLio.FormsConsume
                 return;
             }
             // Stock is enforced only when GUnlimited is 0.
-            if (orderedNumber > this.currentSelectModelGoodsInfo.GNumber && this.currentSelectModelGoodsInfo.GUnlimited == 0)
+            if (orderedNumber > this.currentSelectModelGoodsInfo.Number && this.currentSelectModelGoodsInfo.GoodsType == 0)
             {
-                ZenrarenWinformMessage.ZenrarenShowMessagebox("当前产品库存数量只有" + this.currentSelectModelGoodsInfo.GNumber + "件,您输入的数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("当前产品库存数量只有" + this.currentSelectModelGoodsInfo.Number + "件,您输入的数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.textBox_Number.Focus();
                 this.textBox_Number.SelectAll();
                 return;
@@ -164,7 +148,7 @@ namespace JaldaLio.FormsConsume
             // The quantity may not exceed the visits left shown in label_GOverCount.
             if (System.Convert.ToInt32(this.textBox_Number.Text) > System.Convert.ToInt32(label_GOverCount.Text))
             {
-                ZenrarenWinformMessage.ZenrarenShowMessagebox("当前产品或分类的剩余计次消费次数为" + label_GOverCount.Text + "次,您输入的数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("当前产品或分类的剩余计次消费次数为" + label_GOverCount.Text + "次,您输入的数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.textBox_Number.Focus();
                 this.textBox_Number.SelectAll();
                 return;
@@ -175,14 +159,14 @@ namespace JaldaLio.FormsConsume
             // new order line, which adds its full quantity to UseCount.
             if (this.label_Guid.Text == "" || this.label_Guid.Text == "label_Guid" || consumeProductTempOrde == null)
             {
-                this.tempOrderCountInfo_0.UseCount += System.Convert.ToInt32(this.textBox_Number.Text);
+                this.tempOrderCountInfo_0.CurrentCount += System.Convert.ToInt32(this.textBox_Number.Text);
 
                 if (listOrder == null)
                 {
                     listOrder = new List<ConsumeProductTempOrde>();
                 }
 
-                consumeProductTempOrde = new ConsumeProductTempOrde(System.Convert.ToInt32(textBox_Number.Text), tempOrderCountInfo_0.ProductCode, currentSelectModelGoodsInfo);
+                consumeProductTempOrde = new ConsumeProductTempOrde(System.Convert.ToInt32(textBox_Number.Text), tempOrderCountInfo_0.CountID, currentSelectModelGoodsInfo);
 
                 listOrder.Add(consumeProductTempOrde);
             }
@@ -191,24 +175,27 @@ namespace JaldaLio.FormsConsume
                 TempOrderCountInfo orderInfo = this.tempOrderCountInfo_0;
                 // Editing a listed line shifts the used count by the change in quantity only: old
                 // 3 and new 5 gives UseCount -= (3 - 5), so it rises by 2.
-                orderInfo.UseCount -= System.Convert.ToInt32(consumeProductTempOrde.GAmount.ToString()) - System.Convert.ToInt32(textBox_Number.Text);
-                consumeProductTempOrde.GAmount = System.Convert.ToInt32(textBox_Number.Text);
+                orderInfo.CurrentCount -= System.Convert.ToInt32(consumeProductTempOrde.Number) - System.Convert.ToInt32(textBox_Number.Text);
+                consumeProductTempOrde.Number = System.Convert.ToInt32(textBox_Number.Text);
             }
             this.m_CurrentOrderDetail = consumeProductTempOrde;
+            // The uses left shown for the goods take this line in, so the next entry is checked
+            // against what is really left.
+            this.label_GOverCount.Text = (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount).ToString();
             UpdateTempOrderCount();
             BindGoodsCountList();
-            InitConsumeLableInfo();
+            method_15();
         }
 
         private void UpdateTempOrderCount()
         {
             foreach (TempOrderCountInfo current in this.list_1)
             {
-                if (current.ProductCode == this.tempOrderCountInfo_0.ProductCode)
+                if (current.CountID == this.tempOrderCountInfo_0.CountID)
                 {
                     // This copies the count into the entry with the same product code, so list_1
                     // keeps one entry per code. An unknown code is appended.
-                    current.UseCount = this.tempOrderCountInfo_0.UseCount;
+                    current.CurrentCount = this.tempOrderCountInfo_0.CurrentCount;
                     return;
                 }
             }
@@ -217,14 +204,14 @@ namespace JaldaLio.FormsConsume
 
         private void ShowSelectedGoodsInfo()
         {
-            this.label_GName.Text = this.currentSelectModelGoodsInfo.GName;
-            byte unlimited = this.currentSelectModelGoodsInfo.GUnlimited;
+            this.label_GName.Text = this.currentSelectModelGoodsInfo.Name;
+            byte unlimited = this.currentSelectModelGoodsInfo.GoodsType;
             // A GUnlimited of 1 shows "不限" instead of a stock number.
-            this.label_GNumber.Text = unlimited.ToString().Equals("1") ? "不限" : this.currentSelectModelGoodsInfo.GNumber.ToString();
-            this.label_GPoint.Text = this.currentSelectModelGoodsInfo.GPoint.ToString();
-            this.label_GPrice.Text = this.currentSelectModelGoodsInfo.GPrice.ToString("0.00");
+            this.label_GNumber.Text = unlimited.ToString().Equals("1") ? "不限" : this.currentSelectModelGoodsInfo.Number.ToString();
+            this.label_GPoint.Text = this.currentSelectModelGoodsInfo.Point.ToString();
+            this.label_GPrice.Text = this.currentSelectModelGoodsInfo.Price.ToString("0.00");
             // Visits left is TotalCount minus UseCount. With 10 total and 3 used, this shows 7.
-            this.label_GOverCount.Text = (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.UseCount).ToString();
+            this.label_GOverCount.Text = (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount).ToString();
             this.textBox_Number.Text = "1";
             this.textBox_Number.Focus();
             this.textBox_Number.SelectAll();

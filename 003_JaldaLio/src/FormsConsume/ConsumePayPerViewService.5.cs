@@ -21,7 +21,7 @@ namespace JaldaLio.FormsConsume
 				textBox_GoodsCode.Clear();
 				return;
 			}
-			if (method_18(textBox_GoodsCode.Text) != null)
+			if (FindOrderByProductCode(textBox_GoodsCode.Text) != null)
 			{
 				// Takes the first selected row, moves to column 3 and raises Column_Number by one
 				// instead of adding a new row.
@@ -43,14 +43,14 @@ namespace JaldaLio.FormsConsume
 			}
 			foreach (DataGridViewRow item in dataGridView_Goods.Rows)
 			{
-				if (item.Cells["Column_GoodsID"].Value.ToString() == currentSelectModelGoodsInfo.UniqID.ToString())
+				if (item.Cells["Column_GoodsID"].Value.ToString() == currentSelectModelGoodsInfo.ID.ToString())
 				{
 					int num = Convert.ToInt32(item.Cells["Column_CountID"].Value.ToString());
 					tempOrderCountInfo_0 = method_20(num);
 					if (tempOrderCountInfo_0 == null)
 					{
 						ModelCardByCount model = new CardByCount().GetModel(num);
-						tempOrderCountInfo_0 = new TempOrderCountInfo(model.CardID, model.GUID, model.PayID, 0, model.ExpireDate == "");
+						tempOrderCountInfo_0 = new TempOrderCountInfo(model.ID, model.OverCount, model.OverCount, 0, model.GoodsID == 0);
 					}
 					break;
 				}
@@ -62,8 +62,8 @@ namespace JaldaLio.FormsConsume
 				textBox_GoodsCode.SelectAll();
 				return;
 			}
-			method_14();
-			method_12();
+			ShowSelectedGoodsInfo();
+			AddCountOrder();
 		}
 
 		private void timer_0_Tick(object sender, EventArgs e)
@@ -74,7 +74,7 @@ namespace JaldaLio.FormsConsume
 
 		private void UpdateNumber(int int_1)
 		{
-			method_14();
+			ShowSelectedGoodsInfo();
 			textBox_Number.Text = int_1.ToString();
 			textBox_Number.Focus();
 			textBox_Number.SelectAll();
@@ -82,10 +82,10 @@ namespace JaldaLio.FormsConsume
 			// this row's quantity is added back: total 10, used 4, number 3 shows 9 instead of 6.
 			if (label_Guid.Text != "" && label_Guid.Text != "label_Guid")
 			{
-				label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.UsedCount + int_1).ToString();
+				label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.CurrentCount + int_1).ToString();
 				return;
 			}
-			label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.UsedCount).ToString();
+			label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.CurrentCount).ToString();
 		}
 
 		private void ToolStripMenuItem_Edit_Click(object sender, EventArgs e)
@@ -100,20 +100,20 @@ namespace JaldaLio.FormsConsume
 			string value = row.Cells[0].Value.ToString();
 			int num2 = Convert.ToInt32(row.Cells["Column_List_CountID"].Value.ToString());
 			int num3 = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
-			// One handler serves both menu items. The item's Tag picks edit or delete, and an
-			// untagged item does nothing.
-			object tag = (sender as ToolStripItem).Tag;
+			// One handler serves both menu items.
+			// The designer gives the two items no Tag, so the item's name tells edit from delete.
+			object tag = (sender as ToolStripItem).Name;
 			if (tag == null)
 			{
 				return;
 			}
 			if (tag.ToString() == "ToolStripMenuItem_Edit")
 			{
-				ConsumeProductTempOrde order = method_16(value);
-				if (order.GoodsInfo != null)
+				ConsumeProductTempOrde order = GetConsumeProductTempOrdeByGuid(value);
+				if (order.GInfo != null)
 				{
 					tempOrderCountInfo_0 = method_20(num2);
-					currentSelectModelGoodsInfo = order.GoodsInfo;
+					currentSelectModelGoodsInfo = order.GInfo;
 					label_Guid.Text = value;
 					decimal orderNumber = order.Number;
 					UpdateNumber(Convert.ToInt32(orderNumber.ToString()));
@@ -129,7 +129,7 @@ namespace JaldaLio.FormsConsume
 				int num = 0;
 				foreach (ConsumeProductTempOrde item in listOrder)
 				{
-					if (item.GUID == value)
+					if (item.Guid == value)
 					{
 						break;
 					}
@@ -141,13 +141,12 @@ namespace JaldaLio.FormsConsume
 					{
 						// Gives the deleted row's quantity back to its prepaid count before the
 						// order is removed and the lists are rebound.
-						item2.UsedCount = item2.UsedCount - num3;
+						item2.CurrentCount = item2.CurrentCount - num3;
 						break;
 					}
 				}
 				listOrder.RemoveAt(num);
 				method_15();
-				ksMoeRaMU();
 				BindGoodsCountList();
 			}
 		}
@@ -157,7 +156,7 @@ namespace JaldaLio.FormsConsume
 			foreach (DataGridViewRow item in dataGridView_List.Rows)
 			{
 				// Grid rows are matched to the order by the GUID in the first cell.
-				if (!(item.Cells[0].Value.ToString() == consumeProductTempOrde_0.GUID))
+				if (!(item.Cells[0].Value.ToString() == consumeProductTempOrde_0.Guid))
 				{
 					continue;
 				}
@@ -167,7 +166,9 @@ namespace JaldaLio.FormsConsume
 				dataGridView_List.BeginEdit(true);
 				int num2 = Convert.ToInt32(dataGridView_List.Rows[num].Cells["Column_Number"].Value.ToString()) + 1;
 				dataGridView_List.Rows[num].Cells["Column_Number"].Value = num2;
+				// EndEdit rebuilds the grid (CellEndEdit), so the loop stops at the one matching row.
 				dataGridView_List.EndEdit();
+				break;
 			}
 		}
 
@@ -180,7 +181,7 @@ namespace JaldaLio.FormsConsume
 			{
 				foreach (ConsumeProductTempOrde item in listOrder)
 				{
-					if (item.GoodsInfo.UniqID == int_1)
+					if (item.GInfo.ID == int_1)
 					{
 						return item;
 					}

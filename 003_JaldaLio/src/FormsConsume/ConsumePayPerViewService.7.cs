@@ -6,13 +6,8 @@ using JaldaLio.CysaLix.Model;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Threading;
-using ZENRARENControlLibrary.MessageBoxEx;
 using JaldaLio.FormsMember;
 using JaldaLio.CysaLix.BLL;
-using QuadeLio.Suit.ZXCommunication;
-using JaldaLio.FormsMember.Suit;
-using JaldaLio.Modules.LogManager;
-using QuadeLio.Suit.ZXCommunication.FormsCyclicSet;
 namespace JaldaLio.FormsConsume
 {
 	public partial class ConsumePayPerViewService : KeyShortcutForm
@@ -22,7 +17,7 @@ namespace JaldaLio.FormsConsume
 			System.Windows.Forms.DataGridViewRow row = (System.Windows.Forms.DataGridViewRow)this.dataGridView_List.Rows[e.RowIndex];
 			if (row.Cells["Column_Number"].Value == null)
 			{
-				MessageBoxEx.Show("不能为空,请请入正确的数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				DevComponents.DotNetBar.MessageBoxEx.Show("不能为空,请请入正确的数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// An empty cell puts back the previous quantity and stops. A value that fails the
 				// pattern falls through as "1" instead.
 				row.Cells["Column_Number"].Value = this.lastNumber.ToString();
@@ -30,7 +25,7 @@ namespace JaldaLio.FormsConsume
 			}
 			if (row.Cells["Column_Number"].Value.ToString() == "" || !Regex.IsMatch(row.Cells["Column_Number"].Value.ToString(), "^[1-9]+[0-9]*]*$"))
 			{
-				MessageBoxEx.Show("请输入正确的数值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				DevComponents.DotNetBar.MessageBoxEx.Show("请输入正确的数值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				row.Cells["Column_Number"].Value = "1";
 			}
 			int num = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
@@ -38,57 +33,54 @@ namespace JaldaLio.FormsConsume
 			string guid = row.Cells["Column_Guid"].Value.ToString();
 			this.label_Guid.Text = guid;
 			this.textBox_Number.Text = num.ToString();
-			this.tempOrderCountInfo_0 = this.SerachList(countID);
-			JaldaLio.FormsMember.ConsumeProductTempOrde memberConsumptionTempOrde = this.SerachTempOrderByGuid(this.label_Guid.Text);
-			decimal memberDiscount = Convert.ToDecimal(this.m_modelMemberCardInfo.nDiscount);
+			this.tempOrderCountInfo_0 = this.method_20(countID);
+			JaldaLio.FormsMember.ConsumeProductTempOrde memberConsumptionTempOrde = this.GetConsumeProductTempOrdeByGuid(this.label_Guid.Text);
+			decimal memberDiscount = this.m_modelMemberCardInfo.LevelPercent;
 			// Uses the larger of the member card discount and the goods' lowest discount.
-			decimal discount = memberConsumptionTempOrde.ModelGoodsInfo.nLowestDiscount < memberDiscount ? memberDiscount : memberConsumptionTempOrde.ModelGoodsInfo.nLowestDiscount;
-			memberConsumptionTempOrde.nSaleCount = Convert.ToDecimal(num.ToString());
+			decimal discount = memberConsumptionTempOrde.GInfo.MinPercent < memberDiscount ? memberDiscount : memberConsumptionTempOrde.GInfo.MinPercent;
+			memberConsumptionTempOrde.Number = Convert.ToDecimal(num.ToString());
 			foreach (JaldaLio.FormsMember.TempOrderStaffMoneyInfo staffMoneyInfo in memberConsumptionTempOrde.StaffList)
 			{
 				// Type 1 is a fixed amount per unit. Any other type is a rate on the discounted
 				// sale amount, e.g. 0.1 × 2 × 50 × 0.9 = 9.
-				staffMoneyInfo.nMoney = staffMoneyInfo.nCommissionType == 1
-					? staffMoneyInfo.nCommission * memberConsumptionTempOrde.nSaleCount
-					: staffMoneyInfo.nCommission * memberConsumptionTempOrde.nSaleCount * memberConsumptionTempOrde.ModelGoodsInfo.nPrice * discount;
+				staffMoneyInfo.Money = staffMoneyInfo.MoneyType == 1
+					? staffMoneyInfo.MoneyLimit * memberConsumptionTempOrde.Number
+					: staffMoneyInfo.MoneyLimit * memberConsumptionTempOrde.Number * memberConsumptionTempOrde.GInfo.Price * discount;
 			}
 			// The remaining count already has the previous quantity (lastNumber) taken off, so the
-			// ceiling is nNumber + lastNumber. For example, nNumber 3 and lastNumber 2 allow up to
+			// ceiling is the remaining count + lastNumber. For example, 3 remaining and lastNumber 2 allow up to
 			// 5.
-			if (this.tempOrderCountInfo_0.nNumber + this.lastNumber < num)
+			if (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount + this.lastNumber < num)
 			{
-				MessageBoxEx.Show(string.Concat(new object[]
+				DevComponents.DotNetBar.MessageBoxEx.Show(string.Concat(new object[]
 				{
 					"当前产品或分类的剩余计次消费次数为",
-					this.tempOrderCountInfo_0.nNumber + this.lastNumber,
+					this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount + this.lastNumber,
 					"次,您输入的数据超出最大值."
 				}), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				row.Cells["Column_Number"].Value = "1";
 				// Rolls the row back to a quantity of 1 by returning lastNumber and taking 1. For
-				// example, nUseNumber 5 and lastNumber 2 give 4, and nNumber 3 gives 4.
-				this.tempOrderCountInfo_0.nUseNumber = this.tempOrderCountInfo_0.nUseNumber - this.lastNumber + 1;
-				this.tempOrderCountInfo_0.nNumber = this.tempOrderCountInfo_0.nNumber + this.lastNumber - 1;
-				memberConsumptionTempOrde.nSaleCount = 1m;
-				this.CalculateOrderMoney();
+				// example, CurrentCount 5 and lastNumber 2 give 4.
+				this.tempOrderCountInfo_0.CurrentCount = this.tempOrderCountInfo_0.CurrentCount - this.lastNumber + 1;
+				memberConsumptionTempOrde.Number = 1m;
+				this.method_15();
 				this.BindGoodsCountList();
 				return;
 			}
-			if (memberConsumptionTempOrde.ModelGoodsInfo.nStock < num && this.currentSelectModelGoodsInfo.nGoodsType == 0)
+			if (memberConsumptionTempOrde.GInfo.Number < num && this.currentSelectModelGoodsInfo.GoodsType == 0)
 			{
-				MessageBoxEx.Show("当前产品库存不足,数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				DevComponents.DotNetBar.MessageBoxEx.Show("当前产品库存不足,数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				row.Cells["Column_Number"].Value = "1";
-				this.tempOrderCountInfo_0.nUseNumber = this.tempOrderCountInfo_0.nUseNumber - this.lastNumber + 1;
-				this.tempOrderCountInfo_0.nNumber = this.tempOrderCountInfo_0.nNumber + this.lastNumber - 1;
-				memberConsumptionTempOrde.nSaleCount = 1m;
-				this.CalculateOrderMoney();
+				this.tempOrderCountInfo_0.CurrentCount = this.tempOrderCountInfo_0.CurrentCount - this.lastNumber + 1;
+				memberConsumptionTempOrde.Number = 1m;
+				this.method_15();
 				this.BindGoodsCountList();
 				return;
 			}
-			// Swaps the old quantity for the new one on both counters. For example, lastNumber 2,
-			// num 4 and nNumber 3 leave nNumber at 1.
-			this.tempOrderCountInfo_0.nUseNumber = this.tempOrderCountInfo_0.nUseNumber - this.lastNumber + Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
-			this.tempOrderCountInfo_0.nNumber = this.tempOrderCountInfo_0.nNumber + this.lastNumber - num;
-			BindEventHandler bindEventHandler = new BindEventHandler(this.BindTempOrderInfo);
+			// Swaps the old quantity for the new one. For example, lastNumber 2 and num 4 raise
+			// CurrentCount by 2.
+			this.tempOrderCountInfo_0.CurrentCount = this.tempOrderCountInfo_0.CurrentCount - this.lastNumber + Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
+			BindEventHandler bindEventHandler = new BindEventHandler(this.RefreshGoodsList);
 			// Called from the UI thread, so Invoke runs the delegate synchronously.
 			base.Invoke(bindEventHandler, new object[]
 			{
@@ -130,7 +122,7 @@ namespace JaldaLio.FormsConsume
 
 		private void VerifyFingerprintInformation()
 		{
-			System.Collections.Generic.List<string> fingerMemberFingerList = ((MemberProfileManager)dbAccess).getFingerMemberFingerList();
+			System.Collections.Generic.List<string> fingerMemberFingerList = MemberProfileManager.Instance.getFingerMemberFingerList();
 			// A null or empty list returns without any callback.
 			if (fingerMemberFingerList == null)
 			{
@@ -161,10 +153,10 @@ namespace JaldaLio.FormsConsume
 		{
 			// Logs only the length of the fingerprint data, not its content.
 			string text = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, (strIdentifyFingerprintBase64 == null) ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
-			LogManager.GetLogger(typeof(ConsumePayPerViewService)).Debug(text);
+			NickLee.Common.LogManager.GetLogger(typeof(ConsumePayPerViewService)).Debug(text);
 			if (!bVerificationSuccess)
 			{
-				MessageBoxEx.Show("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
+				DevComponents.DotNetBar.MessageBoxEx.Show("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
 				return;
 			}
 			// A success with no fingerprint data shows nothing.
@@ -172,7 +164,7 @@ namespace JaldaLio.FormsConsume
 			{
 				return;
 			}
-			JaldaLio.CysaLix.Model.ModelMemCard modelMemberCardInfoByFingerMemberFinger = ((MemberProfileManager)dbAccess).getModelMemberCardInfoByFingerMemberFinger(strIdentifyFingerprintBase64);
+			JaldaLio.CysaLix.Model.ModelMemCard modelMemberCardInfoByFingerMemberFinger = MemberProfileManager.Instance.getZLModelByFinger(strIdentifyFingerprintBase64);
 			this.showMemberInfo(modelMemberCardInfoByFingerMemberFinger);
 		}
 
@@ -189,10 +181,10 @@ namespace JaldaLio.FormsConsume
 
 		private void OpenFingerprintDeviceCompleteDelegateMethod(JaldaLio.Modules.FingerReaderManager.FingerprintDeviceOpenCode openCode)
 		{
-			if (openCode != JaldaLio.Modules.FingerReaderManager.FingerprintDeviceOpenCode.OpenOK)
+			if (openCode != JaldaLio.Modules.FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
 			{
 				this.btnVerifyFingerCode.Enabled = true;
-				MessageBoxEx.Show("指纹设备打开失败，请检查指纹设备");
+				DevComponents.DotNetBar.MessageBoxEx.Show("指纹设备打开失败，请检查指纹设备");
 			}
 		}
 
@@ -201,7 +193,7 @@ namespace JaldaLio.FormsConsume
 			foreach (JaldaLio.FormsMember.TempOrderStaffMoneyInfo current in this.m_tempOrderStaffMoneyInfoList)
 			{
 				// A staff member counts as present only when both ID and staff type match.
-				if (current.nStaffID == nStaffID && current.nStaffType == nStaffType)
+				if (current.StaffID == nStaffID && current.ClassID == nStaffType)
 				{
 					return true;
 				}
@@ -224,7 +216,7 @@ namespace JaldaLio.FormsConsume
 			foreach (JaldaLio.FormsMember.TempOrderStaffMoneyInfo current in this.m_tempOrderStaffMoneyInfoList)
 			{
 				// Matches on ID alone and returns the first entry, or null if there is none.
-				if (current.nStaffID == nStaffID)
+				if (current.StaffID == nStaffID)
 				{
 					return current;
 				}

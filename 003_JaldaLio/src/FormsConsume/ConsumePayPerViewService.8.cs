@@ -6,10 +6,8 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using ZENRARENCommonFunction.ZENRARENManage;
 using JaldaLio.FormsMember;
 using JaldaLio.Controls;
 using JaldaLio.Modules;
@@ -19,23 +17,6 @@ namespace JaldaLio.FormsConsume
 {
     public partial class ConsumePayPerViewService : KeyShortcutForm
     {
-        private ModelMemCard m_modelMemberCardInfo;
-        private bool m_bIndividualConsumer;
-        public DataTable dataTableStaffClass;
-        private List<ConsumeProductTempOrde> listOrder;
-        private List<TempOrderStaffMoneyInfo> m_tempOrderStaffMoneyInfoList;
-        public ConsumeProductTempOrde m_CurrentOrderDetail;
-        private ModelGoods currentSelectModelGoodsInfo;
-        private IContainer components;
-        private Label label_Guid;
-        private ZenrarenTextBoxEx textBox_Number;
-        private DataGridView dataGridView_List;
-        private DataGridViewTextBoxColumn Column_Guid;
-        private ComboBox cbxStaff1;
-        private ComboBox cbxStaff3;
-        private ComboBox cbxStaff2;
-        private ZenrarenSearchMember searchMemberControl;
-
         /// <summary>
         /// Assigns, replaces or removes the staff member in slot nStaffNo (1 to 3) for the selected
         /// order line and works out that staff member's commission.
@@ -67,13 +48,13 @@ namespace JaldaLio.FormsConsume
                     return;
                 }
                 string selectedGuid = this.dataGridView_List.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
-                if (this.m_CurrentOrderDetail.GetGuid() != selectedGuid)
+                if (this.m_CurrentOrderDetail.Guid != selectedGuid)
                 {
                     return;
                 }
                 foreach (TempOrderStaffMoneyInfo info in m_CurrentOrderDetail.StaffList)
                 {
-                    if (info.nStaffNumber == nStaffNo)
+                    if (info.StaffNo == nStaffNo)
                     {
                         // The loop breaks right after Remove, because changing a List during
                         // foreach throws.
@@ -115,8 +96,8 @@ namespace JaldaLio.FormsConsume
             TempOrderStaffMoneyInfo item = this.GetTempOrderStaffMoneyInfoByStaffID(Convert.ToInt32(staffClassId));
             if (item != null)
             {
-                item.nMoneyType = moneyType;
-                item.decMoneyLimit = moneyLimit;
+                item.MoneyType = moneyType;
+                item.MoneyLimit = moneyLimit;
             }
             else if (m_CurrentOrderDetail == null)
             {
@@ -124,7 +105,7 @@ namespace JaldaLio.FormsConsume
             }
             else
             {
-                decimal totalPrice = this.m_CurrentOrderDetail.GetTotalPrice();
+                decimal totalPrice = this.m_CurrentOrderDetail.GInfo.Price * this.m_CurrentOrderDetail.Number;
                 decimal money;
                 if (ZENRARENConfig.StaffMoneyType == 1)
                 {
@@ -141,7 +122,7 @@ namespace JaldaLio.FormsConsume
                     money = moneyType == 1 ? moneyLimit * totalPrice : moneyLimit;
                 }
                 // This needs a staff class row, because ClassName is read from rowArray[0].
-                item = new TempOrderStaffMoneyInfo(this.m_CurrentOrderDetail.GetGuid(), nStaffNo, Convert.ToInt32(staffClassId), staffName, Convert.ToInt32(staffClassId), rowArray[0]["ClassName"].ToString(), moneyType, moneyLimit, money);
+                item = new TempOrderStaffMoneyInfo(this.m_CurrentOrderDetail.Guid, nStaffNo, Convert.ToInt32(staffClassId), staffName, Convert.ToInt32(staffClassId), rowArray[0]["ClassName"].ToString(), moneyType, moneyLimit, money);
                 m_tempOrderStaffMoneyInfoList.Add(item);
             }
 
@@ -154,7 +135,7 @@ namespace JaldaLio.FormsConsume
                 {
                     foreach (TempOrderStaffMoneyInfo info in m_CurrentOrderDetail.StaffList)
                     {
-                        if (info.nStaffNumber == nStaffNo)
+                        if (info.StaffNo == nStaffNo)
                         {
                             m_tempOrderStaffMoneyInfoList.Remove(info);
                         }
@@ -192,21 +173,21 @@ namespace JaldaLio.FormsConsume
                 return;
             }
             string guid = this.dataGridView_List.SelectedCells[0].OwningRow.Cells["Column_Guid"].Value.ToString();
-            ConsumeProductTempOrde currentOrderDetail = this.method_16(guid);
+            ConsumeProductTempOrde currentOrderDetail = this.GetConsumeProductTempOrdeByGuid(guid);
             // Lines with no goods attached leave the current selection unchanged.
-            if (currentOrderDetail.GetModelGoods() == null)
+            if (currentOrderDetail.GInfo == null)
             {
                 return;
             }
-            this.currentSelectModelGoodsInfo = currentOrderDetail.GetModelGoods();
+            this.currentSelectModelGoodsInfo = currentOrderDetail.GInfo;
             this.label_Guid.Text = guid;
-            this.ShowOrderNumber(currentOrderDetail.GetNumber());
+            this.ShowOrderNumber(currentOrderDetail.Number);
             this.BindSerachStaff(guid);
         }
 
         private void ShowOrderNumber(decimal number)
         {
-            this.method_14();
+            this.ShowSelectedGoodsInfo();
             this.textBox_Number.Text = number.ToString();
             this.textBox_Number.Focus();
             this.textBox_Number.SelectAll();
@@ -232,18 +213,18 @@ namespace JaldaLio.FormsConsume
             }
             foreach (TempOrderStaffMoneyInfo current in this.m_CurrentOrderDetail.StaffList)
             {
-                switch (current.nStaffNumber)
+                switch (current.StaffNo)
                 {
                     case 1:
-                        this.cbxStaff1.Text = current.strStaffName;
+                        this.cbxStaff1.Text = current.StaffName;
                         break;
 
                     case 2:
-                        this.cbxStaff2.Text = current.strStaffName;
+                        this.cbxStaff2.Text = current.StaffName;
                         break;
 
                     case 3:
-                        this.cbxStaff3.Text = current.strStaffName;
+                        this.cbxStaff3.Text = current.StaffName;
                         break;
                 }
             }
@@ -256,7 +237,7 @@ namespace JaldaLio.FormsConsume
         {
             foreach (ConsumeProductTempOrde orde2 in this.listOrder)
             {
-                if (orde2.GetGuid() == guid)
+                if (orde2.Guid == guid)
                 {
                     return orde2;
                 }

@@ -19,7 +19,7 @@ namespace JaldaLio.FormsConsume
 {
     public partial class ConsumePayPerViewService : KeyShortcutForm
     {
-        public string CurrentCardID;
+        public string CurrentCardID = "";
         private ModelMemCard m_modelMemberCardInfo;
         private bool m_bIndividualConsumer;
         public DataTable dataTableStaffClass;
@@ -40,77 +40,11 @@ namespace JaldaLio.FormsConsume
         private decimal decimal_3;
         public int lastNumber;
         private IContainer components;
-        private PanelEx panelEx1;
-        private ZenrarenButtonEx buttonX1;
-        private ZENRARENGroupBox groupBox_Query;
-        private Label vRpYbTiXuj;
-        private LinkLabel linkLabel_ChangeTime;
-        private Label label7;
-        private Label label_CurrentTime;
-        private Label label_MemPoint;
-        private Label label1;
-        private Label label_MemTotalMoney;
-        private Label label_MemMoney;
-        private Label label_MemLevel;
-        private Label label2;
-        private Label label_MemName;
-        private Label label3;
-        private Label label9;
-        private Label lblFingerinfo;
-        private ZENRARENGroupBox groupBox3;
-        private Label label_GOverCount;
-        private Label label15;
-        private Label label_Guid;
-        private Label label_GPoint;
-        private Label label_GNumber;
-        private Label label_GPrice;
-        private Label label_GName;
-        private ZenrarenTextBoxEx textBox_Number;
-        private Label label14;
-        private Label label12;
-        private Label label11;
-        private Label label10;
-        private ZENRARENGroupBox groupBox4;
-        private Label label_OTPoint;
-        private Label label19;
-        private Label label_OTNumber;
-        private Label bAwYktoHuJ;
-        private CheckBox cbx_SmsCountConsume;
-        private CheckBox checkBox_Print;
-        private Label label4;
-        private DataGridView dataGridView_List;
-        private DataGridViewTextBoxColumn Column_Guid;
-        private DataGridViewTextBoxColumn Column_GoodsName;
-        private DataGridViewTextBoxColumn Column_Price;
-        private DataGridViewTextBoxColumn Column_Number;
-        private DataGridViewTextBoxColumn Column_Point;
-        private DataGridViewTextBoxColumn Column_List_CountID;
-        private ZenrarenTextBoxEx textBox_Remark;
-        private ZENRARENGroupBox groupBox5;
-        private DataGridView dataGridView_Goods;
-        private ZENRARENGroupBox Panl_Staff;
-        private Label label30;
-        private ComboBox cbxStaff1;
-        private ComboBox cbxStaff3;
-        private Label label16;
-        private Label label29;
-        private ComboBox cbxStaff2;
-        private ZenrarenTextBoxEx textBox_GoodsCode;
-        private Timer timer_0;
-        private ImageList imageList_0;
-        private ToolTip toolTip_0;
-        private ContextMenuStrip contextMenuStrip_Order;
-        private ToolStripMenuItem ToolStripMenuItem_Edit;
-        private ToolStripMenuItem ToolStripMenuItem_Delete;
-        private DataGridViewTextBoxColumn Column_CountID;
-        private DataGridViewTextBoxColumn Column_GoodsID;
-        private DataGridViewTextBoxColumn Column_Name;
-        private DataGridViewTextBoxColumn Column_Quantity;
-        private DataGridViewLinkColumn Column_Choose;
-        private ZenrarenButtonEx button_Expense;
-        private ZenrarenButtonEx button_query_goods;
-        private ZenrarenButtonEx btnVerifyFingerCode;
-        private ZenrarenSearchMember searchMemberControl;
+
+        public ConsumePayPerViewService()
+        {
+            this.InitializeComponent();
+        }
         public ModelMemCard modelMemberCardInfo
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -191,7 +125,7 @@ namespace JaldaLio.FormsConsume
                 this.searchMemberControl.Text = "";
                 return;
             }
-            if (this.m_modelMemberCardInfo.LimitFlag == 1 && this.m_modelMemberCardInfo.LimitDate < DateTime.Now)
+            if (this.m_modelMemberCardInfo.IsPast == 1 && this.m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 // An expired card is marked with state 1 in the store before it is refused. A
                 // later lookup then fails the state check above instead of the date check.
@@ -207,7 +141,7 @@ namespace JaldaLio.FormsConsume
             this.label_MemPoint.Text = this.m_modelMemberCardInfo.Point.ToString();
             this.label_MemTotalMoney.Text = this.m_modelMemberCardInfo.TotalMoney.ToString("0.00");
             // The level name is followed by the discount to two places, for example "(0.85)".
-            this.label_MemLevel.Text = this.m_modelMemberCardInfo.LevelName + "(" + this.m_modelMemberCardInfo.Discount.ToString("0.00") + ")";
+            this.label_MemLevel.Text = Program.LevelIDToName(this.m_modelMemberCardInfo.LevelID) + "(" + this.m_modelMemberCardInfo.LevelPercent.ToString("0.00") + ")";
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private TempOrderCountInfo method_20(int int_1)
@@ -248,7 +182,7 @@ namespace JaldaLio.FormsConsume
                 // Pending quantities are keyed by the card entry's ID. That is the same value
                 // stored in the first grid column of every selectable row.
                 TempOrderCountInfo countInfo = this.method_20(Convert.ToInt32(dataRow["ID"].ToString()));
-                int usedCount = (countInfo != null) ? countInfo.Quantity : 0;
+                int usedCount = (countInfo != null) ? countInfo.CurrentCount : 0;
                 // Remaining uses are the stored OverCount minus what the pending order already
                 // takes for this card entry. For example, OverCount 5 with 2 pending shows 3. An
                 // entry with 5 stored and 5 pending drops out of the list.

@@ -192,12 +192,10 @@ namespace JaldaLio.FormsConsume
             // searchMemberControl
             // 
             this.searchMemberControl.BackColor = System.Drawing.Color.Transparent;
-            this.searchMemberControl.CardNo = "";
+            this.searchMemberControl.CardID = "";
             this.searchMemberControl.Font = new System.Drawing.Font("Microsoft YaHei", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.searchMemberControl.IsFocus = true;
             this.searchMemberControl.Location = new System.Drawing.Point(13, 17);
             this.searchMemberControl.Margin = new System.Windows.Forms.Padding(0);
-            this.searchMemberControl.MemberID = 0;
             this.searchMemberControl.Name = "searchMemberControl";
             this.searchMemberControl.Padding = new System.Windows.Forms.Padding(1);
             this.searchMemberControl.Size = new System.Drawing.Size(318, 33);
@@ -476,9 +474,9 @@ namespace JaldaLio.FormsConsume
             this.textBox_Number.LeftPadding = 0;
             this.textBox_Number.Location = new System.Drawing.Point(289, 12);
             this.textBox_Number.Name = "textBox_Number";
-            this.textBox_Number.Placeholder = "";
-            this.textBox_Number.PlaceholderFont = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.textBox_Number.PlaceholderForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.textBox_Number.NullText = "";
+            this.textBox_Number.NullTextFont = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.textBox_Number.NullTextForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             this.textBox_Number.Size = new System.Drawing.Size(60, 26);
             this.textBox_Number.TabIndex = 4;
             this.textBox_Number.Visible = false;
@@ -688,9 +686,9 @@ namespace JaldaLio.FormsConsume
             this.textBox_Remark.Location = new System.Drawing.Point(438, 512);
             this.textBox_Remark.Multiline = true;
             this.textBox_Remark.Name = "textBox_Remark";
-            this.textBox_Remark.Placeholder = "";
-            this.textBox_Remark.PlaceholderFont = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.textBox_Remark.PlaceholderForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.textBox_Remark.NullText = "";
+            this.textBox_Remark.NullTextFont = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.textBox_Remark.NullTextForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             this.textBox_Remark.Size = new System.Drawing.Size(728, 38);
             this.textBox_Remark.TabIndex = 43;
             // 
@@ -869,9 +867,9 @@ namespace JaldaLio.FormsConsume
             this.textBox_GoodsCode.LeftPadding = 0;
             this.textBox_GoodsCode.Location = new System.Drawing.Point(6, 20);
             this.textBox_GoodsCode.Name = "textBox_GoodsCode";
-            this.textBox_GoodsCode.Placeholder = "";
-            this.textBox_GoodsCode.PlaceholderFont = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.textBox_GoodsCode.PlaceholderForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+            this.textBox_GoodsCode.NullText = "";
+            this.textBox_GoodsCode.NullTextFont = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.textBox_GoodsCode.NullTextForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             this.textBox_GoodsCode.Size = new System.Drawing.Size(253, 29);
             this.textBox_GoodsCode.TabIndex = 1;
             // 

@@ -9,7 +9,6 @@ using JaldaLio.Controls;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using ZENRARENControlLibrary.Control;
 
 namespace JaldaLio.FormsMember
 {
@@ -97,7 +96,7 @@ namespace JaldaLio.FormsMember
             {
                 // F2 opens the IC card reader window when IC cards are enabled. Otherwise it puts
                 // the cursor in the card box for typed or scanned input.
-                if (ZENRARENConfig.Sys_UseICCard)
+                if (ZENRARENConfig.Sys_UseICCard != 0)
                 {
                     ICCardMgr ic = new ICCardMgr();
                     // The read card number is routed back through ic_ICCardReaded.
@@ -402,7 +401,7 @@ namespace JaldaLio.FormsMember
         /// <param name="openCode"></param>
         private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
         {
-            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.FingerprintDeviceOpenSucceed)
+            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
             {
                 btnVerifyFingerCode.Enabled = true;
                 MessageBoxFunction.showInfoMessageBox("指纹设备打开失败，请检查指纹设备");

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using JaldaLio.Modules;
 using ZENRARENControlLibrary.ButtonEx;
 using DevComponents.DotNetBar;
-using ZENRARENControlLibrary.DropDown.AutoComplete;
-using ZENRARENControlLibrary.TextBox;
 using System.Threading;
 using JaldaLio.Common;
 using ZENRARENCommonFunction.Device;

@@ -6,6 +6,10 @@ namespace JaldaLio.FormsMember
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using JaldaLio.Common;
+    using JaldaLio.CysaLix.BLL;
+    using JaldaLio.CysaLix.Model;
+    using JaldaLio.Modules;
     using JaldaLio.SystemManager;
     using ZENRARENControlLibrary.ButtonEx;
 
@@ -35,6 +39,26 @@ namespace JaldaLio.FormsMember
         private string memIdList;
 
         public event RefreshHandler MemListRefresh;
+
+        /// <summary>
+        /// memIdList: the card numbers of the members checked in the member list, each followed
+        /// by a comma.
+        /// </summary>
+        public MemBatchPayPerRecharge(string memIdList)
+        {
+            this.InitializeComponent();
+            this.memIdList = memIdList;
+            this.tempCountList = new List<TempCountInfo>();
+            this.formStateDiagram = new FormStateDiagram();
+        }
+
+        /// <summary>
+        /// The member list hands in its reload here; it runs once the batch is saved.
+        /// </summary>
+        public void method_0(RefreshHandler handler)
+        {
+            this.MemListRefresh += handler;
+        }
 
         public string MemIdList
         {
@@ -198,6 +222,9 @@ namespace JaldaLio.FormsMember
             this.linkLabel_Count_Edit.Text = "修改计次项目";
             this.linkLabel_Count_Edit.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel_Count_Add_LinkClicked);
             this.backgroundWorker.WorkerReportsProgress = true;
+            this.backgroundWorker.DoWork += new DoWorkEventHandler(this.backgroundWorker_DoWork);
+            this.backgroundWorker.ProgressChanged += new ProgressChangedEventHandler(this.backgroundWorker_ProgressChanged);
+            this.backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
             this.btnExit.AccessibleRole = AccessibleRole.PushButton;
             this.btnExit.DialogResult = DialogResult.Cancel;
             this.btnExit.FlatAppearance.MouseDownBackColor = Color.FromArgb(0x4f, 0x99, 0xd7);
@@ -296,6 +323,70 @@ namespace JaldaLio.FormsMember
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// Saves every count item for every card on the worker thread, as RechargeMoney saves
+        /// them for one member; a card that is missing or not in normal state is skipped. The
+        /// result is the number of members recharged.
+        /// </summary>
+        private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            string[] cards = this.MemIdList.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            Recharge recharge = new Recharge();
+            int done = 0;
+            for (int i = 0; i < cards.Length; i++)
+            {
+                ModelMemCard member = new MemCard().GetModel(cards[i].Trim());
+                if (member != null && member.State == CardState.Normal)
+                {
+                    foreach (TempCountInfo temp in this.tempCountList)
+                    {
+                        string paymentID = "CC" + DateTime.Now.ToString("yyMMddhhmmssff");
+                        temp.RecInfo.MemID = member.ID;
+                        temp.RecInfo.CardID = member.CardID;
+                        temp.RecInfo.MemName = member.Name;
+                        temp.RecInfo.ReCode = paymentID;
+                        temp.CountInfo.CardID = member.CardID;
+                        temp.CountInfo.ReCountCode = paymentID;
+                        if (temp.StaffMoneyInfo != null)
+                        {
+                            temp.StaffMoneyInfo.GoodsID = temp.CountInfo.GoodsID;
+                            temp.StaffMoneyInfo.GoodsName = temp.CountInfo.Msg;
+                            temp.StaffMoneyInfo.OrderCode = paymentID;
+                            temp.StaffMoneyInfo.Remark = "会员[" + member.Name + "],充次[" + temp.RecInfo.Money.ToString("0.00") + "获得提成";
+                        }
+                        recharge.Add(temp.RecInfo, temp.CountInfo, temp.StaffMoneyInfo);
+                    }
+                    done++;
+                }
+                this.backgroundWorker.ReportProgress((i + 1) * 100 / cards.Length);
+            }
+            e.Result = done;
+        }
+
+        private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            this.formStateDiagram.LabText = "已完成 : % " + e.ProgressPercentage.ToString();
+        }
+
+        private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            this.formStateDiagram.CloseMySelf();
+            if (e.Error != null)
+            {
+                MessageBox.Show("批量充次失败:" + e.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            MessageBox.Show("批量充次完成,共为 " + e.Result + " 位会员充次.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            SystemLogManager.writeOperationLog("会员批量充次", ManagerType.ManagerMember, "会员卡号:" + this.MemIdList.TrimEnd(','));
+            if (this.MemListRefresh != null)
+            {
+                this.MemListRefresh();
+            }
+            this.tempCountList.Clear();
+            this.BindCountGrid();
+            this.Close();
         }
 
         private TempCountInfo GetTempCountInfo(string guid)

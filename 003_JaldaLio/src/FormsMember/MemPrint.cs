@@ -15,12 +15,6 @@ using JaldaLio.Common;
 using JaldaLio.FormsProduct;
 
 using FastReport;
-using FastReport.Code;
-using FastReport.Data;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Table;
-using FastReport.Utils;
 using System.Security.Cryptography;
 
 namespace JaldaLio.FormsMember
@@ -62,6 +56,14 @@ namespace JaldaLio.FormsMember
         public MemPrint()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 打印查询条件 where 下的会员 (MemberList passes its current filter).
+        /// </summary>
+        public MemPrint(string where) : this()
+        {
+            orderStr = where;
         }
 
         #region 按钮事件
@@ -173,6 +175,8 @@ namespace JaldaLio.FormsMember
             DataSet ds1 = _mem.GetList(pageIndex, pageSize, ref rowCount, fi);
 
             BuildFieldList();
+            // Opened without a caller's column list, it offers its own fields.
+            if (fieldsList == null) fieldsList = gridFieldList;
 
             InitGridColumns();
 

@@ -59,9 +59,11 @@ namespace JaldaLio.FormsMember
             model.Email = txtEmail.Text.Trim();
             model.IDCard = txt_ShenFZ.Text.Trim();
             model.Remark = txtRemark.Text;
-            model.Photo = labPhoto.Text;
+            // labPhoto holds the designer text "label_photo" until a photo is chosen.
+            model.Photo = labPhoto.Text == "label_photo" ? "" : labPhoto.Text;
             model.CardmianID = ZENRARENConfig.Member_IsCardmianID ? model.CardID : textBoxCardSurfaceNo.Text.Trim();
-            model.LevelID = (int)((ComplexItemModel)cmbLevel.SelectedItem).ValueMember;
+            // With no card levels set up the member keeps the level it has (0 for a new one).
+            model.LevelID = cmbLevel.SelectedItem == null ? model.LevelID : (int)((ComplexItemModel)cmbLevel.SelectedItem).ValueMember;
             model.State = (CardState)cboState.SelectedIndex;
             model.Sex = cmbGender.SelectedIndex;
             model.IsPointAuto = checkBoxIsPointAuto.Checked ? 1 : 0;

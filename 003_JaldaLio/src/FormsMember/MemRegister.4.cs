@@ -153,7 +153,9 @@ namespace JaldaLio.FormsMember
 					string text = dataRow["Photo"].ToString();
 					if (text.IndexOf("http") != 0)
 					{
-						this.pictureBoxMemberPhoto.Load("D:" + text);
+						// A member without a stored photo file keeps the empty picture; Load would throw.
+						if (System.IO.File.Exists("D:" + text))
+							this.pictureBoxMemberPhoto.Load("D:" + text);
 					}
 					else
 					{

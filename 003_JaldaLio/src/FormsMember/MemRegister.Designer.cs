@@ -26,7 +26,7 @@ namespace JaldaLio.FormsMember
             {
                 //新增
                 var newItem = new RechargeCount();
-                newItem.OnRefreshData += new RechargeCountHandler(AddCountInfo);
+                newItem.RechargeCountSelected += new RechargeCountHandler(AddCountInfo);
                 newItem.ShowDialog(this);
             }
             else if (semText == "linkLabel_Count_Del")
@@ -67,7 +67,7 @@ namespace JaldaLio.FormsMember
                 string code = this.dataGridView_List.SelectedRows[0].Cells[0].Value.ToString();
 
                 var newItem = new RechargeCount();
-                newItem.OnRefreshData += new RechargeCountHandler(AddCountInfo);
+                newItem.RechargeCountSelected += new RechargeCountHandler(AddCountInfo);
                 newItem.CurrentItem = FindCountInfo(code);
                 newItem.ShowDialog(this);
             }

@@ -84,7 +84,7 @@ namespace JaldaLio.FormsMember
                             break;
                         }
                         RechargeMoney rechargeMoneyForm = new RechargeMoney(Convert.ToInt32(dataGridView_List.SelectedRows[0].Cells[1].Value.ToString()));
-                        rechargeMoneyForm.RefreshEvent += RefreshList;
+                        rechargeMoneyForm.MemListRefresh += RefreshList;
                         // Type 1 tops up the balance and type 2 tops up service counts. It is set
                         // before ShowDialog so the dialog has it when shown.
                         rechargeMoneyForm.CurrentRecType = 1;

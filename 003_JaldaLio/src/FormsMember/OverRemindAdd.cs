@@ -34,6 +34,11 @@ namespace JaldaLio.FormsMember
         private Label label1;
         private ZenrarenButtonEx btnSave;
 
+        public OverRemindAdd()
+        {
+            this.InitializeComponent();
+        }
+
         public event OverHandler over
         {
             add

@@ -33,6 +33,11 @@ namespace JaldaLio.FormsMember
 
         private System.ComponentModel.IContainer components = null;
 
+        public PasswordConfirm()
+        {
+            this.InitializeComponent();
+        }
+
         private void PasswordConfirm_Load(object sender, EventArgs e)
         {
             this.Text = "密码验证";
@@ -189,7 +194,7 @@ namespace JaldaLio.FormsMember
         /// </summary>
         private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
         {
-            if (FingerReaderManager.FingerprintDeviceOpenCode.FingerprintDeviceOpenSuccess != openCode)
+            if (FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess != openCode)
             {
                 btnVerifyFingerCode.Enabled = true;
                 MessageBoxFunction.showInfoMessageBox("指纹设备打开失败，请检查指纹设备");

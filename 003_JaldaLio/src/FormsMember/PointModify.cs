@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Controls;
-using JaldaLio.FormsPub;
 using JaldaLio.Common;
 using JaldaLio.Modules;
 using ZENRARENCommonFunction.Log;
@@ -46,7 +45,7 @@ namespace JaldaLio.FormsMember
             lblFingerinfo.Text = (Modules.ZENRARENConfig.SysIsFinger ? "输入指纹请点击：" : "");
             // When no card matches the preset ID, nothing is shown and the search state is left as
             // is.
-            if (m_strCurrentCardID != "")
+            if (!string.IsNullOrEmpty(m_strCurrentCardID))
             {
                 MemCard memCardBll = new MemCard();
                 m_modelMemberCardInfo = (ModelMemCard)memCardBll.GetModel(m_strCurrentCardID);
@@ -244,12 +243,12 @@ namespace JaldaLio.FormsMember
             }
             else if (hotKeyID == "1020")
             {                
-                if (Modules.ZENRARENConfig.Sys_UseICCard)
+                if (Modules.ZENRARENConfig.Sys_UseICCard != 0)
                 {                    
                     ICCardMgr iccard = new ICCardMgr();
                     // A card read by the reader goes through the same lookup as a typed card
                     // number.
-                    iccard.ICCardReaded += new JaldaLio.Modules.ICCardReadDelegateFunction(OnICCardReaded);
+                    iccard.ICCardReaded += new ICCardReadDelegateFunction(OnICCardReaded);
                     iccard.Show();
                 }
                 else
@@ -409,7 +408,7 @@ namespace JaldaLio.FormsMember
 
         private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
         {
-            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.FDOC_Successed)
+            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
             {
                 btnVerifyFingerCode.Enabled = true;
                 MessageBoxFunction.showInfoMessageBox("指纹设备打开失败，请检查指纹设备");

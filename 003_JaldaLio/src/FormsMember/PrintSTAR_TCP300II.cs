@@ -475,7 +475,7 @@ namespace JaldaLio.FormsMember
         /// </summary>
         string AdjustNumberPosition(string pstr)
         {
-            int cnum = ZENRARENCommonFunction.PrintCardNativeRD.AdjustStringLength(pstr);
+            int cnum = PrintCardNativeRD.AdjustStringLength(pstr);
             if (cnum == maxChar)
             {
                 return pstr;
@@ -917,7 +917,7 @@ namespace JaldaLio.FormsMember
                         // AdjustStringLength gives 1 or 2 per character.
                         foreach (var cTemp in pstrtemp)
                         {
-                            switch (ZENRARENCommonFunction.PrintCardNativeRD.AdjustStringLength(cTemp.ToString()))
+                            switch (PrintCardNativeRD.AdjustStringLength(cTemp.ToString()))
                             {
                                 case 1:
                                     if (num == 20)
@@ -1255,7 +1255,7 @@ namespace JaldaLio.FormsMember
                         {
                             // Same 20-unit wrapping as in PrintPayPerRecharge. A width-2 character
                             // moves to a new row when 19 or 20 units are already used.
-                            switch (ZENRARENCommonFunction.PrintCardNativeRD.AdjustStringLength(cTemp.ToString()))
+                            switch (PrintCardNativeRD.AdjustStringLength(cTemp.ToString()))
                             {
                                 case 1:
                                     if (num == 20)
@@ -1397,5 +1397,63 @@ namespace JaldaLio.FormsMember
         {
             return 0;
         }
-    }
+    
+        /// <summary>
+        /// 回收卡: clears the card's second track and ejects it.
+        /// </summary>
+        public int PrintCardRecycle()
+        {
+            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            if (m_ret == -1)
+            {
+                return -1;
+            }
+            StringBuilder strData = new StringBuilder("");
+            m_ret = GClass0.SettingTrackBuf('2', strData, strData.Length, ref m_LongCount, GClass0.waitTime);
+            if (m_ret == 0)
+            {
+                m_ret = GClass0.WriteTrack('1', 2, ref m_LongCount, GClass0.waitTime);
+            }
+            GClass0.DischargeCard(1, ref m_LongCount, GClass0.waitTime);
+            GClass0.CloseCom(GClass0.bComId);
+            return m_ret == 0 ? 0 : (m_ret == StatusFailed ? -1 : -10);
+        }
+
+        /// <summary>
+        /// 储值卡扣款: the items of the sub-money receipt that the settings switch on, as the other
+        /// receipts of this printer lay them out.
+        /// </summary>
+        public int PrintSubMoney(ModelMemCard memInfo, decimal Money)
+        {
+            int lineNum = 0;
+            StringBuilder pstr = new StringBuilder();
+            if (PrintCardConfig.SubMoneyItem[8])
+            {
+                pstr.Append("###储值卡扣款###" + "\r\n\r\n");
+            }
+            string[] items = new string[]
+            {
+                "会员卡号:" + AdjustNumberPosition(memInfo.CardID),
+                "会员姓名:" + AdjustNumberPosition(memInfo.Name),
+                "会员类别:" + AdjustNumberPosition(new CardLevel().GetModel(memInfo.LevelID).LevelName),
+                "当前余额:" + AdjustNumberPosition(memInfo.Money.ToString("0.00")),
+                "当前积分:" + AdjustNumberPosition(memInfo.Point.ToString()),
+                "扣款金额:" + AdjustNumberPosition(Money.ToString("0.00")),
+                "操作日期:" + AdjustNumberPosition(DateTime.Now.ToString("yyyy-MM-dd"))
+            };
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (PrintCardConfig.SubMoneyItem[i])
+                {
+                    pstr.Append(items[i]);
+                    pstr.Append(PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn && (++lineNum) % 2 != 0 ? space : "\r\n");
+                }
+            }
+            if (PrintCardConfig.SubMoneyItem[7])
+            {
+                pstr.Append("\r\n" + PrintCardConfig.SubMoneyAD);
+            }
+            return Print(pstr.ToString());
+        }
+}
 }

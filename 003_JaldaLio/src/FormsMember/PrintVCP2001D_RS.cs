@@ -178,7 +178,7 @@ namespace JaldaLio.FormsMember
 
             // Track 2 holds the decoded configured password and track 3 holds the card ID.
             // VerifyAndReadPrintCard compares the same decoded value when it reads a card back.
-            strBody = new StringBuilder(CEncoder.Decode(PrintCardConfig.SpPassword));
+            strBody = new StringBuilder(JaldaLio.Common.DEncrypt.DESEncrypt.Decrypt(PrintCardConfig.SpPassword));
             //进卡
             PrintCardNativeRD.CardInOver(m_hCom, 3);
             //写第二条磁道
@@ -250,7 +250,7 @@ namespace JaldaLio.FormsMember
             // Only the text up to the first NUL is compared, because the 104-byte buffer is
             // zero-filled beyond what the device writes. The decoded configured password is
             // trimmed before the comparison; the card data is not.
-            if (Encoding.Default.GetString(bufPassword).Split(new char[] { '\0' })[0].Equals(CEncoder.Decode(PrintCardConfig.SpPassword).Trim()))
+            if (Encoding.Default.GetString(bufPassword).Split(new char[] { '\0' })[0].Equals(JaldaLio.Common.DEncrypt.DESEncrypt.Decrypt(PrintCardConfig.SpPassword).Trim()))
             {
                 bufRead = new byte[104];
                 result = PrintCardNativeRD.ThirdTrackRead(m_hCom, bufRead, 3);
@@ -708,12 +708,12 @@ namespace JaldaLio.FormsMember
 
             // RegItem is tested with != 0 and the shop items with == true, so the two
             // configuration arrays have different element types.
-            if (PrintCardConfig.RegItem[9] != 0)
+            if (PrintCardConfig.RegItem[9])
             {
                 strBody.Append("###会员信息###\r\n\r\n");
             }
 
-            if (PrintCardConfig.RegItem[0] != 0)
+            if (PrintCardConfig.RegItem[0])
             {
                 strBody.Append("会员卡号:" + AddBlank(memInfo.CardID));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -725,7 +725,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RegItem[1] != 0)
+            if (PrintCardConfig.RegItem[1])
             {
                 strBody.Append("会员姓名:" + AddBlank(memInfo.Name));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -737,7 +737,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RegItem[2] != 0)
+            if (PrintCardConfig.RegItem[2])
             {
                 strBody.Append("会员类别:" + AddBlank(new CardLevel().GetModel(memInfo.LevelID).LevelName));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -749,7 +749,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RegItem[3] != 0)
+            if (PrintCardConfig.RegItem[3])
             {
                 strBody.Append("当前余额:" + AddBlank(memInfo.Money.ToString("0.00")));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -761,14 +761,14 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RegItem[4] != 0)
+            if (PrintCardConfig.RegItem[4])
             {
                 strBody.Append("当前积分:" + AddBlank(memInfo.Point.ToString()));
             }
 
             strBody.Append("\r\n\r\n");
             sign = 0;
-            if (PrintCardConfig.RegItem[5] != 0)
+            if (PrintCardConfig.RegItem[5])
             {
                 // Unlike the other values the birthday is not padded, so the next column may not
                 // line up.
@@ -782,7 +782,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RegItem[6] != 0)
+            if (PrintCardConfig.RegItem[6])
             {
                 // IsPast == 0 prints the literal text for permanent validity instead of an expiry
                 // date.
@@ -796,12 +796,12 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RegItem[7] != 0)
+            if (PrintCardConfig.RegItem[7])
             {
                 strBody.Append("操作日期:" + AddBlank(DateTime.Now.ToString("yyyy-MM-dd")));
             }
             strBody.Append("\r\n\r\n");
-            if (PrintCardConfig.RegItem[8] != 0)
+            if (PrintCardConfig.RegItem[8])
             {
                 strBody.Append(PrintCardConfig.RegAD);
             }
@@ -813,11 +813,11 @@ namespace JaldaLio.FormsMember
         {
             StringBuilder strBody = new StringBuilder();
             int sign = 0;
-            if (PrintCardConfig.RechargeItem[10] != 0)
+            if (PrintCardConfig.RechargeItem[10])
             {
                 strBody.Append("*******充值信息*******\r\n\r\n");
             }
-            if (PrintCardConfig.RechargeItem[0] != 0)
+            if (PrintCardConfig.RechargeItem[0])
             {
                 strBody.Append("会员卡号:" + AddBlank(cardId));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -829,7 +829,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[1] != 0)
+            if (PrintCardConfig.RechargeItem[1])
             {
                 strBody.Append("会员姓名:" + AddBlank(name));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -841,7 +841,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[2] != 0)
+            if (PrintCardConfig.RechargeItem[2])
             {
                 strBody.Append("会员类别:" + AddBlank(level));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -853,7 +853,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[3] != 0)
+            if (PrintCardConfig.RechargeItem[3])
             {
                 // The balance printed is the history balance plus the top-up and the gift, not
                 // curMoney. Example: 50.00 + 100.00 + 20.00 prints 170.00.
@@ -867,14 +867,14 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[4] != 0)
+            if (PrintCardConfig.RechargeItem[4])
             {
                 strBody.Append("会员积分:" + AddBlank(point.ToString()));
             }
 
             strBody.Append("\r\n\r\n");
             sign = 0;
-            if (PrintCardConfig.RechargeItem[5] != 0)
+            if (PrintCardConfig.RechargeItem[5])
             {
                 strBody.Append("充值金额:" + AddBlank((inMoney).ToString("0.00")));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -886,7 +886,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[6] != 0)
+            if (PrintCardConfig.RechargeItem[6])
             {
                 strBody.Append("赠送总额:" + AddBlank((giftMoney).ToString("0.00")));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -898,7 +898,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[7] != 0)
+            if (PrintCardConfig.RechargeItem[7])
             {
                 // The total top-up is the paid amount plus the gift: 100.00 + 20.00 prints 120.00.
                 strBody.Append("合计充值:" + AddBlank((inMoney + giftMoney).ToString("0.00")));
@@ -911,13 +911,13 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.RechargeItem[8] != 0)
+            if (PrintCardConfig.RechargeItem[8])
             {
                 strBody.Append("操作日期:" + AddBlank(DateTime.Now.ToString("yyyy-MM-dd")));
             }
 
             strBody.Append("\r\n\r\n");
-            if (PrintCardConfig.RechargeItem[9] != 0)
+            if (PrintCardConfig.RechargeItem[9])
             {
                 strBody.Append(PrintCardConfig.RecAD);
             }
@@ -1285,12 +1285,12 @@ namespace JaldaLio.FormsMember
         {
             StringBuilder strBody = new StringBuilder();
             int sign = 0;
-            if (PrintCardConfig.SubMoneyItem[8] != 0)
+            if (PrintCardConfig.SubMoneyItem[8])
             {
                 strBody.Append("###储值卡扣款###\r\n\r\n");
             }
 
-            if (PrintCardConfig.SubMoneyItem[0] != 0)
+            if (PrintCardConfig.SubMoneyItem[0])
             {
                 strBody.Append("会员卡号:" + AddBlank(memInfo.CardID));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -1302,7 +1302,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.SubMoneyItem[1] != 0)
+            if (PrintCardConfig.SubMoneyItem[1])
             {
                 strBody.Append("会员姓名:" + AddBlank(memInfo.Name));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -1314,7 +1314,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.SubMoneyItem[2] != 0)
+            if (PrintCardConfig.SubMoneyItem[2])
             {
                 strBody.Append("会员类别:" + AddBlank(new CardLevel().GetModel(memInfo.LevelID).LevelName));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -1326,7 +1326,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.SubMoneyItem[3] != 0)
+            if (PrintCardConfig.SubMoneyItem[3])
             {
                 strBody.Append("当前余额:" + AddBlank(memInfo.Money.ToString("0.00")));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -1338,7 +1338,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.SubMoneyItem[4] != 0)
+            if (PrintCardConfig.SubMoneyItem[4])
             {
                 strBody.Append("当前积分:" + AddBlank(memInfo.Point.ToString()));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -1362,7 +1362,7 @@ namespace JaldaLio.FormsMember
                 strBody.Append("\r\n");
             }
             sign = 0;
-            if (PrintCardConfig.SubMoneyItem[5] != 0)
+            if (PrintCardConfig.SubMoneyItem[5])
             {
                 // The deducted amount is not padded with AddBlank.
                 strBody.Append("扣款金额:" + Money.ToString("0.00"));
@@ -1375,7 +1375,7 @@ namespace JaldaLio.FormsMember
                     strBody.Append("\r\n");
                 }
             }
-            if (PrintCardConfig.SubMoneyItem[6] != 0)
+            if (PrintCardConfig.SubMoneyItem[6])
             {
                 strBody.Append("操作日期:" + AddBlank(DateTime.Now.ToString("yyyy-MM-dd")));
                 if (PrintCardConfig.IsHorizontal && PrintCardConfig.IsPrintDoubleColumn)
@@ -1395,7 +1395,7 @@ namespace JaldaLio.FormsMember
             {
                 strBody.Append("\r\n");
             }
-            if (PrintCardConfig.SubMoneyItem[7] != 0)
+            if (PrintCardConfig.SubMoneyItem[7])
             {
                 strBody.Append(PrintCardConfig.SubMoneyAD);
             }

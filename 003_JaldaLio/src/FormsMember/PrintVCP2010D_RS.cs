@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using BelleRa.CasicoPrint;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 

@@ -78,9 +78,9 @@ namespace JaldaLio.FormsMember
 		private void comboBox_Class_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// SelectedValue is assumed non-null here, and SelectedItem is assumed to be a
-			// DataRowView with a "Key" column.
+			// DataRowView with the ClassName column of the goods-class list.
 			label_info.Text = comboBox_Class.SelectedValue.ToString();
-			label_msg.Text = ((DataRowView)comboBox_Class.SelectedItem)["Key"].ToString().Replace("-", "");
+			label_msg.Text = ((DataRowView)comboBox_Class.SelectedItem)["ClassName"].ToString().Replace("-", "");
 			label_choose.Text = "类别编号:" + label_info.Text;
 			label_choose1.Text = "产品名称:" + label_msg.Text;
 			textBox_Remark2.Text = "类别名称:" + label_msg.Text;

@@ -340,7 +340,7 @@ namespace JaldaLio.FormsMember
                             // so repeated presses do not pile extra handlers onto one reader.
                             ICCardMgr icCardMgr = new ICCardMgr();
                             icCardMgr.ICCardReaded += new ICCardReadDelegateFunction(ic_ICCardReaded);
-                            icCardMgr.ReadCard();
+                            icCardMgr.Show();
                         }
                         else
                         {

@@ -129,13 +129,13 @@ namespace JaldaLio.FormsMember
             tabControl_Count.TabPages.Add(tabPage1);
             tabControl_Count.TabPages.Add(tabPage2);
             dataGridViewCountListTemp = Place(tabPage1, new DataGridView(), "dataGridViewCountListTemp", 5, 5, 710, 170);
-            dataGridViewTextBoxColumn1 = Column("Guid", 0); dataGridViewTextBoxColumn1.Visible = false;
+            dataGridViewTextBoxColumn1 = Column("Guid", 5); dataGridViewTextBoxColumn1.Visible = false;
             dataGridViewTextBoxColumn2 = Column("产品/类别", 150); dataGridViewTextBoxColumn5 = Column("类型", 80);
             dataGridViewTextBoxColumn15 = Column("次数", 80); dataGridViewTextBoxColumn16 = Column("单号", 120);
             dataGridViewTextBoxColumn17 = Column("支付金额", 90); dataGridViewTextBoxColumn18 = Column("提成员工", 90);
             dataGridViewCountListTemp.Columns.AddRange(new DataGridViewColumn[] { dataGridViewTextBoxColumn1, dataGridViewTextBoxColumn2, dataGridViewTextBoxColumn5, dataGridViewTextBoxColumn15, dataGridViewTextBoxColumn16, dataGridViewTextBoxColumn17, dataGridViewTextBoxColumn18 });
             dataGridViewCountHistory = Place(tabPage2, new DataGridView(), "dataGridViewCountHistory", 5, 5, 710, 240);
-            dataGridViewTextBoxColumn19 = Column("ID", 0); dataGridViewTextBoxColumn19.Visible = false;
+            dataGridViewTextBoxColumn19 = Column("ID", 5); dataGridViewTextBoxColumn19.Visible = false;
             dataGridViewTextBoxColumn20 = Column("产品/类别", 150); dataGridViewTextBoxColumn21 = Column("类型", 80);
             dataGridViewTextBoxColumn22 = Column("总次数", 80); dataGridViewTextBoxColumn23 = Column("剩余次数", 80);
             dataGridViewTextBoxColumn24 = Column("支付金额", 90); dataGridViewTextBoxColumn25 = Column("添加时间", 140);

@@ -38,6 +38,11 @@ namespace JaldaLio.FormsMember
         private Label label_MemLevel;
         private Label label3;
 
+        public frmCardCheck()
+        {
+            this.InitializeComponent();
+        }
+
         private void searchMemberControl_EventMemberSelected(JaldaLio.CysaLix.Model.ModelMemCard selectedMemInfo)
         {
             this.m_modelMemberCardInfo = selectedMemInfo;

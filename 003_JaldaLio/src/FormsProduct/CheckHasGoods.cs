@@ -45,7 +45,7 @@ namespace JaldaLio.FormsProduct
             {
                 return this.int_0;
             }
-            this.string_0 = (string)Program.GetChildClassListStr(dtClass, id, (object)(new StringBuilder()));
+            this.string_0 = Program.GetChildClassListStr(dtClass, id, new StringBuilder());
             this.string_1 = this.string_0.Split(new char[] { ',' });
             string[] arrIds = this.string_1;
             // Each child id recurses and adds to the shared counter; child return values are

@@ -205,7 +205,7 @@ namespace JaldaLio.FormsProduct
             searchGoods.AllowQueryDB = true;
             // OnGoodsSelected runs while the dialog is still open, so items are added before
             // ShowDialog returns.
-            searchGoods.OnSelected += new SearchGoodsSelectedHandler(this.OnGoodsSelected);
+            searchGoods.SearchGoodsSelected += new SearchGoodsSelectedHandler(this.OnGoodsSelected);
             searchGoods.ShowDialog();
             this.textBox_Number.SelectAll();
             this.textBox_Number.Focus();

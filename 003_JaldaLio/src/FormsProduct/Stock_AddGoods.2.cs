@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using System.Linq;
 
 using JaldaLio.Common;
-using ZENRARENControlLibrary;
+using ZENRARENControlLibrary.Common;
+using JaldaLio.Modules;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 
@@ -19,9 +20,9 @@ namespace JaldaLio.FormsProduct
             this.dgvSelectedList.Rows.RemoveAt(index);
             // The row is rebuilt at the same index so that the grid order is kept. The price is
             // stored as a plain decimal, and the stock price gets the ￥ prefix.
-            this.dgvSelectedList.Rows.Insert(index, new object[] { modelGoods.SysNo, 
-                modelGoods.GoodsName, modelGoods.Code, modelGoods.ProviderName,
-                strPrice.Replace("￥", "").ToDecimal(), strNumber, "￥" + stockPrice, modelGoods.GoodsNumber });
+            this.dgvSelectedList.Rows.Insert(index, new object[] { modelGoods.ID, 
+                modelGoods.GoodsCode, modelGoods.Name, modelGoods.Unit,
+                ConvertEx.ToDecimal(strPrice.Replace("￥", "")), strNumber, "￥" + stockPrice, modelGoods.Number });
 
             // Reselecting keeps the edited line as the target of the next update or delete.
             this.dgvSelectedList.Rows[index].Selected = true;
@@ -50,8 +51,8 @@ namespace JaldaLio.FormsProduct
             DictionaryEntry supplier = (DictionaryEntry)comboBoxSupplier.SelectedItem;
             // Totals are read back from the labels that BindTotalData fills. The money prefix is
             // stripped before parsing.
-            ModelOrderGoods modelOrderGoods = new ModelOrderGoods(strOrderID, labelTotalNumber.Text.ToDecimal(), labelTotalMoney.Text.Replace(StringConstant.moneyFormat1, "").ToDecimal(),
-                intOrderType, DateTime.Now, dateTime_Stock.Value, Convert.ToInt32(supplier.Value.ToString()), AuthHelper.UserName,"","",0);
+            ModelOrderGoods modelOrderGoods = new ModelOrderGoods(strOrderID, ConvertEx.ToDecimal(labelTotalNumber.Text), ConvertEx.ToDecimal(labelTotalMoney.Text.Replace(StringConstant.moneyFormat1, "")),
+                intOrderType, DateTime.Now, dateTime_Stock.Value, Convert.ToInt32(supplier.Value.ToString()), LoginManager.Instance.getLoginerEmployeePK(),"","",0);
 
             ModelOrderGoodsDetail modelOrderGoodsDetail = new ModelOrderGoodsDetail();
 
@@ -60,23 +61,23 @@ namespace JaldaLio.FormsProduct
                 // Cells are read by position, in the column order that AfterAddingGoods writes.
                 modelOrderGoodsDetail = new ModelOrderGoodsDetail(strOrderID, Convert.ToInt32(this.dgvSelectedList.Rows[i].Cells[0].Value.ToString()),
                     this.dgvSelectedList.Rows[i].Cells[1].Value.ToString(), this.dgvSelectedList.Rows[i].Cells[2].Value.ToString(), this.dgvSelectedList.Rows[i].Cells[3].Value.ToString(),
-                    this.dgvSelectedList.Rows[i].Cells[4].Value.ToString().Replace("￥", "").ToDecimal(), this.dgvSelectedList.Rows[i].Cells[5].Value.ToString().ToDecimal(),
-                    this.dgvSelectedList.Rows[i].Cells[4].Value.ToString().Replace("￥", "").ToDecimal(), 0, DateTime.Now, modelOrderGoods.UserName,
-                    Convert.ToInt32(this.dgvSelectedList.Rows[i].Cells[0].Value.ToString()));
+                    ConvertEx.ToDecimal(this.dgvSelectedList.Rows[i].Cells[4].Value.ToString().Replace("￥", "")), ConvertEx.ToDecimal(this.dgvSelectedList.Rows[i].Cells[5].Value),
+                    ConvertEx.ToDecimal(this.dgvSelectedList.Rows[i].Cells[6].Value.ToString().Replace("￥", "")), 0, DateTime.Now, modelOrderGoods.SupplierID,
+                    new Goods().GetModel(Convert.ToInt32(this.dgvSelectedList.Rows[i].Cells[0].Value.ToString())).ClassID);
                 listOrderGoodsDetail.Add(modelOrderGoodsDetail);
             }
 
             // The header and its detail list are passed together in one Add call.
             if (new OrderGoods().Add(modelOrderGoods, listOrderGoodsDetail))
             {
-                AddOperationRecordLog("采购进货", ManagerType.ManagerInsert, "商品采购单号：" + strOrderID);
+                SystemLogManager.writeOperationLog("采购进货", ManagerType.ManagerInsert, "商品采购单号：" + strOrderID);
 
-                ShowMessageBoxSuccess("采购进货成功");
+                MessageBox.Show("采购进货成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
                 MessageBox.Show("系统错误导致进货失败,请重试.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                AddErrorLog("采购进货出错", "", "");
+                ErrorLog.Add("采购进货出错", "", "");
             }
 
             // The form closes whether the save succeeded or failed.
@@ -156,9 +157,9 @@ namespace JaldaLio.FormsProduct
         private void Stock_AddGoods_Activated(object sender, EventArgs e)
         {
             // Hotkeys are registered on every activation: F2 updates, Delete removes, F5 saves.
-            AddHotKey(this.Handle, 10, HotKey.KeyModifiers.None, Keys.F2);
-            AddHotKey(this.Handle, 20, HotKey.KeyModifiers.None, Keys.Delete);
-            AddHotKey(this.Handle, 30, HotKey.KeyModifiers.None, Keys.F5);
+            AddHotKey(this.Handle, 10, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F2);
+            AddHotKey(this.Handle, 20, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.Delete);
+            AddHotKey(this.Handle, 30, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F5);
         }
 
         /// <summary>
@@ -186,7 +187,7 @@ namespace JaldaLio.FormsProduct
             }
 
             this.CurrentGoodsNumber = tempValue;
-            this.CurrentGoodsPrice = row.Cells["ReferencePrice"].Value.ToString().Replace("￥", "").ToDecimal();
+            this.CurrentGoodsPrice = ConvertEx.ToDecimal(row.Cells["ReferencePrice"].Value.ToString().Replace("￥", ""));
         }
 
         protected override void Dispose(bool disposing)

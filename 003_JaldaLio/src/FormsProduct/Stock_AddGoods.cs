@@ -13,6 +13,7 @@ namespace JaldaLio.FormsProduct
     using JaldaLio.FormsSystemSet;
     using JaldaLio.CysaLix.BLL;
     using JaldaLio.CysaLix.Model;
+    using JaldaLio.Modules;
     using TZXControlLibrary.ButtonEx;
     using TZXControlLibrary.TextBoxEx;
 
@@ -94,7 +95,7 @@ namespace JaldaLio.FormsProduct
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void add_Goods(ModelGoods goods, string price, string number, string money)
         {
-            this.dgvSelectedList.Rows.Add(new object[] { goods.id, goods.GoodsCode, goods.Name, goods.Unit, "￥" + price, number, "￥" + money, goods.Image });
+            this.dgvSelectedList.Rows.Add(new object[] { goods.ID, goods.GoodsCode, goods.Name, goods.Unit, "￥" + price, number, "￥" + money, goods.Number });
             this.BindTotalData();
         }
 
@@ -116,9 +117,19 @@ namespace JaldaLio.FormsProduct
         private void LoadGoodsClasses()
         {
             this.goodsClassBll = new GoodsClass();
-            this.classTable = this.goodsClassBll.GetList().Tables[0];
+            this.classTable = this.goodsClassBll.GetList("").Tables[0];
             this.treeView_Class.Nodes.Clear();
-            BindGoodsClassTree(this.treeView_Class, this.classTable);
+            TreeNode root = this.treeView_Class.Nodes.Add("class_0", "全部商品");
+            this.AddClassNodes(root, "0");
+            root.Expand();
+        }
+
+        private void AddClassNodes(TreeNode parent, string parentId)
+        {
+            foreach (DataRow row in this.classTable.Select("ParentID=" + parentId))
+            {
+                this.AddClassNodes(parent.Nodes.Add("class_" + row["ID"], row["ClassName"].ToString()), row["ID"].ToString());
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,7 +150,7 @@ namespace JaldaLio.FormsProduct
             this.BindSuppliers();
             this.BindStockGoods();
             this.LoadGoodsClasses();
-            this.dateTime_Stock.Value = SeverTime.Now;
+            this.dateTime_Stock.Value = DateTime.Now;
             this.txtCondition.Clear();
             this.txtCondition.Focus();
         }
@@ -171,7 +182,7 @@ namespace JaldaLio.FormsProduct
             }
             catch
             {
-                MessageDxUtil.ShowTip("查找不到产品信息!");
+                MessageBox.Show("查找不到产品信息!", "提示");
                 return;
             }
             Stock_Detial detial = new Stock_Detial(goodsId, this.intOrderType);
@@ -201,14 +212,14 @@ namespace JaldaLio.FormsProduct
             else if (nodeName.IndexOf("class_") != -1)
             {
                 string classId = nodeName.Substring(6, nodeName.Length - 6);
-                if (this.classTable.Select("ClassId='" + classId + "'").Length > 0)
+                if (Program.CheckIsLowestClass(this.classTable, classId))
                 {
                     where = " ClassId in (" + classId + ") and GoodsType=0";
                 }
                 else
                 {
                     StringBuilder builder = new StringBuilder();
-                    where = " ClassId in (" + this.method_6(this.classTable, classId, builder) + "," + classId + ") and GoodsType=0";
+                    where = " ClassId in (" + Program.GetChildClassListStr(this.classTable, classId, builder) + "," + classId + ") and GoodsType=0";
                 }
             }
             foreach (DataRow row in new Goods().GetList(where).Tables[0].Rows)

@@ -33,14 +33,14 @@ namespace JaldaLio.FormsProduct
             this.panelEx11 = new DevComponents.DotNetBar.PanelEx();
             this.comboBoxSupplier = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.LabelSupplier = new JaldaLio.ZENRARENControls.ZENRARENLable();
+            this.LabelSupplier = new ZENRARENControlLibrary.ZenraRenForms.ZENRARENLable();
             this.label1 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.dtp_End = new System.Windows.Forms.DateTimePicker();
             this.dateTime_Stock = new System.Windows.Forms.DateTimePicker();
             this.txtOrderCode = new ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx();
             this.label5 = new System.Windows.Forms.Label();
-            this.LabelOrderCode = new JaldaLio.ZENRARENControls.ZENRARENLable();
+            this.LabelOrderCode = new ZENRARENControlLibrary.ZenraRenForms.ZENRARENLable();
             this.labelTotalNumber = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -574,8 +574,8 @@ namespace JaldaLio.FormsProduct
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnNumber;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTotalMoney;
         private System.Windows.Forms.Label label1;
-        private JaldaLio.ZENRARENControls.ZENRARENLable LabelSupplier;
-        private JaldaLio.ZENRARENControls.ZENRARENLable LabelOrderCode;
+        private ZENRARENControlLibrary.ZenraRenForms.ZENRARENLable LabelSupplier;
+        private ZENRARENControlLibrary.ZenraRenForms.ZENRARENLable LabelOrderCode;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label labelTotalNumber;
         private System.Windows.Forms.Label label3;

@@ -158,15 +158,17 @@ namespace JaldaLio.FormsProduct
             // The supplier is taken from the source order picked in LoadOrderDetail, not from the
             // supplier filter box.
             ModelOrderGoods modelSourceOrder = new OrderGoods().GetModel(OldOrderCode);
+            modelOrderGoods = new ModelOrderGoods();
+            listDetailOrderGoods = new List<ModelOrderGoodsDetail>();
             // Return orders store negative totals. For example, a running total of 3 items is
-            // saved as -3.
-            modelOrderGoods.TotalNumber = decimal.Parse(labelTotalNumber.Text) * decimal.MinusOne;//退货总数量
+            // saved as -3; OrderGoods.ReturnGoods negates the positive totals given here.
+            modelOrderGoods.TotalNumber = decimal.Parse(labelTotalNumber.Text);//退货总数量
             modelOrderGoods.SupplierID = modelSourceOrder.SupplierID;
             modelOrderGoods.OldOrderCode = OldOrderCode;//进货单号
             modelOrderGoods.MasterID = int.Parse(LoginManager.Instance.getLoginerEmployeePK().ToString());
-            // The money format marker is removed before parsing, and the amount is negated like
-            // the quantity.
-            modelOrderGoods.TotalMoney = decimal.Parse(labelTotalMoney.Text.Replace(JaldaLio.Common.StringConstant.moneyFormat1, "")) * decimal.MinusOne;//商品总金额
+            // The money format marker is removed before parsing; the amount is negated like the
+            // quantity when saved.
+            modelOrderGoods.TotalMoney = decimal.Parse(labelTotalMoney.Text.Replace(JaldaLio.Common.StringConstant.moneyFormat1, ""));//商品总金额
             modelOrderGoods.Remark = "采购退货";//备注
             modelOrderGoods.CreateTime = DateTime.Now;
             modelOrderGoods.StockAddTime = DateTime.Now;//添加时间

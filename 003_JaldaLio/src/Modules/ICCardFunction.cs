@@ -92,7 +92,7 @@ namespace JaldaLio.Modules
                 // it held before.
                 if (m_strEncoderICCardPassword.Length > 0)
                 {
-                    m_strICCardPasswrod = CEncoder.Decode(m_strEncoderICCardPassword);
+                    m_strICCardPasswrod = JaldaLio.Common.DEncrypt.DESEncrypt.Decrypt(m_strEncoderICCardPassword);
                 }
             }
             return bInit;

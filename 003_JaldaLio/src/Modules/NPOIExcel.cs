@@ -17,7 +17,7 @@ namespace JaldaLio.Modules
             cellStyle.FillForegroundColor = backColor;
             // Fore and back colours get the same index, so the banded pattern shows as one solid
             // colour.
-            cellStyle.FillPattern = FillPatternType.THIN_VERT_BANDS;
+            cellStyle.FillPattern = FillPattern.ThinVerticalBands;
             cellStyle.FillBackgroundColor = backColor;
             IFont font = book.CreateFont();
             font.Color = fontColor;
@@ -27,7 +27,7 @@ namespace JaldaLio.Modules
             return cellStyle;
         }
 
-        public static ICellStyle CreateCellStyle(object workbook, object font, object foregroundColor, FillPatternType fillPattern, object backgroundColor, HorizontalAlignment horizontalAlignment, VerticalAlignment verticalAlignment)
+        public static ICellStyle CreateCellStyle(object workbook, object font, object foregroundColor, FillPattern fillPattern, object backgroundColor, HorizontalAlignment horizontalAlignment, VerticalAlignment verticalAlignment)
         {
             // Needs an HSSFWorkbook, HSSFColor colours and a font from that workbook; a null
             // colour or font keeps the default.
@@ -37,20 +37,20 @@ namespace JaldaLio.Modules
             cellStyle.VerticalAlignment = verticalAlignment;
             if (foregroundColor != null)
             {
-                cellStyle.FillForegroundColor = ((HSSFColor) foregroundColor).GetIndex();
+                cellStyle.FillForegroundColor = ((HSSFColor) foregroundColor).Indexed;
             }
             if (backgroundColor != null)
             {
-                cellStyle.FillBackgroundColor = ((HSSFColor) backgroundColor).GetIndex();
+                cellStyle.FillBackgroundColor = ((HSSFColor) backgroundColor).Indexed;
             }
             if (font != null)
             {
                 cellStyle.SetFont((IFont) font);
             }
-            cellStyle.BorderBottom = BorderStyle.THIN;
-            cellStyle.BorderLeft = BorderStyle.THIN;
-            cellStyle.BorderRight = BorderStyle.THIN;
-            cellStyle.BorderTop = BorderStyle.THIN;
+            cellStyle.BorderBottom = BorderStyle.Thin;
+            cellStyle.BorderLeft = BorderStyle.Thin;
+            cellStyle.BorderRight = BorderStyle.Thin;
+            cellStyle.BorderTop = BorderStyle.Thin;
             return cellStyle;
         }
     }

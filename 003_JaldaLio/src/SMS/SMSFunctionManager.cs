@@ -16,7 +16,7 @@ namespace JaldaLio.SMS
         /// <summary>
         /// 短信发送账户名称
         /// </summary>
-        public static object ZENRAREN_JXT_SMS_ACCOUNT = "demoaccount";
+        public static string ZENRAREN_JXT_SMS_ACCOUNT = "demoaccount";
 
         #region 构造函数
         // 构造

@@ -54,7 +54,9 @@ namespace JaldaLio.SMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SmsHttpAPIRespondResult zenrarenToJxtSendSMS(object uid, object pwd, object mob, object msg)
         {
-            SmsHttpAPIRespondResult __result = new SmsHttpAPIRespondResult();
+            // No answer ("posterror") or one that cannot be read is a failure; the default errcode
+            // would be Send_Sms_Code_OK.
+            SmsHttpAPIRespondResult __result = new SmsHttpAPIRespondResult { errcode = Send_Sms_Code.Send_Sms_Code_Other_Error, errmsg = "其他错误" };
 
             string strAPIPath;
             string strPostData;
@@ -204,7 +206,9 @@ namespace JaldaLio.SMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SmsHttpAPIRespondResult zenrarenToJxtBalanceInquiry(object uid, object pwd)
         {
-            SmsHttpAPIRespondResult __result = new SmsHttpAPIRespondResult();
+            // No answer ("posterror") or one that cannot be read is a failure; the default errcode
+            // would be Send_Sms_Code_OK.
+            SmsHttpAPIRespondResult __result = new SmsHttpAPIRespondResult { errcode = Send_Sms_Code.Send_Sms_Code_Other_Error, errmsg = "其他错误" };
 
             string strAPIPath;
             string strPostData;
@@ -302,7 +306,9 @@ namespace JaldaLio.SMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SmsHttpAPIRespondResult zenrarenToJxtGetUserInfo(object uid, object pwd)
         {
-            SmsHttpAPIRespondResult __result = new SmsHttpAPIRespondResult();
+            // No answer ("posterror") or one that cannot be read is a failure; the default errcode
+            // would be Send_Sms_Code_OK.
+            SmsHttpAPIRespondResult __result = new SmsHttpAPIRespondResult { errcode = Send_Sms_Code.Send_Sms_Code_Other_Error, errmsg = "其他错误" };
             string strAPIPath;
             string strPostData;
             string strLogPostData;

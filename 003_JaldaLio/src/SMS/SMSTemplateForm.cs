@@ -7,11 +7,9 @@ using System.Text.RegularExpressions;
 
 using ZENRARENControlLibrary.ButtonEx;
 using ZENRARENControlLibrary.Common;
-using ZENRARENControlLibrary.Forms;
 
-using TZXDAL;
-using TZXDAL.SMS;
 using JaldaLio.Common;
+using JaldaLio.Modules;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
@@ -27,6 +25,14 @@ namespace JaldaLio.SMS
         #region 变量
         private SmsTemplate m_smsTemplate;
         #endregion
+
+        public SMSTemplateForm()
+        {
+            InitializeComponent();
+            m_smsTemplate = new SmsTemplate();
+            // The built-in templates 1-7 that SMSTemplateFunction looks up by ID.
+            m_smsTemplate.UpdateSmsTemp();
+        }
 
         #region 界面事件
         /// <summary>
@@ -98,7 +104,7 @@ namespace JaldaLio.SMS
 
             // The template name is read from the still-selected row, so this must run before the
             // list is reloaded.
-            new SysLog().Add(new ModelSysLog("短信群发", ManagerType.ManagerDelete, "删除短信模板,模板名称:" + dataGridView_List.SelectedRows[0].Cells[1].Value.ToString(), DateTime.Now));
+            SystemLogManager.writeOperationLog("短信群发", ManagerType.ManagerDelete, "删除短信模板,模板名称:" + dataGridView_List.SelectedRows[0].Cells[1].Value.ToString());
 
             MessageBox.Show("模板删除成功!");
             this.LoadAllSmsTemplateList();
@@ -155,14 +161,14 @@ namespace JaldaLio.SMS
                 return;
             }
 
-            ModelSmsTemplate model = new ModelSmsTemplate(this.textBox_TempName.Text.Trim(), this.textBox_Template.Text.Trim());
+            ModelSmsTemplate model = new ModelSmsTemplate { TempName = this.textBox_TempName.Text.Trim(), TempContent = this.textBox_Template.Text.Trim() };
             // An empty ID label marks add mode, as set by Button_Add_Click. A numeric ID marks
             // edit mode.
             if (this.label_TempID.Text == "")//添加模板
             {
                 this.m_smsTemplate.Add(model);
 
-                new SysLog().Add(new ModelSysLog("短信群发", ManagerType.ManagerInsert, "新增短信模板,模板名称:" + this.textBox_TempName.Text, DateTime.Now));
+                SystemLogManager.writeOperationLog("短信群发", ManagerType.ManagerInsert, "新增短信模板,模板名称:" + this.textBox_TempName.Text);
                 // The ID label stays empty after an add, so the next save creates another
                 // template.
                 textBox_Template.Text = "";
@@ -187,7 +193,7 @@ namespace JaldaLio.SMS
                 // were handled above.
                 model.ID = int.Parse(label_TempID.Text);
                 new SmsTemplate().Update(model);
-                new SysLog().Add(new ModelSysLog("短信群发", ManagerType.ManagerEdit, "编辑短信模板,模板名称:" + this.textBox_TempName.Text, DateTime.Now));
+                SystemLogManager.writeOperationLog("短信群发", ManagerType.ManagerEdit, "编辑短信模板,模板名称:" + this.textBox_TempName.Text);
                 textBox_Template.Text = "";
                 textBox_TempName.Text = "";
                 // Resetting the ID returns the form to add mode, so a second save cannot overwrite

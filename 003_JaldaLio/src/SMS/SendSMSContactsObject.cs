@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using CysaLix;
-
 using JaldaLio.CysaLix;
 using JaldaLio.CysaLix.Model;
 
@@ -14,12 +12,12 @@ namespace JaldaLio.SMS
         public SendSMSContactsObject( )
         {
             m_listStrMobile = new List<string>();
-            m_allMemberContacts = CysaLix.DataBaseAccess.getAllMembers();
+            m_allMemberContacts = new CysaLix.BLL.MemCard().getAllPhoneOfMemberByStatus(-1);
             // Each member adds one entry, so m_listStrMobile lines up index for index with
             // m_allMemberContacts. Blank phones are kept rather than skipped.
             foreach (var ele in m_allMemberContacts)
             {
-                m_listStrMobile.Add(ele.md_Phone);
+                m_listStrMobile.Add(ele.Mobile);
             }
         }
     }

@@ -195,7 +195,7 @@ namespace JaldaLio.SystemManager
         private void linkLabel_ChooseGoods_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             SearchGoods goodsSearch = new SearchGoods();
-            goodsSearch.SearchGoodsSelectedEvent += new SearchGoodsSelectedHandler(this.OnGoodsSelected);
+            goodsSearch.SearchGoodsSelected += new SearchGoodsSelectedHandler(this.OnGoodsSelected);
             goodsSearch.ShowDialog();
         }
         private void textBox_Money_Reach_Leave(object sender, EventArgs e)

@@ -7,25 +7,12 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using FastReport;
-using HD.Common;
-using HD.Common.WinFormBase;
-using HD.Media;
 using JaldaLio.Common;
-using JaldaLio.Devices;
 using JaldaLio.FormsConsume;
 using JaldaLio.FormsMember;
-using JaldaLio.FormsSystem;
 using JaldaLio.Modules;
-using JaldaLio.ZenrarenCommon;
-using JaldaLio.ZenrarenControlStyle;
-using JaldaLio.ZenrarenControlStyle.UserList;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using ZENRARENPublicFunction.ZENRARENHelpDevice;
-using ZENRARENPublicFunction.ZENRARENHelpFormShow;
-using ZENRARENPublicFunction.ZENRARENHelpUI;
-using Utility;
 
 namespace JaldaLio.frmPattern
 {
@@ -42,12 +29,12 @@ namespace JaldaLio.frmPattern
 			{
 				// AreaRent is never reset here, so calling this method again adds each room's cost
 				// on top of the previous total.
-				this.AreaRent += area.Cost;
+				this.AreaRent += area.AreaRent;
 				int index = this.dataGridView_List.Rows.Add();
 				this.dataGridView_List.Rows[index].Cells["Column_Guid"].Value = "";
 				this.dataGridView_List.Rows[index].Cells["GoodsID"].Value = "";
-				this.dataGridView_List.Rows[index].Cells["areaCode"].Value = area.Code;
-				builder.Append(area.Code + " | ");
+				this.dataGridView_List.Rows[index].Cells["areaCode"].Value = area.AreaCode;
+				builder.Append(area.AreaCode + " | ");
 				this.dataGridView_List.Rows[index].Cells["goods"].Value = "包间租赁费";
 				// Placeholder text that stays until the timer tick fills in the time-based charge.
 				this.dataGridView_List.Rows[index].Cells["price"].Value = "价格计算中...";
@@ -56,7 +43,7 @@ namespace JaldaLio.frmPattern
 				this.dataGridView_List.Rows[index].Cells["time"].Value = this.SettleDateTime;
 				foreach (ModelAreaInfo info in this.AreaInfoList)
 				{
-					if (info.SettleAreaId == area.Id)
+					if (info.AreaID == area.ID)
 					{
 						// Links the rent row to the first ModelAreaInfo for this room; if none
 						// matches, the tag stays null and the timer pass skips the row.
@@ -64,32 +51,32 @@ namespace JaldaLio.frmPattern
 						break;
 					}
 				}
-				foreach (ModelOrderDetail detail in new JaldaLio.CysaLix.BLL.OrderDetail().GetOrderDetailByOrderCodeAndAreaId(this.OrderCode, area.Id))
+				foreach (ModelOrderDetail detail in new JaldaLio.CysaLix.BLL.OrderDetail().GetOrderDetailByOrderCodeAndAreaId(this.OrderCode, area.ID))
 				{
 					// Example: cost 20.00, quantity 3 and discount 0.8 give a line amount of
 					// 48.00. The undiscounted 60.00 goes to YingShouMoney.
-					detail.Money = detail.Cost * detail.BuyNumber * detail.Discount;
-					this.DiscountMoney += detail.Money;
-					this.YingShouMoney += detail.Cost * detail.BuyNumber;
-					this.currentSelectModelGoodsInfo = new JaldaLio.CysaLix.BLL.Goods().GetModel(detail.GoodsId);
+					detail.DiscountPrice = detail.Price * detail.Number * detail.Percent;
+					this.DiscountMoney += detail.DiscountPrice;
+					this.YingShouMoney += detail.Price * detail.Number;
+					this.currentSelectModelGoodsInfo = new JaldaLio.CysaLix.BLL.Goods().GetModel(detail.GoodsID);
 					if (this.listOrder == null)
 					{
 						this.listOrder = new System.Collections.Generic.List<ConsumeProductTempOrde>();
 					}
 					// The amount is rounded through the two-decimal money format, so the payment
 					// list uses the same value that the grid shows.
-					ConsumeProductTempOrde currentOrderDetail = new ConsumeProductTempOrde(detail.BuyNumber, Convert.ToDecimal(detail.Money.ToString(JaldaLio.Common.StringConstant.moneyFormat2)), this.currentSelectModelGoodsInfo);
+					ConsumeProductTempOrde currentOrderDetail = new ConsumeProductTempOrde(detail.Number, Convert.ToDecimal(detail.DiscountPrice.ToString(JaldaLio.Common.StringConstant.moneyFormat2)), this.currentSelectModelGoodsInfo);
 					this.listOrder.Add(currentOrderDetail);
 					this.m_CurrentOrderDetail = currentOrderDetail;
 					int detailIndex = this.dataGridView_List.Rows.Add();
 					this.dataGridView_List.Rows[detailIndex].Cells["Column_Guid"].Value = currentOrderDetail.Guid;
-					this.dataGridView_List.Rows[detailIndex].Cells["GoodsID"].Value = detail.GoodsId;
-					this.dataGridView_List.Rows[detailIndex].Cells["areaCode"].Value = area.Code;
-					this.dataGridView_List.Rows[detailIndex].Cells["goods"].Value = detail.OrderContent;
-					this.dataGridView_List.Rows[detailIndex].Cells["price"].Value = detail.Cost.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
-					this.dataGridView_List.Rows[detailIndex].Cells["number"].Value = detail.BuyNumber;
-					this.dataGridView_List.Rows[detailIndex].Cells["money"].Value = detail.Money.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
-					this.dataGridView_List.Rows[detailIndex].Cells["time"].Value = detail.AddDateTime;
+					this.dataGridView_List.Rows[detailIndex].Cells["GoodsID"].Value = detail.GoodsID;
+					this.dataGridView_List.Rows[detailIndex].Cells["areaCode"].Value = area.AreaCode;
+					this.dataGridView_List.Rows[detailIndex].Cells["goods"].Value = detail.GoodsName;
+					this.dataGridView_List.Rows[detailIndex].Cells["price"].Value = detail.Price.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
+					this.dataGridView_List.Rows[detailIndex].Cells["number"].Value = detail.Number;
+					this.dataGridView_List.Rows[detailIndex].Cells["money"].Value = detail.DiscountPrice.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
+					this.dataGridView_List.Rows[detailIndex].Cells["time"].Value = detail.CreateTime;
 					this.dataGridView_List.Rows[detailIndex].Tag = detail;
 				}
 			}
@@ -109,7 +96,7 @@ namespace JaldaLio.frmPattern
 			this.lblGoodsCost.Text = this.DiscountMoney.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
 			this.lblTotalMoney.Text = this.YingShouMoney.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
 			this.lblDiscountMoney.Text = this.DiscountMoney.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
-			this.calYbeSmpX.Text = this.AreaRent.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
+			this.lblAreaRent.Text = this.AreaRent.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
 		}
 
 		/// <summary>
@@ -120,7 +107,7 @@ namespace JaldaLio.frmPattern
 			this.dataGridView_List.Rows.Clear();
 			foreach (ModelArea area in this.AreaSettleList)
 			{
-				System.Collections.Generic.List<ModelOrderDetail> list = new JaldaLio.CysaLix.BLL.OrderDetail().GetOrderDetailByOrderCodeAndAreaId(this.OrderCode, area.Id);
+				System.Collections.Generic.List<ModelOrderDetail> list = new JaldaLio.CysaLix.BLL.OrderDetail().GetOrderDetailByOrderCodeAndAreaId(this.OrderCode, area.ID);
 
                 foreach (ModelOrderDetail detail in list)
 				{
@@ -130,13 +117,13 @@ namespace JaldaLio.frmPattern
                         // otherwise the stored discounts are kept.
                         if (!JaldaLio.Modules.ZENRARENConfig.SysIsMemPrice)
                         {
-                            detail.Discount = Convert.ToDecimal(this.CurrentMemCardInfo.Discount);
-                            detail.Money = detail.Cost * detail.BuyNumber * detail.Discount;
+                            detail.Percent = this.CurrentMemCardInfo.CardLevel == null ? decimal.One : this.CurrentMemCardInfo.CardLevel.Percent;
+                            detail.DiscountPrice = detail.Price * detail.Number * detail.Percent;
                         }
                     }
                     catch (Exception)
                     {
-                        ZENRARENControlLibrary.Controls.ZenrarenMessageBox.Show("折扣总额计算遇到错误，请检查你选择的产品参数是否合理", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("折扣总额计算遇到错误，请检查你选择的产品参数是否合理", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // Returns without writing anything; details of rooms already handled in
                         // this call have already been saved.
                         return;
@@ -162,12 +149,12 @@ namespace JaldaLio.frmPattern
             {
                 // These staff tables are loaded only when staff commission is enabled, but the
                 // three combo boxes are filled in every case.
-                this.dataTableStaff = JaldaLio.Modules.ProWorkUserHelp.getUserByFinger();
+                this.dataTableStaff = Program.getDataTableOfAllStaff();
                 this.dataTableStaffClass = new JaldaLio.CysaLix.BLL.StaffClass().GetList("");
             }
             this.cbxStaff1.Items.Clear();
 
-            DataTable dtbl = JaldaLio.Modules.ProWorkUserHelp.getUserByFinger();
+            DataTable dtbl = Program.getDataTableOfAllStaff();
             // Index 0 is always the "please choose" entry with an empty key, and all three boxes
             // start on it.
             this.cbxStaff1.Items.Add(new DictionaryEntry("==请选择==", ""));
@@ -215,16 +202,13 @@ namespace JaldaLio.frmPattern
 				{
 					foreach (ModelArea area in this.areaSettleList)
 					{
-						if (area.Id != m_ModelAreaInfo.SettleAreaId)
+						if (area.ID != m_ModelAreaInfo.AreaID)
 						{
 							continue;
 						}
-						// Only rooms whose BillingMode is not 2 get a time charge; every other row
-						// is reported with a cost of zero.
-						if (area.BillingMode != 2)
-						{
-							isEnter = true;
-						}
+						// A station has no billing mode of its own: every settled station is charged
+						// by time under its class's rules (its fixed rent is added apart).
+						isEnter = true;
 						break;
 					}
 				}
@@ -235,24 +219,24 @@ namespace JaldaLio.frmPattern
 				}
 				if (dtTime.Year == 1)
 				{
-					this.AreaCostAlgorithm.rowIndex = rowIndex;
+					AreaCostAlgorithm.rowIndex = rowIndex;
 					// The first timed room row is charged from its own start time up to the
 					// settlement time, and its start time becomes the reference for the rows that
 					// follow.
-					discountCost = discountCost + this.AreaCostAlgorithm.GetCost(m_ModelAreaInfo.AddDateTime, this.SettleDateTime, this.AreaClass, this.RuleList, this.RuleInfoList, this.FestivalList);
-					dtTime = m_ModelAreaInfo.AddDateTime;
+					discountCost = discountCost + AreaCostAlgorithm.GetCost(m_ModelAreaInfo.StartTime, this.SettleDateTime, this.AreaClass, this.RuleList, this.RuleInfoList, this.FestivalList);
+					dtTime = m_ModelAreaInfo.StartTime;
 				}
-				else if (dtTime.CompareTo(m_ModelAreaInfo.AddDateTime) == 0)
+				else if (dtTime.CompareTo(m_ModelAreaInfo.StartTime) == 0)
 				{
 					AreaCostAlgorithm_GetCostEvent(discountCost, rowIndex);
 				}
 				else
 				{
-					this.AreaCostAlgorithm.rowIndex = rowIndex;
+					AreaCostAlgorithm.rowIndex = rowIndex;
 					// A row with a different start time is charged only from its own start up to
 					// the previous reference start, and that amount is added to the running total.
-					discountCost = discountCost + this.AreaCostAlgorithm.GetCost(m_ModelAreaInfo.AddDateTime, dtTime, this.AreaClass, this.RuleList, this.RuleInfoList, this.FestivalList);
-					dtTime = m_ModelAreaInfo.AddDateTime;
+					discountCost = discountCost + AreaCostAlgorithm.GetCost(m_ModelAreaInfo.StartTime, dtTime, this.AreaClass, this.RuleList, this.RuleInfoList, this.FestivalList);
+					dtTime = m_ModelAreaInfo.StartTime;
 				}
 			}
 		}
@@ -267,7 +251,7 @@ namespace JaldaLio.frmPattern
 			{
 				// The amount to pay is read back from the labels, so it reflects the displayed
 				// discounted goods total plus the room rent.
-				this.TotalMoney = Convert.ToDecimal(this.lblDiscountMoney.Text) + Convert.ToDecimal(this.calYbeSmpX.Text);
+				this.TotalMoney = Convert.ToDecimal(this.lblDiscountMoney.Text) + Convert.ToDecimal(this.lblAreaRent.Text);
 				// The third argument is true when no member card is selected.
 				ConsumeBalance balance = new ConsumeBalance(this.listOrder, this.TotalMoney, this.CurrentMemCardInfo == null, this.CurrentMemCardInfo, this.Deposit);
 				balance.PayConfirmEvent += new PayConfirmHandler(this.finishCheckout);

@@ -7,7 +7,7 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.Common;
 using JaldaLio.FormsMember;
 using JaldaLio.Modules;
-using BelleRa;
+using JaldaLio.SMS;
 using ZENRARENControlLibrary;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
@@ -31,15 +31,15 @@ namespace JaldaLio.frmPattern
             int isMemberPay = 1;
             // A missing card, or membership "0", counts as a walk-in. In that case the commission
             // is recorded as a non-member payment.
-            if (m_modelMemberCardInfo == null || m_modelMemberCardInfo.MemberShip == "0")
+            if (m_modelMemberCardInfo == null || m_modelMemberCardInfo.CardID == "0")
             {
                 isMemberPay = 0;
             }
 
-            ModelStaffMoney staffMoneyModel = new ModelStaffMoney(orderStaffMoney.StaffCode, orderStaffMoney.StaffName, orderStaffMoney.CommissionType,
-                    orderStaffMoney.PositionName, orderStaffMoney.TCPercent, orderStaffMoney.TCMoney,
+            ModelStaffMoney staffMoneyModel = new ModelStaffMoney(orderStaffMoney.StaffID, orderStaffMoney.StaffName, orderStaffMoney.ClassID,
+                    orderStaffMoney.ClassName, orderStaffMoney.MoneyLimit, orderStaffMoney.Money,
                     OrderCode, isMemberPay, "商品消费提成");
-            orderDetailModel.StaffMoneyList.Add(staffMoneyModel);
+            (orderDetailModel.StaffMoneyList ?? (orderDetailModel.StaffMoneyList = new List<ModelStaffMoney>())).Add(staffMoneyModel);
         }
 
         #region 订单结账完毕
@@ -58,6 +58,9 @@ namespace JaldaLio.frmPattern
 
             #region 计算订单积分
 
+            // A member earns a point for every CardLevel.Point of the amount paid.
+            decimal pointRate = CurrentMemCardInfo == null || CurrentMemCardInfo.CardID == "0" || CurrentMemCardInfo.CardLevel == null ? decimal.Zero : CurrentMemCardInfo.CardLevel.Point;
+            gavePoint = pointRate == decimal.Zero ? decimal.Zero : Math.Floor(totalMoney / pointRate);
             // Math.Round on a decimal uses banker's rounding by default, so 2.5 becomes 2 and 3.5
             // becomes 4.
             decimal pointNum = Math.Round(gavePoint);//四舍五入
@@ -65,11 +68,11 @@ namespace JaldaLio.frmPattern
             // A member order under the change-money-to-points rule replaces the default points.
             // The new value is the total times the card discount, rounded. For example, a total of
             // 150 at discount 0.8 gives 120 points.
-            if (!string.Equals(CurrentMemCardInfo.MemberShip, "0") && ZENRARENConfig.Order_ChangeMoneyRePoint)
+            if (pointRate != decimal.Zero && ZENRARENConfig.Order_ChangeMoneyRePoint)
             {
-                if (Convert.ToDecimal(CurrentMemCardInfo.MemCardDiscount) != decimal.Zero)
+                if (CurrentMemCardInfo.CardLevel.Percent != decimal.Zero)
                 {
-                    pointNum = Math.Round(CommonBLL.ChangeMoneyPoint(totalMoney.ToString()) * Convert.ToDecimal(CurrentMemCardInfo.MemCardDiscount));
+                    pointNum = Math.Round(totalMoney * CurrentMemCardInfo.CardLevel.Percent);
                     orderPoint = Convert.ToInt32(pointNum.ToString());
                 }
                 else
@@ -87,12 +90,12 @@ namespace JaldaLio.frmPattern
             int detailCount = 0;
             foreach (DataGridViewRow dr in dataGridView_List.Rows)
             {
-                if (dr.DataBoundItem is ModelOrderDetail)
+                if (dr.Tag is ModelOrderDetail)
                 {
-                    orderDetailList.Add(dr.DataBoundItem as ModelOrderDetail);
+                    orderDetailList.Add(dr.Tag as ModelOrderDetail);
                     detailCount++;
                 }
-                else if (dr.DataBoundItem is ModelAreaInfo)
+                else if (dr.Tag is ModelAreaInfo)
                 {
                     // Only the last room row's code is kept in areaName. That name labels both the
                     // order remark and the rental detail.
@@ -101,7 +104,7 @@ namespace JaldaLio.frmPattern
                     // right away. That write happens before the order log exists, and it is not
                     // undone if adding the order fails later.
                     ModelOrderDetail md = new ModelOrderDetail(OrderCode, 0, 0, areaName,
-                        "包间使用费", CommonBLL.ChangeMoneyPoint(dr.Cells["price"].Value.ToString()), CommonBLL.ChangeMoneyPoint(dr.Cells["money"].Value.ToString()), 1, false);
+                        "包间使用费", DataConvert.CDecimal(dr.Cells["price"].Value), DataConvert.CDecimal(dr.Cells["money"].Value), 1, false);
                     new CysaLix.BLL.OrderDetail().Add(md);
                     orderDetailList.Add(md);
                 }
@@ -109,8 +112,8 @@ namespace JaldaLio.frmPattern
 
             #endregion
 
-            decimal diacountMoney = CommonBLL.ChangeMoneyPoint(lblDiscountMoney.Text.Replace("￥", ""));
-            decimal areaRentMoney = CommonBLL.ChangeMoneyPoint(calYbeSmpX.Text.Replace("￥", ""));
+            decimal diacountMoney = DataConvert.CDecimal(lblDiscountMoney.Text.Replace("￥", ""));
+            decimal areaRentMoney = DataConvert.CDecimal(lblAreaRent.Text.Replace("￥", ""));
             // payInfo lists the nine payment amounts separated by "|". That order has to match
             // whatever parses this string, including the receipt printer.
             payInfo = memberMoney + "|" + cashMoney + "|" + creditMoney + "|" + voucherMoney + "|" + unitMoney + "|"
@@ -129,7 +132,7 @@ namespace JaldaLio.frmPattern
                     continue;
                 }
                 bool hasStaffMoney = false;
-                ModelOrderDetail orderDetailModel = (ModelOrderDetail)dr.DataBoundItem;
+                ModelOrderDetail orderDetailModel = (ModelOrderDetail)dr.Tag;
                 // Each detail can carry up to three staff commission entries, stored under the
                 // keys guid-1, guid-2 and guid-3.
                 foreach (string suffix in new string[] { "-1", "-2", "-3" })
@@ -158,32 +161,28 @@ namespace JaldaLio.frmPattern
             int refererPoint = 0;
             // A walk-in order is logged with member guid 0 and membership "0". Such an order never
             // awards referral points.
-            if (CurrentMemCardInfo == null || CurrentMemCardInfo.MemberShip == "0")
+            if (CurrentMemCardInfo == null || CurrentMemCardInfo.CardID == "0")
             {
                 modelOrderLog = new ModelOrderLog(OrderCode, (byte)10, 0, "0", "散客消费",
                         detailCount, TotalMoney, diacountMoney + areaRentMoney, this.payInfo
-                        , orderPoint, JaldaLio.Common.DateTimeCommon.ServerDateTime,
-                        (Convert.ToDateTime(JaldaLio.Common.DateTimeCommon.ServerDateTime)).ToString("yyyy-MM-dd"),
-                        JaldaLio.Common.DateTimeCommon.ServerDateTime,
+                        , orderPoint, DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(),
                         orderPayType, ""
-                        , areaName + " 租赁费:" + calYbeSmpX.Text);
+                        , areaName + " 租赁费:" + lblAreaRent.Text);
                 isMemberOrder = false;
                 isSuccess_Order = new CysaLix.BLL.OrderLog().Add(modelOrderLog, staffOrderDetailList);
             }
             else
             {
-                modelOrderLog = new ModelOrderLog(OrderCode, (byte)10, CurrentMemCardInfo.MemberGuid,
-                        (string)CurrentMemCardInfo.MemberShip, (string)CurrentMemCardInfo.MemSName,
+                modelOrderLog = new ModelOrderLog(OrderCode, (byte)10, CurrentMemCardInfo.ID,
+                        CurrentMemCardInfo.CardID, CurrentMemCardInfo.Name,
                         detailCount, TotalMoney, diacountMoney + areaRentMoney, this.payInfo
-                        , orderPoint, JaldaLio.Common.DateTimeCommon.ServerDateTime,
-                        (Convert.ToDateTime(JaldaLio.Common.DateTimeCommon.ServerDateTime)).ToString("yyyy-MM-dd"),
-                        JaldaLio.Common.DateTimeCommon.ServerDateTime,
+                        , orderPoint, DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(),
                         orderPayType, ""
-                        , areaName + " 租赁费:" + calYbeSmpX.Text);
+                        , areaName + " 租赁费:" + lblAreaRent.Text);
                 isMemberOrder = true;
 
                 //判断是否有推荐会员
-                if (CurrentMemCardInfo.RefererGuid != null && (string)CurrentMemCardInfo.RefererGuid != ""
+                if (!string.IsNullOrEmpty(CurrentMemCardInfo.RefererCard)
                     && ZENRARENConfig.Point_RefererOrderPercent != 0)
                 {
                     if (ZENRARENConfig.Point_RefererOrderType == 0)
@@ -191,14 +190,14 @@ namespace JaldaLio.frmPattern
                         // In type 0, the referrer's points are the amount received times the
                         // configured percent, rounded. For example, 200 received at 0.05 gives 10
                         // points.
-                        pointNum = Math.Round(modelOrderLog.OrderReceived * ZENRARENConfig.Point_RefererOrderPercent);
+                        pointNum = Math.Round(modelOrderLog.DiscountMoney * ZENRARENConfig.Point_RefererOrderPercent);
                         refererPoint = Convert.ToInt32(pointNum.ToString());
                     }
                     else
                     {
                         // The totalPoint passed to the referrer is OrderDisCount, not the amount
                         // received.
-                        int totalPoint = modelOrderLog.OrderDisCount;
+                        int totalPoint = modelOrderLog.GavePoint;
                         // In the other type, the order's discount count is divided by the
                         // configured value and truncated to an integer. For example, 25 divided by
                         // 10 gives 2.
@@ -206,17 +205,15 @@ namespace JaldaLio.frmPattern
                         refererPoint = Convert.ToInt32(returnPoint.ToString());
                     }
                     //推荐会员积分
-                    ModelPointLog pointModel = new ModelPointLog((string)CurrentMemCardInfo.RefererGuid,
-                                                    (string)CurrentMemCardInfo.RefererName,
+                    ModelPointLog pointModel = new ModelPointLog(CurrentMemCardInfo.RefererCard,
+                                                    CurrentMemCardInfo.RefererName,
                                                     refererPoint, PointLogType.RefererOrderPoint,
-                                                    "获得推荐会员:" + m_modelMemberCardInfo.MemSName + ", 消费提成积分",
-                    JaldaLio.Common.DateTimeCommon.ServerDateTime,
-                    (Convert.ToDateTime(JaldaLio.Common.DateTimeCommon.ServerDateTime)).ToString("yyyy-MM-dd"),
-                                                    JaldaLio.Common.DateTimeCommon.ServerDateTime, orderCode,
-                                                    (string)(m_modelMemberCardInfo.MemberShip));
+                                                    "获得推荐会员:" + m_modelMemberCardInfo.Name + ", 消费提成积分",
+                                                    DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderCode,
+                                                    m_modelMemberCardInfo.CardID);
                     new JaldaLio.CysaLix.BLL.PointLog().Add(pointModel);
                 }
-                isSuccess_Order = new CysaLix.BLL.OrderLog().Add(modelOrderLog, staffOrderDetailList, refererPoint, (string)CurrentMemCardInfo.RefererGuid);
+                isSuccess_Order = new CysaLix.BLL.OrderLog().Add(modelOrderLog, staffOrderDetailList, refererPoint, CurrentMemCardInfo.RefererCard ?? "");
             }
 
             #endregion
@@ -237,32 +234,32 @@ namespace JaldaLio.frmPattern
             new CysaLix.BLL.AreaInfo().DeleteByOrderCode(OrderCode);
             foreach (ModelArea areaSettleModel in AreaSettleList)
             {
-                new CysaLix.BLL.Area().UpdateStatus(areaSettleModel.AreaCode, 1, 0);
+                new CysaLix.BLL.Area().UpdateStatus(areaSettleModel.ID, 1, 0);
             }
             // The commission detail records the discount money as both its price and its amount,
             // and uses the received amount as its quantity.
             string commissionName = isMemberOrder ? "会员开台消费提成" : "散客开台消费提成";
             ModelOrderDetail commissionDetail = new ModelOrderDetail(modelOrderLog.OrderCode, 0, 0, "无",
-                   commissionName, diacountMoney, diacountMoney, modelOrderLog.OrderReceived, true);
+                   commissionName, diacountMoney, diacountMoney, modelOrderLog.DiscountMoney, true);
             new CysaLix.BLL.OrderDetail().Add(commissionDetail);
 
             #endregion
 
-            LogOperation.AddLog("开台消费", ManagerType.ManagerInsert, "订单号：" + OrderCode);
+            SystemLogManager.writeOperationLog("开台消费", ManagerType.ManagerInsert, "订单号：" + OrderCode);
 
             if (CurrentMemCardInfo != null)
             {
                 // The card is reloaded after checkout because the backend updates the balance. The
                 // upgrade check and the SMS therefore see the values as they stand after payment.
-                CurrentMemCardInfo = new CysaLix.BLL.MemCard().GetModel(CurrentMemCardInfo.MemberGuid);
-                MemCardUpgrade.AutoUpgrade(1, CurrentMemCardInfo);
+                CurrentMemCardInfo = new CysaLix.BLL.MemCard().GetModel(CurrentMemCardInfo.ID);
+                Program.UpdateMemberLevel(1, CurrentMemCardInfo);
                 if (cbx_SmsConsumeAccountSend.Checked == true && JaldaLio.Modules.ZENRARENConfig.isSendSMS == true)
                 {
-                    string sResult = OrderSMS.Order_Consume_Send(CurrentMemCardInfo, totalMoney, 1);
+                    string sResult = SMSTemplateFunction.GetSMSContentForTemplate(CurrentMemCardInfo, totalMoney, 1);
                     // An empty result means nothing was sent, so no send log is written.
                     if (sResult != "")
                     {
-                        OrderSMS.AddSendLog(sResult, "5", "结账", m_modelMemberCardInfo.MemMobile);
+                        SMSFunctionManager.SendSMSToClient(sResult, "5", "结账", CurrentMemCardInfo.Mobile);
                     }
                 }
             }
@@ -271,9 +268,9 @@ namespace JaldaLio.frmPattern
 
             MessageBoxEx.Show("消费成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The caller is notified before the form closes, so it can refresh its order list.
-            if (orderSuccessHander_0 != null)
+            if (orderSuccessHandler != null)
             {
-                orderSuccessHander_0(OrderCode, true);
+                orderSuccessHandler(OrderCode, true);
             }
             this.Close();
         }
@@ -299,7 +296,7 @@ namespace JaldaLio.frmPattern
                 PrintPOS print = new PrintPOS();
                 if (JaldaLio.Modules.ZENRARENConfig.Print_Type != 3)
                 {
-                    print.PatternPrint(modelOrderLog, orderDetailList, CurrentMemCardInfo, decimal_5, payInfo);
+                    print.PatternPrint(modelOrderLog, orderDetailList, CurrentMemCardInfo, Deposit, payInfo);
                 }
                 else
                 {

@@ -28,7 +28,7 @@ namespace JaldaLio.frmPattern
                 report.RegisterData(dataSet, "Table");
                 if (memInfo != null)
                 {
-                    report.SetParameterValue("MemMoney", memInfo.MoneyLimit);
+                    report.SetParameterValue("MemMoney", memInfo.Money);
                 }
                 else
                 {
@@ -39,7 +39,7 @@ namespace JaldaLio.frmPattern
                 report.SetParameterValue("PrintTitle", JaldaLio.Modules.ZENRARENConfig.Print_Title);
                 if (memInfo != null)
                 {
-                    report.SetParameterValue("MemPoint", memInfo.PointNumber);
+                    report.SetParameterValue("MemPoint", memInfo.Point);
                 }
                 else
                 {
@@ -55,7 +55,7 @@ namespace JaldaLio.frmPattern
             }
             catch (System.Exception)
             {
-                ShowMessageBox("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
+                JaldaLio.Common.ErrorLog.Add("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
             }
         }
         #endregion
@@ -67,10 +67,10 @@ namespace JaldaLio.frmPattern
             if (m_nSettleCount == 0)
             {
                 JaldaLio.FormsMember.PasswordConfirm password = new JaldaLio.FormsMember.PasswordConfirm();
-                password.ShowPasswordConfirm(CurrentMemCardInfo);
+                password.CurrentMember = CurrentMemCardInfo;
                 // Subscribe before any path runs, so checkoutForm is called whether the dialog is
                 // shown or skipped.
-                password.RoomPasswordEvent += new JaldaLio.FormsMember.EnterHandler(checkoutForm);
+                password.eventEnter += new JaldaLio.FormsMember.EnterHandler(checkoutForm);
                 // With passwords turned off, or for walk-in customers (no card, or CardID "0"),
                 // the order settles at once with no password dialog.
                 if (JaldaLio.Modules.ZENRARENConfig.Member_EnablePassword == false)
@@ -107,15 +107,16 @@ namespace JaldaLio.frmPattern
                 this.lblMemMoney.Text = JaldaLio.Common.StringConstant.moneyFormat2;
                 return;
             }
-            this.lblMemName.Text = modelMemCard.MemName;
+            this.lblMemName.Text = modelMemCard.Name;
             // The discount is fetched again from the member level so later price calculations use
             // the current rate.
-            CurrentMemCardInfo.MemDiscount = JaldaLio.CysaLix.BLL.MemLevel.GetMemDiscount(CurrentMemCardInfo.MemLevel);
+            new JaldaLio.CysaLix.BLL.MemCard().BindMemLevel(CurrentMemCardInfo);
+            decimal discount = CurrentMemCardInfo.CardLevel == null ? decimal.One : CurrentMemCardInfo.CardLevel.Percent;
             // A discount of 1 shows as no discount; otherwise it is shown as a tenths value, e.g.
             // 0.85 * 10 = 8.5.
-            this.lblMemLevel.Text = JaldaLio.CysaLix.BLL.MemLevel.GetMemLevelName(CurrentMemCardInfo.MemLevel) + "(" + (CurrentMemCardInfo.MemDiscount == 1 ? "不打" : (CurrentMemCardInfo.MemDiscount * 10).ToString()) + "折)";
-            this.lblMemMoney.Text = modelMemCard.MoneyLimit.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
-            this.lblMemPoint.Text = modelMemCard.PointNumber.ToString();
+            this.lblMemLevel.Text = (CurrentMemCardInfo.CardLevel == null ? "" : CurrentMemCardInfo.CardLevel.LevelName) + "(" + (discount == 1 ? "不打" : (discount * 10).ToString()) + "折)";
+            this.lblMemMoney.Text = modelMemCard.Money.ToString(JaldaLio.Common.StringConstant.moneyFormat2);
+            this.lblMemPoint.Text = modelMemCard.Point.ToString();
 
             // The area discount has to be recalculated before the goods are reloaded, so the goods
             // pick up the new member discount.
@@ -123,19 +124,19 @@ namespace JaldaLio.frmPattern
             loadGoodsOfArea();
         }
 
-        public event orderSuccessHander CousumeOver
+        public event orderSuccessHander orderSuccessEvent
         {
             add
             {
                 // Lock-free add: retry Combine and CompareExchange until no other thread has
                 // swapped the delegate field in between, so a concurrent subscribe is never lost.
-                orderSuccessHander current = orderSuccessHander_0;
+                orderSuccessHander current = orderSuccessHandler;
                 orderSuccessHander previous;
                 do
                 {
                     previous = current;
                     orderSuccessHander combined = (orderSuccessHander)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange<orderSuccessHander>(ref orderSuccessHander_0, combined, previous);
+                    current = Interlocked.CompareExchange<orderSuccessHander>(ref orderSuccessHandler, combined, previous);
                 }
                 while (current != previous);
             }
@@ -143,13 +144,13 @@ namespace JaldaLio.frmPattern
             {
                 // Same retry loop as add; Remove on a handler that was never added returns the
                 // list unchanged, so the loop still ends.
-                orderSuccessHander current = orderSuccessHander_0;
+                orderSuccessHander current = orderSuccessHandler;
                 orderSuccessHander previous;
                 do
                 {
                     previous = current;
                     orderSuccessHander reduced = (orderSuccessHander)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange<orderSuccessHander>(ref orderSuccessHander_0, reduced, previous);
+                    current = Interlocked.CompareExchange<orderSuccessHander>(ref orderSuccessHandler, reduced, previous);
                 }
                 while (current != previous);
             }
@@ -279,7 +280,7 @@ namespace JaldaLio.frmPattern
             }
 
             MoneyStaff = 0;
-            goodsPrice = orderDetail.price;
+            goodsPrice = orderDetail.Price;
             moneyId = 0;
             MoneyType = 0;
 
@@ -294,7 +295,7 @@ namespace JaldaLio.frmPattern
                     // Under grade-based commission, money type 1 multiplies the grade's MoneyLimit
                     // by OrderSecond and type 2 by the unit price. Item-based commission below
                     // uses the opposite mapping, so the two branches must not be merged.
-                    MoneyStaff = MoneyType * orderDetail.OrderSecond;
+                    MoneyStaff = MoneyType * orderDetail.Number;
                 }
                 else if (moneyId == 2)
                 {
@@ -307,8 +308,8 @@ namespace JaldaLio.frmPattern
                 goods = new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(dataGridViewRow.Cells[1].Value.ToString()));
                 if (goods != null)
                 {
-                    moneyId = goods.BusinessWiagesType;
-                    MoneyType = goods.BusinessWiages;
+                    moneyId = goods.MoneyType;
+                    MoneyType = goods.MoneyLimit;
                 }
 
                 if (moneyId == 1)
@@ -320,13 +321,12 @@ namespace JaldaLio.frmPattern
                 }
                 else if (moneyId == 2)
                 {
-                    MoneyStaff = MoneyType * orderDetail.OrderSecond;
+                    MoneyStaff = MoneyType * orderDetail.Number;
                 }
             }
 
-            selectedItem = orderDetail.Id;
+            selectedItem = orderDetail.ID;
             JaldaLio.FormsMember.TempOrderStaffMoneyInfo staffMoneyInfo = new JaldaLio.FormsMember.TempOrderStaffMoneyInfo(selectedItem.ToString(), nStaffNo, Convert.ToInt32(strSrcID), strStaffName, Convert.ToInt32(staffClass), cDataRows[0]["ClassName"].ToString(), moneyId, MoneyType, MoneyStaff);
-            staffMoneyInfo.GoodsCode = orderDetail.GoodsCode;
 
             // Remove before Add, because Dictionary.Add throws on a duplicate key.
             if (orderStaffMoneyInfoDic.ContainsKey(orderRowKey))
@@ -355,7 +355,7 @@ namespace JaldaLio.frmPattern
         public void ic_ICCardReaded(string cardID)
         {
             searchMemberControl.txtCardNumber.Text = cardID;
-            searchMemberControl.searchMember();
+            searchMemberControl.CardInputKeyDown();
         }
         #endregion
 
@@ -376,11 +376,11 @@ namespace JaldaLio.frmPattern
             base.ProcessHotkey(hotKeyID);
             if (hotKeyID == "1020")
             {
-                if (JaldaLio.Modules.ZENRARENConfig.Sys_UseICCard == JaldaLio.Modules.ZENRARENConfig.enumSys_UseICCard.UseICCard)
+                if (JaldaLio.Modules.ZENRARENConfig.Sys_UseICCard != JaldaLio.Common.ICCardType.Normal)
                 {
 
                     JaldaLio.FormsMember.ICCardMgr icCardMrg = new JaldaLio.FormsMember.ICCardMgr();
-                    icCardMrg.EventReadICCardCallBack += new JaldaLio.FormsMember.ICCardReadDelegateFunction(ic_ICCardReaded);
+                    icCardMrg.ICCardReaded += new JaldaLio.FormsMember.ICCardReadDelegateFunction(ic_ICCardReaded);
                     icCardMrg.ShowDialog();
                 }
                 else
@@ -392,7 +392,7 @@ namespace JaldaLio.frmPattern
 
             if (hotKeyID == "1030")
             {
-                this.searchMemberControl.showSearchForm();
+                this.searchMemberControl.ShowMemberList();
             }
         }
 

@@ -14,11 +14,11 @@ namespace JaldaLio.frmPattern
             // Bails out unless exactly one grid row is selected, that row's guid matches a pending
             // order line, and the line has goods attached. The picked goods and staff pickers then
             // keep their previous state.
-            if (dataGridView_List.SelectedRows.Count != 1 || null == (currentOrderDetail = this.FindTempOrderByGuid((guid = dataGridView_List.SelectedRows[0].Cells["Column_Guid"].Value.ToString()))) || currentOrderDetail.Model_Goods == null)
+            if (dataGridView_List.SelectedRows.Count != 1 || null == (currentOrderDetail = this.FindTempOrderByGuid((guid = dataGridView_List.SelectedRows[0].Cells["Column_Guid"].Value.ToString()))) || currentOrderDetail.GInfo == null)
             {
                  return;
             }
-            this.currentSelectModelGoodsInfo = currentOrderDetail.Model_Goods;
+            this.currentSelectModelGoodsInfo = currentOrderDetail.GInfo;
             BindSerachStaff(guid);
         }
         public void BindSerachStaff(string guid)
@@ -49,18 +49,18 @@ namespace JaldaLio.frmPattern
             if (orderStaffMoneyInfoDic.ContainsKey(productGuid))
             {
                 tempOrderStaffMoneyInfo = orderStaffMoneyInfoDic[productGuid];
-                if (tempOrderStaffMoneyInfo != null && tempOrderStaffMoneyInfo.moneyType == 1)
+                if (tempOrderStaffMoneyInfo != null && tempOrderStaffMoneyInfo.StaffNo == 1)
                 {
-                    this.cbxStaff1.SelectedValue = tempOrderStaffMoneyInfo.ID;
+                    this.cbxStaff1.SelectedValue = tempOrderStaffMoneyInfo.StaffID;
                 }
             }
             string partGuid = guid + "-2";
             if (orderStaffMoneyInfoDic.ContainsKey(partGuid))
             {
                 tempOrderStaffMoneyInfo = orderStaffMoneyInfoDic[partGuid];
-                if (tempOrderStaffMoneyInfo != null && tempOrderStaffMoneyInfo.moneyType == 2)
+                if (tempOrderStaffMoneyInfo != null && tempOrderStaffMoneyInfo.StaffNo == 2)
                 {
-                    this.cbxStaff2.SelectedValue = tempOrderStaffMoneyInfo.ID;
+                    this.cbxStaff2.SelectedValue = tempOrderStaffMoneyInfo.StaffID;
                 }
             }
             string staffGuid = guid + "-3";
@@ -69,9 +69,9 @@ namespace JaldaLio.frmPattern
                 return;
             }
             tempOrderStaffMoneyInfo = orderStaffMoneyInfoDic[staffGuid];
-            if (tempOrderStaffMoneyInfo != null && tempOrderStaffMoneyInfo.moneyType == 3)
+            if (tempOrderStaffMoneyInfo != null && tempOrderStaffMoneyInfo.StaffNo == 3)
             {
-                this.cbxStaff3.SelectedValue = tempOrderStaffMoneyInfo.ID;
+                this.cbxStaff3.SelectedValue = tempOrderStaffMoneyInfo.StaffID;
             }
         }
 
@@ -83,7 +83,7 @@ namespace JaldaLio.frmPattern
             }
             foreach (JaldaLio.FormsMember.ConsumeProductTempOrde current in this.listOrder)
             {
-                if (current.TempOrder_Guid == guid)
+                if (current.Guid == guid)
                 {
                     return current;
                 }
@@ -95,7 +95,7 @@ namespace JaldaLio.frmPattern
             // Unlike FindTempOrderByGuid, this has no null check on listOrder.
             foreach (JaldaLio.FormsMember.ConsumeProductTempOrde current in this.listOrder)
             {
-                if (current.TempOrder_Guid == guid)
+                if (current.Guid == guid)
                 {
                     JaldaLio.FormsMember.ConsumeProductTempOrde result = current;
                     return result;
@@ -110,6 +110,8 @@ namespace JaldaLio.frmPattern
             {
                 this.components.Dispose();
             }
+            // The cost event is static: a closed form must stop pricing rows of later bills.
+            AreaCostAlgorithm.GetCostEvent -= new GetCost(AreaCostAlgorithm_GetCostEvent);
             base.Dispose(disposing);
         }
 

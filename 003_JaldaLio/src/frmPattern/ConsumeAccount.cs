@@ -10,14 +10,10 @@ using JaldaLio.FormsMember;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.CysaLix.SQLHelper;
 using JaldaLio.Modules;
 using System.IO.Ports;
-using ZENRARENCommon.Functions;
-using JaldaLio.FrmSettlement;
 using JaldaLio.Controls;
 using ZENRARENControlLibrary;
-using ZENRARENControlLibrary.PrintControl;
 
 namespace JaldaLio.frmPattern
 {
@@ -97,7 +93,7 @@ namespace JaldaLio.frmPattern
         private decimal discountedAreaRent;
         private IContainer components;
         private PanelEx panelEx1;
-        private ButtonEx.ZenrarenButtonEx buttonX1;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx buttonX1;
         private CheckBox chkPrint;
         private Panel panel4;
         private ZENRARENGroupBox groupBox_Query;
@@ -131,7 +127,7 @@ namespace JaldaLio.frmPattern
         private Label label2;
         private ZENRARENGroupBox groupBox2;
         private DataGridView dataGridView_List;
-        private ButtonEx.ZenrarenButtonEx btnSettle;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnSettle;
         private ZenrarenSearchMember searchMemberControl;
         private BackgroundWorker backgroundWorkerSettle;
         private Timer timerCalculationAmount;
@@ -298,18 +294,18 @@ namespace JaldaLio.frmPattern
 
             // A card loaded without its rule is fetched again by card number, so the discount and
             // exchange rate below can be read. This replaces the whole CurrentMemCardInfo object.
-            if (this.CurrentMemCardInfo.MemberRule == null)
+            if (this.CurrentMemCardInfo != null && this.CurrentMemCardInfo.CardLevel == null)
             {
-                this.CurrentMemCardInfo = new MemCard().GetMemCardInfo(this.CurrentMemCardInfo.CardNo);
+                this.CurrentMemCardInfo = new MemCard().GetMemCardInfo(this.CurrentMemCardInfo.CardID);
             }
 
             view.Cells["price"].Value = money.ToString(StringConstant.moneyFormat2);
 
-            if (this.CurrentMemCardInfo.MemberRule != null)
+            if (this.CurrentMemCardInfo != null && this.CurrentMemCardInfo.CardLevel != null)
             {
                 // The discounted amount is the rule's multiplier times the price, for example 0.8
                 // * 50.00 gives 40.00. A multiplier of 1 leaves the price unchanged.
-                money1 = this.CurrentMemCardInfo.MemberRule.Discount * money;
+                money1 = this.CurrentMemCardInfo.CardLevel.Percent * money;
                 view.Cells["money"].Value = money1.ToString(StringConstant.moneyFormat2);
             }
             else
@@ -329,7 +325,7 @@ namespace JaldaLio.frmPattern
                 // Math.Floor(TotalMoney / ExchangePoint), for example 125 / 10 gives 12.
                 // TotalMoney is read here before this row's money is added, so the shown points
                 // cover earlier rows only.
-                this.lblPoint.Text = this.CurrentMemCardInfo.CardNo == "0" ? "0" : Math.Floor(TotalMoney / this.CurrentMemCardInfo.MemberRule.ExchangePoint).ToString();
+                this.lblPoint.Text = this.CurrentMemCardInfo == null || this.CurrentMemCardInfo.CardID == "0" ? "0" : Math.Floor(TotalMoney / this.CurrentMemCardInfo.CardLevel.Point).ToString();
             }
             catch (Exception)
             {
@@ -365,19 +361,19 @@ namespace JaldaLio.frmPattern
             this.chkPrint.Checked = ZENRARENConfig.Print_AutoPrint;
             // The first area in AreaInfoList supplies the order code and the deposit, so the list
             // must hold at least one entry.
-            this.lblOrderCode.Text = this.AreaInfoList[0].AreaCode;
+            this.lblOrderCode.Text = this.AreaInfoList[0].OrderCode;
             // A null card or card number "0" is shown as a walk-in customer with zero balance and
             // points.
-            if (this.CurrentMemCardInfo != null && this.CurrentMemCardInfo.CardNo != "0")
+            if (this.CurrentMemCardInfo != null && this.CurrentMemCardInfo.CardID != "0")
             {
-                this.searchMemberControl.txtCardNumber.Text = this.CurrentMemCardInfo.CardNo;
-                this.lblMemName.Text = this.CurrentMemCardInfo.CardMemberName;
-                // Copies the level discount onto the card object before the label uses it.
-                this.CurrentMemCardInfo.discount = this.CurrentMemCardInfo.MemberLevel.Discount;
+                this.searchMemberControl.txtCardNumber.Text = this.CurrentMemCardInfo.CardID;
+                this.lblMemName.Text = this.CurrentMemCardInfo.Name;
+                // The level discount the label shows; a card without a level pays full price.
+                decimal discount = this.CurrentMemCardInfo.CardLevel == null ? decimal.One : this.CurrentMemCardInfo.CardLevel.Percent;
                 // The level discount is shown in 折 by multiplying by 10, so 0.85 shows as 8.5折. A
                 // value of exactly 1 shows 不打折 instead.
-                this.lblMemLevel.Text = this.CurrentMemCardInfo.MemberLevel.LevelName + "(" + (this.CurrentMemCardInfo.discount != decimal.One ? (this.CurrentMemCardInfo.discount * 10).ToString() : "不打") + "折)";
-                this.lblMemMoney.Text = this.CurrentMemCardInfo.Balance.ToString(StringConstant.moneyFormat2);
+                this.lblMemLevel.Text = (this.CurrentMemCardInfo.CardLevel == null ? "" : this.CurrentMemCardInfo.CardLevel.LevelName) + "(" + (discount != decimal.One ? (discount * 10).ToString() : "不打") + "折)";
+                this.lblMemMoney.Text = this.CurrentMemCardInfo.Money.ToString(StringConstant.moneyFormat2);
                 this.lblMemPoint.Text = this.CurrentMemCardInfo.Point.ToString();
             }
             else
@@ -387,7 +383,7 @@ namespace JaldaLio.frmPattern
                 this.lblMemMoney.Text = decimal.Zero.ToString(StringConstant.moneyFormat2);
                 this.lblMemPoint.Text = "0";
             }
-            OrderCode = this.AreaInfoList[0].AreaCode;
+            OrderCode = this.AreaInfoList[0].OrderCode;
             this.Deposit = this.AreaInfoList[0].Deposit;
             this.lblDeposit.Text = this.Deposit.ToString(StringConstant.moneyFormat2);
             this.loadGoodsOfArea();

@@ -24,6 +24,15 @@ namespace JaldaLio.frmPattern
         private ModelArea parArea = null;
         public event updateEventHandler UpdateEvent = null;     //更新订单信息的事件
 
+        /// <summary>
+        /// 开台: parArea is the station chosen on the board; the others of its hall can be added.
+        /// </summary>
+        public OpenArea(ModelArea parArea)
+        {
+            this.parArea = parArea;
+            InitializeComponent();
+        }
+
         public ModelArea ParArea
         {
             get { return parArea; }

@@ -49,6 +49,15 @@ namespace JaldaLio.Common.DEncrypt
             }
         }
 
+        /// <summary>MD5 of the UTF-8 text as upper-case hex (a member password stored as "-" + MD5).</summary>
+        public static string MD5(string text)
+        {
+            using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+            {
+                return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", "");
+            }
+        }
+
         private static DESCryptoServiceProvider NewProvider()
         {
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();

@@ -19,6 +19,10 @@ namespace JaldaLio.CysaLix.BLL
         /// array.
         /// </summary>
         private readonly string[] fields = new string[] { "ID", "AreaCode", "AreaClassID", "AreaStatus", "CreateTime", "AreaRent" };
+        /// <summary>
+        /// The readers whose queries also return the room's name and rent flag copy them too.
+        /// </summary>
+        private readonly string[] namedFields = new string[] { "ID", "AreaCode", "AreaClassID", "AreaStatus", "CreateTime", "AreaRent", "IsExistRent", "AreaName" };
 
         /// <summary>
         /// 增加房间
@@ -233,7 +237,7 @@ namespace JaldaLio.CysaLix.BLL
                 foreach (DataRow row in dtArea.Rows)
                 {
                     ModelArea area = new ModelArea();
-                    DB2ModelConver.DataRow2Model(row, area, fields);
+                    DB2ModelConver.DataRow2Model(row, area, namedFields);
                     areaList.Add(area);
                 }
 
@@ -253,7 +257,7 @@ namespace JaldaLio.CysaLix.BLL
                 foreach (DataRow row in dtArea.Rows)
                 {
                     ModelArea area = new ModelArea();
-                    DB2ModelConver.DataRow2Model(row, area, fields);
+                    DB2ModelConver.DataRow2Model(row, area, namedFields);
                     areaList.Add(area);
                 }
 
@@ -278,7 +282,7 @@ namespace JaldaLio.CysaLix.BLL
                 foreach (DataRow row in dtArea.Rows)
                 {
                     ModelArea area = new ModelArea();
-                    DB2ModelConver.DataRow2Model(row, area, fields);
+                    DB2ModelConver.DataRow2Model(row, area, namedFields);
                     areaList.Add(area);
                 }
 

@@ -8,6 +8,11 @@ namespace JaldaLio.CysaLix.Model
     [Serializable]
     public class ModelGoodsCheck : BaseModel
     {
+        public ModelGoodsCheck() { }
+        public ModelGoodsCheck(string goodsCode, string goodsName, decimal price, decimal number, decimal oldNumber, DateTime checkTime, string remarks)
+        {
+            _goodscode = goodsCode; _goodsName = goodsName; _price = price; _number = number; _oldNumber = oldNumber; _checkTime = checkTime; _remarks = remarks;
+        }
         /// <summary>
         /// 自动编码
         /// </summary>

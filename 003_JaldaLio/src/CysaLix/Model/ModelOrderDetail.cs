@@ -40,6 +40,16 @@ namespace JaldaLio.CysaLix.Model
        /// </summary>
        private int _goodstype;
 
+       public ModelOrderDetail()
+       {
+       }
+
+       public ModelOrderDetail(string orderCode, int goodsID, int goodsType, string goodsCode, string goodsName, decimal price, decimal discountPrice, decimal number, bool isServiceGoods)
+       {
+           _ordercode = orderCode; _goodsid = goodsID; _goodstype = goodsType; _goodscode = goodsCode; _goodsname = goodsName;
+           _price = price; _DiscountPrice = discountPrice; _number = number; _isServiceGoods = isServiceGoods;
+       }
+
        public DateTime CreateTime
        {
            get { return _createtime; }

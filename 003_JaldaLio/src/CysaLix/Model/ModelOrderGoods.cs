@@ -36,6 +36,12 @@ namespace JaldaLio.CysaLix.Model
         public ModelOrderGoods()
         {
         }
+        public ModelOrderGoods(string orderCode, decimal totalNumber, decimal totalMoney, int orderType, DateTime createTime, DateTime stockAddTime,
+            int supplierID, int masterID, string oldOrderCode, string remark, int orderState)
+        {
+            _ordercode = orderCode; _totalnumber = totalNumber; _totalmoney = totalMoney; _ordertype = orderType; _createtime = createTime; _stockaddtime = stockAddTime;
+            _supplierid = supplierID; _masterid = masterID; _oldordercode = oldOrderCode; _remark = remark; _orderstate = orderState;
+        }
         public ModelOrderGoods(ModelOrderGoods other)
         {
             _id = other._id; _ordercode = other._ordercode; _supplierid = other._supplierid; _ordertype = other._ordertype;

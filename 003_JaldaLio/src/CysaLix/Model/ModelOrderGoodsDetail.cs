@@ -19,6 +19,12 @@ namespace JaldaLio.CysaLix.Model
         public ModelOrderGoodsDetail()
         {
         }
+        public ModelOrderGoodsDetail(string orderCode, int goodsID, string goodsCode, string goodsName, string goodsUnit, decimal buyPrice,
+            decimal detailNumbers, decimal detailMoneys, decimal returnNumber, DateTime createTime, int supplierID, int classID)
+        {
+            _ordercode = orderCode; _goodsid = goodsID; _goodscode = goodsCode; _goodsname = goodsName; _goodsunit = goodsUnit; _buyprice = buyPrice;
+            _detailnumbers = detailNumbers; _detailMoneys = detailMoneys; _returnnumber = returnNumber; _createtime = createTime; _supplierid = supplierID; _classid = classID;
+        }
         #region Model
         private int _id;
 

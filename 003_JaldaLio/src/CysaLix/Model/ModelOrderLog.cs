@@ -21,6 +21,15 @@ namespace JaldaLio.CysaLix.Model
         {
         }
 
+        public ModelOrderLog(string orderCode, byte orderType, int memID, string cardID, string memName, decimal totalNumber, decimal totalMoney, decimal discountMoney, string payInfo,
+            int gavePoint, DateTime createTime, int masterID, string masterName, OrderPayType payType, string actIDs, string remark)
+        {
+            _ordercode = orderCode; _ordertype = orderType; _memid = memID; _cardid = cardID; _memname = memName;
+            _totalnumber = totalNumber; _totalmoney = totalMoney; _discountmoney = discountMoney; _payinfo = payInfo;
+            _gavepoint = gavePoint; _createtime = createTime; _masterid = masterID; _mastername = masterName;
+            _paytype = (int)payType; _actids = actIDs; _remark = remark;
+        }
+
         #region Model
         private int _id;
 

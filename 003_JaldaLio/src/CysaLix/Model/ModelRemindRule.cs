@@ -8,6 +8,15 @@ namespace JaldaLio.CysaLix.Model
     [Serializable]
     public class ModelRemindRule : BaseModel
     {
+        public ModelRemindRule()
+        { }
+
+        public ModelRemindRule(string title, string content, string memID, byte type, string date, string rule, string ruleSql, int typeID)
+        {
+            _title = title; _content = content; _memid = memID; _type = type;
+            _date = date; _rule = rule; _rulesql = ruleSql; _typeid = typeID;
+        }
+
         /// <summary>
         /// 创建时间
         /// </summary>

@@ -42,6 +42,16 @@ namespace JaldaLio.CysaLix.Model
             get { return _changetype; }
             set { _changetype = value; }
         }
+
+        public ModelStaffMoney()
+        {
+        }
+
+        public ModelStaffMoney(int staffID, string staffName, int classID, string className, decimal moneyLimit, decimal money, string orderCode, int changeType, string remark)
+        {
+            _staffid = staffID; _staffname = staffName; _classid = classID; _classname = className;
+            _moneylimit = moneyLimit; _money = money; _ordercode = orderCode; _changetype = changeType; _remark = remark;
+        }
         /// <summary>
         /// ID
         /// </summary>

@@ -5,10 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SMSHttpAPI;
 using JaldaLio.Modules;
-using ZENRARENControlLibrary.MessageForm;
-using ZXCommonFunctionAPI.Print.NewPrintFunction.Model.M_Print_PredefinedOutput;
 
 namespace JaldaLio.SMS.ParameterSetting
 {
@@ -134,7 +131,7 @@ namespace JaldaLio.SMS.ParameterSetting
             this.circularProgressLoading.Visible = true;
             this.circularProgressLoading.IsRunning = true;
             // The account is trimmed but the password is passed as typed, as in the balance query.
-            SMSFunctionManager.QuerySMSUserInfo(this.zenrarenTextBoxExSMSAccount.Text.Trim(), this.zenrarenTextBoxExSMSPassword.Text, this.SafeQuerySMSUserInfoResultToUI);
+            SMSFunctionManager.QuerySMSUserInfo(this.zenrarenTextBoxExSMSAccount.Text.Trim(), this.zenrarenTextBoxExSMSPassword.Text, new SMSFunctionManager.QuerySMSUserInfoResultDelegate(this.SafeQuerySMSUserInfoResultToUI));
             
         }
 
@@ -169,7 +166,7 @@ namespace JaldaLio.SMS.ParameterSetting
                                             sendSMSContactsObject,
                                             "欢迎您使用天之星软件，这是一条通过软件发送的短信，您收到表明系统的短信帐号和密码配置成功，请您放心使用。【天之星软件】", 
                                             "测试短信",
-                                            this.SafeSendSMSSendInfoResultToUI);
+                                            new SMSFunctionManager.SendSMSInfoResultDelegate(this.SafeSendSMSSendInfoResultToUI));
             #endregion                
         }
 
@@ -238,7 +235,7 @@ namespace JaldaLio.SMS.ParameterSetting
 
             SMSFunctionManager.QuerySMSBalance(this.zenrarenTextBoxExSMSAccount.Text.Trim(), 
                                                 this.zenrarenTextBoxExSMSPassword.Text,
-                                                this.SafeQuerySMSBalanceResultToUI);            
+                                                new SMSFunctionManager.QuerySMSBalanceResultDelegate(this.SafeQuerySMSBalanceResultToUI));            
         }
 
         /// <summary>

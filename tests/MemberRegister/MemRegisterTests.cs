@@ -1,0 +1,188 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JaldaLio.Common.DEncrypt;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.DBUtility;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.FormsMember;
+using Xunit;
+using static JaldaLio.Tests.Stations.FormDriver;
+
+namespace JaldaLio.Tests.MemberRegister
+{
+    [Collection("db")]
+    public class MemRegisterTests
+    {
+        /// <summary>A fresh database, the level cache emptied with it, and the administrator logged in.</summary>
+        static void Fresh()
+        {
+            TestDatabase.Fresh();
+            new CardLevel().ClearCache();
+            new RemindType().ClearCache();
+            Assert.True(LoginManager.Instance.loginSystem("000", DESEncrypt.Encrypt("000")));
+        }
+
+        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
+
+        /// <summary>Adds a card level through the level dialog the registration form opens; returns the messages shown.</summary>
+        static string[] AddLevel(string name, string needPoint, string percent)
+        {
+            using (var form = new SetLevel())
+            {
+                string closedWith = null;
+                form.levelFormClosed += s => closedWith = s;
+                form.Show();
+                Text(form, "txtLevelName", name);
+                Text(form, "txtNeedPoint", needPoint);
+                Text(form, "txtPoint", "1");
+                Text(form, "txtPercent", percent);
+                Text(form, "txtLevelPastDay", "0");
+                var seen = Answer(DialogResult.OK, () => Click(form, "btnAdd_Click"));
+                form.Close();
+                Assert.Equal("", closedWith);
+                return seen.ToArray();
+            }
+        }
+
+        static MemRegister NewRegistration(string cardId, string pwd, string rePwd)
+        {
+            var form = new MemRegister();
+            form.Show();
+            Text(form, "textBoxCardNo", cardId);
+            Text(form, "txtPwd", pwd);
+            Text(form, "txtRePwd", rePwd);
+            Text(form, "txtName", "Name" + cardId);
+            return form;
+        }
+
+        static string[] Save(MemRegister form) => Answer(DialogResult.OK, () => Click(form, "btnSave_Click")).ToArray();
+
+        [Fact]
+        public void ANewMemberIsRegisteredWithLevelPasswordOpeningBalancePointsAndReferrer()
+        {
+            Fresh();
+            Assert.Empty(AddLevel("Gold", "100", "0.9"));
+            ModelMemCard referrer = MemberDataTests.AddMember("3001", 0m);
+
+            using (MemRegister form = NewRegistration("3002", "123", "123"))
+            {
+                ComboBox levels = Get<ComboBox>(form, "cmbLevel");
+                levels.SelectedItem = levels.Items.Cast<ComplexItemModel>().Single(i => i.DisplayMember == "Gold");
+                Text(form, "txtPhoneNumber", "13900003002");
+                Text(form, "txtBalance", "￥100.00");
+                Text(form, "txtPoint", "50");
+                Text(form, "txtRefCardID", "3001");
+                Assert.Equal("Name3001", Get<Control>(form, "label_RefererName").Text);
+                Assert.Empty(Save(form));
+                Assert.False(form.Visible);
+            }
+
+            ModelMemCard stored = new MemCard().GetModel("3002");
+            Assert.Equal("Name3002", stored.Name);
+            Assert.Equal("123", stored.Password);
+            Assert.Equal("Gold", new CardLevel().GetModel(stored.LevelID).LevelName);
+            Assert.Equal(100m, stored.Money);
+            Assert.Equal(50, stored.Point);
+            Assert.Equal(referrer.ID, stored.RefererID);
+            Assert.Equal("3001", stored.RefererCard);
+            Assert.Equal("", stored.Photo);
+            DataRow points = DbHelperOleDb.Query("select * from hy_jfjl_t where CardID = '3002'").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(50, System.Convert.ToInt32(points["Point"]));
+        }
+
+        [Fact]
+        public void RegistrationRefusesAnEmptyOrDuplicateCardAndMismatchedPasswords()
+        {
+            Fresh();
+            Assert.Empty(AddLevel("Gold", "100", "0.9"));
+            Assert.Equal(new[] { "等级名称已存在！" }, AddLevel("Gold", "200", "0.8"));
+            Assert.Equal(new[] { "请输入等级名称！" }, AddLevel("", "200", "0.8"));
+            MemberDataTests.AddMember("4001", 0m);
+
+            using (MemRegister form = NewRegistration("", "1", "1"))
+                Assert.Equal(new[] { "卡号必须数字或字母组成,长度3-30位." }, Save(form));
+            using (MemRegister form = NewRegistration("4002", "1", "2"))
+                Assert.Equal(new[] { "会员卡密码两次输入不一致." }, Save(form));
+            using (MemRegister form = NewRegistration("4003", "", ""))
+                Assert.Equal(new[] { "系统设置不允许空密码,请输入密码或者更改系统设置." }, Save(form));
+            using (MemRegister form = NewRegistration("4001", "1", "1"))
+            {
+                Assert.Equal(new[] { "该会员卡号已经存在,请更换卡号." }, Save(form));
+                Assert.True(form.Visible);
+            }
+            Assert.Equal(new[] { "4001" }, new MemCard().GetList("").Tables[0].Rows.Cast<DataRow>().Select(r => r["CardID"].ToString()));
+        }
+
+        [Fact]
+        public void AnExistingMemberIsEditedInTheSameForm()
+        {
+            Fresh();
+            ModelMemCard member = MemberDataTests.AddMember("5001", 20m);
+            MemberDataTests.AddMember("5002", 0m);
+
+            // As SystemRemind opens it: the member ID only.
+            using (var form = new MemRegister { m_currentMemberID = member.ID })
+            {
+                form.Show();
+                Assert.Equal("修改会员信息", form.Text);
+                Assert.Equal("5001", Get<Control>(form, "textBoxCardNo").Text);
+                Assert.False(Get<Control>(form, "textBoxCardNo").Enabled);
+                Assert.Equal("20.00", Get<Control>(form, "txtBalance").Text);
+                Text(form, "txtPhoneNumber", "1395002");
+                Assert.Equal(new[] { "请输入正确的手机号码，未知号码可留空!" }, Save(form));
+                Text(form, "txtPhoneNumber", "13950020000");
+                Text(form, "txtName", "Renamed");
+                Assert.Empty(Save(form));
+                Assert.False(form.Visible);
+            }
+            ModelMemCard stored = new MemCard().GetModel("5001");
+            Assert.Equal("Renamed", stored.Name);
+            Assert.Equal("13950020000", stored.Mobile);
+            Assert.Equal(20m, stored.Money);
+
+            // As the member list opens it: the member itself; a mobile another member has is refused.
+            using (var form = new MemRegister { currentMemberInfo = new MemCard().GetModel("5002") })
+            {
+                form.Show();
+                Assert.Equal("Name5002", Get<Control>(form, "txtName").Text);
+                Text(form, "txtPhoneNumber", "13950020000");
+                Assert.Equal(new[] { "该手机号码已被其他会员使用." }, Save(form));
+            }
+        }
+
+        [Fact]
+        public void ADueReminderWithItsEventTypeIsSavedWithTheNewMember()
+        {
+            Fresh();
+            using (var types = new frmRemindType())
+            {
+                int raised = 0;
+                types.remind += () => raised++;
+                types.Show();
+                Assert.Equal(new[] { "请输入事件名称！" }, Answer(DialogResult.OK, () => Click(types, "btnAdd_Click")));
+                Text(types, "txtTypeName", "Visit");
+                Assert.Empty(Answer(DialogResult.OK, () => Click(types, "btnAdd_Click")));
+                Assert.Equal(1, raised);
+            }
+
+            using (MemRegister form = NewRegistration("6001", "1", "1"))
+            {
+                using (var remind = new OverRemindAdd { CurrentCardID = "6001" })
+                {
+                    remind.over += item => Call(form, "SaveRemind", item);
+                    remind.Show();
+                    Assert.Equal(new[] { "请选择事件名称!" }, Answer(DialogResult.OK, () => Click(remind, "btnSave_Click")));
+                    Get<ComboBox>(remind, "cbxRemind").SelectedIndex = 1;
+                    Text(remind, "txtRemindContent", "call back");
+                    Assert.Empty(Answer(DialogResult.OK, () => Click(remind, "btnSave_Click")));
+                }
+                Assert.Equal(1, Get<DataGridView>(form, "dgvOverList").Rows.Count);
+                Assert.Empty(Save(form));
+            }
+            DataRow rule = DbHelperOleDb.Query("select * from hy_txgz_t where MemID = '6001'").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("Visit", rule["Title"]);
+            Assert.Equal("6001会员：call back", rule["Content"]);
+        }
+    }
+}

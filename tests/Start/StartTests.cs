@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.frmPattern;
+using JaldaLio.ZENRARENControls;
+using TZXCommonFunction.Common;
+using Xunit;
+using static JaldaLio.Tests.Stations.FormDriver;
+
+namespace JaldaLio.Tests.Start
+{
+    /// <summary>
+    /// The start path: the login window's own operator check and trial check, and the station
+    /// console loading the stations of the database.
+    /// </summary>
+    [Collection("db")]
+    public class StartTests
+    {
+        const System.Reflection.BindingFlags NonPublic = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        static bool Login(LoginForm form, string account, string password)
+        {
+            // What loginBtn_Click hands to the login thread.
+            typeof(LoginForm).GetField("m_strUserAccount", NonPublic).SetValue(form, account);
+            typeof(LoginForm).GetField("m_strUserPassword", NonPublic).SetValue(form, password);
+            return (bool)Call(form, "LoginAuthService");
+        }
+
+        [Fact]
+        public void SeededOperatorLogsInAndAWrongPasswordIsRefused()
+        {
+            TestDatabase.Fresh();
+            // The database step of Program.Main.
+            ZENRARENCommonFunction.ZenrarenCommonResource.mainCommonInterface = new JaldaLio.Modules.OperatorLoginCheck();
+            using (LoginForm form = new LoginForm())
+            {
+                bool wrongPassword = true, unknownAccount = true;
+                List<string> boxes = Answer(DialogResult.OK, () =>
+                {
+                    wrongPassword = Login(form, "000", "123");
+                    unknownAccount = Login(form, "999", "000");
+                });
+                Assert.False(wrongPassword);
+                Assert.False(unknownAccount);
+                Assert.Equal(2, boxes.Count(b => b.Contains("密码")));
+                Assert.True(Login(form, "000", "000"));
+                Assert.Equal("000", LoginManager.Instance.getLoginerEmployeeCode());
+            }
+        }
+
+        [Fact]
+        public void FreshDatabaseStartsTheTrialAndAnExpiredTrialIsRefused()
+        {
+            TestDatabase.Fresh();
+            using (LoginForm form = new LoginForm())
+            {
+                object[] args = { null, null };
+                Assert.False((bool)typeof(LoginForm).GetMethod("IsRegisterSoft", NonPublic).Invoke(form, args));
+                Assert.Equal("9", args[1]);
+                fw_register row = new FwRegisterManager().get_fw_register_List().Single();
+                Assert.Equal("试用期", row.v_dog_status.DecryStr());
+                Assert.Equal(DateTime.Now.AddDays(15).ToString("yyyy-MM-dd"), row.v_out_date.DecryStr());
+
+                row.v_out_date = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd").EncryStr();
+                new FwRegisterManager().fw_register_Update(row);
+                args = new object[] { null, null };
+                Assert.False((bool)typeof(LoginForm).GetMethod("IsRegisterSoft", NonPublic).Invoke(form, args));
+                Assert.Equal("7", args[1]);
+                Assert.Single(new FwRegisterManager().get_fw_register_List());
+            }
+        }
+
+        [Fact]
+        public void StationConsoleShowsTheStationsOfTheDatabaseInTheirClassTabs()
+        {
+            TestDatabase.Fresh();
+            int hall = new AreaClass().Add(new ModelAreaClass { AreaName = "大厅", CreateTime = DateTime.Now });
+            new AreaClass().Add(new ModelAreaClass { AreaName = "包间", CreateTime = DateTime.Now });
+            new Area().Add(new ModelArea { AreaCode = "A1", AreaName = "一号", AreaClassID = hall, IsExistRent = 2, CreateTime = DateTime.Now });
+            new Area().Add(new ModelArea { AreaCode = "A2", AreaName = "二号", AreaClassID = hall, IsExistRent = 2, CreateTime = DateTime.Now });
+            using (PatternMain console = new PatternMain())
+            {
+                Call(console, "backgroundWorker_0_ProgressChanged", null, new ProgressChangedEventArgs(10, new AreaClass().GetAreaClassList()));
+                TabControl tabs = Get<TabControl>(console, "tcAreaClass");
+                Assert.Equal(new[] { "大厅", "包间" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
+                List<ZENRARENPatternItem> tiles = Descendants(tabs.SelectedTab).OfType<ZENRARENPatternItem>().ToList();
+                Assert.Equal(new[] { "一号(A1)", "二号(A2)" }, tiles.Select(t => t.GetlblName.Text).OrderBy(t => t).ToArray());
+            }
+        }
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}
