@@ -27,6 +27,16 @@ namespace JaldaLio
             this.menuExit.Click += delegate { this.Close(); };
             this.menuStripMain.Items.Add(this.menuSystem);
             // One line a screen: menu, entry, and the window it opens.
+            AddScreen("报表", "经营总报表", () => new JaldaLio.frmReport.ReportTotal());
+            AddScreen("报表", "充值统计", () => new JaldaLio.frmReport.RechargeReport());
+            AddScreen("报表", "会员推荐", () => new JaldaLio.frmReport.RptMemRecommend());
+            AddScreen("消费", "快速计次消费", () => new JaldaLio.FormsConsume.ConsumePayPerViewQuick());
+            AddScreen("消费", "计时消费", () => new JaldaLio.FormsConsume.ConsumeTime());
+            AddScreen("消费", "消费退货", () => new JaldaLio.FormsConsume.ConsumeReturn());
+            AddScreen("礼品", "积分兑换礼品", () => new JaldaLio.frmGiftExchange.frmExchange());
+            AddScreen("礼品", "兑换历史", () => new JaldaLio.frmGiftExchange.ExchangHistory());
+            AddScreen("消费", "快速消费", () => new JaldaLio.FormsConsume.ConsumeQuick());
+            AddScreen("礼品", "积分返现", () => new JaldaLio.frmGiftExchange.Point2Cash());
             AddScreen("站台", "站台管理", () => new JaldaLio.frmPattern.PatternMain());
             AddScreen("短信", "短信模板", () => new JaldaLio.SMS.SMSTemplateForm());
             AddScreen("短信", "短信设置", () => new JaldaLio.SMS.ParameterSetting.MemberSMSSettingForm());

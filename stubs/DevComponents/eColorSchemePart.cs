@@ -9,6 +9,7 @@ namespace DevComponents.DotNetBar
         PanelBackground2,
         PanelBorder,
         PanelText,
-        BarDockedBorder
+        BarDockedBorder,
+        ItemText
     }
 }

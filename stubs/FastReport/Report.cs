@@ -79,6 +79,11 @@ namespace FastReport
             }
         }
 
+        public void ShowPrepared()
+        {
+            Show();
+        }
+
         public void Print()
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");

@@ -8,5 +8,11 @@ namespace ZENRARENControlLibrary.Common
             decimal result;
             return value != null && decimal.TryParse(value.ToString(), out result) ? result : 0m;
         }
+
+        public static int ToInt32(object value)
+        {
+            int result;
+            return value != null && int.TryParse(value.ToString(), out result) ? result : 0;
+        }
     }
 }

@@ -10,5 +10,10 @@ namespace ZENRARENControlLibrary.ButtonEx
         /// Space between image and text; styling only.
         /// </summary>
         public int ImageTextSpace { get; set; }
+
+        public int FilletRadius { get; set; }
+
+        /// <summary>Corner rounding; styling only.</summary>
+        public int KoiCornerRadius { get; set; }
     }
 }

@@ -14,7 +14,24 @@ namespace ZENRARENControlLibrary.TextBoxEx
 
         public bool HasBorder { get; set; }
 
+        /// <summary>Shows a clear button; styling only.</summary>
+        public bool CanClear { get; set; }
+
+        /// <summary>Border rounding; styling only.</summary>
+        public int BorderRadius { get; set; }
+
         public int ItemHeight { get; set; }
+
+        public bool IsShowBorder { get; set; }
+
+        /// <summary>0: no limit.</summary>
+        public int LimitLength { get { return MaxLength == 32767 ? 0 : MaxLength; } set { MaxLength = value > 0 ? value : 32767; } }
+
+        public string PlaceHolder { get { return NullText; } set { NullText = value; } }
+
+        public Font PlaceHolderFont { get { return NullTextFont; } set { NullTextFont = value; } }
+
+        public Color PlaceHolderForeColor { get { return NullTextForeColor; } set { NullTextForeColor = value; } }
 
         public int LeftPadding { get; set; }
 

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.Utility.Crypto;
-using JaldaLio.ZENRARENPublic;
+using DevComponents.DotNetBar;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.DAL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Modules;
 using JaldaLio.FormsProduct;
-using JaldaLio.HDCommon;
 using JaldaLio.FormsMember;   
 using JaldaLio.Common;
 using JaldaLio.FormsConsume;
@@ -75,7 +73,7 @@ namespace JaldaLio.FormsConsume
                 //检索商品
                 if (txtGoodsCode.Focused)
                 {
-                    SearchGoodsByCode(txtGoodsCode.Text);
+                    SearchGoodsInfo(txtGoodsCode.Text);
                 }
 
                 // Enter in the goods box first loads the goods, then goes on to look up the card,
@@ -96,12 +94,12 @@ namespace JaldaLio.FormsConsume
             {
                 // The card reader is only started when the configured card format is RM; the read
                 // result arrives through ic_ICCardReaded.
-                if (ZENRARENConfig.Sys_UseICCard == CardFormat.RM)
+                if (ZENRARENConfig.Sys_UseICCard != 0)
                 {
                     //读卡
                     ICCardMgr ic = new ICCardMgr();
-                    ic.ICCardReadEvent += new ICCardReadDelegateFunction(ic_ICCardReaded);
-                    ic.BeginReadCard();
+                    ic.ICCardReaded += new ICCardReadDelegateFunction(ic_ICCardReaded);
+                    ic.Show();
                 }
             }
         }
@@ -126,17 +124,17 @@ namespace JaldaLio.FormsConsume
             //创建orderdetails对象
             ModelOrderDetail orderDetail = new ModelOrderDetail(
                 memberOrderCode,
-                modelGoods.GoodsID,
-                modelGoods.GoodsKind,
+                modelGoods.ID,
+                modelGoods.GoodsType,
                 modelGoods.GoodsCode,
-                modelGoods.GoodsName,
-                modelGoods.SaleMoney,
+                modelGoods.Name,
+                modelGoods.Price,
                 0m,
                 1m,
-                modelGoods.GoodsKind != 0);
+                modelGoods.GoodsType != 0);
 
             // 创建次卡操作日志文件
-            m_modelOrderLog = new ModelOrderLog(memberOrderCode, 1, modelMemCard.CardNO, modelMemCard.CardID, modelMemCard.Name, 1, 0, 0, "", modelGoods.GoodsID, DateTime.Now, ClientInfo.GetComputerName(), ClientInfo.GetLocalIP(), OrderPayType.CountPay, "", "");
+            m_modelOrderLog = new ModelOrderLog(memberOrderCode, 1, modelMemCard.ID, modelMemCard.CardID, modelMemCard.Name, 1, 0, 0, "", modelGoods.Point, DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), OrderPayType.CountPay, "", "");
 
             // 事务
             if (!new JaldaLio.CysaLix.BLL.OrderLog().Add(m_modelOrderLog, orderDetail, modelCardByCount))
@@ -161,11 +159,11 @@ namespace JaldaLio.FormsConsume
                     }
                     // Only goods with GoodsKind 1 are listed in the remaining-uses grid; other
                     // kinds on the same card are left out.
-                    if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drowNewPubDataAll["GoodsID"].ToString())).GoodsKind != 1)
+                    if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drowNewPubDataAll["GoodsID"].ToString())).GoodsType != 1)
                     {
                         continue;  
                     }
-                    dataGridView_List.Rows.Add(new object[] { drowNewPubDataAll["OverCount"].ToString(), new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drowNewPubDataAll["GoodsID"].ToString())).GoodsName });
+                    dataGridView_List.Rows.Add(new object[] { drowNewPubDataAll["OverCount"].ToString(), new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drowNewPubDataAll["GoodsID"].ToString())).Name });
                 }
 
                 //更新当前会员信息
@@ -183,14 +181,12 @@ namespace JaldaLio.FormsConsume
                 }
             }
               
-            this.m_modelMemberCardInfo.AmtBalance -= 1;
+            this.m_modelMemberCardInfo.OverCount -= 1;
 
             //发送短信
-            string smsContent = SmsHelper.GetCountConsumeMessage(m_modelMemberCardInfo, 1, modelGoods.GoodsID);
-            // An empty message means no SMS is sent for this sale.
-            if (smsContent != "")
+            if (cbx_SmsQuickCountConsume.Checked && ZENRARENConfig.isSendSMS)
             {
-                SmsHelper.SendMessage(smsContent, "5", "快速计次消费", m_modelMemberCardInfo.Mobile);
+                JaldaLio.SMS.SMSFunctionManager.SendSMSNofityForXiaoFei(new List<ModelMemCard> { m_modelMemberCardInfo });
             }
         }
 
@@ -207,7 +203,7 @@ namespace JaldaLio.FormsConsume
             {
                 // The OverCount in each queued entry was captured before the deduction, so one is
                 // subtracted to show what remains after this use.
-                this.dgvOrderList.Rows.Add(new object[] { this.m_consumePayPerViewQuickList[i].modelMemberCardInfo.CardID, this.m_consumePayPerViewQuickList[i].modelMemberCardInfo.Name, this.m_consumePayPerViewQuickList[i].modelCardByCount.OverCount - 1, this.m_consumePayPerViewQuickList[i].orderId });
+                this.dgvOrderList.Rows.Add(new object[] { this.m_consumePayPerViewQuickList[i].Memcardinfo.CardID, this.m_consumePayPerViewQuickList[i].Memcardinfo.Name, this.m_consumePayPerViewQuickList[i].CardbyCountinfo.OverCount - 1, this.m_consumePayPerViewQuickList[i].Time });
             }
 
             this.label_Number.Text = this.dgvOrderList.Rows.Count.ToString();
@@ -234,7 +230,7 @@ namespace JaldaLio.FormsConsume
             {
                 // Cards are matched by CardID only, so a repeat scan is flagged even when the
                 // service differs.
-                if (item.modelMemberCardInfo.CardID == m_modelMemberCardInfo.CardID)
+                if (item.Memcardinfo.CardID == m_modelMemberCardInfo.CardID)
                 {
                     return true;
                 }
@@ -250,7 +246,7 @@ namespace JaldaLio.FormsConsume
             //卡号
             this.label_CardID.Text = modelMemCard.CardID;
             //会员卡号
-            this.label_CardmianID.Text = modelMemCard.CardNO;
+            this.label_CardmianID.Text = modelMemCard.CardmianID;
             //会员姓名
             this.label_Name.Text = modelMemCard.Name;
             //手机号码
@@ -265,17 +261,17 @@ namespace JaldaLio.FormsConsume
             this.label_Count.Text = (countCardCountX-1).ToString();
 
             //余额
-            this.label_Money.Text = modelMemCard.AmtBalance.ToString();
+            this.label_Money.Text = modelMemCard.Money.ToString();
             //积分
-            this.label_Point.Text = modelMemCard.AmtPoint.ToString();
+            this.label_Point.Text = modelMemCard.Point.ToString();
 
             //流水号
             this.txtCardId.Text = "";
 
             //会员状态
             // MemberInfo.cardstate=0:可用.cardstate=1:锁定.cardstate=2:挂失
-            this.label_state.Text = modelMemCard.CardState == 0 ? "正常" :
-                modelMemCard.CardState == CardState.Locked ? "锁定" : "挂失";
+            this.label_state.Text = modelMemCard.State == 0 ? "正常" :
+                modelMemCard.State == CardState.Locked ? "锁定" : "挂失";
 
             //会员类型
             this.label_Sex.Text = modelMemCard.Sex == 0 ? "" : modelMemCard.Sex == 1 ? "(男)" : "(女)";
@@ -284,13 +280,13 @@ namespace JaldaLio.FormsConsume
             this.label_CreateTime.Text = modelMemCard.CreateTime.ToShortDateString();
 
             //有效日期
-            if (modelMemCard.IsValidTime == 0)
+            if (modelMemCard.IsPast == 0)
             {
                 label_Time.Text = "未设置";
             }
             else
             {
-                label_Time.Text = modelMemCard.ValidTime.ToShortDateString();
+                label_Time.Text = modelMemCard.PastTime.ToShortDateString();
             }
         }
 
@@ -330,7 +326,7 @@ namespace JaldaLio.FormsConsume
             {
                 // Print errors are logged and swallowed because this runs on a background thread,
                 // where an unhandled exception would end the process.
-                LogTextHelper.SaveTxt("错误信息", "OrderPrint方法意外出错", "可视卡打印");
+                ErrorLog.Add("错误信息", "OrderPrint方法意外出错", "可视卡打印");
             }
         }
 
@@ -355,9 +351,9 @@ namespace JaldaLio.FormsConsume
         private void ConsumePayPerViewQuick_Activated(object sender, EventArgs e)
         {
             // Keys are registered each time the form is activated.
-            this.AddHotKey(this.Handle, 1002, HotKey.KeyModifiers.None, Keys.F10);
-            this.AddHotKey(this.Handle, 1020, HotKey.KeyModifiers.None, Keys.F2);
-            this.AddHotKey(this.Handle, 1001, HotKey.KeyModifiers.None, Keys.Enter);
+            this.AddHotKey(this.Handle, 1002, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F10);
+            this.AddHotKey(this.Handle, 1020, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F2);
+            this.AddHotKey(this.Handle, 1001, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.Enter);
 
         }
 
@@ -370,7 +366,7 @@ namespace JaldaLio.FormsConsume
             txtCardId.Focus();
             txtCardId.SelectAll();
 
-            ResetInputState();
+            ResetMemberDisplay();
         }
 
         /// <summary>
@@ -390,7 +386,7 @@ namespace JaldaLio.FormsConsume
         /// <param name="modelGoods"></param>
         private void searchGoods_SelectedEvent(ModelGoods modelGoods)
         {
-            this.SearchGoodsByCode(modelGoods.GoodsCode); 
+            this.SearchGoodsInfo(modelGoods.GoodsCode); 
         }
         /// <summary>
         /// 全角数字转换为半角数字
@@ -418,7 +414,7 @@ namespace JaldaLio.FormsConsume
             {
                 // When the member card setting is on, the timer clears the card box once it holds
                 // text, so each new read starts from an empty box.
-                this.timer_0.Enabled = true;
+                this.timerMain.Enabled = true;
             }
         }
 
@@ -426,7 +422,7 @@ namespace JaldaLio.FormsConsume
         {
             if (txtCardId.Text.Length > 0)
             {
-                this.timer_0.Enabled = false;
+                this.timerMain.Enabled = false;
                 txtCardId.Text = "";
             }
         }

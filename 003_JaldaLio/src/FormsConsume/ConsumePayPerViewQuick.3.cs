@@ -36,7 +36,7 @@ namespace JaldaLio.FormsConsume
                 ModelMemCard tmpMemberCardData = new CysaLix.BLL.MemCard().GetModel(
     dgvOrderList.SelectedRows[0].Cells[0].Value.ToString());
 
-                showMemberCardInfo(tmpMemberCardData);
+                ShowMemberCardInfo(tmpMemberCardData);
 
                 DataTable dtTable =
         new CysaLix.BLL.CardByCount().GetList(
@@ -45,7 +45,7 @@ namespace JaldaLio.FormsConsume
                 {
                     // Only goods whose Goods_IfCount is 1 count as per-visit items. Any other
                     // goods on the card are left out of the remaining-visits list.
-                    if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drRows["GoodsID"].ToString())).Goods_IfCount != 1)
+                    if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drRows["GoodsID"].ToString())).GoodsType != 1)
                     {
                         continue;
                     }
@@ -53,7 +53,7 @@ namespace JaldaLio.FormsConsume
                     // example, a card with 3 visits left on one item gives the row "3 | name".
                     dataGridView_List.Rows.Add(new object[] {
                             drRows["OverCount"].ToString(),
-                            new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drRows["GoodsID"].ToString())).Goods_Name
+                            new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drRows["GoodsID"].ToString())).Name
                         });
                 }
             }
@@ -156,7 +156,7 @@ namespace JaldaLio.FormsConsume
                 // because the member lookup needs that content.
                 if (strIdentifyFingerprintBase64 != null && strIdentifyFingerprintBase64.Length > 0)
                 {
-                    m_modelMemberCardInfo = (new CysaLix.BLL.MemberProfileManager()).getMemberInfoByFpMemberFileContent(strIdentifyFingerprintBase64);
+                    m_modelMemberCardInfo = (new CysaLix.BLL.MemberProfileManager()).getZLModelByFinger(strIdentifyFingerprintBase64);
                     // The member is shown only if verifyMemberInfo accepts the profile that was
                     // loaded.
                     if (verifyMemberInfo())
@@ -191,11 +191,11 @@ namespace JaldaLio.FormsConsume
             switch (openCode)
             {
                 // When the device opens, the button stays disabled until verification finishes.
-                case FingerReaderManager.FingerprintDeviceOpenCode.FAZ_DEVOPEN_OK:
+                case FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess:
                     break;
                 // Any open code other than OK, including unknown values, is treated as a failure.
                 // The button is re-enabled so the user can retry.
-                case FingerReaderManager.FingerprintDeviceOpenCode.FAZ_DEVOPEN_FAIL:
+                case FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenFail:
                 default:
                     btnVerifyFingerCode.Enabled = true;
                     MessageBox.Show("指纹设备打开失败，请检查指纹设备");

@@ -161,7 +161,7 @@ namespace JaldaLio.FormsConsume
         public void ic_ICCardReaded(string cardID)
         {
             this.txtCardId.Text = cardID;
-            KeyPress("1001");
+            ProcessHotkey("1001");
         } 
         #endregion
 
@@ -208,7 +208,7 @@ namespace JaldaLio.FormsConsume
             }
 
             // Only state 0 is accepted; any other value rejects the card before the expiry check.
-            var intCardState = Convert.ToInt32(m_modelMemberCardInfo.CardState);
+            var intCardState = Convert.ToInt32(m_modelMemberCardInfo.State);
 
             if (intCardState != 0)
             {
@@ -222,7 +222,7 @@ namespace JaldaLio.FormsConsume
             }
             // The expiry date applies only when CardEndDateState is 1. An expired card gets its
             // stored state set to 1, so the next lookup fails at the state check.
-            if (m_modelMemberCardInfo.CardEndDateState == 1 && m_modelMemberCardInfo.CardEndDate < DateTime.Now)
+            if (m_modelMemberCardInfo.IsPast == 1 && m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 // Always true here, since nonzero states already returned above.
                 if (intCardState == 0)
@@ -242,7 +242,7 @@ namespace JaldaLio.FormsConsume
             // used.
             foreach (DataRow row in new CardByCount().GetList((string)m_modelMemberCardInfo.CardID).Tables[0].Rows)
             {
-                if (!row["GoodsID"].ToString().Equals(m_modelGoodsObject.GoodUID.ToString()))
+                if (!row["GoodsID"].ToString().Equals(m_modelGoodsObject.ID.ToString()))
                 {
                     continue;
                 }
@@ -275,12 +275,12 @@ namespace JaldaLio.FormsConsume
             }
             this.dgvOrderList.Rows.Clear();
             m_consumePayPerViewQuickList.Clear();
-            this.lblGoodName.Text = m_modelGoodsObject.GoodsName;
+            this.lblGoodName.Text = m_modelGoodsObject.Name;
             // The class lookup result is dereferenced directly, so a product whose class record
             // cannot be found throws here.
-            this.lblGoodClass.Text = new GoodsClass().GetModel(m_modelGoodsObject.GoodsClass).ClassName;
-            this.lblMoney.Text = m_modelGoodsObject.PurchPrice.ToString();
-            this.lblPoint.Text = m_modelGoodsObject.OverCount.ToString();
+            this.lblGoodClass.Text = new GoodsClass().GetModel(m_modelGoodsObject.ClassID).ClassName;
+            this.lblMoney.Text = m_modelGoodsObject.BuyPrice.ToString();
+            this.lblPoint.Text = m_modelGoodsObject.Point.ToString();
             this.txtGoodsCode.Text = "";
             this.txtCardId.Clear();
             this.txtCardId.Focus();

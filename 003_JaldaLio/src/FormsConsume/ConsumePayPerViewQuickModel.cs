@@ -1,8 +1,5 @@
 using System;
 using JaldaLio.CysaLix.Model;
-using NickLee.Common.Util;
-using ZenrarenControlLibrary.Class.Internet;
-using ZENRARENCommonFunction.ClsCommonFunction;
 
 namespace JaldaLio.FormsConsume
 {

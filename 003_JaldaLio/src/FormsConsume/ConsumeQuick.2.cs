@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using JaldaLio;
 using ZENRARENControlLibrary.TextBoxEx;
-using ZENRARENControlLibrary.PageSplit;
-using CysaLixLibrary.ControlsUse;
-using ZENRARENBaseSetManager.FormMemberType;
 using FastReport;
 using JaldaLio.CysaLix.Model;
 namespace JaldaLio.FormsConsume
@@ -22,7 +19,7 @@ namespace JaldaLio.FormsConsume
             ClearCurrentMemberCardInfo();
             if (checkBox_NoMember.Checked)
             {
-                searchMemberControl.MemCardNo = "";
+                searchMemberControl.CardID = "";
                 this.TextBox_PointPoint.Enabled = false;
                 this.TextBox_PointPoint.Text = "0";
                 this.TextBox_PointMoney1.Focus();
@@ -38,12 +35,12 @@ namespace JaldaLio.FormsConsume
         private void TimingTime(DateTime now)
         {
             this.label_CurrentTime.Text = now.ToString("yyyy-MM-dd HH:mm:ss");
-            osjuTqHbp.Stop();
+            timerClock.Stop();
 
             // The previous time is kept before overwriting, so the day change can still be
             // detected.
-            DateTime oldTime = dateTime_0;
-            dateTime_0 = now;
+            DateTime oldTime = m_consumeTime;
+            m_consumeTime = now;
             // Member info is refreshed only when the calendar day changes. The day is compared as
             // culture-formatted short date strings.
             if (oldTime.ToShortDateString() != now.ToShortDateString())
@@ -65,6 +62,11 @@ namespace JaldaLio.FormsConsume
              dateTimeSet.expTimeSelectedEvent += new ExpTimeSelectedHandler(TimingTime);
              dateTimeSet.ShowDialog();
          }
+
+         private void RefreshMemberCardInfo()
+        {
+            showMemberInfo(new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(m_modelMemberCardInfo.CardID));
+        }
 
          private void searchMemberControl_ShanKeSelected()
          {
@@ -119,7 +121,7 @@ namespace JaldaLio.FormsConsume
                 }
                 // A member's payable is the entered amount plus AmountUserOrdinary. For example,
                 // 100 plus 20 shows "120.00".
-                TextBox_PointMoney2.Text = Convert.ToDecimal((moneyTemp + m_modelMemberCardInfo.AmountUserOrdinary).ToString()).ToString("0.00");
+                TextBox_PointMoney2.Text = Convert.ToDecimal((moneyTemp * m_modelMemberCardInfo.LevelPercent).ToString()).ToString("0.00");
                 return;
             }
 
@@ -132,17 +134,17 @@ namespace JaldaLio.FormsConsume
                 }
                 string pointMoney = Convert.ToString(this.TextBox_PointMoney2.Text).Replace("￥", "");
                 decimal zeConsumeMoney = Convert.ToDecimal(pointMoney != "" ? pointMoney : "0");
-                if (isTravelerMember || MemInfo.MemCardMondy == Decimal.Zero)
+                if (isTravelerMember || MemInfo.LevelPoint == Decimal.Zero)
                 {
                     this.TextBox_PointPoint.Text = "0";
                     return;
                 }
                 decimal pointTemp = Decimal.Zero;
-                if (m_modelMemberCardInfo.MemCardMondy > Decimal.Zero)
+                if (m_modelMemberCardInfo.LevelPoint > Decimal.Zero)
                 {
                     // Points are whole units only. A payable of 250 with MemCardMondy 100 gives 2
                     // points. A zero rate is caught above, so this never divides by zero.
-                    pointTemp = Math.Floor(zeConsumeMoney / m_modelMemberCardInfo.MemCardMondy);
+                    pointTemp = Math.Floor(zeConsumeMoney / m_modelMemberCardInfo.LevelPoint);
                 }
                 this.TextBox_PointPoint.Text = pointTemp.ToString();
             }
@@ -152,8 +154,8 @@ namespace JaldaLio.FormsConsume
         {
             if (isCheckout)
             {
-                ConsumeBalance consumeBalance = new ConsumeBalance(GetConsumer(), isTravelerMember, this.m_modelMemberCardInfo);
-                consumeBalance.PayConfirmed += new PayConfirmHandler(this.finishedCheckout);
+                ConsumeBalance consumeBalance = new ConsumeBalance(GetExtraMoney(), isTravelerMember, this.m_modelMemberCardInfo);
+                consumeBalance.PayConfirmEvent += new PayConfirmHandler(this.finishedCheckout);
                 consumeBalance.ShowDialog(this);
             }
         }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using FastReport;
 using JaldaLio.Common;
 using JaldaLio.Controls;
@@ -14,8 +13,7 @@ using JaldaLio.Modules;
 using JaldaLio.TZXControls;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.Utilities;
-using TZXControlLibrary.MessageBoxEx;
+using TZXControlLibrary.MessageBoxUnitd;
 using BelleRa;
 
 namespace JaldaLio.FormsConsume
@@ -34,10 +32,10 @@ namespace JaldaLio.FormsConsume
 				// RegisterData exposes each table under its TableName, so this rows set is
 				// registered as "Table".
 				listCollect.Tables[0].TableName = "Table";
-				report.Load(TZXConfig.Print_OrderThreeFile);
+				report.Load(ZENRARENConfig.ThreeReportPath);
 				report.RegisterData(listCollect);
-				report.SetParameterValue("PrintTitle", TZXConfig.Print_Title);
-				report.SetParameterValue("PrintFoot", TZXConfig.Print_FootNote);
+				report.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
+				report.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
 				int num2 = Convert.ToInt32(listCollect.Tables[0].Rows[0]["CardID"].ToString());
 				if (num2 == 0 || num2 == 59)
 				{
@@ -49,13 +47,13 @@ namespace JaldaLio.FormsConsume
 					// For any other card id the figures come from m_modelMemberCardInfo, so it
 					// must still hold this order's member when printing.
 					report.SetParameterValue("MemMoney", m_modelMemberCardInfo.TotalMoney);
-					report.SetParameterValue("MemPoint", m_modelMemberCardInfo.TotalPoint);
+					report.SetParameterValue("MemPoint", m_modelMemberCardInfo.Point);
 				}
 				report.SetParameterValue("Remark", (orderlog.Remark == "") ? "无" : orderlog.Remark);
 				// The fifth pipe-separated field of OrderNote is the change given. With
 				// "a|b|c|d|5.00" and DiscountMoney 105.00, FindZero prints 5.00 and MemPayMoney
 				// prints 100.00. With fewer than five fields the change is 0.
-				string[] array = orderlog.OrderNote.Split('|');
+				string[] array = orderlog.PayInfo.Split('|');
 				decimal num = decimal.Zero;
 				if (array.Length >= 5)
 				{
@@ -105,24 +103,24 @@ namespace JaldaLio.FormsConsume
 				TZXMessageBox.Show("积分不能为空");
 				return;
 			}
-			method_5(Convert.ToDecimal(TextBox_PointMoney2.Text.Replace("￥", "")));
+			SetExtraMoney(Convert.ToDecimal(TextBox_PointMoney2.Text.Replace("￥", "")));
 			// decimal_0 takes TextBox_PointMoney1 as typed and is not rounded below.
 			decimal_0 = Convert.ToDecimal(TextBox_PointMoney1.Text.Replace("￥", ""));
 			// Type 1 floors and type 2 rounds half away from zero: 12.50 gives 12 or 13, 12.49
 			// gives 12 with either. Other types leave the amount as entered.
-			if (TZXConfig.Order_DecimalType == 1)
+			if (ZENRARENConfig.Order_DecimalType == 1)
 			{
-				method_5(decimal.Floor(method_6()));
+				SetExtraMoney(decimal.Floor(GetExtraMoney()));
 			}
-			else if (TZXConfig.Order_DecimalType == 2)
+			else if (ZENRARENConfig.Order_DecimalType == 2)
 			{
-				method_5(decimal.Round(method_6(), 0, MidpointRounding.AwayFromZero));
+				SetExtraMoney(decimal.Round(GetExtraMoney(), 0, MidpointRounding.AwayFromZero));
 			}
 			PasswordConfirm passwordConfirm = new PasswordConfirm();
-			passwordConfirm.Set_modelMemberInfo(m_modelMemberCardInfo);
-			passwordConfirm.Set_EnterHandler(new EnterHandler(checkoutMethod));
+			passwordConfirm.CurrentMember = m_modelMemberCardInfo;
+			passwordConfirm.eventEnter += checkoutMethod;
 			// When the password dialog is shown, checkout runs only through its enter handler.
-			if (!TZXConfig.Member_EnablePassword || checkBox_NoMember.Checked)
+			if (!ZENRARENConfig.Member_EnablePassword || checkBox_NoMember.Checked)
 			{
 				checkoutMethod(true);
 			}
@@ -137,16 +135,16 @@ namespace JaldaLio.FormsConsume
 			// A null sender leaves the search field and the shown member untouched.
 			if (sender != null)
 			{
-				searchMemberControl.CardNumber = "";
+				searchMemberControl.CardID = "";
 				searchMemberControl.Focus();
-				searchMemberControl.ClearMemberInfo();
+				searchMemberControl.txtCardNumber.SelectAll();
 			}
 		}
 
 		private void timer_Tick(object sender, EventArgs e)
 		{
 			label_CurrentTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-			dateTime_0 = DateTime.Now;
+			m_consumeTime = DateTime.Now;
 		}
 
 		private void btnVerifyFingerCode_Click(object sender, EventArgs e)
@@ -194,7 +192,7 @@ namespace JaldaLio.FormsConsume
 			{
 				if (strIdentifyFingerprintBase64 != null && strIdentifyFingerprintBase64.Length > 0)
 				{
-					ModelMemCard modelMemCard = (ModelMemCard)MemberProfileManager.Instance.getSpecMemberInfo(strIdentifyFingerprintBase64);
+					ModelMemCard modelMemCard = (ModelMemCard)MemberProfileManager.Instance.getZLModelByFinger(strIdentifyFingerprintBase64);
 					showMemberInfo(modelMemCard);
 				}
 			}
@@ -217,7 +215,7 @@ namespace JaldaLio.FormsConsume
 
 		private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
 		{
-			if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.Success)
+			if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
 			{
 				btnVerifyFingerCode.Enabled = true;
 				TZXMessageBox.Show("指纹设备打开失败，请检查指纹设备");
@@ -240,7 +238,7 @@ namespace JaldaLio.FormsConsume
 		public void ic_ICCardReaded(string cardID)
 		{
 			searchMemberControl.txtCardNumber.Text = cardID;
-			searchMemberControl.SearchMember();
+			searchMemberControl.CardInputKeyDown();
 		}
 
 		public override void ProcessHotkey(string hotKeyID)
@@ -250,11 +248,11 @@ namespace JaldaLio.FormsConsume
 			{
 				// With an IC reader, F2 reads a card and passes its id to the member search
 				// instead of focusing the field.
-				if (TZXConfig.Sys_UseICCard)
+				if (ZENRARENConfig.Sys_UseICCard != 0)
 				{
 					ICCardMgr iCCardMgr = new ICCardMgr();
 					iCCardMgr.ICCardReaded += ic_ICCardReaded;
-					iCCardMgr.ReadCard();
+					iCCardMgr.Show();
 					return;
 				}
 				searchMemberControl.txtCardNumber.Focus();
@@ -262,7 +260,7 @@ namespace JaldaLio.FormsConsume
 			}
 			else if (hotKeyID == "1030")
 			{
-				searchMemberControl.bgMemAddPanel();
+				searchMemberControl.ShowMemberList();
 			}
 		}
 

@@ -15,8 +15,6 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.DAL;
 using JaldaLio.CysaLix.Model;
 using ZENRARENControlLibrary.ButtonEx;
-using ZENRARENControlLibrary.FormEx;
-using ZENRARENControlLibrary.LabelEx;
 using ZENRARENControlLibrary.TextBoxEx;
 using System.Data;
 
@@ -129,12 +127,6 @@ namespace JaldaLio.FormsConsume
 		internal static void SetTableName(object a, object b)
 		{
 			((System.Data.DataTable)a).TableName = (string)b;
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetOrderReportTemplate()
-		{
-			return JaldaLio.Properties.Resources.hy_dd_t;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -269,7 +261,7 @@ namespace JaldaLio.FormsConsume
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static bool ShowShortcutDialog(object a)
 		{
-			return ((ZENRARENControlLibrary.FormEx.KeyShortcutForm)a).ShowDialog();
+			return ((JaldaLio.KeyShortcutForm)a).ShowDialog();
 		}
 
 		/// <summary>
@@ -353,7 +345,7 @@ namespace JaldaLio.FormsConsume
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
-			return TypeTokenResolver.ResolveTypeHandle(token);
+			return MetadataRuntime.MetadataTokenResolver.ResolveTypeHandle(token);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -386,7 +378,7 @@ namespace JaldaLio.FormsConsume
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void ShowWarningMessage(object a)
 		{
-			JaldaLio.Modules.MessageBoxFunction.showWarningMessageBox(a);
+			JaldaLio.Modules.MessageBoxFunction.showWarningMessageBox((string)a);
 		}
 
 		/// <summary>

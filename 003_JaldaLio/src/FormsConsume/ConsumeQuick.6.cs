@@ -1,12 +1,8 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using JaldaLio.CysaLix.Global;
 using ZENRARENControlLibrary.Common;
 using JaldaLio.CysaLix.Model;
-using ZENRARENControlLibrary.Controls;
-using JaldaLio.ZENRARENPrompt.Global;
-using JaldaLio.CysaLix.Class;
 using JaldaLio.Controls;
 using JaldaLio.FormsMember;
 

@@ -36,6 +36,8 @@ namespace JaldaLio.FormsConsume
         public string _orderCode;
         private JaldaLio.CysaLix.Model.ModelOrderLog m_orderLog;
         private decimal m_otherMoney;
+        private decimal decimal_0;
+        private decimal decimal_1 = 1m;
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private System.Windows.Forms.CheckBox cbx_SmsQuickConsume;
@@ -128,26 +130,26 @@ namespace JaldaLio.FormsConsume
         private void ShowMemberCardDetails()
         {
             // This keeps the search box in step with the card that was actually loaded.
-            this.searchMemberControl.CardNumber = this.m_modelMemberCardInfo.CardNumber;
+            this.searchMemberControl.CardID = this.m_modelMemberCardInfo.CardID;
 
             this.labTotalMoney.Text = this.m_modelMemberCardInfo.TotalMoney.ToString("0.00");
             this.labPoint.Text = this.m_modelMemberCardInfo.Point.ToString();
             // This overwrites the card's own Discount and PointRate with its level's values. Later
             // code that reads them from the card gets the level rates.
-            this.m_modelMemberCardInfo.Discount = this.m_modelMemberCardInfo.MemLevel.Discount;
-            this.m_modelMemberCardInfo.PointRate = this.m_modelMemberCardInfo.MemLevel.PointRate;
-            this.label_MemName.Text = this.m_modelMemberCardInfo.MemberName;
+            this.m_modelMemberCardInfo.LevelPercent = this.m_modelMemberCardInfo.CardLevel.Percent;
+            this.m_modelMemberCardInfo.LevelPoint = this.m_modelMemberCardInfo.CardLevel.Point;
+            this.label_MemName.Text = this.m_modelMemberCardInfo.Name;
             // Discount is a fraction, shown in tenths. 1 shows "不打", and 0.85 * 10 shows "8.50折",
             // because decimal multiplication keeps the two decimal places.
-            this.label_MemLevel.Text = this.m_modelMemberCardInfo.MemLevel.LevelName + "(" + ((this.m_modelMemberCardInfo.Discount == 1m) ? "不打" : (this.m_modelMemberCardInfo.Discount * new decimal(10)).ToString()) + "折)";
-            this.label_MemMoney.Text = this.m_modelMemberCardInfo.Balance.ToString("0.00");
+            this.label_MemLevel.Text = this.m_modelMemberCardInfo.CardLevel.LevelName + "(" + ((this.m_modelMemberCardInfo.LevelPercent == 1m) ? "不打" : (this.m_modelMemberCardInfo.LevelPercent * new decimal(10)).ToString()) + "折)";
+            this.label_MemMoney.Text = this.m_modelMemberCardInfo.Money.ToString("0.00");
             this.myMemberPhoto.RefreshImage(this.m_modelMemberCardInfo.Photo);
         }
 
         private void LoadStaffList()
         {
             this.cbxStaff1.Items.Clear();
-            System.Data.DataTable staffTable = JaldaLio.FormsEmployee.Employee_Manage_Business.InitianDataSource();
+            System.Data.DataTable staffTable = Program.getDataTableOfAllStaff();
             // Value "0" marks no staff chosen. Each picker starts on this entry through
             // SelectedIndex 0.
             this.cbxStaff1.Items.Add(new System.Collections.DictionaryEntry("==请选择==", "0"));
@@ -188,21 +190,21 @@ namespace JaldaLio.FormsConsume
             this.m_modelMemberCardInfo = modelMemCard;
             // Expiry applies only when IsLimitDate is 1. It is compared against local time, so a
             // card expires once its ExpireDate has passed, not at the end of that day.
-            if (this.m_modelMemberCardInfo.IsLimitDate == 1 && this.m_modelMemberCardInfo.ExpireDate < DateTime.Now)
+            if (this.m_modelMemberCardInfo.IsPast == 1 && this.m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 // Only state 0 is changed to 1, so a card already in another state is not written
                 // again on each lookup.
                 if (this.m_modelMemberCardInfo.State == 0)
                 {
                     global::JaldaLio.CysaLix.BLL.MemCard MemCard = new global::JaldaLio.CysaLix.BLL.MemCard();
-                    MemCard.UpdateState(this.m_modelMemberCardInfo.CardID, 1);
+                    MemCard.UpdateState(this.m_modelMemberCardInfo.ID, 1);
                 }
                 this.m_modelMemberCardInfo = null;
                 // The fields are cleared again so no part of the expired card stays on screen
                 // behind the message box.
                 this.ClearCurrentMemberCardInfo();
                 MessageBox.Show("会员卡已过期，无法消费");
-                this.searchMemberControl.CardNumber = "";
+                this.searchMemberControl.CardID = "";
                 return;
             }
             this.ShowMemberCardDetails();
@@ -216,7 +218,7 @@ namespace JaldaLio.FormsConsume
             this.btnVerifyFingerCode.Visible = JaldaLio.Modules.ZENRARENConfig.SysIsFinger;
             if (JaldaLio.Modules.ZENRARENConfig.Order_AllowStaffMoney)
             {
-                this.dtStaff = JaldaLio.FormsEmployee.Employee_Manage_Business.InitianDataSource();
+                this.dtStaff = Program.getDataTableOfAllStaff();
                 this.dtClass = new global::JaldaLio.CysaLix.BLL.StaffClass().GetList("");
             }
             this.lblFingerinfo.Text = (JaldaLio.Modules.ZENRARENConfig.SysIsFinger ? "输入指纹请点击：" : "");
@@ -272,7 +274,7 @@ namespace JaldaLio.FormsConsume
                     // showMemberInfo nulls the card when the lookup fails or the card is expired,
                     // so the full amount is charged then. With a card, money 100 at discount 0.8
                     // gives 80.00.
-                    this.TextBox_PointMoney2.Text = (this.m_modelMemberCardInfo == null ? this.money : this.money * this.m_modelMemberCardInfo.MemLevel.Discount).ToString("0.00");
+                    this.TextBox_PointMoney2.Text = (this.m_modelMemberCardInfo == null ? this.money : this.money * this.m_modelMemberCardInfo.CardLevel.Percent).ToString("0.00");
                 }
                 else
                 {

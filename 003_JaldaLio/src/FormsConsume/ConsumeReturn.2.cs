@@ -4,13 +4,10 @@ using System.Drawing;
 
 using JaldaLio.FormsMember;
 using TZXControlLibrary.TextBoxEx;
-using TZXControlLibrary.ProgressStyle;
 using System.Threading;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.SysInit;
 using System.Data;
 using System.Management;
-using JaldaLio.PaymentBase;
 using JaldaLio.TZXControls;
 using JaldaLio.CysaLix.Model;
 
@@ -45,14 +42,14 @@ namespace JaldaLio.FormsConsume
         /// </summary>
         private void DisplayForm()
         {
-            searchMemberControl.UpdateHelpTextBox(m_modelMemberCardInfo.CardID);
+            searchMemberControl.CardID = m_modelMemberCardInfo.CardID;
             label_MemName.Text = m_modelMemberCardInfo.Name;
             label_MemMoney.Text = m_modelMemberCardInfo.Money.ToString("0.00");
             label_MemPoint.Text = m_modelMemberCardInfo.Point.ToString();
             label_MemTotalMoney.Text = m_modelMemberCardInfo.TotalMoney.ToString("0.00");
             // A discount below 1 is shown in tenths, e.g. 0.85 shows as "8.50折". A discount of 1.0
             // or more shows "不打折".
-            label_MemLevel.Text = m_modelMemberCardInfo.Level.Name + "(" + ((m_modelMemberCardInfo.Discount < 1.0m) ? (m_modelMemberCardInfo.Discount * 10m).ToString() : "不打") + "折)";
+            label_MemLevel.Text = m_modelMemberCardInfo.CardLevel.LevelName + "(" + ((m_modelMemberCardInfo.CardLevel.Percent < 1.0m) ? (m_modelMemberCardInfo.CardLevel.Percent * 10m).ToString() : "不打") + "折)";
         }
         #endregion
 
@@ -79,12 +76,12 @@ namespace JaldaLio.FormsConsume
 
             // The query starts only after a fixed 200 ms pause on the worker thread.
             Thread.Sleep(200);
-            if (bool_0)
+            if (m_skipPoint)
             {
-                // Walk-in history is stored under CardID '0'. This also overwrites the string_0
+                // Walk-in history is stored under CardID '0'. This also overwrites the m_remarkText
                 // field.
-                string_0 = "CardID='0'";
-                dataTable = new OrderLog().GetListNoMemCard(int_0, int_1, string_0, ref int_2).Tables[0];
+                m_remarkText = "CardID='0'";
+                dataTable = new OrderLog().GetListNoMemCard(m_number1, m_number2, m_remarkText, ref m_number3).Tables[0];
             }
             else
             {
@@ -132,9 +129,9 @@ namespace JaldaLio.FormsConsume
         private void checkBox_Trav_CheckedChanged(object sender, EventArgs e)
         {
             searchMemberControl.Enabled = !checkBox_Trav.Checked;
-            bool_0 = checkBox_Trav.Checked;
+            m_skipPoint = checkBox_Trav.Checked;
             dataGridView_His.Rows.Clear();
-            if (bool_0)
+            if (m_skipPoint)
             {
                 // Walk-in mode forces a cash refund and zero points.
                 checkBox_ReturnCash.Checked = true;
@@ -152,7 +149,7 @@ namespace JaldaLio.FormsConsume
                 checkBox_ReturnCash.Enabled = true;
                 textBox_Point.Enabled = true;
             }
-            method_11();
+            BindReturnList();
         }
         #endregion
 
@@ -164,14 +161,14 @@ namespace JaldaLio.FormsConsume
         /// <returns></returns>
         private ConsumeProductTempOrde QueryGoodsTempOrder(string string_1)
         {
-            if (list_0 == null)
+            if (m_tempOrderList == null)
             {
                 return null;
             }
-            foreach (ConsumeProductTempOrde tempOrde_ in list_0)
+            foreach (ConsumeProductTempOrde tempOrde_ in m_tempOrderList)
             {
                 // Returns the first match by exact, case-sensitive GoodsCode.
-                if (tempOrde_.GoodsCode.Equals(string_1))
+                if (tempOrde_.GInfo.GoodsCode.Equals(string_1))
                 {
                     return tempOrde_;
                 }

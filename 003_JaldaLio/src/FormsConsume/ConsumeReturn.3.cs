@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using JaldaLio.FormsMember;
-using JaldaLio.FormsMember.ChargingPrint;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.Common;
 using JaldaLio.CysaLix.Model;
-using ZenrarenCommonOperate;
 
 namespace JaldaLio.FormsConsume
 {
@@ -18,7 +15,7 @@ namespace JaldaLio.FormsConsume
 	{
 		private void Button_Choose_Click(object sender, EventArgs e)
 		{
-			if (modelGoods_0 == null)
+			if (m_currentGoods == null)
 			{
 				return;
 			}
@@ -31,9 +28,9 @@ namespace JaldaLio.FormsConsume
 			}
 			DataTable dataTable;
 			DataTable dataTable2;
-			// When bool_0 is set, the sums are queried with "0" in place of a card number, and
+			// When m_skipPoint is set, the sums are queried with "0" in place of a card number, and
 			// cash return is locked off.
-			if (bool_0)
+			if (m_skipPoint)
 			{
 				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0", "0").Tables[0];
 				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0").Tables[0];
@@ -41,8 +38,8 @@ namespace JaldaLio.FormsConsume
 			}
 			else
 			{
-				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardNumber, "0").Tables[0];
-				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardNumber).Tables[0];
+				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardID, "0").Tables[0];
+				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardID).Tables[0];
 			}
 			// If the label still shows its design-time text, no goods has been chosen.
 			if (label_goodcode.Text.Trim() == "label_goodcode")
@@ -90,13 +87,13 @@ namespace JaldaLio.FormsConsume
 			// If this goods code is already in the return list, its quantity is increased.
 			// Otherwise a new line is added, carrying the staff commission rows recorded for this
 			// order and goods.
-			if (method_10(modelGoods_0.GoodsCode.ToString()) == null)
+			if (QueryGoodsTempOrder(m_currentGoods.GoodsCode.ToString()) == null)
 			{
-				ConsumeProductTempOrde consumeProductTempOrde = new ConsumeProductTempOrde(Convert.ToDecimal(num4), modelGoods_0);
+				ConsumeProductTempOrde consumeProductTempOrde = new ConsumeProductTempOrde(Convert.ToDecimal(num4), m_currentGoods);
 				List<ModelStaffMoney> list = new List<ModelStaffMoney>();
 				// Single quotes in the order code are doubled before it is placed in the filter
 				// string.
-				foreach (DataRow dataRow in new StaffMoney().GetList("OrderCode='" + label_OrderCode.Text.Trim().Replace("'", "''") + "' and GoodsID=" + modelGoods_0.GoodsID.ToString()).Tables[0].Rows)
+				foreach (DataRow dataRow in new StaffMoney().GetList("OrderCode='" + label_OrderCode.Text.Trim().Replace("'", "''") + "' and GoodsID=" + m_currentGoods.ID.ToString()).Tables[0].Rows)
 				{
 					list.Add(new ModelStaffMoney
 					{
@@ -113,14 +110,14 @@ namespace JaldaLio.FormsConsume
 					});
 				}
 				consumeProductTempOrde.StaffMoneyList = list;
-				consumeProductTempOrde.UpdateCost(decimal_0);
-				list_0.Add(consumeProductTempOrde);
+				consumeProductTempOrde.DiscountPrice = m_returnPrice;
+				m_tempOrderList.Add(consumeProductTempOrde);
 			}
 			else
 			{
-				method_10(modelGoods_0.GoodsCode.ToString()).AddNumber(Convert.ToDecimal(num4));
+				QueryGoodsTempOrder(m_currentGoods.GoodsCode.ToString()).Number += Convert.ToDecimal(num4);
 			}
-			method_11();
+			BindReturnList();
 			// When label_orderid is "2", cash return is forced on and cannot be unchecked.
 			if (label_orderid.Text.Trim() == "2")
 			{
@@ -182,8 +179,8 @@ namespace JaldaLio.FormsConsume
 					if (ZENRARENConfig.Sys_UseICCard != 0)
 					{
 						ICCardMgr iCCardMgr = new ICCardMgr();
-						iCCardMgr.iccardReadEvent += ic_ICCardReaded;
-						iCCardMgr.Read();
+						iCCardMgr.ICCardReaded += ic_ICCardReaded;
+						iCCardMgr.Show();
 					}
 					else
 					{
@@ -194,7 +191,7 @@ namespace JaldaLio.FormsConsume
 				}
 				if (hotKeyID == "1030")
 				{
-					searchMemberControl.Search();
+					searchMemberControl.ShowMemberList();
 					return;
 				}
 				if (hotKeyID == "20")
@@ -211,7 +208,7 @@ namespace JaldaLio.FormsConsume
 		public void ic_ICCardReaded(string cardID)
 		{
 			searchMemberControl.txtCardNumber.Text = cardID;
-			searchMemberControl.SearchByCardNumber();
+			searchMemberControl.CardInputKeyDown();
 		}
 
 		private void ConsumeReturn_Activated(object sender, EventArgs e)
@@ -239,8 +236,8 @@ namespace JaldaLio.FormsConsume
 
 		private void method_16()
 		{
-			ModelOrderLog modelOrderLog = this.modelOrderLog_0;
-			List<ConsumeProductTempOrde> list = this.list_0;
+			ModelOrderLog modelOrderLog = this.m_modelOrderLog;
+			List<ConsumeProductTempOrde> list = this.m_tempOrderList;
 			ModelMemCard modelMemCard = this.m_modelMemberCardInfo;
 			PrintPOS printPOS = new PrintPOS();
 			if (ZENRARENConfig.Print_Type == 3)

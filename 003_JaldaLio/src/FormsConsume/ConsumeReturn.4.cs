@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using FastReport;
 using NickLee.Common;
-using ZENRARENCommonFunction;
 using JaldaLio.Common;
 using JaldaLio.FormsMember;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.DBase;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.CysaLix.ModuleOperate;
 using ZENRARENControlLibrary.ButtonEx;
-using ZENRARENControlLibrary.Form;
 
 namespace JaldaLio.FormsConsume
 {
@@ -36,7 +32,7 @@ namespace JaldaLio.FormsConsume
                 }));
                 // The report template binds to a table by this name.
                 listCollect.Tables[0].TableName = "Table";
-                report.Load(ZENRARENPath.rReportAppPath + "/Rdlc/GoodsReturnConsume.frx");
+                report.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rdlc", "GoodsReturnConsume.frx"));
                 report.RegisterData(listCollect);
                 report.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
                 report.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
@@ -58,7 +54,7 @@ namespace JaldaLio.FormsConsume
                 report.SetParameterValue("Remark", orderlog.Remark == "" ? "无" : orderlog.Remark);
                 // Only the fifth '|' field of OrderType is used. With fewer than five fields,
                 // FindZero prints as 0.00.
-                string[] array = orderlog.OrderType.Split("|".ToCharArray());
+                string[] array = orderlog.PayInfo.Split("|".ToCharArray());
                 decimal findZero = default(decimal);
                 if (array.Length > 4)
                 {
@@ -72,7 +68,7 @@ namespace JaldaLio.FormsConsume
             }
             catch (Exception)
             {
-                ZENRARENMessageBox.Show("错误信息", "方法意外出错", "三联小票打印");
+                TZXControlLibrary.MessageBoxUnitd.TZXMessageBox.Show("错误信息", "方法意外出错", "三联小票打印");
             }
         }
 
@@ -84,12 +80,12 @@ namespace JaldaLio.FormsConsume
             // The pay string is "card|cash" followed by five zero fields. With no amount yet, both
             // slots print as 0.
             text = cardMoney + "|" + cashMoney + "|0|0|0|0|0";
-            if (this.list_0.Count <= 0)
+            if (this.m_tempOrderList.Count <= 0)
             {
                 return;
             }
-            // With no member selected, a return can only go ahead when bool_0 is set.
-            if (this.m_modelMemberCardInfo == null && !this.bool_0)
+            // With no member selected, a return can only go ahead when m_skipPoint is set.
+            if (this.m_modelMemberCardInfo == null && !this.m_skipPoint)
             {
                 return;
             }
@@ -126,23 +122,23 @@ namespace JaldaLio.FormsConsume
             {
                 text = money + "|" + cashMoney + "|0|0|0|0|0";
             }
-            OrderPayType orderPayType = this.checkBox_ReturnCash.Checked ? OrderPayType.Cash : OrderPayType.Card;
+            OrderPayType orderPayType = this.checkBox_ReturnCash.Checked ? OrderPayType.CashPay : OrderPayType.CardPay;
             // The walk-in branch is also taken when no member is selected. This matches the guard
             // above.
-            if (this.bool_0 || this.m_modelMemberCardInfo == null)
+            if (this.m_skipPoint || this.m_modelMemberCardInfo == null)
             {
                 // A walk-in return is stored under card ID 59 and card code "0". Its pay string
                 // always puts the amount in the cash slot, whatever the checkbox says.
-                this.modelOrderLog_0 = new JaldaLio.CysaLix.Model.ModelOrderLog(orderCode, 2, 59, "0", "散客退货", this.decimal_4, this.decimal_1, money, "0|" + money + "|0|0|0|0|0", Convert.ToInt32(this.textBox_Point.Text), DateTime.Now, Convert.ToInt32(AppInfo.loginModel.ID), AppInfo.loginModel.LoginName, orderPayType, this.label_OrderCode.Text.Trim(), this.textBox_Remark.Text);
+                this.m_modelOrderLog = new JaldaLio.CysaLix.Model.ModelOrderLog(orderCode, 2, 59, "0", "散客退货", this.m_returnNumber, this.m_returnMoney, money, "0|" + money + "|0|0|0|0|0", Convert.ToInt32(this.textBox_Point.Text), DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderPayType, this.label_OrderCode.Text.Trim(), this.textBox_Remark.Text);
             }
             else
             {
-                this.modelOrderLog_0 = new JaldaLio.CysaLix.Model.ModelOrderLog(orderCode, 2, this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardCode, this.m_modelMemberCardInfo.MemName, this.decimal_4, this.decimal_1, money, text, Convert.ToInt32(this.textBox_Point.Text), DateTime.Now, Convert.ToInt32(AppInfo.loginModel.ID), AppInfo.loginModel.LoginName, orderPayType, this.label_OrderCode.Text.Trim(), this.textBox_Remark.Text);
+                this.m_modelOrderLog = new JaldaLio.CysaLix.Model.ModelOrderLog(orderCode, 2, this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardID, this.m_modelMemberCardInfo.Name, this.m_returnNumber, this.m_returnMoney, money, text, Convert.ToInt32(this.textBox_Point.Text), DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderPayType, this.label_OrderCode.Text.Trim(), this.textBox_Remark.Text);
             }
             List<ModelOrderDetail> list = new List<JaldaLio.CysaLix.Model.ModelOrderDetail>();
-            foreach (ConsumeProductTempOrde current in this.list_0)
+            foreach (ConsumeProductTempOrde current in this.m_tempOrderList)
             {
-                ModelOrderDetail item = new ModelOrderDetail(orderCode, current.GoodsModel.ID, (int)current.GoodsModel.GoodsType, current.GoodsModel.GoodsCode, current.GoodsModel.GoodsName, current.GoodsModel.Price, current.Number, current.Money, current.GoodsModel.GoodsType != 0)
+                ModelOrderDetail item = new ModelOrderDetail(orderCode, current.GInfo.ID, (int)current.GInfo.GoodsType, current.GInfo.GoodsCode, current.GInfo.Name, current.GInfo.Price, current.DiscountPrice, current.Number, current.GInfo.GoodsType != 0)
                 {
                     StaffMoneyList = current.StaffMoneyList
                 };
@@ -150,7 +146,7 @@ namespace JaldaLio.FormsConsume
             }
             // If saving fails, the form keeps its items and member so the return can be tried
             // again.
-            if (!new JaldaLio.CysaLix.BLL.OrderLog().AddCancel(this.modelOrderLog_0, list))
+            if (!new JaldaLio.CysaLix.BLL.OrderLog().AddCancel(this.m_modelOrderLog, list))
             {
                 return;
             }
@@ -158,11 +154,11 @@ namespace JaldaLio.FormsConsume
             MessageBox.Show("退货成功.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // After a successful return, reset the items, member and search box so the next return
             // starts empty.
-            this.list_0 = new List<JaldaLio.FormsMember.ConsumeProductTempOrde>();
+            this.m_tempOrderList = new List<JaldaLio.FormsMember.ConsumeProductTempOrde>();
             this.m_modelMemberCardInfo = null;
-            this.searchMemberControl.InputFinished("");
+            this.searchMemberControl.CardID = "";
             this.ClearFormLabel();
-            this.method_11();
+            this.BindReturnList();
         }
 
         private void showMemberInfo(JaldaLio.CysaLix.Model.ModelMemCard modelMemCard)
@@ -173,21 +169,21 @@ namespace JaldaLio.FormsConsume
             }
             this.m_modelMemberCardInfo = modelMemCard;
             // The card is refused if it is time-limited and its end date has passed.
-            if (this.m_modelMemberCardInfo.IsTimeLimit == 1 && this.m_modelMemberCardInfo.EndDate < DateTime.Now)
+            if (this.m_modelMemberCardInfo.IsPast == 1 && this.m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 // The card's state is only changed while it is still Normal, so a state set
                 // elsewhere is not overwritten.
-                if (this.m_modelMemberCardInfo.State == MemberCardState.Normal)
+                if (this.m_modelMemberCardInfo.State == CardState.Normal)
                 {
                     new JaldaLio.CysaLix.BLL.MemCard().UpdateState(this.m_modelMemberCardInfo.ID, 1);
                 }
                 this.m_modelMemberCardInfo = null;
                 MessageBox.Show("对不起,此会员卡有效期限已过,无法进行退货.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.searchMemberControl.InputFinished("");
+                this.searchMemberControl.CardID = "";
                 return;
             }
-            this.method_5();
-            this.method_6();
+            this.DisplayForm();
+            this.GetConsumeRecordHistory();
         }
 
         private void searchMemberControl_EventMemberSelected(JaldaLio.CysaLix.Model.ModelMemCard selectedMemInfo)
@@ -200,7 +196,7 @@ namespace JaldaLio.FormsConsume
             // The button stays disabled while verifying. It is enabled again only if the device
             // fails to open.
             this.btnVerifyFingerCode.Enabled = false;
-            List<string> memberBasicFingerData = ((MemberProfileManager)AppInfo.ProfileManager).getFingerMemberFingerList();
+            List<string> memberBasicFingerData = MemberProfileManager.Instance.getFingerMemberFingerList();
             if (memberBasicFingerData == null || memberBasicFingerData.Count <= 0)
             {
                 return;
@@ -237,7 +233,7 @@ namespace JaldaLio.FormsConsume
             {
                 return;
             }
-            JaldaLio.CysaLix.Model.ModelMemCard modelMemCard = (JaldaLio.CysaLix.Model.ModelMemCard)((MemberProfileManager)AppInfo.ProfileManager).getModelMemCardByFingerID(strIdentifyFingerprintBase64);
+            JaldaLio.CysaLix.Model.ModelMemCard modelMemCard = (JaldaLio.CysaLix.Model.ModelMemCard)MemberProfileManager.Instance.getZLModelByFinger(strIdentifyFingerprintBase64);
             // If no card is found for the ID, showMemberInfo receives null and returns without
             // changing anything.
             this.showMemberInfo(modelMemCard);
@@ -256,12 +252,12 @@ namespace JaldaLio.FormsConsume
 
         private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
         {
-            if (openCode == FingerReaderManager.FingerprintDeviceOpenCode.Success)
+            if (openCode == FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
             {
                 return;
             }
             this.btnVerifyFingerCode.Enabled = true;
-            ZENRARENMessageBox.Show("指纹设备打开失败，请检查指纹设备");
+            TZXControlLibrary.MessageBoxUnitd.TZXMessageBox.Show("指纹设备打开失败，请检查指纹设备");
         }
 
         protected override void Dispose(bool disposing)

@@ -1,14 +1,9 @@
 using System.Windows.Forms;
-using NickLee.Common.DataLayer;
 using DevComponents.DotNetBar;
 
-using ZENRARENCommonLibrary;
-using JaldaLio.DataLayer;
-using JaldaLio.Print;
-using JaldaLio.Enums;
 using JaldaLio.Controls;
 
-using JaldaLio.Modules.FingerReaderManager;
+using JaldaLio.Modules;
 
 namespace JaldaLio.FormsConsume
 {
@@ -25,7 +20,7 @@ namespace JaldaLio.FormsConsume
 		/// Callback signature for reporting the fingerprint device open result to the form, passing
 		/// the FingerprintDeviceOpenCode so the handler can react to how opening ended.
 		/// </summary>
-		private delegate void OpenFingerprintDeviceCompleteDelegate(FingerprintDeviceOpenCode openCode);
+		private delegate void OpenFingerprintDeviceCompleteDelegate(FingerReaderManager.FingerprintDeviceOpenCode openCode);
 		#endregion
 
 		#region 2、捕获指纹比对，进行身份确认

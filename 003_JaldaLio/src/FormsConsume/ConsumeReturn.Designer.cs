@@ -637,10 +637,8 @@ namespace JaldaLio.FormsConsume
             this.searchMemberControl.BackColor = System.Drawing.Color.Transparent;
             this.searchMemberControl.Text = "";
             this.searchMemberControl.Font = new System.Drawing.Font("Microsoft YaHei", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.searchMemberControl.IsAutoFocus = true;
             this.searchMemberControl.Location = new System.Drawing.Point(13, 18);
             this.searchMemberControl.Margin = new System.Windows.Forms.Padding(0);
-            this.searchMemberControl.MemberID = 0;
             this.searchMemberControl.Name = "searchMemberControl";
             this.searchMemberControl.Padding = new System.Windows.Forms.Padding(1);
             this.searchMemberControl.Size = new System.Drawing.Size(316, 33);

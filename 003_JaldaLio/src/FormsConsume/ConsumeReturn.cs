@@ -6,7 +6,6 @@ using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using DevComponents.DotNetBar;
-using ZenrarenCommonFunction;
 using JaldaLio.FormsMember;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.Controls;
@@ -64,71 +63,14 @@ namespace JaldaLio.FormsConsume
         #endregion
 
         #region 控件
-        private IContainer components;
-        private PanelEx panelEx1;
-        private ZenrarenButtonEx buttonX1;
-        private ZenrarenButtonEx Button_Save;
-        private CheckBox checkBox_Print;
-        private ZENRARENGroupBox myGroupBox4;
-        private Label label10;
-        private ZenrarenTextBoxEx textBox_Remark;
-        private ZENRARENNumberTextBox textBox_Point;
-        private ZENRARENMoneyTextBox textBox_Money;
-        private CheckBox checkBox_ReturnCash;
-        private Label label6;
-        private Label label16;
         private Label label5;
-        private ZENRARENTabControl myTabControl1;
-        private TabPage tabPage1;
-        private DataGridView dataGridView_His;
-        private DataGridViewTextBoxColumn Column_GoodsID;
-        private DataGridViewTextBoxColumn Column_GoodsCode;
-        private DataGridViewTextBoxColumn Column_GoodsName;
-        private DataGridViewTextBoxColumn Price;
-        private DataGridViewTextBoxColumn Column_Number;
-        private DataGridViewTextBoxColumn Column_DicountPrice;
-        private DataGridViewTextBoxColumn Column_Time;
-        private DataGridViewTextBoxColumn Column_OrderCode;
-        private DataGridViewTextBoxColumn Column_paytype;
-        private DataGridViewTextBoxColumn ordertype;
-        private TabPage tabPage2;
-        private Label label_OrderCode;
-        private Label label_ordertype;
-        private Label label_goodcode;
-        private Label label_orderid;
-        private Label label_Info;
-        private DataGridView dataGridView_List;
-        private DataGridViewTextBoxColumn Column_Guid;
-        private DataGridViewTextBoxColumn Column_ID;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
-        private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn Column2;
-        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
-        private Label label1;
-        private ZenrarenTextBoxEx textBox_Number;
-        private ZENRARENGroupBox groupBox_Query;
-        private Label lblFingerinfo;
-        private Label label8;
-        private Label label7;
-        private Label label_MemPoint;
-        private Label label_MemTotalMoney;
-        private Label label_MemMoney;
-        private Label label_MemLevel;
-        private Label label2;
-        private Label label_MemName;
-        private Label label3;
-        private Label label9;
-        private CheckBox checkBox_Trav;
-        private ContextMenuStrip contextMenuStrip_His;
-        private ToolStripMenuItem ToolStripMenuItem_CancelGoods;
-        private ToolStripMenuItem ToolStripMenuItem_CopyOrderCode;
-        private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem ToolStripMenuItem_ChangeNum;
-        private ToolStripMenuItem ToolStripMenuItem_Delete;
-        private ZenrarenButtonEx Button_Choose;
-        private ZenrarenButtonEx btnVerifyFingerCode;
-        private ZenrarenSearchMember searchMemberControl;
         #endregion
+
+        public ConsumeReturn()
+        {
+            InitializeComponent();
+            m_tempOrderList = new List<ConsumeProductTempOrde>();
+        }
 
         #region 窗体加载
         private void ConsumeReturn_Load(object sender, EventArgs e)
@@ -137,8 +79,8 @@ namespace JaldaLio.FormsConsume
             // the search box gets focus and the member labels are cleared.
             if (CurrentMemCardInfo != null)
             {
-                method_5();
-                method_6();
+                DisplayForm();
+                GetConsumeRecordHistory();
             }
             else
             {
@@ -178,18 +120,18 @@ namespace JaldaLio.FormsConsume
                 // No points are counted when m_skipPoint is set or no member card is loaded.
                 if (!m_skipPoint && m_modelMemberCardInfo != null)
                 {
-                    if (current.Goods.GoodsPoint != 0)
+                    if (current.GInfo.Point != 0)
                     {
                         // A nonzero per-item GoodsPoint takes priority over the card rate. For
                         // example, 5 points × 3 units gives 15.
-                        m_returnPoint = m_returnPoint + current.Goods.GoodsPoint * current.Number;
+                        m_returnPoint = m_returnPoint + current.GInfo.Point * current.Number;
                     }
-                    else if (Convert.ToDecimal(m_modelMemberCardInfo.PointRate) != 0)
+                    else if (Convert.ToDecimal(m_modelMemberCardInfo.CardLevel.Point) != 0)
                     {
                         // A goods item with no own point value earns the discounted line amount
                         // divided by the card's PointRate. For example, a discounted price of
                         // 50.00 × 2 at rate 10 gives 10 points.
-                        m_returnPoint = m_returnPoint + (current.DicountPrice * current.Number) / Convert.ToDecimal(m_modelMemberCardInfo.PointRate);
+                        m_returnPoint = m_returnPoint + (current.DiscountPrice * current.Number) / Convert.ToDecimal(m_modelMemberCardInfo.CardLevel.Point);
                     }
                     else
                     {
@@ -204,17 +146,17 @@ namespace JaldaLio.FormsConsume
                 // The list-price total goes into m_returnMoney and the discounted total into
                 // m_payableMoney. For example, price 80, discounted 60, quantity 2 gives 160 and
                 // 120. Only the discounted total is shown in textBox_Money.
-                m_returnMoney = m_returnMoney + current.Goods.Price * current.Number;
-                m_payableMoney = m_payableMoney + current.DicountPrice * current.Number;
+                m_returnMoney = m_returnMoney + current.GInfo.Price * current.Number;
+                m_payableMoney = m_payableMoney + current.DiscountPrice * current.Number;
                 // Values must follow the dataGridView_List column order. The first cell fills
                 // Column_Guid, which the menu handlers read back to find the list entry.
                 dataGridView_List.Rows.Add(new object[]
 				{
 					current.Guid,
-					current.Goods.GoodsID,
-					current.Goods.GoodsName,
-					current.Goods.Price.ToString("0.00"),
-					current.DicountPrice.ToString("0.00"),
+					current.GInfo.GoodsCode,
+					current.GInfo.Name,
+					current.GInfo.Price.ToString("0.00"),
+					current.DiscountPrice.ToString("0.00"),
 					current.Number
 				});
             }
@@ -232,7 +174,7 @@ namespace JaldaLio.FormsConsume
         private void SetReturnGoods(ModelGoods goods)
         {
             m_currentGoods = goods;
-            label_Info.Text = "产品名称:" + goods.GoodsName;
+            label_Info.Text = "产品名称:" + goods.Name;
             // Each newly chosen goods item starts with a quantity of 1.
             textBox_Number.Text = "1";
         }
@@ -271,12 +213,12 @@ namespace JaldaLio.FormsConsume
             {
                 string guid = dataGridView_List.SelectedRows[0].Cells["Column_Guid"].Value.ToString();
                 ConsumeProductTempOrde tempOrder = FindTempOrder(guid);
-                if (tempOrder.Goods == null)
+                if (tempOrder.GInfo == null)
                 {
                     return;
                 }
-                m_currentGoods = tempOrder.Goods;
-                label_Info.Text = "产品名称:" + m_currentGoods.GoodsName;
+                m_currentGoods = tempOrder.GInfo;
+                label_Info.Text = "产品名称:" + m_currentGoods.Name;
                 // The quantity resets to 1 and is selected, so typing replaces it.
                 this.textBox_Number.Text = "1";
                 this.textBox_Number.SelectAll();

@@ -59,47 +59,46 @@ namespace JaldaLio.FormsConsume
                 return;
             }
 
-            this.string_0 = this.method_7();
-            modelOrderTime_0 = new ModelOrderTime();
-            modelOrderTime_0.OrderCode = this.string_0;
+            this.orderCode = this.GetOrderCode();
+            modelOrderTime = new ModelOrderTime();
+            modelOrderTime.OrderCode = this.orderCode;
 
             if (checkBox_NoMember.Checked)
             {
-                modelOrderTime_0.CardID = txtTemporary.Text;
-                modelOrderTime_0.MemName = "散客";
-                modelOrderTime_0.CustomerType = 1;
+                modelOrderTime.CardID = txtTemporary.Text;
+                modelOrderTime.CardName = "散客";
+                modelOrderTime.CardType = 1;
             }
             else
             {
-                modelOrderTime_0.CardID = this.m_modelMemberCardInfo.CardID;
-                modelOrderTime_0.MemName = this.m_modelMemberCardInfo.MemName;
-                modelOrderTime_0.CustomerType = 0;
+                modelOrderTime.CardID = this.m_modelMemberCardInfo.CardID;
+                modelOrderTime.CardName = this.m_modelMemberCardInfo.Name;
+                modelOrderTime.CardType = 0;
             }
 
             DateTime date = DateTime.Now;
 
             // The round trip through text drops fractions of a second, so stored begin and end
             // times are whole seconds.
-            modelOrderTime_0.BeginTime = Convert.ToDateTime(date.ToString("yyyy-MM-dd HH:mm:ss"));
+            modelOrderTime.MarchTime = Convert.ToDateTime(date.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            modelOrderTime_0.OrderState = 0;
-            modelOrderTime_0.BeginUserID = PublicInfo.LoginUser.UserID;
-            modelOrderTime_0.BeginUserName = PublicInfo.LoginUser.UserName;
-            modelOrderTime_0.OrderDate = DateTime.Now;
+            modelOrderTime.OrderState = 0;
+            modelOrderTime.StartID = LoginManager.Instance.getLoginerEmployeePK();
+            modelOrderTime.StartName = LoginManager.Instance.getLoginerEmployeeName();
+            modelOrderTime.CreateTime = DateTime.Now;
 
             DictionaryEntry entry = (DictionaryEntry)cbx_RuleList.SelectedItem;
             timeRuleID = Convert.ToInt32(entry.Value.ToString());
 
-            modelOrderTime_0.TimeRuleID = timeRuleID;
-            modelOrderTime_0.PayState = 0;
+            modelOrderTime.TimeRuleID = timeRuleID;
 
             try
             {
-                new OrderTime().Add(modelOrderTime_0);
+                new OrderTime().Add(modelOrderTime);
 
                 MessageBox.Show("进场成功!计时开始!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.int_2++;
-                this.method_5();
+                this.RowCount++;
+                this.ShowTimeRuleList();
             }
             catch (Exception ex)
             {
@@ -125,41 +124,41 @@ namespace JaldaLio.FormsConsume
             {
                 if (MessageBox.Show("您确定要结束此会员计时吗?", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    modelOrderTime_0 = new ModelOrderTime();
+                    modelOrderTime = new ModelOrderTime();
 
                     DateTime date = DateTime.Now;
 
-                    modelOrderTime_0.EndTime = Convert.ToDateTime(date.ToString("yyyy-MM-dd HH:mm:ss"));
-                    modelOrderTime_0.EndUserID = PublicInfo.LoginUser.UserID;
-                    modelOrderTime_0.EndUserName = PublicInfo.LoginUser.UserName;
+                    modelOrderTime.OutTime = Convert.ToDateTime(date.ToString("yyyy-MM-dd HH:mm:ss"));
+                    modelOrderTime.OutID = LoginManager.Instance.getLoginerEmployeePK();
+                    modelOrderTime.OutName = LoginManager.Instance.getLoginerEmployeeName();
 
                     // The begin time is parsed back from the grid text in column 2 under the
                     // current culture.
-                    modelOrderTime_0.BeginTime = Convert.ToDateTime(dataGridView_List.SelectedRows[0].Cells[2].Value.ToString());
+                    modelOrderTime.MarchTime = Convert.ToDateTime(dataGridView_List.SelectedRows[0].Cells[2].Value.ToString());
 
-                    modelOrderTime_0.CardID = dataGridView_List.SelectedRows[0].Cells[1].Value.ToString();
+                    modelOrderTime.CardID = dataGridView_List.SelectedRows[0].Cells[1].Value.ToString();
                     if (new MemCard().Exists(dataGridView_List.SelectedRows[0].Cells[1].Value.ToString(), "", "") != -1)
                     {
-                        modelOrderTime_0.CustomerType = 1;
+                        modelOrderTime.CardType = 1;
                     }
                     else
                     {
-                        modelOrderTime_0.CustomerType = 0;
+                        modelOrderTime.CardType = 0;
                     }
 
-                    modelOrderTime_0.OrderState = 1;
+                    modelOrderTime.State = 1;
 
                     // Both times are whole seconds, so this reads like "01:05:30" for 1 h 5 min 30
                     // s, with a day prefix past 24 hours.
-                    Time = (modelOrderTime_0.EndTime - modelOrderTime_0.BeginTime).ToString();
+                    Time = (modelOrderTime.OutTime - modelOrderTime.MarchTime).ToString();
 
-                    modelOrderTime_0.ExpertTimeRemark = "共用时:" + Time;
+                    modelOrderTime.Remark = "共用时:" + Time;
 
-                    if (new OrderTime().Update(modelOrderTime_0))
+                    if (new OrderTime().Update(modelOrderTime))
                     {
                         MessageBox.Show("已结束消费!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                        method_5();
+                        ShowTimeRuleList();
                     }
                     else
                     {
@@ -187,15 +186,15 @@ namespace JaldaLio.FormsConsume
         private void btnSerach_Click(object sender, EventArgs e)
         {
             // Starting from "1=1" lets each filter be appended with " and ".
-            this.string_1 = "1=1";
+            this.where = "1=1";
             dataGridView_List.Rows.Clear();
             if (txtSerachCard.Text.Trim() != "")
             {
                 // Quotes are doubled so the text stays inside the literal, e.g. A'1 becomes
                 // 'A''1'.
-                this.string_1 = this.string_1 + " and CardID='" + this.txtSerachCard.Text.Replace("'", "''") + "'";
+                this.where = this.where + " and CardID='" + this.txtSerachCard.Text.Replace("'", "''") + "'";
             }
-            method_5();
+            ShowTimeRuleList();
         }
         #endregion
         #region 计费方法1
@@ -216,12 +215,12 @@ namespace JaldaLio.FormsConsume
             // cycles, leftover 15 ≥ 10, so 3 × CycleTimeMoney.
             int num = span.Days * 24 + span.Hours;
             int num2 = span.Minutes + num * 60;
-            int num3 = num2 / timeRule.CycleTime;
-            if ((num2 % timeRule.CycleTime) >= timeRule.CountTime)
+            int num3 = num2 / timeRule.TimeUnit;
+            if ((num2 % timeRule.TimeUnit) >= timeRule.OverTime)
             {
                 num3++;
             }
-            return num3 * timeRule.CycleTimeMoney;
+            return num3 * timeRule.UnitMoney;
         }
         #endregion
         #region 清空会员信息
@@ -231,7 +230,7 @@ namespace JaldaLio.FormsConsume
         private void ClearCurrentMemberInfo()
         {
             this.searchMemberControl.Text = "";
-            this.searchMemberControl.Clear();
+            this.searchMemberControl.CardID = "";
             this.searchMemberControl.Focus();
             // With no member loaded, the next start requires a card again or the walk-in box.
             m_modelMemberCardInfo = null;
@@ -249,7 +248,7 @@ namespace JaldaLio.FormsConsume
             // This uses the first selected row and throws when none is selected. Column 0 must
             // parse as an int.
             new OrderTime().UpdateOrderState(int.Parse(this.dataGridView_List.SelectedRows[0].Cells[0].Value.ToString()));
-            this.method_5();
+            this.ShowTimeRuleList();
         }
         #endregion
     }

@@ -9,8 +9,6 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using NickLee.Common;
 using JaldaLio.FormsMember;
-using ZENRARENControlLibrary.Message;
-using ZENRARENControlLibrary.Helper;
 
 namespace JaldaLio.FormsConsume
 {
@@ -25,7 +23,7 @@ namespace JaldaLio.FormsConsume
                 // Checkout is offered only after the timer has been stopped, which means the
                 // end-time cell holds a non-empty value; otherwise staff are asked to end the
                 // timing first.
-                if (ValidHelper.ValidString(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.endTime].Value.ToString()))
+                if (!string.IsNullOrEmpty(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.endTime].Value.ToString()))
                 {
                     ModelTimeRule ruleModel = new ModelTimeRule();
                     DateTime endDateTime = Convert.ToDateTime(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.endTime].Value.ToString());
@@ -47,12 +45,12 @@ namespace JaldaLio.FormsConsume
                         _orderCode = dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.orderCode].Value.ToString(),
                         cardType = System.Convert.ToInt32(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.cardType].Value.ToString()),
                         cardId = dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.cardCode].Value.ToString(),
-                        money = CalculateTimeMoney(endDateTime, startDateTime, ruleModel),
-                        TimeRule = ruleModel.isymbol + ruleModel.Price.ToString()
+                        money = method_11(startDateTime, endDateTime, ruleModel),
+                        TimeRule = ruleModel.TimeRule
                     };
                     // The handler is attached before Show so the checkout form can report back.
                     // Show is modeless, so this click handler returns immediately.
-                    frm.eventExpenseTime += new ExpenseTimeHandler(eventExpenseTimeHandler);
+                    frm.ExpenseTime += eventExpenseTimeHandler;
                     frm.Show();
                 }
                 else
@@ -72,7 +70,7 @@ namespace JaldaLio.FormsConsume
                     // The grid is emptied first so that GetTimeList refills it from the remaining
                     // records.
                     dataGridView_List.Rows.Clear();
-                    GetTimeList();
+                    ShowTimeRuleList();
                 }
                 #endregion
             }
@@ -93,7 +91,7 @@ namespace JaldaLio.FormsConsume
 
             if (memberFingerprintList == null || memberFingerprintList.Count == 0)
             {
-                memberFingerprintList = new CysaLix.BLL.MemberProfileManager().getFingerMemberFingerList();
+                memberFingerprintList = MemberProfileManager.Instance.getFingerMemberFingerList();
             }
             // Verification starts only when at least one member fingerprint is on file.
             if (memberFingerprintList != null && memberFingerprintList.Count > 0)
@@ -130,7 +128,7 @@ namespace JaldaLio.FormsConsume
         {
             string msg = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64 = {1}, nIdentifyScore = {2})", bVerificationSuccess, strIdentifyFingerprintBase64, nIdentifyScore);
 
-            NickLee.Common.Trace.WriteLine(msg);
+            Program.LoggingFeapper.LogInfo(msg);
 
             if (bVerificationSuccess)
             {
@@ -138,14 +136,14 @@ namespace JaldaLio.FormsConsume
                 if (strIdentifyFingerprintBase64 != null && strIdentifyFingerprintBase64.Length > 0)
                 {
                     //获取会员信息
-                    m_modelMemberCardInfo = new CysaLix.BLL.MemberProfileManager().GetMemberCardInfoBy(strIdentifyFingerprintBase64);
+                    m_modelMemberCardInfo = MemberProfileManager.Instance.getZLModelByFinger(strIdentifyFingerprintBase64);
 
                     showMemberInfo(m_modelMemberCardInfo);
                 }
             }
             else
             {
-                MessageHelper.SiteAlterString("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
+                MessageBox.Show("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
                 return;
             }
         }
@@ -164,10 +162,10 @@ namespace JaldaLio.FormsConsume
         private void OpenFingerprintDeviceCompleteDelegateMethod(FingerReaderManager.FingerprintDeviceOpenCode openCode)
         {
             // Only a failed open is reported; on success nothing changes here.
-            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.SUCCESS)
+            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
             {
                 btnVerifyFingerCode.Enabled = true;
-                MessageHelper.SiteAlterString("指纹设备打开失败，请检查指纹设备");
+                MessageBox.Show("指纹设备打开失败，请检查指纹设备");
             }
         }
 
@@ -186,7 +184,7 @@ namespace JaldaLio.FormsConsume
         public void ic_ICCardReaded(string cardID)
         {
             searchMemberControl.txtCardNumber.Text = cardID;
-            searchMemberControl.FocusTextBox();
+            searchMemberControl.CardInputKeyDown();
         }
 
         public override void ProcessHotkey(string hotKeyID)
@@ -195,13 +193,13 @@ namespace JaldaLio.FormsConsume
             base.ProcessHotkey(hotKeyID);
             if (hotKeyID == "1020")
             {
-                if (JaldaLio.Modules.ZENRARENConfig.Sys_UseICCard)
+                if (JaldaLio.Modules.ZENRARENConfig.Sys_UseICCard != 0)
                 {
                     // A new reader is created on each F2 press. It is subscribed before the read
                     // starts so that a card read is not missed.
                     ICCardMgr ICReaderInstance = new ICCardMgr();
-                    ICReaderInstance.ICCardReadedEvent += ic_ICCardReaded;
-                    ICReaderInstance.startICRead();
+                    ICReaderInstance.ICCardReaded += ic_ICCardReaded;
+                    ICReaderInstance.Show();
                 }
                 else
                 {
@@ -212,7 +210,7 @@ namespace JaldaLio.FormsConsume
             }
             else if (hotKeyID == "1030")
             {
-                searchMemberControl.setFocus();
+                searchMemberControl.ShowMemberList();
             }
         }
 

@@ -1,47 +1,18 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using System.Data.SQLite;
-using JaldaLio.SqliteCommon;
-using JaldaLio.CommonTable;
-using JaldaLio.TableRow;
-using JaldaLio.CommonFunction;
-using JaldaLio.CustomControls;
-using JaldaLio.SqlServerCommon;
 
-using JaldaLio.PaymentMethodFunction;
-using JaldaLio.LogOn;
 using JaldaLio.Common;
-using JaldaLio.Common.TimeSelect;
-using JaldaLio.FormsWaterSolutions;
-using JaldaLio.Modules.FingerReaderManager;
-using JaldaLio.Interfaces;
-using JaldaLio.CommonVariables;
-using JaldaLio.Modules.MemberCardSettings;
-using JaldaLio.HardwoodDevices;
 using JaldaLio.FormsConsume;
 using System.Data.SqlClient;
-using JaldaLio.Modules.MemberRegistration;
-using JaldaLio.CostManagement;
-using JaldaLio.FormsPersonalCenter;
-using JaldaLio.FormsReport;
-using JaldaLio.Competence;
-using JaldaLio.Modules.SpinnerAndNumberBox;
-using JaldaLio.FormsOnlineRecharge;
-using JaldaLio.MemberBirthday;
-using JaldaLio.FormsReport.PerformanceSalarys;
-using ZENRARENFileOpreation;
-using JaldaLio.FormsComm.FormsImExports;
-using JaldaLio.Modules.MemberProduct;
-using JaldaLio.FormsBaseSettings;
-using JaldaLio.FormsRose;
-using JaldaLio.Modules.SqlLiteModules.IndexPayment;
-using JaldaLio.FormsCard;
 
 namespace JaldaLio.FormsConsume
 {
     public partial class ConsumeTime : KeyShortcutForm
     {
+        /// <summary>Columns of dataGridView_List, in the order ShowTimeRuleList fills them.</summary>
+        private enum ColumnEnum { IDtime, cardCode, startTime, state, endTime, startName, titGrid_Delete, titGrid_Oper, orderCode, cardType, TimerRule }
+
         /// <summary>
         /// A method bound to this delegate must take the success flag, the identified fingerprint
         /// as Base64 text and the integer score, in that order. It returns void, so nothing comes

@@ -47,7 +47,7 @@ namespace JaldaLio.FormsConsume
         private System.Windows.Forms.DataGridViewTextBoxColumn Column9;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column10;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column11;
-        private TZXGroupBox groupBox_Query;
+        private JaldaLio.ZENRARENControls.ZENRARENGroupBox groupBox_Query;
         private System.Windows.Forms.Label lblFingerinfo;
         private System.Windows.Forms.Label label_point;
         private System.Windows.Forms.Label label_money;
@@ -61,7 +61,7 @@ namespace JaldaLio.FormsConsume
         private System.Windows.Forms.Label label_MemName;
         private System.Windows.Forms.Label label3;
         private Pager pager_List;
-        private TzxSearchMember searchMemberControl;
+        private ZenrarenSearchMember searchMemberControl;
         private TzxButtonEx btnVerifyFingerCode;
         private TzxButtonEx btnEndTime;
         private TzxButtonEx btnStartTime;
@@ -72,7 +72,7 @@ namespace JaldaLio.FormsConsume
         int itemIndex = 0;
         int pageSize=0;
        int RowCount= 0;
-        string where;
+        string where = "1=1";
 
         /// <summary>
         /// 加载计时规则
@@ -106,7 +106,7 @@ namespace JaldaLio.FormsConsume
             where += " and OrderState=0 ";
             // RowCount is filled by reference with the total record count. bind() later passes it
             // to the pager.
-            DataTable dt = new BLL.OrderTime().GetList(itemIndex, pageSize, ref  RowCount, where).Tables[0];
+            DataTable dt = new OrderTime().GetList(itemIndex, pageSize, ref  RowCount, where).Tables[0];
             foreach (DataRow dr in dt.Rows)
             {
                 // Values are added by position, so their order must match the column order of
@@ -168,12 +168,12 @@ namespace JaldaLio.FormsConsume
             // A card with CardState 1 whose end date has passed cannot be used. The state is
             // written as 1 only while State is still 0, so looking up the same card again does not
             // repeat the update.
-            if (1 == m_modelMemberCardInfo.CardState && m_modelMemberCardInfo.DateEnd < DateTime.Now)
+            if (1 == m_modelMemberCardInfo.IsPast && m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 if (0 == (int)m_modelMemberCardInfo.State)
                 {
                     //已过期,更新会员卡状态
-                    new BLL.MemCard().UpdateState(m_modelMemberCardInfo.CardNum, 1);
+                    new MemCard().UpdateState(m_modelMemberCardInfo.ID, 1);
                 }
                 // The field is cleared before the labels so that nothing after this point treats
                 // the expired card as the current member.
@@ -182,29 +182,21 @@ namespace JaldaLio.FormsConsume
                 MessageBox.Show("对不起,此会员卡有效期限已过,无法进行消费.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 //手动清除附属信息栏(顾客编号，顾客姓名等)
-                searchMemberControl.ClearCase("");
+                searchMemberControl.CardID = "";
                 return;
             }
 
-            label_MemName.Text = m_modelMemberCardInfo.SqName;
+            label_MemName.Text = m_modelMemberCardInfo.Name;
             // A discount of exactly 1 is shown as "不打". Otherwise the rate is multiplied by ten
             // and keeps its decimal scale, so 0.85 is shown as "8.50折".
-            label_MemLevel.Text = m_modelMemberCardInfo.MemCardTypeName.ToString() + "(" + ((m_modelMemberCardInfo.MemCardTypeDis == decimal.One) ? "不打" : (m_modelMemberCardInfo.MemCardTypeDis * new decimal(10)).ToString()) + "折)";
-            label_money.Text = m_modelMemberCardInfo.BaleSub.ToString("0.00");
-            label_point.Text = m_modelMemberCardInfo.CardPoint.ToString();
+            label_MemLevel.Text = m_modelMemberCardInfo.CardLevel.LevelName + "(" + ((m_modelMemberCardInfo.CardLevel.Percent == decimal.One) ? "不打" : (m_modelMemberCardInfo.CardLevel.Percent * new decimal(10)).ToString()) + "折)";
+            label_money.Text = m_modelMemberCardInfo.Money.ToString("0.00");
+            label_point.Text = m_modelMemberCardInfo.Point.ToString();
         }
 
         /// <summary>
         /// 清除会员信息
         /// </summary>
-        private void ClearCurrentMemberInfo()
-        {
-            this.label_MemLevel.Text = "";
-            label_point.Text = "";
-            this.label_money.Text = "";
-            this.label_MemName.Text = "";
-        }
-
         #endregion
 
         /// <summary>
@@ -215,7 +207,7 @@ namespace JaldaLio.FormsConsume
            
             // Reads the values left by the last ShowTimeRuleList call, so it must run after that
             // query has set RowCount.
-            this.pager_List.PageIndex = itemIndex;
+            this.pager_List.CurrentPageIndex = itemIndex;
             this.pager_List.PageSize = pageSize;
             //设置总记录数
             this.pager_List.RecordCount = RowCount;
@@ -226,7 +218,7 @@ namespace JaldaLio.FormsConsume
         private void pager_List_EventPaging(EventPagingArg e)
         {
             // Only the page size is taken from the paging event before the list is reloaded.
-            pageSize = e.PageSize;
+            pageSize = e.PageIndex;
             ShowTimeRuleList();
             dataGridView_List.Refresh();
         }
@@ -243,9 +235,9 @@ namespace JaldaLio.FormsConsume
             //清除会员信息
             ClearCurrentMemberInfo();
             // 是否按指纹
-           btnVerifyFingerCode.Visible = TZXConfig.SysIsFinger;
+           btnVerifyFingerCode.Visible = ZENRARENConfig.SysIsFinger;
             //显示输入指纹提示
-            lblFingerinfo.Text = TZXConfig.SysIsFinger ? "输入指纹请点击：" : "";
+            lblFingerinfo.Text = ZENRARENConfig.SysIsFinger ? "输入指纹请点击：" : "";
 
             ShowTimeRuleList();
             BindTimeRuleList();
@@ -265,7 +257,7 @@ namespace JaldaLio.FormsConsume
         private void checkBox_NoMember_CheckedChanged(object sender, EventArgs e)
         {
             //门店散客时会员卡搜索控件不可用
-            this.searchMemberControl.SeachEnable = !this.checkBox_NoMember.Checked;
+            this.searchMemberControl.Enabled = !this.checkBox_NoMember.Checked;
             // The remark box is editable only in walk-in mode.
             this.txtTemporary.ReadOnly = !this.checkBox_NoMember.Checked;
 
@@ -303,7 +295,7 @@ namespace JaldaLio.FormsConsume
             // Setting Checked raises CheckedChanged when the value changes, which clears the
             // member display and moves focus to txtTemporary.
             this.checkBox_NoMember.Checked = true;//选择散客模式
-            this.searchMemberControl.SeachEnable = !checkBox_NoMember.Checked;//启用或关闭搜索功能
+            this.searchMemberControl.Enabled = !checkBox_NoMember.Checked;//启用或关闭搜索功能
         }
 
         /// <summary>

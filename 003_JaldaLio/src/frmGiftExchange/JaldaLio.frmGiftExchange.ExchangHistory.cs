@@ -39,6 +39,11 @@ namespace JaldaLio.frmGiftExchange
         private Label label_Result;
         private ZenrarenSearchMember searchMember;
 
+        public ExchangHistory()
+        {
+            InitializeComponent();
+        }
+
         private void ExchangHistory_Load(object sender, EventArgs e)
         {
             var dataSet = new ExchangLog().GetGiftList();
@@ -66,7 +71,7 @@ namespace JaldaLio.frmGiftExchange
                 // F2: with chip cards enabled, a card read fills the card box and runs the same
                 // lookup as typing it; otherwise focus and select the box for typing.
                 case "1020":
-                    if (ZENRARENConfig.Sys_UseICCard)
+                    if (ZENRARENConfig.Sys_UseICCard != 0)
                     {
                         var iCCardMgr = new ICCardMgr();
                         iCCardMgr.ICCardReaded +=

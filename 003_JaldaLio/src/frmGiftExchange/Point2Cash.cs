@@ -12,7 +12,7 @@ using ZENRARENCommonFunction.Log;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Common;
 using JaldaLio.Modules;
-using ZENRARENCommonMachine;
+using HotKey = JaldaLio.Common.HotKey;
 using JaldaLio.FormsMember;
 
 namespace JaldaLio.frmGiftExchange
@@ -368,7 +368,7 @@ namespace JaldaLio.frmGiftExchange
 
             // The order stores the points and cash parsed from the text boxes, along with the
             // logged-in employee and the pay type as an int.
-            this.m_modelOrderLog = new ModelOrderLog(orderNo, 8, this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardID, this.m_modelMemberCardInfo.Name, 0m, 0m, 0m, "", int.Parse(this.txtPoint.Text), decimal.Parse(this.txtCash.Text), DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), (int)payType, "", string.Concat(new object[]
+            this.m_modelOrderLog = new ModelOrderLog(orderNo, 8, this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardID, this.m_modelMemberCardInfo.Name, 0m, 0m, 0m, "", int.Parse(this.txtPoint.Text), DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), payType, "", string.Concat(new object[]
             {
                 "会员卡号:",
                 this.m_modelMemberCardInfo.CardID,
@@ -376,7 +376,7 @@ namespace JaldaLio.frmGiftExchange
                 decimal.Parse(this.txtCash.Text),
                 "元,返现方式:",
                 payTypeName
-            }));
+            })) { Recash = decimal.Parse(this.txtCash.Text) };
             OrderLog orderLog = new OrderLog();
             // The rate is checked again because the inputs may have been filled before the rate
             // became zero. This runs before anything is written.
@@ -411,13 +411,13 @@ namespace JaldaLio.frmGiftExchange
             // it can be traced to the order.
             if (payType == OrderPayType.CardPay)
             {
-                this.m_modelRechargeLog = new ModelRechargeLog(this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardID, this.m_modelMemberCardInfo.Name, RechargeType.CardMoney, decimal.Parse(this.txtCash.Text), "0.00|0.00|0.00|0.00|0.00|0.00", "", LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), string.Concat(new object[]
+                this.m_modelRechargeLog = new ModelRechargeLog { MemID = this.m_modelMemberCardInfo.ID, CardID = this.m_modelMemberCardInfo.CardID, MemName = this.m_modelMemberCardInfo.Name, Type = RechargeType.CardMoney, Money = decimal.Parse(this.txtCash.Text), MoneyInfo = "0.00|0.00|0.00|0.00|0.00|0.00", CountInfo = "", MasterID = LoginManager.Instance.getLoginerEmployeePK(), MasterName = LoginManager.Instance.getLoginerEmployeeName(), CreateTime = DateTime.Now, Remark = string.Concat(new object[]
                 {
                     "会员卡号:",
                     this.m_modelMemberCardInfo.CardID,
                     ",积分返余额:",
                     decimal.Parse(this.txtCash.Text)
-                }), orderNo, 0m);
+                }), ReCode = orderNo, GiveMoney = 0m };
                 new Recharge().AddSubtract(this.m_modelRechargeLog);
             }
             SystemLogManager.writeOperationLog("会员积分返现", ManagerType.ManagerDelete, string.Format("会员：{0}，金额：{1}，积分：{2}，返现方式：{3}", new object[]
@@ -425,7 +425,7 @@ namespace JaldaLio.frmGiftExchange
                 this.m_modelMemberCardInfo.Name,
                 this.txtCash.Text,
                 this.txtPoint.Text,
-                Program.GetPayTypeName((int)payType)
+                ModelOrderLog.getPayName(payType)
             }));
             // Points are recorded as a negative amount under ExchangPoint and linked to the same
             // orderNo as the order.
@@ -532,7 +532,7 @@ namespace JaldaLio.frmGiftExchange
         {
             // Only a failed open needs handling here; on success the verification result arrives
             // through the other callback.
-            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.COMMON_FINGERPRINT_OPEN_SUCCESS)
+            if (openCode != FingerReaderManager.FingerprintDeviceOpenCode.DeviceOpenSuccess)
             {
                 btnVerifyFingerCode.Enabled = true;
                 MessageBoxFunction.showInfoMessageBox("指纹设备打开失败，请检查指纹设备");

@@ -19,6 +19,11 @@ namespace JaldaLio.frmReport
         private String m_stringCondition;//查询条件
         protected decimal SumTotalMoney;//统计金额
 
+        public RechargeReport()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private System.Windows.Forms.Label lbl_CardPayMoney_Recharge;

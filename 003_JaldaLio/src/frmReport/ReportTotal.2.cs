@@ -3,9 +3,8 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using JaldaLio;
-using JaldaLio.DBHelper;
+using ConvertType = ZENRARENControlLibrary.Common.ConvertEx;
 using JaldaLio.frmMessage;
-using JaldaLio.ZENRARENControlLibrary;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix;
 
@@ -92,7 +91,7 @@ namespace JaldaLio.frmReport
                 m_dateTimeEnd = m_dateTimeEnd.AddMinutes( 59 );
                 m_dateTimeEnd = m_dateTimeEnd.AddSeconds( 59 );
             }
-            else if ( radioButton_Time.Checked == true )
+            else if ( radioButton_Custom.Checked == true )
             {
                 //检查开始时间
                 DateTime objDate = dateTimePicker_Start.Value;
@@ -109,7 +108,7 @@ namespace JaldaLio.frmReport
                 objDate = dateTimePicker_End.Value;
                 // Nothing here checks that the end is after the start. A reversed range is passed
                 // straight to the query.
-                if ( !DateTime.TryParse( objDate.ToShortDateString() + " " + maskedTextBoxEnd.Text, out m_dateTimeEnd ) )
+                if ( !DateTime.TryParse( objDate.ToShortDateString() + " " + maskedTextBox_End.Text, out m_dateTimeEnd ) )
                 {
                     ZenrarenMessage.ShowWarning( "结束时间输入错误!" );
                     return;

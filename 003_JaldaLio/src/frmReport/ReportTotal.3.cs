@@ -66,7 +66,7 @@ namespace JaldaLio.frmReport
 			report.SetParameterValue("Debit_Alipay", this.lblDebit_Alipay.Text);
 			report.SetParameterValue("Debit_zenraren", this.labelDebitZenraren.Text);
 			report.SetParameterValue("Point_Card", this.lblPoint_Card.Text);
-			report.SetParameterValue("Point_Cash", this.bAwYktoHuJ.Text);
+			report.SetParameterValue("Point_Cash", this.lblPoint_Cash.Text);
 			report.SetParameterValue("Point_Bank", this.lblPoint_Bank.Text);
 			report.SetParameterValue("Point_Wechat", this.lblPoint_WeChat.Text);
 			report.SetParameterValue("Point_Alipay", this.lblPoint_Alipay.Text);
@@ -84,7 +84,7 @@ namespace JaldaLio.frmReport
 			report.SetParameterValue("Pay_EmptyBill", this.lblPay_EmptyBill.Text);
 			report.SetParameterValue("Quick_Card", this.lblQuick_Card.Text);
 			report.SetParameterValue("Quick_Cash", this.lblQuick_Cash.Text);
-			report.SetParameterValue("Quick_Bank", this.vRpYbTiXuj.Text);
+			report.SetParameterValue("Quick_Bank", this.lblQuick_Bank.Text);
 			report.SetParameterValue("Quick_Wechat", this.lblQuick_WeChat.Text);
 			report.SetParameterValue("Quick_Alipay", this.lblQuick_Alipay.Text);
 			report.SetParameterValue("Quick_Coupon", this.lblQuick_Coupon.Text);
@@ -128,19 +128,19 @@ namespace JaldaLio.frmReport
 		/// </summary>
 		private void OgohPuBcv_CheckedChanged(object sender, EventArgs e)
 		{
-			if (this.OgohPuBcv.Checked)
+			if (this.radioButton_Custom.Checked)
 			{
 				this.dateTimePicker_End.Enabled = true;
 				this.dateTimePicker_Start.Enabled = true;
 				this.maskedTextBox_Start.Enabled = true;
-				this.ksMoeRaMU.Enabled = true;
+				this.maskedTextBox_End.Enabled = true;
 			}
 			else
 			{
 				this.dateTimePicker_End.Enabled = false;
 				this.dateTimePicker_Start.Enabled = false;
 				this.maskedTextBox_Start.Enabled = false;
-				this.ksMoeRaMU.Enabled = false;
+				this.maskedTextBox_End.Enabled = false;
 			}
 		}
 

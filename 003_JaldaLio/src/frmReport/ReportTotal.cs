@@ -8,7 +8,6 @@ using ZENRARENControlLibrary.ButtonEx;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using CysaLixFactory;
 
 namespace JaldaLio.frmReport
 {
@@ -326,7 +325,7 @@ namespace JaldaLio.frmReport
 			comboBox_Master.Items.Add(new DictionaryEntry("所有操作员", 0));
 			foreach (cyvanor item in operators)
 			{
-				comboBox_Master.Items.Add(new DictionaryEntry(item.yg_name, item.yg_id.ToString()));
+				comboBox_Master.Items.Add(new DictionaryEntry(item.v_name, item.pk.ToString()));
 			}
 			// DictionaryEntry exposes Key and Value as properties, so the combo box shows the name
 			// and binds the id.

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZENRARENControlLibrary.FunctionButton;
 using JaldaLio.CysaLix.BLL;
 
 namespace JaldaLio.frmReport
@@ -37,6 +36,11 @@ namespace JaldaLio.frmReport
         private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btn_Query_PointChange;
         private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btn_Print_PointChange;
         private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx buttonX1;
+
+        public RptMemRecommend()
+        {
+            InitializeComponent();
+        }
 
         public void BindData()
         {

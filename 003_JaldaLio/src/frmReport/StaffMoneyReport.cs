@@ -2,13 +2,42 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
+using System.Data;
+using System.Data.OleDb;
 using System.Windows.Forms;
+using JaldaLio.CysaLix.DBUtility;
 using ZENRARENControlLibrary;
 
 namespace JaldaLio.frmReport
 {
     public partial class StaffMoneyReport : KeyShortcutForm 
     {
+        /// <summary>员工姓名：报表按姓名查提成</summary>
+        public string CurrentStaffName { get; set; }
+
+        public StaffMoneyReport()
+        {
+            InitializeComponent();
+            dtpStart.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            dtpEnd.Value = DateTime.Today;
+        }
+
+        private void StaffMoneyReport_Load(object sender, EventArgs e)
+        {
+            Text = "员工提成 - " + CurrentStaffName;
+            btnQuery_Click(sender, e);
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            DataTable dt = DbHelperOleDb.Query("select CreateTime,OrderCode,GoodsName,ClassName,MoneyLimit,[Money],Remark from cyvanortc_t where StaffName=? and CreateTime>=? and CreateTime<? order by CreateTime",
+                new OleDbParameter("@n", CurrentStaffName ?? ""), new OleDbParameter("@s", dtpStart.Value.Date), new OleDbParameter("@e", dtpEnd.Value.Date.AddDays(1))).Tables[0];
+            dataGridView1.DataSource = dt;
+            decimal total = 0;
+            foreach (DataRow r in dt.Rows) total += r["Money"] == DBNull.Value ? 0 : Convert.ToDecimal(r["Money"]);
+            lblTotal.Text = "笔数：" + dt.Rows.Count + "  提成合计：" + total.ToString("0.00");
+        }
+
         /// <summary>
         /// Every helper here takes object and casts it, so passing the wrong control type throws
         /// InvalidCastException. The row template only shapes rows created after it is changed.

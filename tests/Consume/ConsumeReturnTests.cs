@@ -1,0 +1,95 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using JaldaLio.Common;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.FormsConsume;
+using JaldaLio.Tests.Stations;
+using Xunit;
+
+namespace JaldaLio.Tests
+{
+    /// <summary>
+    /// 消费退货 (ConsumeReturn): goods a member bought are taken back; balance, points and stock return.
+    /// </summary>
+    [Collection("db")]
+    public class ConsumeReturnTests
+    {
+        /// <summary>A Gold member (one point per 10) bought one goods at 18 (list 20) from the card; the form opened on the card.</summary>
+        static ConsumeReturn OpenAfterSale(out ModelMemCard mem, out ModelGoods goods)
+        {
+            TestDatabase.Fresh();
+            Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
+            new CardLevel().Add(new ModelCardLevel { LevelName = "Gold", NeedPoint = "100", Point = 10m, Percent = 0.9m, LevelPastDay = 30 });
+            mem = MemberDataTests.AddMember("7001", 100m, new CardLevel().GetCardLevelList()[0].ID);
+            new Goods().Add(new ModelGoods { GoodsCode = "G01", Name = "Shampoo", Unit = "pc", Number = 10m, Price = 20m, CreateTime = DateTime.Now }, new Hashtable());
+            goods = new Goods().GetModel("G01");
+            var sale = new ModelOrderLog("S0001", 0, mem.ID, mem.CardID, mem.Name, 1m, 20m, 18m, "18|0|0|0|0|0|0", 1, DateTime.Now, 1, "admin", OrderPayType.CardPay, "", "");
+            Assert.True(new OrderLog().Add(sale, new List<ModelOrderDetail> { new ModelOrderDetail("S0001", goods.ID, 0, "G01", "Shampoo", 20m, 18m, 1m, false) { StaffMoneyList = new List<ModelStaffMoney>() } }, 0, ""));
+            var form = new ConsumeReturn { CurrentMemCardInfo = new MemCard().GetMemCardInfo(mem.CardID) };
+            form.Show();
+            DataGridView his = FormDriver.Get<DataGridView>(form, "dataGridView_His");
+            Assert.True(OnlinePaymentTests.PumpUntil(() => his.Rows.Count > 0, 10000));
+            // The sold line is chosen from the history's menu.
+            his.Rows[0].Selected = true;
+            FormDriver.Call(form, "ToolStripMenuItem_ChangeNum_Click", FormDriver.Get<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
+            return form;
+        }
+
+        [Fact]
+        public void ReturnedGoodsGiveBackBalancePointsAndStock()
+        {
+            ConsumeReturn form = OpenAfterSale(out ModelMemCard mem, out ModelGoods goods);
+            try
+            {
+                ModelMemCard before = new MemCard().GetModel(mem.ID);
+                Assert.Equal(82m, before.Money);
+                Assert.Equal(1, before.Point);
+                Assert.Equal(9m, new Goods().GetModel(goods.ID).Number);
+
+                FormDriver.Get<TextBox>(form, "textBox_Number").Text = "1";
+                FormDriver.Call(form, "Button_Choose_Click", null, EventArgs.Empty);
+                Assert.Equal("18.00", FormDriver.Get<TextBox>(form, "textBox_Money").Text);
+                Assert.Equal("1", FormDriver.Get<TextBox>(form, "textBox_Point").Text);
+
+                var seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Call(form, "Button_Save_Click", null, EventArgs.Empty));
+                Assert.Contains("退货成功.", seen);
+
+                ModelMemCard after = new MemCard().GetModel(mem.ID);
+                Assert.Equal(100m, after.Money);
+                Assert.Equal(0, after.Point);
+                Assert.Equal(10m, new Goods().GetModel(goods.ID).Number);
+                ModelOrderLog back = Assert.Single(new OrderLog().GetModelList("hy_dd_t.OrderType=2 and hy_dd_t.CardID='7001'"));
+                Assert.Equal("S0001", back.ActIDs);
+                Assert.Equal(OrderPayType.CardPay, back.PayType);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void MoreThanWasSoldIsRefused()
+        {
+            ConsumeReturn form = OpenAfterSale(out ModelMemCard mem, out ModelGoods goods);
+            try
+            {
+                FormDriver.Get<TextBox>(form, "textBox_Number").Text = "2";
+                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "Button_Choose_Click", null, EventArgs.Empty));
+                Assert.Contains("对不起,您输入的退货数量大于此会员关于此产品的累计售出数量[1件]", seen);
+                Assert.Equal(0, FormDriver.Get<DataGridView>(form, "dataGridView_List").Rows.Count);
+                // With nothing on the return list, saving does nothing.
+                FormDriver.Call(form, "Button_Save_Click", null, EventArgs.Empty);
+                Assert.Equal(82m, new MemCard().GetModel(mem.ID).Money);
+                Assert.Empty(new OrderLog().GetModelList("hy_dd_t.OrderType=2"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
