@@ -27,6 +27,10 @@ namespace JaldaLio
             this.menuExit.Click += delegate { this.Close(); };
             this.menuStripMain.Items.Add(this.menuSystem);
             // One line a screen: menu, entry, and the window it opens.
+            AddScreen("商品", "盘点记录", () => new JaldaLio.FormsProduct.ProductCheckReport());
+            AddScreen("短信", "短信群发", () => new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm());
+            AddScreen("站台", "消费历史", () => new JaldaLio.frmPattern.ConsumeHistory());
+            AddScreen("商品", "库存盘点", () => new JaldaLio.FormsProduct.ProductCheck());
             AddScreen("报表", "经营总报表", () => new JaldaLio.frmReport.ReportTotal());
             AddScreen("报表", "充值统计", () => new JaldaLio.frmReport.RechargeReport());
             AddScreen("报表", "会员推荐", () => new JaldaLio.frmReport.RptMemRecommend());

@@ -1,5 +1,6 @@
 // Stand-in for the outside ZENRARENControlLibrary: its flat image-and-text button, as a plain
 // Windows Forms button.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ZENRARENControlLibrary.ButtonEx
@@ -12,6 +13,9 @@ namespace ZENRARENControlLibrary.ButtonEx
         public int ImageTextSpace { get; set; }
 
         public int FilletRadius { get; set; }
+
+        /// <summary>Face colour; styling only.</summary>
+        public Color BaseColor { get; set; }
 
         /// <summary>Corner rounding; styling only.</summary>
         public int KoiCornerRadius { get; set; }

@@ -48,6 +48,12 @@ namespace JaldaLio.FormsProduct
         private DataGridViewTextBoxColumn ChangeNumber;
         private DataGridViewTextBoxColumn Remark;
 
+        public ProductCheck()
+        {
+            this.InitializeComponent();
+            this.stateDiagram = new FormStateDiagram();
+        }
+
         private void AddChildClasses(DataTable allClasses, string parentId, DataTable result)
         {
             DataRow[] dataRowArray = null;
@@ -187,8 +193,8 @@ namespace JaldaLio.FormsProduct
             ISheet _sheet = _workbook.CreateSheet("库存盘点");
             int RowsCount = this.DataGridViewCheckNumber.RowCount;
             int ColsCount = this.DataGridViewCheckNumber.ColumnCount;
-            ICellStyle _cellStyle1 = NPOIExcel.smethod_0(_workbook, HSSFColor.GREEN.index, 12, 1);
-            ICellStyle _cellStyle2 = NPOIExcel.smethod_0(_workbook, HSSFColor.WHITE.index, 12, 255);
+            ICellStyle _cellStyle1 = NPOIExcel.CreateCellStyle(_workbook, HSSFColor.Green.Index, 12, 1);
+            ICellStyle _cellStyle2 = NPOIExcel.CreateCellStyle(_workbook, HSSFColor.White.Index, 12, 255);
             IRow _row = _sheet.CreateRow(0);
             for (int i = 0; i < RowsCount; i++)
             {
@@ -315,7 +321,7 @@ namespace JaldaLio.FormsProduct
                     SystemLogManager.writeOperationLog("商品盘点", ManagerType.ManagerOther, string.Format("商品编号：{0}，名称：{1}，原有数量：{2}，盘点数量：{3}", modelGoodsCheck.GoodsCode, modelGoodsCheck.GoodsName, modelGoodsCheck.OldNumber, modelGoodsCheck.Number));
                     // The stock column takes the counted value, so the next difference computed
                     // for this row starts from the new stock.
-                    DataGridViewCheckNumber.Rows[i].Cells["Number"].Value = DataGridViewCheckNumber.Rows[i].Cells["CheckNumber"].Value.ToString();
+                    DataGridViewCheckNumber.Rows[i].Cells["Number"].Value = modelGoodsCheck.Number;
                     DataGridViewCheckNumber.Rows[i].Cells["ChangeNumber"].Value = 0;
                 }
                 else
@@ -336,7 +342,8 @@ namespace JaldaLio.FormsProduct
             // empty count are skipped, so their ChangeNumber keeps whatever value it had before.
             foreach (DataGridViewRow row in this.DataGridViewCheckNumber.Rows)
             {
-                if (row.Cells["CheckNumber"].Value == null)
+                // Mono ends an untouched edit with "" where .NET keeps null; both mean no count.
+                if (row.Cells["CheckNumber"].Value == null || row.Cells["CheckNumber"].Value.ToString() == "")
                 {
                     continue;
                 }
@@ -366,7 +373,13 @@ namespace JaldaLio.FormsProduct
             }
             // Selecting a row jumps straight into editing its count cell, so staff can type the
             // count without clicking it.
-            this.DataGridViewCheckNumber.CurrentCell = this.DataGridViewCheckNumber.SelectedRows[0].Cells["CheckNumber"];
+            DataGridViewCell cell = this.DataGridViewCheckNumber.SelectedRows[0].Cells["CheckNumber"];
+            // Mono raises SelectionChanged again when the current cell is set, even inside the
+            // selected row; setting it only when it differs ends that loop.
+            if (this.DataGridViewCheckNumber.CurrentCell != cell)
+            {
+                this.DataGridViewCheckNumber.CurrentCell = cell;
+            }
             this.DataGridViewCheckNumber.BeginEdit(true);
         }
 
@@ -438,7 +451,7 @@ namespace JaldaLio.FormsProduct
             this.DataGridViewCheckNumber.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.DataGridViewCheckNumber.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.DataGridViewCheckNumber.BackgroundColor = Color.White;
-            this.DataGridViewCheckNumber.BorderStyle = BorderStyle.None;
+            this.DataGridViewCheckNumber.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.DataGridViewCheckNumber.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DataGridViewCheckNumber.Columns.AddRange(new DataGridViewColumn[] { this.GoodsCode, this.GoodsName, this.Price, this.Number, this.CheckNumber, this.ChangeNumber, this.Remark });
             this.DataGridViewCheckNumber.Location = new Point(12, 0x83);

@@ -44,6 +44,11 @@ namespace JaldaLio.FormsProduct
         private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx zenrarenButtonEx2;
         private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btn_Print_StockCheck;
 
+        public ProductCheckReport()
+        {
+            this.InitializeComponent();
+        }
+
         /// <summary>
         /// 查询前获取查询条件填充到属性strwhere中
         /// </summary>

@@ -15,8 +15,6 @@ namespace JaldaLio.frmPattern
     using JaldaLio.Modules;
     using JaldaLio.CysaLix.BLL;
     using JaldaLio.CysaLix.Model;
-    using ZENRARENFastReport;
-    using ZENRARENMemberCardManage;
 
     public partial class ConsumeHistory : KeyShortcutForm
     {
@@ -34,10 +32,10 @@ namespace JaldaLio.frmPattern
             }
             int rowCount = this.dataGridView_0.Rows.Count;
             int columnCount = this.dataGridView_0.Columns.Count;
-            ICellStyle headerStyle = this.GetCellStyle(workbook1, HSSFColor.GREEN.index, 12, 1);
-            ICellStyle rowStyle = this.GetCellStyle(workbook1, HSSFColor.WHITE.index, 12, 255);
-            ICellStyle detailStyle = this.GetCellStyle(workbook1, HSSFColor.GREY_25_PERCENT.index, 12, 255);
-            ICellStyle detailHeaderStyle = this.GetCellStyle(workbook1, HSSFColor.GREY_50_PERCENT.index, 12, 255);
+            ICellStyle headerStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.Green.Index, 12, 1);
+            ICellStyle rowStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.White.Index, 12, 255);
+            ICellStyle detailStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.Grey25Percent.Index, 12, 255);
+            ICellStyle detailHeaderStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.Grey50Percent.Index, 12, 255);
             int rowIndex = 0;
             int gridRowIndex = 0;
             IRow headerRow = sheet1.CreateRow(0);
@@ -193,7 +191,7 @@ namespace JaldaLio.frmPattern
                 return;
             }
             // An empty string means no save location was chosen.
-            this.string_4 = this.method_17("Microsoft Excel Document", "Microsoft Excel|*.xls", "会员订单数据");
+            this.string_4 = this.Rpt180_ToXLS("Microsoft Excel Document", "Microsoft Excel|*.xls", "会员订单数据");
             if (this.string_4 != "")
             {
                 this.formStateDiagram_0.CommunicationBar = "导出订单信息..";
@@ -262,15 +260,15 @@ namespace JaldaLio.frmPattern
                 // own, and all others use the default.
                 if ((orderlog.OrderType == 3) || (orderlog.OrderType == 9))
                 {
-                    report1.Load(ZENRARENConfig.ThreePrintReportPath_Type3);
+                    report1.Load(ZENRARENConfig.ThreeReportPath);
                 }
                 else if (orderlog.OrderType == 2)
                 {
-                    report1.Load(ZENRARENConfig.ThreePrintReportPath_Type2);
+                    report1.Load(ZENRARENConfig.ThreeReportPath);
                 }
                 else
                 {
-                    report1.Load(ZENRARENConfig.ThreePrintReportPath);
+                    report1.Load(ZENRARENConfig.ThreeReportPath);
                 }
                 report1.RegisterData(listCollect);
                 report1.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
@@ -287,14 +285,14 @@ namespace JaldaLio.frmPattern
                 }
                 else
                 {
-                    report1.SetParameterValue("MemMoney", memInfo.MemMoney);
-                    report1.SetParameterValue("MemPoint", memInfo.MemPoint);
+                    report1.SetParameterValue("MemMoney", memInfo.Money);
+                    report1.SetParameterValue("MemPoint", memInfo.Point);
                 }
                 report1.SetParameterValue("Remark", orderlog.Remark == "" ? "无" : orderlog.Remark);
                 // Style is split on '|'. Its fifth field, when present, is the FindZero amount,
                 // otherwise 0. For example "a|b|c|d|1.50" with TotalMoney 100 prints FindZero 1.50
                 // and MemPayMoney 98.50.
-                string[] strArray = orderlog.Style.Split(new char[] { '|' });
+                string[] strArray = orderlog.PayInfo.Split(new char[] { '|' });
                 decimal num = 0M;
                 if (strArray.Length >= 5)
                 {
@@ -307,7 +305,7 @@ namespace JaldaLio.frmPattern
             }
             catch (Exception)
             {
-                CustomMessageBox.Show("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
+                TZXControlLibrary.MessageBoxUnitd.TZXMessageBox.Show("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
             }
         }
     }

@@ -3,12 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Resources;
 using DevComponents.DotNetBar;
-using ZENRARENHelperLibrary;
-using ZENRARENControlLibrary.MsgDialog;
-using ZENRARENControlLibrary.GridControlEx;
-using TZXDBCommon;
 using ZenrarenCommonFunction;
-using System.Data.SQLite;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 
@@ -155,9 +150,9 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
         private void pageSet()
         {
             pager_List.PageSize = int_2;
-            pager_List.Index = int_3;
-            pager_List.Count = int_4;
-            pager_List.Draw();
+            pager_List.CurrentPageIndex = int_3;
+            pager_List.RecordCount = int_4;
+            pager_List.Bind();
         }
 
         #region 导出
@@ -218,6 +213,82 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
             // The card number box takes focus every time the form is activated.
             txtCardNumber.Focus();
             txtCardNumber.Select();
+        }
+
+        private int int_0;
+        private int int_1;
+        private int int_2 = 20;
+        private int int_3;
+        private int int_4;
+        private string[] string_3;
+        private string string_4 = "";
+        private DataGridView dataGridView_0;
+
+        private static readonly string[] OrderTypeCodes = { "", "0", "1", "2", "8", "10" };
+        private static readonly string[] PayTypeCodes = { "", "1", "2", "3", "4", "5", "6", "7", "10", "11" };
+
+        private void ComBoxBindOrderType()
+        {
+            comboBox_OrderType.Items.Clear();
+            comboBox_OrderType.Items.AddRange(new object[] { "全部", "普通消费", "记次消费", "退货", "积分返现", "开台消费" });
+            comboBox_OrderType.SelectedIndex = 0;
+        }
+
+        private void ComboBoxBindPayType()
+        {
+            comboBox_PayType.Items.Clear();
+            foreach (string code in PayTypeCodes)
+            {
+                comboBox_PayType.Items.Add(code == "" ? "全部" : ZenrarenPayTypeHelper.GetPayTypeName(code));
+            }
+            comboBox_PayType.SelectedIndex = 0;
+        }
+
+        /// <summary>Builds the search conditions (string_3) from the filter controls. The pager
+        /// query takes its conditions as text, so only values the form itself formats go in, and
+        /// the card number has its quotes doubled.</summary>
+        private void method_8()
+        {
+            System.Collections.Generic.List<string> where = new System.Collections.Generic.List<string>();
+            TimeSpan start, end;
+            if (!TimeSpan.TryParse(maskedTextBox_Start.Text, out start)) start = TimeSpan.Zero;
+            if (!TimeSpan.TryParse(maskedTextBox_End.Text, out end)) end = new TimeSpan(23, 59, 59);
+            if (dateTimePicker_Start.Checked)
+            {
+                where.Add("CreateTime>=#" + dateTimePicker_Start.Value.Date.Add(start).ToString("yyyy-MM-dd HH:mm:ss") + "#");
+            }
+            if (dateTimePicker_End.Checked)
+            {
+                where.Add("CreateTime<=#" + dateTimePicker_End.Value.Date.Add(end).ToString("yyyy-MM-dd HH:mm:ss") + "#");
+            }
+            if (txtCardNumber.Text.Trim() != "")
+            {
+                where.Add("CardID='" + txtCardNumber.Text.Trim().Replace("'", "''") + "'");
+            }
+            if (comboBox_OrderType.SelectedIndex > 0)
+            {
+                where.Add("OrderType=" + OrderTypeCodes[comboBox_OrderType.SelectedIndex]);
+            }
+            if (comboBox_PayType.SelectedIndex > 0)
+            {
+                where.Add("PayType=" + PayTypeCodes[comboBox_PayType.SelectedIndex]);
+            }
+            string_3 = where.ToArray();
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            int_3 = 0;
+            method_8();
+            BindGrid();
+            pageSet();
+        }
+
+        private void pager_List_EventPaging(JaldaLio.Controls.EventPagingArg e)
+        {
+            int_3 = e.PageIndex;
+            BindGrid();
+            pageSet();
         }
 
 

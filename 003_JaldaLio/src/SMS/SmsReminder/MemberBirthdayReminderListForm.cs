@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JaldaLio.CysaLix;
-using JaldaLio.DBConnection;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Common;
 using ZENRARENCommonFunction;
 using JaldaLio.Modules;
 using JaldaLio.Properties;
 using ZENRARENControlLibrary.Common;
-using ZENRARENControlLibrary.TablelessControl;
 
 namespace JaldaLio.SMS.SmsReminder
 {

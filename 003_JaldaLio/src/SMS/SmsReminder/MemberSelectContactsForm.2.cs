@@ -4,8 +4,6 @@ using JaldaLio.CysaLix.Model;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using DevComponents.Editors;
-using ZENRARENCommonFunction.Common;
-using ZENRARENControlLibrary.DialogForm;
 
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.Modules;
@@ -19,12 +17,12 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         private void LockMemberTypeTree()
         {
-            SetControlEnabled(advTreeMemberType, false);
+            advTreeMemberType.Enabled = false;
         }
 
         private void DisableMemberTypeTree()
         {
-            SetControlEnabled(advTreeMemberType, false);
+            advTreeMemberType.Enabled = false;
         }
 
         /// <summary>
@@ -38,12 +36,12 @@ namespace JaldaLio.SMS.SmsReminder
 
         private void StartLoadingProgress()
         {
-            SetProgressRunning(circularProgressLoading, true);
+            circularProgressLoading.IsRunning = true;
         }
 
         private void DisableBody()
         {
-            SetControlEnabled(panelExBody, false);
+            panelExBody.Enabled = false;
         }
 
         /// <summary>
@@ -57,12 +55,12 @@ namespace JaldaLio.SMS.SmsReminder
 
         private void StopLoadingProgress()
         {
-            SetProgressRunning(circularProgressLoading, false);
+            circularProgressLoading.IsRunning = false;
         }
 
         private void EnableBody()
         {
-            SetControlEnabled(panelExBody, true);
+            panelExBody.Enabled = true;
         }
 
         /// <summary>
@@ -70,12 +68,12 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         private void UnlockMemberTypeTree()
         {
-            SetControlEnabled(advTreeMemberType, true);
+            advTreeMemberType.Enabled = true;
         }
 
         private void EnableMemberTypeTree()
         {
-            SetControlEnabled(advTreeMemberType, true);
+            advTreeMemberType.Enabled = true;
         }
     }
 

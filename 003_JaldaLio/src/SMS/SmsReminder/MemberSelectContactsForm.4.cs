@@ -1,22 +1,15 @@
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using JaldaLio.ZENRARENControlLibrary;
 using JaldaLio.Common;
 using System.Threading;
-using JaldaLio.Framework;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using System.Linq;
-using DevComponents.DotNetBar.Events;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using JaldaLio.GlobalsConfig.GlobalsConfigStaticClass;
-using DevComponents.DotNetBar.SuperGrid;
-using JaldaLio.Framework.ZENRARENLogManager;
 using DevComponents.AdvTree;
 
 
@@ -27,12 +20,19 @@ namespace JaldaLio.SMS.SmsReminder
     /// </summary>
     public partial class MemberSelectContactsForm : Form
     {
+        private readonly object m_loadLock = new object();
+
         private void initData(object obj)
         {
             // Runs on a pool thread, so every control change below is marshalled to the UI thread
             // with Invoke or BeginInvoke rather than set directly.
             ThreadPool.QueueUserWorkItem(delegate
                 {
+                  // One load at a time, each starting from an empty grid: the form loads on
+                  // start and again when the status list is filled.
+                  lock (m_loadLock)
+                  {
+                    this.dgvMemberList.Invoke(new Action(() => this.dgvMemberList.Rows.Clear()));
                     if (this.advTreeMemberType.InvokeRequired)
                     {
                         this.advTreeMemberType.Invoke(new Action(() => { this.advTreeMemberType.Visible = false; }));
@@ -202,7 +202,7 @@ namespace JaldaLio.SMS.SmsReminder
                     {
                         // Any failure while loading, including a bad argument, is reported to the
                         // user and not thrown. Rows already queued stay in the grid.
-                        GlobalCommonClass.MsgShowErr(mixLanguageManagerStatic.GetLanguage("数据加载失败"), ex.Message);
+                        JaldaLio.Modules.MessageBoxFunction.showErrorMessageBox("数据加载失败：" + ex.Message);
                     }
 
 
@@ -231,6 +231,7 @@ namespace JaldaLio.SMS.SmsReminder
                     {
                         this.advTreeMemberType.Invoke(new Action(() => { this.advTreeMemberType.Visible = true; }));
                     }
+                  }
                 });
 
         }

@@ -1,10 +1,5 @@
 using System.Windows.Forms;
-using ZenrarenPersonalServices.SignMember;
 using ZENRARENCommonFunction.Log;
-using ZenrarenPersonalServices.Sign;
-using CysaLix.Db;
-using ZENRARENTablePublicFunction;
-using CysaLix.Register;
 using JaldaLio.CysaLix.Model;
 
 

@@ -1,5 +1,4 @@
 using DevComponents.AdvTree;
-using NickLee.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,7 +23,6 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         public List<ModelMemCard> m_allSelectedMemberContacts;
 
-        private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelExBody;
         private DevComponents.DotNetBar.PanelEx panelEx_body_top;
         private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnMemberSearch;
@@ -106,7 +104,7 @@ namespace JaldaLio.SMS.SmsReminder
             // which converts to false.
             for (int i = 0; i < dgvMemberList.RowCount; i++)
             {
-                ModelMemCard memberData = dgvMemberList.Rows[i].DataBoundItem as ModelMemCard;
+                ModelMemCard memberData = dgvMemberList.Rows[i].Tag as ModelMemCard;
 
                 if (Convert.ToBoolean(dgvMemberList[this.ColumnMultiSelect.Name, i].Value))
                 {
@@ -126,14 +124,14 @@ namespace JaldaLio.SMS.SmsReminder
             tvMemberType.Nodes.Clear();
             // Each level becomes a node whose Tag carries the level's Pkid; the click handler
             // reads that Tag back as the filter key. A null result leaves the tree empty.
-            List<ModelCardLevel> allClassifyList = ((MemberProfileManager)BLLFactory<MemberProfileManager>.Instance).getAllLXModel();
+            List<ModelCardLevel> allClassifyList = MemberProfileManager.Instance.getAllLXModel();
             if (allClassifyList != null)
             {
                 foreach (ModelCardLevel lxModel in allClassifyList)
                 {
                     Node tmpNode = new Node();
-                    tmpNode.Text = lxModel.LXmc;
-                    tmpNode.Tag = lxModel.Pkid;
+                    tmpNode.Text = lxModel.LevelName;
+                    tmpNode.Tag = lxModel.ID;
                     tvMemberType.Nodes.Add(tmpNode);
                 }
             }
@@ -241,13 +239,13 @@ namespace JaldaLio.SMS.SmsReminder
                 {
                     // The selected item's text must parse as an integer; if it does not, the catch
                     // below skips the reload and the grid keeps its old rows.
-                    memberStatus = Int32.Parse(this.cbxCardStatus.SelectedItem.ToString());
+                    memberStatus = Convert.ToInt32(this.cbxCardStatus.SelectedValue);
                 }
                 // The order is level key, keyword, status; the receiving side reads the array by
                 // position.
                 object[] os = { selectLXPK.ToString(), this.tbMemberKeyWord.Text.ToString(), memberStatus };
 
-                UpdateDishesInfoDataGridView(os);
+                initData(os);
             }
             catch { }
         }
@@ -274,7 +272,12 @@ namespace JaldaLio.SMS.SmsReminder
         private void initCombobox()
         {
             // Column 0 of the returned table holds the display text and column 1 the value.
-            DataTable allItemsDt = (DataTable)DbSQLiteMethods.SDK_ZiDianRecord.getInfoByType(ZenrarenRecord.CommonRes.Enum_ZenrarenRecordType.cardStatus.GetHashCode());
+            DataTable allItemsDt = new DataTable();
+            allItemsDt.Columns.Add("Text");
+            allItemsDt.Columns.Add("Value", typeof(int));
+            allItemsDt.Rows.Add("正常", (int)MemberProfileManager.MemberStatus.MemberStatusNormal);
+            allItemsDt.Rows.Add("锁住", (int)MemberProfileManager.MemberStatus.MemberStatusLock);
+            allItemsDt.Rows.Add("挂失", (int)MemberProfileManager.MemberStatus.MemberStatusLoss);
             DataRow newRow = (DataRow)allItemsDt.NewRow();
             newRow[0] = "全部";
             // The "全部" row sits first with value -1, separate from the status values read from the
@@ -306,7 +309,7 @@ namespace JaldaLio.SMS.SmsReminder
             if (this.dgvMemberList.Rows[e.RowIndex].Cells[this.ColumnMultiSelect.Name].Value == null)
                 return;
 
-            ModelMemCard memberData = this.dgvMemberList.Rows[e.RowIndex].DataBoundItem as ModelMemCard;
+            ModelMemCard memberData = this.dgvMemberList.Rows[e.RowIndex].Tag as ModelMemCard;
 
             // A click toggles the tick, and the row's selection highlight follows the tick state.
             if (Convert.ToBoolean(this.dgvMemberList.Rows[e.RowIndex].Cells[this.ColumnMultiSelect.Name].Value))
@@ -318,9 +321,9 @@ namespace JaldaLio.SMS.SmsReminder
             {
                 // A member without a mobile number can never be ticked, so every ticked row has a
                 // number to text.
-                if (memberData.Sj == null || memberData.Sj.Length == 0)
+                if (memberData.Mobile == null || memberData.Mobile.Length == 0)
                 {
-                    CommonClass.ClassCommonView.showDialogExclamation("此会员无手机号码，不能进行发送短信操作！");
+                    JaldaLio.Modules.MessageBoxFunction.showWarningMessageBox("此会员无手机号码，不能进行发送短信操作！");
                     return;
                 }
                 this.dgvMemberList.Rows[e.RowIndex].Cells[this.ColumnMultiSelect.Name].Value = true;
@@ -347,8 +350,8 @@ namespace JaldaLio.SMS.SmsReminder
             // null Sj are skipped, matching the rule for single ticks.
             for (int i = 0; i < dgvMemberList.RowCount; i++)
             {
-                ModelMemCard memberData = dgvMemberList.Rows[i].DataBoundItem as ModelMemCard;
-                if (memberData.Sj == null || memberData.Sj.Length <= 0)
+                ModelMemCard memberData = dgvMemberList.Rows[i].Tag as ModelMemCard;
+                if (memberData.Mobile == null || memberData.Mobile.Length <= 0)
                 {
                     continue;
                 }

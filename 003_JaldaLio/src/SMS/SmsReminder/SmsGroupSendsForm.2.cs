@@ -3,23 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid.Style;
-using DevComponents.DotNetBar.Schedule;
-using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Controls;
-using ZENRARENOperatingCompanyLib;
-using ZENRARENSignalMsgWordLib;
-using SQLiteDatabaseMySql;
 using ZENRARENControlLibrary;
 using ZENRARENControlLibrary.TextBoxEx;
-using ZENRARENControlLibrary.TreeViewDictionary;
-using SMSHttpAPI;
 using JaldaLio.Modules;
-using JaldaLio.Modules.WebService.HttpAPI;
-using     JaldaLio.Modules.SMS.SmsReminder;
-using     JaldaLio.Modules.SMS.SMSFunction;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.Common.Enumeration;
 using JaldaLio.Common;
 
 namespace JaldaLio.SMS.SmsReminder
@@ -27,7 +15,7 @@ namespace JaldaLio.SMS.SmsReminder
     public partial class SmsGroupSendsForm : Form
     { 
         //群发短信是否成功
-        private void SendGroupSMSInfoResultDelegate(bool bSuccess, bool bBatchGroupSend, SmsHttpAPIRespondResult sendSMSInfoResult)
+        private void SendGroupSMSInfoResultDelegate(bool bSuccess, bool bBatchGroupSend, SMSHttpAPI.SmsHttpAPIRespondResult sendSMSInfoResult)
         {
             // The spinner is stopped and the panel re-enabled before any message, on both success
             // and failure.
@@ -37,7 +25,7 @@ namespace JaldaLio.SMS.SmsReminder
 
             if (!bSuccess)
             {
-                this.ShowMessageInfo("测试短信发送失败，失败原因为：" + sendSMSInfoResult.errmsg);
+                MessageBoxFunction.showInfoMessageBox("测试短信发送失败，失败原因为：" + sendSMSInfoResult.errmsg);
                 return;
             }
 
@@ -55,11 +43,11 @@ namespace JaldaLio.SMS.SmsReminder
             {
                 strGroupSmsSendResult += "请及时充值，以免耽误发送短信！";
             }
-            this.ShowMessageInfo(strGroupSmsSendResult);
+            MessageBoxFunction.showInfoMessageBox(strGroupSmsSendResult);
         }
 
         private void SafeSendTestSMSInfoResultToUI(bool bSuccess, bool bBatchGroupSend
-        , SmsHttpAPIRespondResult sendSMSInfoResult)
+        , SMSHttpAPI.SmsHttpAPIRespondResult sendSMSInfoResult)
         {
             if (InvokeRequired)
             {
@@ -73,7 +61,7 @@ namespace JaldaLio.SMS.SmsReminder
         }
 
         //短信发送是否成功
-        private void SendTestSMSInfoResultDelegate(bool bSuccess, bool bBatchGroupSend, SmsHttpAPIRespondResult sendSMSInfoResult)
+        private void SendTestSMSInfoResultDelegate(bool bSuccess, bool bBatchGroupSend, SMSHttpAPI.SmsHttpAPIRespondResult sendSMSInfoResult)
         {
             string strGroupSmsSendResult = "";
             this.circularProgressLoading.Visible = false;
@@ -93,11 +81,11 @@ namespace JaldaLio.SMS.SmsReminder
             }
             else
             {
-                this.ShowMessageInfo("测试短信发送失败，失败原因为：" + sendSMSInfoResult.errmsg);
+                MessageBoxFunction.showInfoMessageBox("测试短信发送失败，失败原因为：" + sendSMSInfoResult.errmsg);
                 return;
             }
 
-            this.ShowMessageInfo(strGroupSmsSendResult);
+            MessageBoxFunction.showInfoMessageBox(strGroupSmsSendResult);
         }
 
         /****************************************** 事件处理 *******************************************/
@@ -105,12 +93,12 @@ namespace JaldaLio.SMS.SmsReminder
         {
             if (this.zenrarenTextBoxExSendSMSContent.Text == "")
             {
-                this.ShowMessageInfo("请输入短信发送的内容，最大不要超过300个字符！");
+                MessageBoxFunction.showInfoMessageBox("请输入短信发送的内容，最大不要超过300个字符！");
                 return;
             }
             if (this.zenrarenTextBoxExSendTestMobilePhone.Text == "" || this.zenrarenTextBoxExSendTestMobilePhone.Text.Length != 11)
             {
-                this.ShowMessageInfo("请输入要测试发送的手机号码，并确保为11位的手机号！");
+                MessageBoxFunction.showInfoMessageBox("请输入要测试发送的手机号码，并确保为11位的手机号！");
                 return;
             }
 
@@ -118,16 +106,16 @@ namespace JaldaLio.SMS.SmsReminder
             // signature.
             if (this.zenrarenTextBoxMessageSignatures.Text == "" || this.zenrarenTextBoxMessageSignatures.Text == "【】")
             {
-                this.ShowMessageInfo("请在短信设置中设置短信签名，最大不要超过10个字符！");
+                MessageBoxFunction.showInfoMessageBox("请在短信设置中设置短信签名，最大不要超过10个字符！");
                 return;
             }
 
-            string strPassWord = ZENRARENAppPassword.GetValueByFiled(MemberManagerParameterSetting.v_member_jxt_sms_account);
-            string strPassWordAccount = ZENRARENAppPassword.GetValueByFiled(MemberManagerParameterSetting.v_member_jxt_sms_password);
+            string strPassWord = (string)JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(MemberManagerParameterSetting.v_member_jxt_sms_account);
+            string strPassWordAccount = (string)JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(MemberManagerParameterSetting.v_member_jxt_sms_password);
             // Sending stops if either stored credential is missing.
             if (strPassWord == null || strPassWordAccount == null)
             {
-                this.ShowMessageInfo("请在短信设置中设置并保存发送短信的帐号和密码！");
+                MessageBoxFunction.showInfoMessageBox("请在短信设置中设置并保存发送短信的帐号和密码！");
                 return;
             }
 
@@ -149,8 +137,8 @@ namespace JaldaLio.SMS.SmsReminder
             string strSmsContent = this.zenrarenTextBoxExSendSMSContent.Text.Trim() + this.zenrarenTextBoxMessageSignatures.Text;
             string strSmsTitle = this.zenrarenTextBoxExSendSMSTitle.Text.Trim();
             //批量群发短信
-            SMSFunctionManager.GetGroupSendSMSInfoResult(strPassWord, strPassWordAccount
-                   , sendSMSContactsObject, strSmsContent, strSmsTitle, SafeSendTestSMSInfoResultToUI);
+            SMSFunctionManager.SendSMSInfo(strPassWord, strPassWordAccount
+                   , sendSMSContactsObject, strSmsContent, strSmsTitle, new SMSFunctionManager.SendSMSInfoResultDelegate(SafeSendTestSMSInfoResultToUI));
         }
         
         //双击短信参数自动填充内容
@@ -161,7 +149,7 @@ namespace JaldaLio.SMS.SmsReminder
 
             if (this.listViewSMSParameter.SelectedItems[0].Tag == null) return;
             // The parameter name is appended at the end of the content, not at the caret.
-            string strCardWord = (this.zenrarenTextBoxExSendSMSContent.Text + sms_CsInfo.m_strSmsCompleteName);
+            string strCardWord = (this.zenrarenTextBoxExSendSMSContent.Text + sms_CsInfo.v_code);
             this.zenrarenTextBoxExSendSMSContent.Text = strCardWord;
         }
 

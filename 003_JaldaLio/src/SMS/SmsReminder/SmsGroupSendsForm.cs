@@ -1,22 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZENRARENControlLibrary.PromptBox;
 using ZENRARENControlLibrary.ButtonEx;
 using ZENRARENControlLibrary.TextBoxEx;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ZENRARENControlLibrary.DataGridViewEx;
 using ZENRARENCommonFunction;
 using JaldaLio.Modules;
-using CysaLixAccess;
-using CysaLixAccess.DBUtility;
-using CysaLixAccess.DataBaseSql;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.SMS.ParameterSetting;
-using DevComponents.Schedule;
 using JaldaLio.CysaLix.Model;
-using SMSFunctionManager;
 using BelleRa;
 
 
@@ -89,11 +82,11 @@ namespace JaldaLio.SMS.SmsReminder
         private void InitUIControl()
         {
             // A null value means no signature is saved, and the text box is left as it is.
-            string text = GetParameterValue(MemberManagerParameterSetting.v_member_jxt_sms_message_signatures);
+            string text = (string)MemberManagerParameterSetting.GetMemberManagerSettingForKey(MemberManagerParameterSetting.v_member_jxt_sms_message_signatures);
 
             if (text != null)
             {
-                TxtHelper.SetText(zenrarenTextBoxMessageSignatures, text);
+                zenrarenTextBoxMessageSignatures.Text = text;
             }
         }
         #endregion
@@ -104,7 +97,7 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         private void LoadSMSParameterListData()
         {
-            List<sms_cs> smsParameterList = new SmsGroupSendManager().getAllSmsCsModelList();
+            List<sms_cs> smsParameterList = SmsGroupSendManager.Instance.getAllSmsCsModelList();
 
             int index = 1;
             foreach (sms_cs item in smsParameterList)
@@ -115,9 +108,9 @@ namespace JaldaLio.SMS.SmsReminder
                 index = currentIndex + 1;
                 ListViewItem lvItem = new ListViewItem(currentIndex.ToString());
 
-                lvItem.SubItems.Add(item.cs_name);
-                lvItem.SubItems.Add(item.cs_keyword);
-                lvItem.SubItems.Add(item.cs_remark);
+                lvItem.SubItems.Add(item.v_name);
+                lvItem.SubItems.Add(item.v_code);
+                lvItem.SubItems.Add(item.v_description);
                 lvItem.Tag = item;
                 this.listViewSMSParameter.Items.Add(lvItem);
             }
@@ -126,7 +119,6 @@ namespace JaldaLio.SMS.SmsReminder
         /// <summary>
         /// 群发短信结果回传界面的委托
         /// </summary>
-        delegate void SendSMSGroupSendInfoResultToUIDelegate(bool bSuccess, bool bBatchGroupSend, SMSHttpAPI.SmsHttpAPIRespondResult sendSMSInfoResult);
 
         /// <summary>
         /// Runs on the worker thread that sent the messages. BeginInvoke queues
@@ -166,9 +158,9 @@ namespace JaldaLio.SMS.SmsReminder
                     // delete until the grid is rebuilt.
                     this.dataGridViewXSMSContactsList.Rows[rowIndex].Cells[0].Value = (rowIndex + 1).ToString();
             
-                    this.dataGridViewXSMSContactsList.Rows[rowIndex].Cells[1].Value = modelMemCard.m_varMem_name;
+                    this.dataGridViewXSMSContactsList.Rows[rowIndex].Cells[1].Value = modelMemCard.Name;
             
-                    this.dataGridViewXSMSContactsList.Rows[rowIndex].Cells[2].Value = modelMemCard.m_varMem_mobile_num;
+                    this.dataGridViewXSMSContactsList.Rows[rowIndex].Cells[2].Value = modelMemCard.Mobile;
                 }    
             }
         }
@@ -222,7 +214,7 @@ namespace JaldaLio.SMS.SmsReminder
                 {
                     // Members are matched by card ID, not by reference, so the grid row's record
                     // need not be the same instance that is held in the list.
-                    if(card.m_varMem_cardID == modelMemCard.m_varMem_cardID)
+                    if(card.CardID == modelMemCard.CardID)
                     {
                         m_allGroupSendMemberContacts.Remove(card);
                         break;
@@ -241,7 +233,7 @@ namespace JaldaLio.SMS.SmsReminder
             }
             else
             {
-                ShowPromptMessage("请选择要删除的会员联系人！");
+                MessageBoxFunction.showWarningMessageBox("请选择要删除的会员联系人！");
                 return;
             }
         }
@@ -260,8 +252,8 @@ namespace JaldaLio.SMS.SmsReminder
             {
                 if (frm.m_selectedSMSCommonlyUsedPhrase != null)
                 {
-                    TxtHelper.SetText(zenrarenTextBoxExSendSMSTitle, frm.m_selectedSMSCommonlyUsedPhrase.m_varTitle);
-                    TxtHelper.SetText(zenrarenTextBoxExSendSMSContent, frm.m_selectedSMSCommonlyUsedPhrase.m_varContent);
+                    zenrarenTextBoxExSendSMSTitle.Text = frm.m_selectedSMSCommonlyUsedPhrase.v_title;
+                    zenrarenTextBoxExSendSMSContent.Text = frm.m_selectedSMSCommonlyUsedPhrase.v_content;
                 }
             }
         }
@@ -292,37 +284,37 @@ namespace JaldaLio.SMS.SmsReminder
             // together by LoadGroupSendSMSMemberList and changed together on delete.
             if (dataGridViewXSMSContactsList == null || dataGridViewXSMSContactsList.Rows.Count == 0)
             {
-                ShowPromptMessage("请添加要群发短信的会员联系人！");
+                MessageBoxFunction.showWarningMessageBox("请添加要群发短信的会员联系人！");
                 return;
             }
             // This checks only for empty text. The 300-character limit named in the prompt is not
             // enforced here.
-            if (TxtHelper.GetText(zenrarenTextBoxExSendSMSContent) == "")
+            if (zenrarenTextBoxExSendSMSContent.Text == "")
             {
-                ShowPromptMessage("请输入短信发送的内容，最大不要超过300个字符！");
+                MessageBoxFunction.showWarningMessageBox("请输入短信发送的内容，最大不要超过300个字符！");
                 return;
             }
-            if (TxtHelper.GetText(zenrarenTextBoxMessageSignatures) == "")
+            if (zenrarenTextBoxMessageSignatures.Text == "")
             {
-                ShowPromptMessage("请在短信设置中设置短信签名，最大不要超过10个字！");
+                MessageBoxFunction.showWarningMessageBox("请在短信设置中设置短信签名，最大不要超过10个字！");
                 return;
             }
             // A signature of only the bracket pair "【】" counts as no signature, the same as an
             // empty box.
-            if (TxtHelper.GetText(this.zenrarenTextBoxMessageSignatures) == "【】")
+            if (this.zenrarenTextBoxMessageSignatures.Text == "【】")
             {
-                ShowPromptMessage("请在短信设置中设置短信签名，最大不要超过10个字！");
+                MessageBoxFunction.showWarningMessageBox("请在短信设置中设置短信签名，最大不要超过10个字！");
                 return;
             }
 
             //获取帐号和密码用作发送短信
-            string v_member_jxt_sms_account = GetParameterValue(MemberManagerParameterSetting.v_member_jxt_sms_account);
-            string v_member_jxt_sms_password = GetParameterValue(MemberManagerParameterSetting.v_member_jxt_sms_password);
+            string v_member_jxt_sms_account = (string)MemberManagerParameterSetting.GetMemberManagerSettingForKey(MemberManagerParameterSetting.v_member_jxt_sms_account);
+            string v_member_jxt_sms_password = (string)MemberManagerParameterSetting.GetMemberManagerSettingForKey(MemberManagerParameterSetting.v_member_jxt_sms_password);
             // Only a null account or password is rejected here. An empty string is passed on to
             // the send.
             if (v_member_jxt_sms_account == null || v_member_jxt_sms_password == null)
             {
-                ShowPromptMessage("请在短信设置中设置并保存发送短信的帐号和密码！");
+                MessageBoxFunction.showWarningMessageBox("请在短信设置中设置并保存发送短信的帐号和密码！");
                 return;
             }
 
@@ -344,7 +336,7 @@ namespace JaldaLio.SMS.SmsReminder
             //添加群发的人
             foreach (ModelMemCard card in m_allGroupSendMemberContacts)
             {
-                string mobile = card.m_varMem_mobile_num;
+                string mobile = card.Mobile;
                 // Members with a null mobile number are left out of the number list. They are
                 // still counted in m_allMemberContacts, so the two collections can differ in size.
                 if (mobile != null)
@@ -354,16 +346,16 @@ namespace JaldaLio.SMS.SmsReminder
             }
             // The body is trimmed and the signature is appended after it unchanged. For example, a
             // body of "Hi " with a signature of "【Shop】" gives "Hi【Shop】".
-            string strSmsContent = TxtHelper.GetText(zenrarenTextBoxExSendSMSContent).Trim();
+            string strSmsContent = zenrarenTextBoxExSendSMSContent.Text.Trim();
 
-            string sendSMSContent = strSmsContent + TxtHelper.GetText(zenrarenTextBoxMessageSignatures);
+            string sendSMSContent = strSmsContent + zenrarenTextBoxMessageSignatures.Text;
 
-            string strSmsTitle = TxtHelper.GetText(zenrarenTextBoxExSendSMSTitle).Trim();
+            string strSmsTitle = zenrarenTextBoxExSendSMSTitle.Text.Trim();
 
             // The send runs in the background and this handler returns at once. The progress ring
             // stays running and the body panel stays disabled until the result callback comes back
             // through SafeSendGroupSMSInfoResultToUI.
-            ThreadManager.DoSendSmsInfoWork(v_member_jxt_sms_account, v_member_jxt_sms_password, modelSendSMSContact, sendSMSContent, strSmsTitle, new SMSFunctionManager.SendSMSInfoResultDelegate(this.SafeSendGroupSMSInfoResultToUI));
+            SMSFunctionManager.SendSMSInfo(v_member_jxt_sms_account, v_member_jxt_sms_password, modelSendSMSContact, sendSMSContent, strSmsTitle, new SMSFunctionManager.SendSMSInfoResultDelegate(this.SafeSendGroupSMSInfoResultToUI));
         }
         #endregion
     }
