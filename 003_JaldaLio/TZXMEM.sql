@@ -456,7 +456,8 @@ CREATE TABLE hy_jr_t (
     [Name] VARCHAR(50),
     AreaClassId INT,
     FestivalInfo TEXT,
-    CreateTime DATETIME
+    CreateTime DATETIME,
+    RuleId INT
 );
 
 -- ===== Stations (rooms) =====

@@ -51,9 +51,18 @@ namespace JaldaLio.Tests.Stations
         }
 
         [Fact]
-        public void FestivalDayIsPricedByTheStandardRuleAndReported()
+        public void FestivalAndHolidayDaysArePricedByTheirOwnRule()
         {
-            var festivals = new List<ModelFestival> { new ModelFestival { Type = (int)AreaClassCharge.FestivalOne, AreaClassId = 1, FestivalInfo = Day.ToString("MM-dd") } };
+            // Day is a Monday: a festival (30 an hour); Saturday and Sunday: a holiday (20 an hour).
+            var rules = Rule(AreaClassRuleChargeType.Integer);
+            rules.Add(new ModelRule { Id = 8, RuleChargeType = (int)AreaClassRuleChargeType.Integer });
+            rules.Add(new ModelRule { Id = 9, RuleChargeType = (int)AreaClassRuleChargeType.Integer });
+            var slots = Slots(("00:00:00", "24:00:00", 10m));
+            slots.Add(new ModelRuleInfo { RuleId = 8, Start = "00:00:00", Stop = "24:00:00", Unit = 1, Price = 30m });
+            slots.Add(new ModelRuleInfo { RuleId = 9, Start = "00:00:00", Stop = "24:00:00", Unit = 1, Price = 20m });
+            var festivals = new List<ModelFestival> {
+                new ModelFestival { Type = (int)AreaClassCharge.Holiday, RuleId = 9, FestivalInfo = "0,6" },
+                new ModelFestival { Type = (int)AreaClassCharge.FestivalOne, RuleId = 8, FestivalInfo = Day.ToString("MM-dd") } };
             decimal reported = -1m;
             int row = -1;
             GetCost listener = (money, rowIndex) => { reported = money; row = rowIndex; };
@@ -61,14 +70,19 @@ namespace JaldaLio.Tests.Stations
             try
             {
                 AreaCostAlgorithm.rowIndex = 3;
-                Assert.Equal(30m, Cost(Day.AddHours(10), Day.AddHours(12).AddMinutes(20), Rule(AreaClassRuleChargeType.Integer), Slots(("00:00:00", "24:00:00", 10m)), festivals));
+                Assert.Equal(60m, Cost(Day.AddHours(10), Day.AddHours(12), rules, slots, festivals));
             }
             finally
             {
                 AreaCostAlgorithm.GetCostEvent -= listener;
             }
-            Assert.Equal(30m, reported);
+            Assert.Equal(60m, reported);
             Assert.Equal(3, row);
+            Assert.Equal(20m, Cost(Day.AddDays(1).AddHours(10), Day.AddDays(1).AddHours(12), rules, slots, festivals));
+            Assert.Equal(40m, Cost(Day.AddDays(5).AddHours(10), Day.AddDays(5).AddHours(12), rules, slots, festivals));
+            // Each day of a stay takes its own rule: Sunday night into the festival, then a plain day.
+            Assert.Equal(20m + 30m, Cost(Day.AddHours(-1), Day.AddHours(1), rules, slots, festivals));
+            Assert.Equal(20m + 24 * 30m + 10m, Cost(Day.AddHours(-1), Day.AddDays(1).AddHours(1), rules, slots, festivals));
         }
     }
 }

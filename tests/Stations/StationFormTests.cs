@@ -49,6 +49,38 @@ namespace JaldaLio.Tests.Stations
         }
 
         [Fact]
+        public void NewRuleSavesItsFestivalsAndCheckoutPricesThemByIt()
+        {
+            TestDatabase.Fresh();
+            Assert.Equal(1, new Rule().AddRule(new ModelRule { RuleName = "Hourly", RuleChargeType = 1, RuleChargeTime = 30, RuleCreateTime = DateTime.Now },
+                new List<ModelRuleInfo> { new ModelRuleInfo { Start = "00:00:00", Stop = "24:00:00", Unit = 1, Price = 10m, CreateTime = DateTime.Now } }));
+            int classId = AddClass("Hall", Convert.ToInt32(new Rule().GetRuleAll().Rows[0]["ID"]));
+            var day = new DateTime(2024, 10, 1);
+            using (var form = new NewRule())
+            {
+                form.Show();
+                Text(form, "txtName", "National day");
+                Get<DataGridView>(form, "dgvInfo").Rows[0].Cells["Price"].Value = "30";
+                DataGridView festivals = Get<DataGridView>(form, "dgvFestival");
+                festivals.Rows.Add(classId, "节日一", "国庆", "10-1x");
+                Assert.Equal(new[] { "第1行的节日不正确" }, Answer(DialogResult.OK, () => Click(form, "btnSave_Click")));
+                festivals.Rows[0].Cells["FestivalInfo"].Value = "10-01";
+                Assert.Equal(new[] { "保存成功" }, Answer(DialogResult.OK, () => Click(form, "btnSave_Click")));
+            }
+            ModelFestival saved = Assert.Single(new Festival().GetFestivalListByAreaClassId(classId));
+            Assert.Equal(1, saved.Type);
+            Assert.Equal("10-01", saved.FestivalInfo);
+            Assert.Equal(Convert.ToInt32(new Rule().GetRuleAll().Rows[1]["ID"]), saved.RuleId);
+
+            // Priced as checkout prices a station: the class's lists from the data layer.
+            ModelAreaClass hall = new AreaClass().GetAreaClassModelById(classId);
+            decimal Price(DateTime from) => AreaCostAlgorithm.GetCost(from, from.AddHours(2), hall, new Rule().GetRuleModelListByAreaClassId(classId),
+                new RuleInfo().GetRuleInfoModelListByAreaClassId(classId), new Festival().GetFestivalListByAreaClassId(classId));
+            Assert.Equal(60m, Price(day.AddHours(10)));
+            Assert.Equal(20m, Price(day.AddDays(1).AddHours(10)));
+        }
+
+        [Fact]
         public void StationsAreAddedEditedAndDeletedThroughAreaManagement()
         {
             TestDatabase.Fresh();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using JaldaLio.Common;
 using JaldaLio.CysaLix.Model;
 
@@ -35,13 +36,13 @@ namespace JaldaLio.frmPattern
                 DateTime startDateDayLast = Convert.ToDateTime(beginTime).AddDays(1).Date.AddSeconds(-1);
                 //开始
                 ModelRule modelRuleStart = new ModelRule();
-                List<ModelRuleInfo> ruleInfoListStart = GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRuleStart, ruleList, ruleInfoList);
+                List<ModelRuleInfo> ruleInfoListStart = GetRuleInfo(beginTime, areaClass, modelRuleStart, ruleList, ruleInfoList, festivalList);
                 allCost += GetCost(beginTime, startDateDayLast, ruleInfoListStart, modelRuleStart);
 
                 //结束
                 ModelRule modelRuleEnd = new ModelRule();
                 DateTime endDateDay = Convert.ToDateTime(endTime).Date;
-                List<ModelRuleInfo> ruleInfoListEnd = GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRuleEnd, ruleList, ruleInfoList);
+                List<ModelRuleInfo> ruleInfoListEnd = GetRuleInfo(endTime, areaClass, modelRuleEnd, ruleList, ruleInfoList, festivalList);
                 allCost += GetCost(endDateDay, endTime, ruleInfoListEnd, modelRuleEnd);
 
 
@@ -53,18 +54,16 @@ namespace JaldaLio.frmPattern
 
                 for (int i = 0; i < days; i++)
                 {
-                    startDateDayLast.AddDays(i + 1);
-                    List<ModelRuleInfo> ruleInfoListMiddle = GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRuleMiddle, ruleList, ruleInfoList);
+                    List<ModelRuleInfo> ruleInfoListMiddle = GetRuleInfo(startDateDayLast.AddDays(i + 1), areaClass, modelRuleMiddle, ruleList, ruleInfoList, festivalList);
                     // Each middle day is billed as every slot of the rule in full, whatever the
                     // clock times.
                     allCost += GetCost(ruleInfoListMiddle, modelRuleMiddle);
-                    startDateDayLast.AddDays(+1);
                 }
             }
             else if (DateTime.Compare(beginTime.Date, endTime.Date) == 0)//相同的一天
             {
                 ModelRule modelRule = new ModelRule();
-                List<ModelRuleInfo> ruleInfoList_Now = GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRule, ruleList, ruleInfoList);
+                List<ModelRuleInfo> ruleInfoList_Now = GetRuleInfo(beginTime, areaClass, modelRule, ruleList, ruleInfoList, festivalList);
                 allCost += GetCost(beginTime, endTime, ruleInfoList_Now, modelRule);
             }
             else//不足一天但跨日期，开始时间 - 当天最后一秒   结束当天零点 - 结束时间
@@ -77,14 +76,14 @@ namespace JaldaLio.frmPattern
                 DateTime startDateDayLast = Convert.ToDateTime(endDateDay).AddSeconds(-1);
 
                 modelRuleStart = new ModelRule();
-                List<ModelRuleInfo> ruleInfoListStart = GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRuleStart, ruleList, ruleInfoList);
+                List<ModelRuleInfo> ruleInfoListStart = GetRuleInfo(beginTime, areaClass, modelRuleStart, ruleList, ruleInfoList, festivalList);
                 allCost = allCost + GetCost(beginTime, startDateDayLast, ruleInfoListStart, modelRuleStart);
 
                 //结束整点
                 ModelRule modelRuleEnd = new ModelRule();
                 DateTime endDateDayStart = Convert.ToDateTime(endTime).Date;
                 modelRuleEnd = new ModelRule();
-                List<ModelRuleInfo> ruleInfoListEnd = GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRuleEnd, ruleList, ruleInfoList);
+                List<ModelRuleInfo> ruleInfoListEnd = GetRuleInfo(endTime, areaClass, modelRuleEnd, ruleList, ruleInfoList, festivalList);
                 allCost = allCost + GetCost(endDateDayStart, endTime, ruleInfoListEnd, modelRuleEnd);
             }
             
@@ -95,6 +94,22 @@ namespace JaldaLio.frmPattern
                 AreaCostAlgorithm.GetCostEvent(allCost, rowIndex);
             }
             return allCost;
+        }
+
+        /// <summary>
+        /// 某天的规则：节日（节日一、节日二）先于假日（星期），都不是则用标准规则
+        /// </summary>
+        private static List<ModelRuleInfo> GetRuleInfo(DateTime dateTime, ModelAreaClass areaClass, ModelRule modelRule, List<ModelRule> ruleList, List<ModelRuleInfo> ruleInfoList, List<ModelFestival> festivalList)
+        {
+            foreach (ModelFestival festival in festivalList.OrderBy(f => f.Type))
+            {
+                List<ModelFestival> one = new List<ModelFestival> { festival };
+                if (festival.Type == (int)AreaClassCharge.Holiday ? CheckWeek(dateTime, areaClass, one) : CheckFestival(dateTime, areaClass, one))
+                {
+                    return GetRuleInfo((AreaClassCharge)festival.Type, festival, modelRule, ruleList, ruleInfoList);
+                }
+            }
+            return GetRuleInfo(AreaClassCharge.StandardRule, areaClass, modelRule, ruleList, ruleInfoList);
         }
 
         /// <summary>
@@ -110,17 +125,28 @@ namespace JaldaLio.frmPattern
         {
             List<ModelRuleInfo> model = new List<ModelRuleInfo>();
             int currRuleId = 0;
-            // Only the standard charge mode picks a rule. Any other mode leaves the id at 0,
-            // returns an empty list and so costs 0.
+            // The standard mode takes the area class's rule; a festival or holiday mode gets the
+            // festival entry in modelAreaClass and takes its rule.
             if (areaClassCharge == AreaClassCharge.StandardRule)//标准收费
             {
                 currRuleId = ((ModelAreaClass)modelAreaClass).StandardRule;
+            }
+            else
+            {
+                currRuleId = ((ModelFestival)modelAreaClass).RuleId;
             }
 
             // An item with no standard rule (id 0) gets no slots.
             if (currRuleId == 0)
             {
                 return model;
+            }
+            // The lists hold the area class's standard rule; a festival's rule is read here.
+            if (!ruleList.Exists(r => r.Id == currRuleId))
+            {
+                ModelRule rule = new JaldaLio.CysaLix.BLL.Rule().GetRuleModelById(currRuleId);
+                ruleList = rule == null ? new List<ModelRule>() : new List<ModelRule> { rule };
+                ruleInfoList = new JaldaLio.CysaLix.BLL.RuleInfo().GetRuleInfoModelByRuleId(currRuleId) ?? new List<ModelRuleInfo>();
             }
 
             // modelRule is filled in place because the caller reads the charge type and charge
@@ -189,9 +215,9 @@ namespace JaldaLio.frmPattern
             foreach (var item in festivalList)
             {
                 DateTime tempFestivalTime;
-                // FestivalInfo is read as a month and day in the current year. Entries that do not
-                // parse are skipped.
-                if (DateTime.TryParse(DateTime.Now.Year + "-" + item.FestivalInfo, out tempFestivalTime))
+                // FestivalInfo is read as a month and day in the year of the day checked. Entries
+                // that do not parse are skipped.
+                if (DateTime.TryParse(dateTime.Year + "-" + item.FestivalInfo, out tempFestivalTime))
                 {
                     if (tempFestivalTime.Date == dateTime.Date)
                     {

@@ -10,7 +10,9 @@ namespace JaldaLio.frmPattern
 {
     /// <summary>
     /// 新增计费规则: a billing rule (table hy_kt_xfgz_t) with its time periods; each period has a
-    /// start and stop time (HH:mm:ss), a unit in hours and the price of a unit.
+    /// start and stop time (HH:mm:ss), a unit in hours and the price of a unit. Its festivals
+    /// (table hy_jr_t) are the days an area class is charged by this rule: a festival gives a date
+    /// (MM-dd), a holiday the days of the week (0 is Sunday, e.g. 0,6).
     /// </summary>
     public class NewRule : KeyShortcutForm
     {
@@ -21,6 +23,9 @@ namespace JaldaLio.frmPattern
         private Label lblTime;
         private NumericUpDown numChargeTime;
         private DataGridView dgvInfo;
+        private Label lblFestival;
+        private DataGridView dgvFestival;
+        private static readonly string[] festivalTypes = { "节日一", "节日二", "假日" };
         private Button btnSave;
         private Button btnCancel;
 
@@ -38,10 +43,13 @@ namespace JaldaLio.frmPattern
             this.lblTime = new Label();
             this.numChargeTime = new NumericUpDown();
             this.dgvInfo = new DataGridView();
+            this.lblFestival = new Label();
+            this.dgvFestival = new DataGridView();
             this.btnSave = new Button();
             this.btnCancel = new Button();
             ((System.ComponentModel.ISupportInitialize)this.numChargeTime).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvInfo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dgvFestival).BeginInit();
             this.SuspendLayout();
             this.lblName.Text = "规则名称:";
             this.lblName.Location = new Point(10, 14);
@@ -73,18 +81,39 @@ namespace JaldaLio.frmPattern
             this.dgvInfo.Columns.Add("Unit", "单位(小时)");
             this.dgvInfo.Columns.Add("Price", "单价");
             this.dgvInfo.Rows.Add("00:00:00", "24:00:00", "1", "0");
+            this.lblFestival.Text = "节日/假日按本规则计费（节日填 月-日 如 10-01；假日填星期 如 0,6，0为星期日）:";
+            this.lblFestival.Location = new Point(10, 282);
+            this.lblFestival.Size = new Size(460, 20);
+            this.dgvFestival.Location = new Point(10, 305);
+            this.dgvFestival.Size = new Size(460, 130);
+            this.dgvFestival.RowHeadersVisible = false;
+            this.dgvFestival.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            DataGridViewComboBoxColumn colAreaClass = new DataGridViewComboBoxColumn();
+            colAreaClass.Name = "AreaClass";
+            colAreaClass.HeaderText = "场地";
+            colAreaClass.DataSource = new AreaClass().GetAreaClassList();
+            colAreaClass.DisplayMember = "AreaName";
+            colAreaClass.ValueMember = "Id";
+            DataGridViewComboBoxColumn colType = new DataGridViewComboBoxColumn();
+            colType.Name = "Type";
+            colType.HeaderText = "类型";
+            colType.Items.AddRange(festivalTypes);
+            this.dgvFestival.Columns.AddRange(new DataGridViewColumn[] { colAreaClass, colType });
+            this.dgvFestival.Columns.Add("FestivalName", "名称");
+            this.dgvFestival.Columns.Add("FestivalInfo", "日期/星期");
             this.btnSave.Text = "保存";
-            this.btnSave.Location = new Point(310, 285);
+            this.btnSave.Location = new Point(310, 445);
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnCancel.Text = "取消";
-            this.btnCancel.Location = new Point(395, 285);
+            this.btnCancel.Location = new Point(395, 445);
             this.btnCancel.Click += delegate { this.Close(); };
-            this.ClientSize = new Size(480, 320);
-            this.Controls.AddRange(new Control[] { this.lblName, this.txtName, this.lblType, this.cmbType, this.lblTime, this.numChargeTime, this.dgvInfo, this.btnSave, this.btnCancel });
+            this.ClientSize = new Size(480, 480);
+            this.Controls.AddRange(new Control[] { this.lblName, this.txtName, this.lblType, this.cmbType, this.lblTime, this.numChargeTime, this.dgvInfo, this.lblFestival, this.dgvFestival, this.btnSave, this.btnCancel });
             this.Name = "NewRule";
             this.Text = "新增计费规则";
             ((System.ComponentModel.ISupportInitialize)this.numChargeTime).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvInfo).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dgvFestival).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -132,6 +161,31 @@ namespace JaldaLio.frmPattern
                 MessageBox.Show("请至少输入一个计费时段", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            List<ModelFestival> festivals = new List<ModelFestival>();
+            foreach (DataGridViewRow row in this.dgvFestival.Rows)
+            {
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
+                // The type's place in the list is its AreaClassCharge value (1, 2, 3).
+                int type = Array.IndexOf(festivalTypes, row.Cells["Type"].Value) + 1;
+                string festivalInfo = Convert.ToString(row.Cells["FestivalInfo"].Value).Trim();
+                DateTime day;
+                if (row.Cells["AreaClass"].Value == null || type == 0 || festivalInfo.Length == 0
+                    || (type != (int)AreaClassCharge.Holiday && !DateTime.TryParse(DateTime.Now.Year + "-" + festivalInfo, out day)))
+                {
+                    MessageBox.Show("第" + (row.Index + 1) + "行的节日不正确", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                ModelFestival festival = new ModelFestival();
+                festival.AreaClassId = Convert.ToInt32(row.Cells["AreaClass"].Value);
+                festival.Type = type;
+                festival.Name = Convert.ToString(row.Cells["FestivalName"].Value);
+                festival.FestivalInfo = festivalInfo;
+                festival.CreateTime = DateTime.Now;
+                festivals.Add(festival);
+            }
             ModelRule rule = new ModelRule();
             rule.RuleName = name;
             rule.RuleChargeType = this.cmbType.SelectedIndex == 0 ? (int)AreaClassRuleChargeType.Integer : (int)AreaClassRuleChargeType.Decimal;
@@ -143,7 +197,9 @@ namespace JaldaLio.frmPattern
                 MessageBox.Show("该规则名称已经存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (result != 1)
+            // AddRule set the new rule's id on its periods.
+            festivals.ForEach(f => f.RuleId = infos[0].RuleId);
+            if (result != 1 || (festivals.Count > 0 && !new Festival().AddWithRule(festivals)))
             {
                 MessageBox.Show("保存失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -14,7 +14,7 @@ namespace JaldaLio.CysaLix.BLL
         /// Column names copied from each row onto the model; shared by both area lookups so they
         /// map the same fields.
         /// </summary>
-        private readonly string[] fields = new string[] { "Id", "Type", "Name", "AreaClassId", "FestivalInfo" };
+        private readonly string[] fields = new string[] { "Id", "Type", "Name", "AreaClassId", "FestivalInfo", "RuleId" };
 
         public int Add(JaldaLio.CysaLix.Model.ModelFestival model)
         {
@@ -24,6 +24,11 @@ namespace JaldaLio.CysaLix.BLL
         public bool Add(List<JaldaLio.CysaLix.Model.ModelFestival> modelList)
         {
             return this.dal.Add(modelList);
+        }
+
+        public bool AddWithRule(List<JaldaLio.CysaLix.Model.ModelFestival> modelList)
+        {
+            return this.dal.AddWithRule(modelList);
         }
 
         public int Delete(int id)
@@ -37,7 +42,7 @@ namespace JaldaLio.CysaLix.BLL
         public List<JaldaLio.CysaLix.Model.ModelFestival> GetFestivalListByAreaClassId(int areaClassId) 
         {
             List<JaldaLio.CysaLix.Model.ModelFestival> list = new List<JaldaLio.CysaLix.Model.ModelFestival>();
-            DataTable festivalByAreaClassId = this.dal.GetFestivalByAreaClassId(areaClassId);
+            DataTable festivalByAreaClassId = this.dal.GetFestivalRuleByAreaClassId(areaClassId);
             if ((festivalByAreaClassId != null) && (festivalByAreaClassId.Rows.Count != 0))
             {
                 foreach (DataRow row in festivalByAreaClassId.Rows)
@@ -57,7 +62,7 @@ namespace JaldaLio.CysaLix.BLL
         public List<JaldaLio.CysaLix.Model.ModelFestival> GetFestivalListByAreaClassId(int areaClassId, int type)
         {
             List<JaldaLio.CysaLix.Model.ModelFestival> list = new List<JaldaLio.CysaLix.Model.ModelFestival>();
-            DataTable festivalByAreaClassId = this.dal.GetFestivalByAreaClassId(areaClassId);
+            DataTable festivalByAreaClassId = this.dal.GetFestivalRuleByAreaClassId(areaClassId);
             if ((festivalByAreaClassId != null) && (festivalByAreaClassId.Rows.Count != 0))
             {
                 // The type is an int, so the filter expression is a plain numeric comparison, for

@@ -76,6 +76,36 @@ namespace JaldaLio.CysaLix.DAL
         }
 
         /// <summary>
+        /// 新增节日，带上按其计费的规则
+        /// </summary>
+        public bool AddWithRule(List<ModelFestival> modelList)
+        {
+            var strSqlSet = new System.Collections.ArrayList();
+            foreach (ModelFestival model in modelList)
+            {
+                OleDbParameter[] spParameters = {
+					                   new OleDbParameter("@Type", model.Type),
+					                   new OleDbParameter("@Name", model.Name),
+					                   new OleDbParameter("@AreaClassId", model.AreaClassId),
+					                   new OleDbParameter("@FestivalInfo", model.FestivalInfo),
+					                   new OleDbParameter("@CreateTime", model.CreateTime),
+					                   new OleDbParameter("@RuleId", model.RuleId) };
+                strSqlSet.Add(new System.Collections.DictionaryEntry("insert into hy_jr_t([Type],[Name],AreaClassId,FestivalInfo,CreateTime,RuleId) values (@Type,@Name,@AreaClassId,@FestivalInfo,@CreateTime,@RuleId)", spParameters));
+            }
+            return DbHelperOleDb.ExecuteSqlTranPara(strSqlSet);
+        }
+
+        /// <summary>
+        /// 根据区域类别获取该类别下的节日信息，带上按其计费的规则
+        /// </summary>
+        public DataTable GetFestivalRuleByAreaClassId(int areaClassId)
+        {
+            string sql = @"select ID,[Type],[Name],AreaClassId,FestivalInfo,RuleId from hy_jr_t where AreaClassId=@areaClassId";
+            OleDbParameter[] parameters = { new OleDbParameter("@areaClassId", areaClassId) };
+            return DbHelperOleDb.Query(sql, parameters).Tables[0];
+        }
+
+        /// <summary>
         /// 删除
         /// </summary>
         public int Delete(int id)

@@ -54,5 +54,15 @@ namespace JaldaLio.CysaLix.Model
             // The creation time defaults to DateTime.MinValue if it is never set.
             set { createTime = value; }
         }
+        private int ruleId;
+
+        /// <summary>
+        /// 节日（假日）当天计费所用的规则
+        /// </summary>
+        public int RuleId
+        {
+            get { return ruleId; }
+            set { ruleId = value; }
+        }
     }
 }
