@@ -27,6 +27,10 @@ namespace JaldaLio
             this.menuExit.Click += delegate { this.Close(); };
             this.menuStripMain.Items.Add(this.menuSystem);
             // One line a screen: menu, entry, and the window it opens.
+            AddScreen("系统", "员工管理", () => new JaldaLio.SystemManager.StaffManager());
+            AddScreen("系统", "优惠活动", () => new JaldaLio.SystemManager.PromotionsAppend());
+            AddScreen("系统", "会员到期提醒", () => new JaldaLio.SystemManager.SystemRemind());
+            AddScreen("系统", "今日提醒", () => new JaldaLio.SystemManager.RemindWindow());
             AddScreen("商品", "盘点记录", () => new JaldaLio.FormsProduct.ProductCheckReport());
             AddScreen("短信", "短信群发", () => new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm());
             AddScreen("站台", "消费历史", () => new JaldaLio.frmPattern.ConsumeHistory());
@@ -34,6 +38,7 @@ namespace JaldaLio
             AddScreen("报表", "经营总报表", () => new JaldaLio.frmReport.ReportTotal());
             AddScreen("报表", "充值统计", () => new JaldaLio.frmReport.RechargeReport());
             AddScreen("报表", "会员推荐", () => new JaldaLio.frmReport.RptMemRecommend());
+            AddScreen("报表", "采购记录", () => new JaldaLio.frmReport.ReportStock());
             AddScreen("消费", "快速计次消费", () => new JaldaLio.FormsConsume.ConsumePayPerViewQuick());
             AddScreen("消费", "计时消费", () => new JaldaLio.FormsConsume.ConsumeTime());
             AddScreen("消费", "消费退货", () => new JaldaLio.FormsConsume.ConsumeReturn());
@@ -44,12 +49,17 @@ namespace JaldaLio
             AddScreen("站台", "站台管理", () => new JaldaLio.frmPattern.PatternMain());
             AddScreen("短信", "短信模板", () => new JaldaLio.SMS.SMSTemplateForm());
             AddScreen("短信", "短信设置", () => new JaldaLio.SMS.ParameterSetting.MemberSMSSettingForm());
+            AddScreen("短信", "生日提醒", () => new JaldaLio.SMS.SmsReminder.MemberBirthdayReminderListForm());
+            AddScreen("短信", "短信提醒", () => new JaldaLio.SMS.SmsReminder.SmsReminderForm());
             AddScreen("会员", "会员充值", () => new JaldaLio.FormsMember.RechargeMoney());
             AddScreen("商品", "采购进货", () => new JaldaLio.FormsProduct.Stock_AddGoods());
             AddScreen("商品", "采购退货", () => new JaldaLio.FormsProduct.Stock_ReturnGoods());
+            AddScreen("商品", "新增套餐", () => new JaldaLio.FormsProduct.ProductComboPrint());
+            AddScreen("商品", "商品打印", () => new JaldaLio.FormsProduct.GoodsPrint());
             AddScreen("会员", "积分变动", () => new JaldaLio.FormsMember.PointModify());
             AddScreen("会员", "会员打印", () => new JaldaLio.FormsMember.MemPrint());
             AddScreen("会员", "会员登记", () => new JaldaLio.FormsMember.MemRegister());
+            AddScreen("会员", "会员列表", () => new JaldaLio.FormsMember.MemberList());
             AddScreen("会员", "会员签到", () => new JaldaLio.FormsMember.FormQian());
             AddScreen("系统", "操作员权限", () => new JaldaLio.SystemManager.OperatorAuthForm());
             AddScreen("系统", "系统初始化", () => new JaldaLio.SystemManager.SysInitialize());

@@ -16,6 +16,11 @@ namespace DevComponents.DotNetBar
             return MessageBox.Show(text, caption, buttons, icon);
         }
 
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
         public static DialogResult ShowError(string text)
         {
             return MessageBox.Show(text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

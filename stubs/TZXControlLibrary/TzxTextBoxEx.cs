@@ -18,12 +18,24 @@ namespace TZXControlLibrary.TextBoxEx
 
         public bool IsEnterTab { get; set; }
 
+        public bool IsEnterToTab { get { return IsEnterTab; } set { IsEnterTab = value; } }
+
+        public string PromptText { get { return NullText; } set { NullText = value; } }
+
+        public Font PromptTextFont { get { return NullTextFont; } set { NullTextFont = value; } }
+
+        public Color PromptTextForeColor { get { return NullTextForeColor; } set { NullTextForeColor = value; } }
+
         // Styling only.
         public Color BorderColor { get; set; }
 
         public bool HasBorder { get; set; }
 
         public int ItemHeight { get; set; }
+
+        public Color EditBackColor { get; set; }
+
+        public int LeftMargin { get; set; }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

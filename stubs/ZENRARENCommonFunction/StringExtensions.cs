@@ -1,4 +1,4 @@
-// Stand-in for the outside ZENRARENCommonFunction library: its string digests. Sha1Digest is the
+// Stand-in for the outside ZENRARENCommonFunction library: its string digests and checks. Sha1Digest is the
 // SHA1 of the text's UTF-8 bytes as lower-case hex.
 using System.Security.Cryptography;
 using System.Text;
@@ -14,6 +14,15 @@ namespace ZENRARENCommonFunction
         {
             int value;
             return int.TryParse(text, out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// Whether the text is a plain decimal number (sign and point allowed, no exponent).
+        /// </summary>
+        public static bool IsNumeric(this string text)
+        {
+            decimal value;
+            return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
         }
 
         public static string Sha1Digest(this string text)

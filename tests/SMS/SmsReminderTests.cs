@@ -125,5 +125,93 @@ namespace JaldaLio.Tests.SMS
                 }
             }
         }
+
+        [Fact]
+        public void TheBirthdayListShowsTheMembersDueAndSendsThemTheFilledText()
+        {
+            SmsTests.Login();
+            SmsTests.Setting("SetMemberManagerSettingForKey", SmsTests.Key("v_member_jxt_sms_message_signatures"), "【小店】");
+            using (var gateway = new Gateway(10.00m))
+            {
+                SmsTests.Account("shop", "secret");
+                foreach (var m in new[] { new object[] { "7001", "张三", 0 }, new object[] { "7002", "李四", -1 } })
+                    Assert.Equal(1, new MemCard().Add(new ModelMemCard { CardID = (string)m[0], Name = (string)m[1], Mobile = "139" + m[0], CardmianID = "",
+                        PastTime = DateTime.Parse("2099-01-01"), CreateTime = DateTime.Now, Birthday = DateTime.Today.AddYears(-32).AddDays((int)m[2]) }));
+                using (var form = new MemberBirthdayReminderListForm())
+                {
+                    form.Show();
+                    var grid = Get<DataGridView>(form, "dataGridViewXMemberBirthdayReminderList");
+                    Assert.Equal("7001", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["ColumnMemberCardId"].Value);
+                    Assert.Equal(new[] { "请选择要发送短信的生日会员！" }, Answer(DialogResult.OK, () => Click(form, "btnGroupSendMessage_Click")));
+                    Click(form, "btnAllSelectedRecords_Click");
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += delegate
+                    {
+                        var send = Application.OpenForms.OfType<SmsGroupSendsForm>().FirstOrDefault(f => f.Visible);
+                        if (send == null) return;
+                        timer.Stop();
+                        Get<Control>(send, "zenrarenTextBoxExSendSMSContent").Text = "<姓名>生日快乐";
+                        Answer(DialogResult.OK, () => { Click(send, "zenrarenButtonExSendGroupSMS_Click"); SmsTests.Until(() => Get<Control>(send, "panelExBody").Enabled); });
+                        send.Close();
+                    };
+                    timer.Start();
+                    Click(form, "btnGroupSendMessage_Click");
+                    timer.Dispose();
+                    SmsTests.WaitSender();
+                    Assert.Equal(new[] { "1397001\t张三生日快乐【小店】" }, gateway.Outbox);
+                }
+            }
+        }
+
+        [Fact]
+        public void NoticeSettingsAreSavedAndAConsumptionNoticeGoesOutFilled()
+        {
+            SmsTests.Login();
+            SmsTests.Setting("SetMemberManagerSettingForKey", SmsTests.Key("v_member_jxt_sms_message_signatures"), "【小店】");
+            using (var gateway = new Gateway(10.00m))
+            {
+                SmsTests.Account("shop", "secret");
+                using (var form = new SmsReminderForm())
+                {
+                    form.Show();
+                    Get<CheckBox>(form, "zenrarenCheckBoxEnableXiaoFeiNotify").Checked = true;
+                    Get<Control>(form, "zenrarenTextBoxExXiaoFeiSMSContent").Text = "";
+                    Assert.Equal(new[] { "请输入消费通知短信模板内容！" }, Answer(DialogResult.OK, () => Click(form, "buttonXSave_Click")));
+                    Get<Control>(form, "zenrarenTextBoxExXiaoFeiSMSContent").Text = "<姓名>您好，消费成功【<短信签名>】";
+                    Assert.Empty(Answer(DialogResult.OK, () => Click(form, "buttonXSave_Click")));
+                    Assert.True(form.IsDisposed);
+                }
+                SmsTests.Manager.GetMethod("SendSMSNofityForXiaoFei").Invoke(null, new object[] { new List<ModelMemCard> { SmsTests.Member("8001", "王五") } });
+                SmsTests.WaitSender();
+                Assert.Equal(new[] { "1398001\t王五您好，消费成功【小店】" }, gateway.Outbox);
+            }
+        }
+
+        [Fact]
+        public void ContactsAreTickedAndAddedButNotOnesWithoutAMobile()
+        {
+            SmsTests.Login();
+            SmsTests.Member("9001", "赵六");
+            Assert.Equal(1, new MemCard().Add(new ModelMemCard { CardID = "9002", Name = "钱七", Mobile = "", CardmianID = "", PastTime = DateTime.Parse("2099-01-01"), CreateTime = DateTime.Now }));
+            using (var form = new MemberSelectContactsForm())
+            {
+                form.Show();
+                var grid = Get<DataGridView>(form, "dgvMemberList");
+                Func<bool> loaded = () => grid.Rows.Count == 2 && grid.Rows[1].Tag != null && Get<Control>(form, "panelExBody").Enabled;
+                try { SmsTests.Until(loaded); } catch { int w, io; System.Threading.ThreadPool.GetAvailableThreads(out w, out io); throw new Exception("DBG rows=" + grid.Rows.Count + " en=" + Get<Control>(form, "panelExBody").Enabled + " pool=" + w + "/" + io + " tag=" + (grid.Rows.Count > 1 ? grid.Rows[1].Tag : "-") + " n0=" + MemberProfileManager.Instance.getZLListByStatus(0).Count + " nall=" + MemberProfileManager.Instance.getZLListByStatus(-1).Count + " sv=" + Get<ComboBox>(form, "cbxCardStatus").SelectedValue + " lx=" + Get<string>(form, "selectLXPK") + " kw=" + Get<Control>(form, "tbMemberKeyWord").Text); }
+                // The status list and the form's load each start a load on a pool thread: let them all end.
+                for (DateTime t = DateTime.Now.AddSeconds(1); DateTime.Now < t; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                SmsTests.Until(loaded);
+                int none = grid.Rows.Cast<DataGridViewRow>().First(r => ((ModelMemCard)r.Tag).CardID == "9002").Index;
+                foreach (int row in new[] { none, 1 - none })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells["ColumnName"];
+                    var seen = Answer(DialogResult.OK, () => Call(form, "dgvMemberList_CellContentClick", grid, new DataGridViewCellEventArgs(0, row)));
+                    Assert.Equal(row == none ? new[] { "此会员无手机号码，不能进行发送短信操作！" } : new string[0], seen);
+                }
+                Click(form, "btnAdd_Click");
+                Assert.Equal("9001", Assert.Single(form.m_allSelectedMemberContacts).CardID);
+            }
+        }
     }
 }

@@ -61,28 +61,28 @@ namespace JaldaLio.Tests.SMS
     [Collection("db")]
     public class SmsTests
     {
-        static readonly Type Manager = typeof(SMSTemplateForm).Assembly.GetType("JaldaLio.SMS.SMSFunctionManager");
+        internal static readonly Type Manager = typeof(SMSTemplateForm).Assembly.GetType("JaldaLio.SMS.SMSFunctionManager");
         static readonly Type Settings = typeof(SMSTemplateForm).Assembly.GetType("JaldaLio.Modules.MemberManagerParameterSetting");
 
-        static object Setting(string method, params object[] args) => Settings.GetMethod(method).Invoke(null, args);
+        internal static object Setting(string method, params object[] args) => Settings.GetMethod(method).Invoke(null, args);
 
-        static string Key(string name) => (string)Settings.GetField(name).GetValue(null);
+        internal static string Key(string name) => (string)Settings.GetField(name).GetValue(null);
 
-        static void Login()
+        internal static void Login()
         {
             TestDatabase.Fresh();
             Assert.True(LoginManager.Instance.loginSystem("000", DESEncrypt.Encrypt("000")));
             Setting("InitAllMemberManagerSettingToDatabase");
         }
 
-        static void Account(string account, string password)
+        internal static void Account(string account, string password)
         {
             Setting("SetMemberManagerSettingForKey", Key("v_member_jxt_sms_account"), account);
             Setting("SetMemberManagerSettingForKey", Key("v_member_jxt_sms_password"), password);
             Setting("UpdateMemberManagerParameterSettingFromDatabase");
         }
 
-        static ModelMemCard Member(string cardId, string name)
+        internal static ModelMemCard Member(string cardId, string name)
         {
             Assert.Equal(1, new MemCard().Add(new ModelMemCard { CardID = cardId, Name = name, Mobile = "139" + cardId, CardmianID = "", Money = 12.5m,
                 PastTime = DateTime.Parse("2099-01-01"), CreateTime = DateTime.Now, Birthday = new DateTime(1990, 5, 6) }));
@@ -92,7 +92,7 @@ namespace JaldaLio.Tests.SMS
         static DataRow[] Log() => DbHelperOleDb.Query("select * from sms_rzjl order by pk").Tables[0].Rows.Cast<DataRow>().ToArray();
 
         /// <summary>Pumps the UI thread until the condition holds (at most 20 s).</summary>
-        static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             DateTime until = DateTime.Now.AddSeconds(20);
             while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
@@ -100,7 +100,7 @@ namespace JaldaLio.Tests.SMS
         }
 
         /// <summary>Waits (at most 20 s) for the manager's send thread, which logs after sending.</summary>
-        static void WaitSender()
+        internal static void WaitSender()
         {
             var thread = (System.Threading.Thread)Manager.GetField("m_threadSendSMSInfo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Assert.True(thread == null || thread.Join(20000));

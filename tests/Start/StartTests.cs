@@ -75,6 +75,30 @@ namespace JaldaLio.Tests.Start
         }
 
         [Fact]
+        public void RegistrationIsRefusedAndTheTrialStaysAsItWas()
+        {
+            TestDatabase.Fresh();
+            using (LoginForm form = new LoginForm())
+            {
+                typeof(LoginForm).GetMethod("IsRegisterSoft", NonPublic).Invoke(form, new object[] { null, null });
+            }
+            fw_register trial = new FwRegisterManager().get_fw_register_List().Single();
+            var program = typeof(LoginForm).Assembly;
+            object manager = Activator.CreateInstance(program.GetType("JaldaLio.SoftRegisterManager.RegisterSoftManager"));
+            bool licensed = true;
+            Assert.Equal(new[] { "许可无效。" }, Answer(DialogResult.OK, () => licensed = (bool)Call(manager, "CheckLic")));
+            Assert.False(licensed);
+            using (new JaldaLio.Tests.SMS.Gateway(0m))
+            {
+                Assert.False((bool)program.GetType("JaldaLio.Modules.ZenrarenHttpAPI").GetMethod("zenrarenCloudShopOnline").Invoke(null, new object[] { true }));
+            }
+            Assert.False(JaldaLio.SoftRegisterManager.GRegisterHelper.m_bIsRegister);
+            fw_register after = new FwRegisterManager().get_fw_register_List().Single();
+            Assert.Equal(trial.v_out_date, after.v_out_date);
+            Assert.Equal("试用期", after.v_dog_status.DecryStr());
+        }
+
+        [Fact]
         public void StationConsoleShowsTheStationsOfTheDatabaseInTheirClassTabs()
         {
             TestDatabase.Fresh();

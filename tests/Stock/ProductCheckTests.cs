@@ -62,7 +62,7 @@ namespace JaldaLio.Tests.Stock
         }
 
         [Fact]
-        public void ChoosingAClassListsItsGoodsAndSearchFindsOne()
+        public void ChoosingAClassListsItsGoodsAndSearchFindsOneOrPicksAmongMany()
         {
             FreshWithGoods();
             using (var form = new ProductCheck())
@@ -74,6 +74,21 @@ namespace JaldaLio.Tests.Stock
                 Get<Control>(form, "TextBoxProductCodeOrName").Text = "6901";
                 Click(form, "btn_sele_Click");
                 Assert.Equal("Cola", grid.Rows.Cast<DataGridViewRow>().Single().Cells["GoodsName"].Value.ToString());
+                // Two matches: the pick list (SelectGoods) opens and the picked goods are listed.
+                Get<Control>(form, "TextBoxProductCodeOrName").Text = "690";
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    SelectGoods pick = Application.OpenForms.OfType<SelectGoods>().FirstOrDefault();
+                    if (pick == null) return;
+                    timer.Stop();
+                    var rows = Get<DataGridView>(pick, "dataGridViewGoods").Rows.Cast<DataGridViewRow>().ToList();
+                    Call(pick, "dataGridViewGoods_CellContentClick", null, new DataGridViewCellEventArgs(0, rows.FindIndex(r => r.Cells["Column_GoodsCode"].Value.ToString() == "6902")));
+                };
+                timer.Start();
+                Click(form, "btn_sele_Click");
+                timer.Dispose();
+                Assert.Equal("Tea", grid.Rows.Cast<DataGridViewRow>().Single().Cells["GoodsName"].Value.ToString());
                 Get<Control>(form, "TextBoxProductCodeOrName").Text = "nothing";
                 Assert.Equal(new[] { "没找到此产品!" }, Answer(DialogResult.OK, () => Click(form, "btn_sele_Click")));
             }

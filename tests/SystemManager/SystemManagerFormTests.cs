@@ -79,6 +79,56 @@ namespace JaldaLio.Tests.SystemManager
             }
         }
 
+        /// <summary>Runs open, which shows a T modally, and fills and closes the dialog with fill.</summary>
+        static void Dialog<T>(Action open, Action<T> fill) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try { fill(dialog); } finally { if (dialog.Visible) dialog.Close(); }
+            };
+            timer.Start();
+            try { open(); } finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void StaffManagerAddsEditsAndDeletesStaff()
+        {
+            TestDatabase.Fresh();
+            AddDepartmentAndOperator();
+            using (var form = new StaffManager())
+            {
+                form.Show();
+                var grid = Get<DataGridView>(form, "dataGridView_List");
+                Func<string[]> names = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Column_Name"].Value).ToArray();
+                Assert.Equal(new[] { "Ann" }, names());
+                Dialog<StaffDepartmentSet>(() => Click(form, "myButton_AddStaff_Click"), d =>
+                {
+                    Text(d, "zenrarenTextBoxExNo", "102");
+                    Text(d, "textBox_StaffName", "Bob");
+                    Answer(DialogResult.OK, () => Click(d, "myButton_Staff_Save_Click"));
+                });
+                Assert.Equal(new[] { "Ann", "Bob" }, names());
+
+                grid.Rows[1].Selected = true;
+                Dialog<StaffDepartmentSet>(() => Call(form, "ToolStripMenuItem_StaffAdd_Click", Get<ToolStripMenuItem>(form, "ToolStripMenuItem_Edit"), EventArgs.Empty), d =>
+                {
+                    Text(d, "textBox_StaffName", "Bobby");
+                    Answer(DialogResult.OK, () => Click(d, "myButton_Staff_Save_Click"));
+                });
+                Assert.Equal("Bobby", Staff("102")["v_name"]);
+                Assert.Equal(new[] { "Ann", "Bobby" }, names());
+
+                grid.Rows[1].Selected = true;
+                Answer(DialogResult.Yes, () => Call(form, "ToolStripMenuItem_StaffAdd_Click", Get<ToolStripMenuItem>(form, "ToolStripMenuItem_Delete"), EventArgs.Empty));
+                Assert.Equal(new[] { "Ann" }, names());
+                Assert.Equal(0, Count("cyvanor where v_no = '102'"));
+            }
+        }
+
         static bool IsOwnerAuth(string code)
         {
             MethodInfo check = typeof(StaffDepartmentSet).Assembly.GetType("JaldaLio.Modules.LoginAuthManager").GetMethod("isOwnerAuth");

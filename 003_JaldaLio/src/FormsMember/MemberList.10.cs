@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using JaldaLio.Common;
+using HotKey = JaldaLio.Common.HotKey;
 using JaldaLio.Controls;
 using JaldaLio.CysaLix.BLL;
 using DevComponents.DotNetBar;
@@ -13,8 +14,8 @@ namespace JaldaLio.FormsMember
         private void pager_List_EventPaging(EventPagingArg e)
         {
             // The page index is stored before reloading so the reload uses the new page.
-            this.int_1 = e.CurrenetPageIndex;
-            this.method_7();
+            this.m_pageIndex = e.PageIndex;
+            this.RefreshList();
             this.dataGridView_List.Refresh();
         }
 
@@ -28,7 +29,7 @@ namespace JaldaLio.FormsMember
         {
             // The card number must be in the search box before the search runs.
             this.searchMemberControl.txtCardNumber.Text = cardID;
-            this.searchMemberControl.ButtonSearch();
+            this.searchMemberControl.CardInputKeyDown();
         }
 
         private void dataGridView_List_CellValueNeeded( object sender, DataGridViewCellValueEventArgs e )
@@ -100,6 +101,16 @@ namespace JaldaLio.FormsMember
             // The grid reads its cell values from dataTable, so it must repaint to show the
             // toggled tick.
             this.dataGridView_List.Invalidate();
+        }
+
+        private void dataGridView_List_CellValuePushed( object sender, DataGridViewCellValueEventArgs e )
+        {
+            // In virtual mode a tick set on a cell of column 0 (the link labels' select all and
+            // invert) is kept in dataTable, where the grid reads it back.
+            if ( e.ColumnIndex == 0 )
+            {
+                this.dataTable.Rows[ e.RowIndex ][ "CheckBox" ] = e.Value;
+            }
         }
 
         protected override void Dispose( bool disposing )

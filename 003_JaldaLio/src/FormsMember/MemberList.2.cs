@@ -1,27 +1,15 @@
 namespace JaldaLio.FormsMember
 {
-    using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.SuperGrid;
-    using FastReport;
     using System;
     using System.Collections;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.SQLite;
-    using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using ZENRARENCommonFunction;
-    using JaldaLio.FormsJiezou;
     using JaldaLio.FormsProduct;
     using JaldaLio.Modules;
     using JaldaLio.CysaLix.BLL;
-    using JaldaLio.ZENRARENDataParamater.Model;
-    using ZENRARENControlLibrary.Controls;
-    using ZENRARENControlLibrary.ImportExportDataBase;
-    using BelleRa;
-    using BelleRa.Code;
-    using BelleRa.Getway;
+    using JaldaLio.CysaLix.Model;
 
     public partial class MemberList : KeyShortcutForm
     {
@@ -29,8 +17,8 @@ namespace JaldaLio.FormsMember
         private void method_6()
         {
             MemCard card = new MemCard();
-            string[] str = new string[] { this.string_0 };
-            DataTable allMemberFun = card.GetList(this.int_0, this.int_1, ref this.int_2, str).Tables[0];
+            string[] str = new string[] { this.m_queryWhere };
+            DataTable allMemberFun = card.GetList(this.m_pageSize, this.m_pageIndex, ref this.m_recordCount, str).Tables[0];
             decimal num3 = 0M;
             int totalPoint = 0;
             // The flag column must exist before the loop writes false into every row.
@@ -53,13 +41,13 @@ namespace JaldaLio.FormsMember
                 allMemberFun.Rows[index]["OverCount"] = 0;
             }
             // This counts only the rows returned for this page, not the total passed back through
-            // int_2.
+            // m_recordCount.
             this.labelTotalMemberCount.Text = allMemberFun.Rows.Count.ToString() + " 人";
             this.lbl_jifen.Text = totalPoint.ToString() + " 分";
             this.lbl_Totalyue.Text = num3.ToString("0.00") + " 元";
             // The columns are rebuilt before method_8 sets RowCount, so the grid is sized against
             // its final column set.
-            this.method_10();
+            this.InitMemberGridFields();
             this.method_9();
             this.method_8(allMemberFun);
         }
@@ -67,6 +55,14 @@ namespace JaldaLio.FormsMember
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string method_13(int int_3)
         {
+            // The level name of the given level ID, from the levels loaded for the tree.
+            foreach (ModelCardLevel level in this.m_cardLevelList)
+            {
+                if (level.ID == int_3)
+                {
+                    return level.LevelName;
+                }
+            }
             return "未知";
         }
 
@@ -202,6 +198,8 @@ namespace JaldaLio.FormsMember
                 column.HeaderText = field.FieldName;
                 column.DataPropertyName = field.Field;
                 column.Name = field.Field;
+                // The grid is in virtual mode: CellValueNeeded reads the data column from Tag.
+                column.Tag = field.Field;
                 column.ReadOnly = true;
                 column.Visible = true;
                 if ((field.Field == "Money") || (field.Field == "TotalMoney"))

@@ -2,10 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JaldaLio.FormsAccount;
 using JaldaLio.FormsProduct;
 using JaldaLio.Common;
 using JaldaLio.Modules;
+using JaldaLio.CysaLix.BLL;
 
 namespace JaldaLio.FormsMember
 {
@@ -54,7 +54,7 @@ namespace JaldaLio.FormsMember
         {
             if (e.RowIndex != -1)
             {
-                if (SystemManager.CheckPermission("2-014"))
+                if (LoginManager.Instance.getLoginerAuth("2-014"))
                 {
                     DataGridViewRow row = this.dataGridView_List.Rows[e.RowIndex];
                     // Cell 2 holds the card id used to load the member.
@@ -70,10 +70,10 @@ namespace JaldaLio.FormsMember
         private void ShowMemberInfo(string cardId)
         {
             MemRegister e = new MemRegister();
-            e.method_7(new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(cardId));
+            e.currentMemberInfo = new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(cardId);
             e.StartPosition = FormStartPosition.CenterParent;
-            // The dialog's drHandler is wired to this list's method_7.
-            e.drHandler += new SystemManager.RefreshHandler(this.method_7);
+            // The dialog's MemListRefresh is wired to this list's RefreshList.
+            e.MemListRefresh += new SystemManager.RefreshHandler(this.RefreshList);
             e.ShowDialog(this);
         }
 
@@ -96,7 +96,7 @@ namespace JaldaLio.FormsMember
                 cardNo = Convert.ToString(this.dataGridView_List.SelectedRows[0].Cells[2].Value);
                 memberName = Convert.ToString(this.dataGridView_List.SelectedRows[0].Cells[3].Value);
                 card = new CysaLix.BLL.MemCard();
-                CysaLix.Model.ModelMemCard modelMemCard = card.GetModelMemCard(id);
+                CysaLix.Model.ModelMemCard modelMemCard = card.GetModel(id);
                 // Only a positive balance or positive points block deletion. Zero or negative
                 // values let it proceed.
                 if (modelMemCard.Money > 0.0M || modelMemCard.Point > 0)
@@ -104,11 +104,11 @@ namespace JaldaLio.FormsMember
                     MessageBox.Show("该会员卡存在剩余金额或者积分，禁止删除。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                // The log entry and method_7 run only when Delete reports success.
+                // The log entry and RefreshList run only when Delete reports success.
                 if (card.Delete(id, cardNo))
                 {
-                    SystemManager.AddOperateLog("删除会员", ManagerType.ManagerDelete, string.Format("卡号：{0}，姓名：{1}", cardNo, memberName));
-                    this.method_7();
+                    SystemLogManager.writeOperationLog("删除会员", ManagerType.ManagerDelete, string.Format("卡号：{0}，姓名：{1}", cardNo, memberName));
+                    this.RefreshList();
                 }
             }
         }
@@ -117,7 +117,7 @@ namespace JaldaLio.FormsMember
         {
             string cardid = Convert.ToString(row.Cells[2].Value);
             // Doubling single quotes keeps a quote in the card id inside the SQL string literal.
-            return new CysaLix.BLL.MemCard().Query(" cardid='" + cardid.Replace("'", "''") + "'").Tables[0];
+            return new CysaLix.BLL.MemCard().GetList(" cardid='" + cardid.Replace("'", "''") + "'").Tables[0];
         }
     }
 

@@ -2,18 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using ZENRARENCommonFunction;
 using JaldaLio.Common;
 using JaldaLio.FormsMember;
-using JaldaLio.FormsMember.MemberClass;
 using JaldaLio.FormsProduct;
-using JaldaLio.LocalDatabaseOper;
-using JaldaLio.mod;
+using JaldaLio.Modules;
 using JaldaLio.SystemManager;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.DAL;
-using JaldaLio.CysaLix.Entities;
 using ZENRARENControlLibrary.ButtonEx;
 
 namespace JaldaLio.FormsMember
@@ -31,14 +25,14 @@ namespace JaldaLio.FormsMember
                 case "toolStripButton_Add":
                     {
                         MemRegister memRegisterForm = new MemRegister();
-                        memRegisterForm.RefreshEvent += method_6;
+                        memRegisterForm.MemListRefresh += method_6;
                         memRegisterForm.ShowDialog(ParentForm);
                         break;
                     }
                 case "toolStripButton_Edit":
                     // Each action has its own permission code: 2-014 to edit, 2-015 to delete one
                     // member, 2-016 for batch delete. Adding a member is not checked.
-                    if (!SystemInfo.UserPowers.Contains("2-014"))
+                    if (!LoginManager.Instance.getLoginerAuth("2-014"))
                     {
                         MessageBox.Show("对不起您的操作权限不足!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         break;
@@ -49,10 +43,10 @@ namespace JaldaLio.FormsMember
                     }
                     // Cells[2] holds the card value, and Cells[1] the numeric id used by the
                     // recharge dialogs.
-                    method_15(dataGridView_List.SelectedRows[0].Cells[2].Value.ToString());
+                    ShowMemberInfo(dataGridView_List.SelectedRows[0].Cells[2].Value.ToString());
                     break;
                 case "toolStripButton_Delete":
-                    if (SystemInfo.UserPowers.Contains("2-015"))
+                    if (LoginManager.Instance.getLoginerAuth("2-015"))
                     {
                         deleteMember();
                     }
@@ -67,7 +61,7 @@ namespace JaldaLio.FormsMember
                         {
                             break;
                         }
-                        DataTable memberTable = method_25(dataGridView_List.SelectedRows[0]);
+                        DataTable memberTable = GetMemberDataTable(dataGridView_List.SelectedRows[0]);
                         // Top-up is refused only when ispast is 1 and PastTime is now or earlier.
                         // A card with ispast 0 is never blocked, whatever its date.
                         int isPast = Convert.ToInt32(memberTable.Rows[0]["ispast"].ToString());
@@ -97,7 +91,7 @@ namespace JaldaLio.FormsMember
                         {
                             break;
                         }
-                        DataTable memberTable = method_25(dataGridView_List.SelectedRows[0]);
+                        DataTable memberTable = GetMemberDataTable(dataGridView_List.SelectedRows[0]);
                         int isPast = Convert.ToInt32(memberTable.Rows[0]["ispast"].ToString());
                         DateTime pastTime = Convert.ToDateTime(memberTable.Rows[0]["PastTime"].ToString());
                         if (isPast == 1 && pastTime <= DateTime.Now)
@@ -121,9 +115,9 @@ namespace JaldaLio.FormsMember
                     contextMenuStrip_Sms.Show(toolStrip_Menu, new Point(370, 33));
                     break;
                 case "toolStripButton_Print":
-                    // The print dialog receives the current filter, string_0, together with the
+                    // The print dialog receives the current filter, m_queryWhere, together with the
                     // same column list the grid uses.
-                    new MemPrint(string_0)
+                    new MemPrint(m_queryWhere)
                     {
                         fieldsList = m_memberGridList
                     }.ShowDialog();
@@ -147,7 +141,7 @@ namespace JaldaLio.FormsMember
                         break;
                     }
                 case "toolStripButton_DataExport":
-                    ExcelOperateClass.OutputToExcel(alButton_exle);
+                    alButton_exle.PerformClick();
                     break;
                 case "tsbtnALL":
                     if (dataGridView_List.Rows.Count <= 0)
@@ -179,7 +173,7 @@ namespace JaldaLio.FormsMember
                     break;
                 case "tsbtnAlldelete":
                     {
-                        if (!SystemInfo.UserPowers.Contains("2-016"))
+                        if (!LoginManager.Instance.getLoginerAuth("2-016"))
                         {
                             MessageBox.Show("对不起您的操作权限不足!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             break;
@@ -215,7 +209,7 @@ namespace JaldaLio.FormsMember
                             break;
                         }
                         // Each list drops its trailing comma before use: "12,15," becomes "12,15".
-                        if (!memCard.DeleteMemberBatch(text2.Substring(0, text2.Length - 1), text3.Substring(0, text3.Length - 1)))
+                        if (!memCard.Delete(text2.Substring(0, text2.Length - 1), text3.Substring(0, text3.Length - 1)))
                         {
                             MessageBox.Show("批量删除会员失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             break;
@@ -225,7 +219,7 @@ namespace JaldaLio.FormsMember
                         // Splitting on the trailing comma leaves an empty last element, so Length
                         // - 1 is the count. "12,15," splits into 3 parts, which logs 2.
                         string[] array = text2.Split(',');
-                        LogHelper.WriteLog("批量删除会员", ManagerType.ManagerMember, "删除会员：" + (array.Length - 1));
+                        SystemLogManager.writeOperationLog("批量删除会员", ManagerType.ManagerMember, "删除会员：" + (array.Length - 1));
                         break;
                     }
                 case "toolStripButton_Close":
@@ -241,7 +235,7 @@ namespace JaldaLio.FormsMember
             dataGridView_List.RowCount = 0;
             DataBindHelper.SelectMemberWithTomorrowBrithday(dataTable);
             method_6();
-            vqnpuVyMQ();
+            BindPager();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -256,7 +250,7 @@ namespace JaldaLio.FormsMember
         {
             // The base condition is always present, so each extra filter can be appended with "
             // and ".
-            string_0 = "CardID <> '0'";
+            m_queryWhere = "CardID <> '0'";
             string text = e.Node.Name;
             if (text.IndexOf("level_") != -1)
             {
@@ -264,17 +258,17 @@ namespace JaldaLio.FormsMember
                 // becomes "CardID <> '0' and LevelID=3". Nodes with neither prefix keep only the
                 // base condition.
                 string text2 = text.Substring(6, text.Length - 6);
-                string_0 += " and LevelID=" + text2;
+                m_queryWhere += " and LevelID=" + text2;
             }
             else if (text.IndexOf("state_") != -1)
             {
                 string text3 = text.Substring(6, text.Length - 6);
-                string_0 += " and State=" + text3;
+                m_queryWhere += " and State=" + text3;
             }
-            // int_1 and int_2 are reset to zero whenever the filter changes, before the list
+            // m_pageIndex and m_recordCount are reset to zero whenever the filter changes, before the list
             // reloads.
-            int_1 = 0;
-            int_2 = 0;
+            m_pageIndex = 0;
+            m_recordCount = 0;
             RefreshList();
         }
 

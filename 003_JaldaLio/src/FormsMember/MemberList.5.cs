@@ -3,10 +3,8 @@ using System.Collections;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using JaldaLio.CommonClass;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.UiFramework;
 using GridField = JaldaLio.FormsProduct.GridField;
 
 namespace JaldaLio.FormsMember
@@ -163,14 +161,14 @@ namespace JaldaLio.FormsMember
             {
                 return;
             }
-            int_1 = 0;
-            int_2 = 0;
+            m_pageIndex = 0;
+            m_recordCount = 0;
             MemCard card = new MemCard();
             string[] conditions = new string[] { condition };
-            DataSet pageSet = card.GetList(int_0, int_1, ref int_2, conditions);
+            DataSet pageSet = card.GetList(m_pageSize, m_pageIndex, ref m_recordCount, conditions);
             DataTable pageTable = pageSet.Tables[0];
-            // string_0 keeps the filter with card "0" excluded.
-            string_0 = " CardID <> '0' and " + condition;
+            // m_queryWhere keeps the filter with card "0" excluded.
+            m_queryWhere = " CardID <> '0' and " + condition;
             DataTable totalTable = pageSet.Tables[0];
             decimal num = 0M;
             int num2 = 0;
@@ -191,9 +189,9 @@ namespace JaldaLio.FormsMember
             lbl_jifen.Text = num2.ToString() + " 分";
             lbl_Totalyue.Text = num.ToString("0.00") + " 元";
             method_8(pageTable);
-            vqnpuVyMQ();
-            DataSet allSet = card.GetList(1000000, int_1, ref int_2, conditions);
-            method_10();
+            BindPager();
+            DataSet allSet = card.GetList(1000000, m_pageIndex, ref m_recordCount, conditions);
+            InitMemberGridFields();
             // Columns must be rebuilt before binding so DataPropertyName matches the converted
             // table.
             method_21();

@@ -4,20 +4,11 @@ using System.Windows.Forms;
 using System.Data;
 
 using ZENRARENCommonFunction;
-using ZENRARENCommonFunction.StringPlus;
 using JaldaLio.CysaLix.BLL;
 
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.Text;
-using NPOI.SS.Util;
-using System.Threading;
-
-using QuadeLio.FormsMember.MemberCardReport;
-
-using ZenrarenMemberPackage.CysaLix.BLL;
-using JaldaLio.Class;
-using JaldaLio.Model;
 
 namespace JaldaLio.FormsMember
 {
@@ -28,8 +19,8 @@ namespace JaldaLio.FormsMember
         private void getLevelInfo()
         {
             JaldaLio.CysaLix.BLL.MemCard bllMemCard = new JaldaLio.CysaLix.BLL.MemCard();
-            string[] GetList_Param={string_0};
-            DataTable dtMemCard=bllMemCard.GetList(1000000,0,ref int_2,GetList_Param).Tables[0];
+            string[] GetList_Param={m_queryWhere};
+            DataTable dtMemCard=bllMemCard.GetList(1000000,0,ref m_recordCount,GetList_Param).Tables[0];
             int TotalPoint = 0;
             decimal TotalMoney = 0.00M;
             CardByCount pork = new CardByCount();
@@ -53,12 +44,12 @@ namespace JaldaLio.FormsMember
 
             lbl_jifen.Text = TotalPoint.ToString() + " 分";
             lbl_Totalyue.Text = TotalMoney.ToString("0.00") + " 元";
-            method_10();
+            InitMemberGridFields();
             method_21();
             method_22(dtMemCard);
             pager_List.PageSize = 1000000;
             pager_List.CurrentPageIndex = 0;
-            pager_List.RecordCount = int_2;
+            pager_List.RecordCount = m_recordCount;
             pager_List.Bind();
         }
 
@@ -196,10 +187,10 @@ namespace JaldaLio.FormsMember
                 return;
             }
 
-            string_0 = " CardID <> '0' and "+sqlWhereString.ToString();
-            int_1 = 0;
-            int_2 = 0;
-            method_7();
+            m_queryWhere = " CardID <> '0' and "+sqlWhereString.ToString();
+            m_pageIndex = 0;
+            m_recordCount = 0;
+            RefreshList();
         }
 
         private string Export(string strCaption, string strFilter, string strFileName)
@@ -248,20 +239,14 @@ namespace JaldaLio.FormsMember
                 return;
             }
 
-            string_1 = Export("Microsoft Excel Document",
+            m_exportFileName = Export("Microsoft Excel Document",
                 "Microsoft Excel|*.xls", "会员列表数据");
-            if (string_1 == string.Empty) return;
+            if (m_exportFileName == string.Empty) return;
 
-            formStateDiagram_0.Text = ("导出会员列表中..");
-            LoadingFrm frm = new LoadingFrm();
-            Thread thread = new Thread(() =>
-             {
-                 DataFunction.dataOnePageToExcel("导出会员列表", dgvOne, string_1, "会员列表");
-                 frm.Close();
-             });
-
-             thread.Start();
-             frm.ShowDialog();
+            m_stateDiagram.Text = ("导出会员列表中..");
+            // ExportExcel runs on the worker; ExportProgress and ExportFinish keep the state window.
+            backgroundWorker.RunWorkerAsync();
+            m_stateDiagram.ShowDialog();
         }
 
         public static ICellStyle CreateStyleCellForExcel(IWorkbook workbook,
@@ -269,7 +254,7 @@ namespace JaldaLio.FormsMember
         {
             ICellStyle cellStyle = workbook.CreateCellStyle();
             cellStyle.FillForegroundColor = backgroundColor;
-            cellStyle.FillPattern = FillPatternType.THIN_VERT_BANDS;
+            cellStyle.FillPattern = FillPattern.ThinVerticalBands;
             cellStyle.FillBackgroundColor = backgroundColor;
 
             IFont font = workbook.CreateFont();

@@ -1,20 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using TZXControlLibrary;
-using TZXCommonFunction;
-using TZXPayment.RechargeMenu;
 using System.Diagnostics;
-using System.Data.SqlClient;
-using TZXPayment.RepayMenu;
 using System.IO;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 namespace JaldaLio.FormsMember
 {
-    public partial class MemberList : TZXControlLibrary.KeyShortcutForm
+    public partial class MemberList : KeyShortcutForm
     {
         #region 导出会员列表到Excel文件
 
@@ -29,8 +23,8 @@ namespace JaldaLio.FormsMember
             ISheet sheet = HSSFWorkbook.CreateSheet("会员列表");
             int count = this.dgvOne.Rows.Count;
             int columncount = this.dgvOne.Columns.Count;
-            ICellStyle headstyle = ExcelStyle(HSSFWorkbook, HSSFColor.GREEN.index, 12, 1);
-            ICellStyle rowstyle = ExcelStyle(HSSFWorkbook, HSSFColor.WHITE.index, 12, 255);
+            ICellStyle headstyle = CreateStyleCellForExcel(HSSFWorkbook, HSSFColor.Green.Index, 12, 1);
+            ICellStyle rowstyle = CreateStyleCellForExcel(HSSFWorkbook, HSSFColor.White.Index, 12, 255);
             IRow header = sheet.CreateRow(0);
             for (int i = 0; i < count; i++)
             {
@@ -38,7 +32,7 @@ namespace JaldaLio.FormsMember
                 // Truncated percent of rows done, e.g. row 3 of 4 gives 75 and the last row gives
                 // 100. With no rows the loop never runs, so there is no division by zero.
                 int process = (int)((double)(i + 1) / (double)count * 100);
-                backgroundWorker_0.ReportProgress(process);
+                backgroundWorker.ReportProgress(process);
                 // Grid columns 0 and 1 are skipped, so grid column j is written to sheet column j
                 // - 2.
                 for (int j = 2; j < columncount; j++)
@@ -62,16 +56,16 @@ namespace JaldaLio.FormsMember
             try
             {
                 // An existing file at this path is overwritten.
-                using (FileStream file = new FileStream(string_1, FileMode.Create))
+                using (FileStream file = new FileStream(m_exportFileName, FileMode.Create))
                 {
 
                     HSSFWorkbook.Write(file);
                 }
-                DialogResult fileBool = MessageBox.Show("导出Excel到'" + string_1 + "'成功,是否立刻打开这个文件?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                DialogResult fileBool = MessageBox.Show("导出Excel到'" + m_exportFileName + "'成功,是否立刻打开这个文件?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 //是否打开该文件?
                 if (DialogResult.OK == fileBool)
                 {
-                    OpenFile(string_1);
+                    OpenFile(m_exportFileName);
                 }
             }
             catch (Exception ex)
@@ -115,7 +109,7 @@ namespace JaldaLio.FormsMember
         /// <param name="e"></param>
         public void ExportProgress(object sender, ProgressChangedEventArgs e)
         {
-            formStateDiagram_0.Text = "已完成 : % " + e.ProgressPercentage.ToString();
+            m_stateDiagram.Text = "已完成 : % " + e.ProgressPercentage.ToString();
         }
         #endregion
         #region BackgroundWorker 完成
@@ -128,7 +122,7 @@ namespace JaldaLio.FormsMember
         public void ExportFinish(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs after success or failure alike, so the status window is always closed.
-            formStateDiagram_0.CloseMySelf();
+            m_stateDiagram.CloseMySelf();
         }
         #endregion
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.SystemManager;
@@ -27,13 +26,13 @@ namespace JaldaLio.FormsMember
 
         private void method_19(ModelMemCard modelMemCard)
         {
-            // Both counters are reset before method_7 reloads the list with the new filter.
-            this.int_1 = 0;
-            this.int_2 = 0;
+            // Both counters are reset before RefreshList reloads the list with the new filter.
+            this.m_pageIndex = 0;
+            this.m_recordCount = 0;
             // Single quotes in CardID are doubled so the value stays inside the quoted literal of
             // the filter string.
-            this.string_0 = "CardID='" + Convert.ToString((object)modelMemCard.CardID).Replace("'", "''") + "'";
-            this.method_7();
+            this.m_queryWhere = "CardID='" + Convert.ToString((object)modelMemCard.CardID).Replace("'", "''") + "'";
+            this.RefreshList();
         }
 
         private void searchMember1_EventMemberSelected(ModelMemCard selectedMemInfo)
@@ -70,9 +69,9 @@ namespace JaldaLio.FormsMember
                 {
                     MemBatchRecharge memBatchRecharge = new MemBatchRecharge();
                     memBatchRecharge.method_0(text2);
-                    // method_7 is passed as the refresh callback so the batch dialog can reload
+                    // RefreshList is passed as the refresh callback so the batch dialog can reload
                     // this list.
-                    memBatchRecharge.method_1(new RefreshHandler(this.method_7));
+                    memBatchRecharge.method_1(new RefreshHandler(this.RefreshList));
                     memBatchRecharge.ShowDialog();
                     return;
                 }
@@ -98,7 +97,7 @@ namespace JaldaLio.FormsMember
                 if (text2.Length > 0)
                 {
                     MemBatchPayPerRecharge memBatchPayPerRecharge = new MemBatchPayPerRecharge(text2);
-                    memBatchPayPerRecharge.method_0(new RefreshHandler(this.method_7));
+                    memBatchPayPerRecharge.method_0(new RefreshHandler(this.RefreshList));
                     memBatchPayPerRecharge.ShowDialog(this);
                     return;
                 }
@@ -142,7 +141,7 @@ namespace JaldaLio.FormsMember
             {
                 // The permission check runs first, so an unauthorised user is refused even when
                 // the grid is empty.
-                if (!PopedomCheck.HasPopedom(PopedomCheck.CurrentPopedom, "2-016"))
+                if (!LoginManager.Instance.getLoginerAuth("2-016"))
                 {
                     MessageBoxEx.Show("对不起您的操作权限不足!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -175,12 +174,12 @@ namespace JaldaLio.FormsMember
                     if (memCard.Delete(text2.Substring(0, text2.Length - 1), text3.Substring(0, text3.Length - 1)))
                     {
                         MessageBoxEx.Show("批量删除会员成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        this.method_7();
+                        this.RefreshList();
                         char[] separator = new char[] { ',' };
                         string[] array = text2.Split(separator);
                         // Splitting on the trailing comma leaves an empty last element, hence
                         // Length - 1. For example, "3,7," splits into 3 parts, which is 2 members.
-                        Logger.AddLog("批量删除会员", ManagerType.ManagerMember, "删除会员：" + (array.Length - 1));
+                        SystemLogManager.writeOperationLog("批量删除会员", ManagerType.ManagerMember, "删除会员：" + (array.Length - 1));
                         return;
                     }
                     MessageBoxEx.Show("批量删除会员失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -215,11 +214,11 @@ namespace JaldaLio.FormsMember
                     {
                         return;
                     }
-                    memCard.ClearPoint(text2.Substring(0, text2.Length - 1));
+                    memCard.UpdateZeroAll(text2.Substring(0, text2.Length - 1));
                     MessageBoxEx.Show("会员积分清零成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.method_7();
+                    this.RefreshList();
                     string[] array2 = text2.Split(',');
-                    Logger.AddLog("批量积分清零", ManagerType.ManagerMember, "总共：" + (array2.Length - 1) + "个会员积分被清零");
+                    SystemLogManager.writeOperationLog("批量积分清零", ManagerType.ManagerMember, "总共：" + (array2.Length - 1) + "个会员积分被清零");
                     return;
                 }
                 MessageBoxEx.Show("请勾选会员操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -243,10 +242,10 @@ namespace JaldaLio.FormsMember
                 {
                     return;
                 }
-                memCard.ClearAllPoint();
+                memCard.UpdateZeroAll();
                 MessageBoxEx.Show("所有会员积分清零成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.method_7();
-                Logger.AddLog("全部积分清零", ManagerType.ManagerMember, "清除所有会员的积分");
+                this.RefreshList();
+                SystemLogManager.writeOperationLog("全部积分清零", ManagerType.ManagerMember, "清除所有会员的积分");
             }
         }
     }

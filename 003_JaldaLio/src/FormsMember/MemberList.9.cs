@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using JaldaLio.BLL;
 using JaldaLio.Common;
-using JaldaLio.Model;
+using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.UserControlMember;
-using BelleRa;
 
 namespace JaldaLio.FormsMember
 {
@@ -24,9 +21,9 @@ namespace JaldaLio.FormsMember
             if (DevComponents.DotNetBar.MessageBoxEx.Show("此操作不可恢复,确定要清零吗?\n\n注意:会员清零操作是对\"所有查询出来的会员\".", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No)
             {
                 List<string> cardIDs = new List<string>();
-                // Resets every member the current search string_0 returns, re-queried here rather
+                // Resets every member the current search m_queryWhere returns, re-queried here rather
                 // than read from the grid, matching the dialog's warning.
-                DataTable table = new MemCard().GetListForSMS(this.string_0).Tables[0];
+                DataTable table = new MemCard().GetListForSMS(this.m_queryWhere).Tables[0];
                 foreach (DataRow row in table.Rows)
                 {
                     cardIDs.Add(row["CardID"].ToString());
@@ -38,9 +35,9 @@ namespace JaldaLio.FormsMember
                 else
                 {
                     DevComponents.DotNetBar.MessageBoxEx.Show("清零成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.LoadMem();
+                    this.RefreshList();
                     // Logged only after success; the count is the queried row count.
-                    UserOP.smethod_11("积分清零", ManagerType.ManagerMember, "总共有：" + table.Rows.Count + "个会员积分被清零");
+                    SystemLogManager.writeOperationLog("积分清零", ManagerType.ManagerMember, "总共有：" + table.Rows.Count + "个会员积分被清零");
                 }
             }
         }

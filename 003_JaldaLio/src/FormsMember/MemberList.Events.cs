@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using JaldaLio.FormsConsume;
-using JaldaLio.FormsSMS;
 using JaldaLio.CysaLix.BLL;
-using JaldaLio.CysaLix.DAL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.SystemManager;
-using ZENRARENControlLibrary.ZENRARENBasePublicForm;
 using ZENRARENControlLibrary.ZENRARENForms;
-using ZENRARENControlLibrary.ZENRARENInput;
-using ZENRARENControlLibrary.ZENRARENTools;
-using ZENRARENControlLibrary.ZENRARENWaitBox;
 using JaldaLio.frmReport;
 namespace JaldaLio.FormsMember
 {
@@ -45,7 +39,7 @@ namespace JaldaLio.FormsMember
             id = row.Cells[2].Value.ToString();
             string trueName = row.Cells[3].Value.ToString();
             //标记卡是否失效
-            DataSet ds = new MemCard().GetNotIsDeleteModelByID(" cardid='"+id.Replace("'", "''")+"'");
+            DataSet ds = new MemCard().GetList(" cardid='"+id.Replace("'", "''")+"'");
             // This reads the first row of the result, so a non-deleted card must exist for the id.
             // If none exists, every menu action fails here, even Edit and Delete, which do not use
             // the expiry data.
@@ -60,11 +54,11 @@ namespace JaldaLio.FormsMember
             {
                 case "ToolStripMenuItem_Edit":
                     //会员资料编辑
-                    if (ComRights.FormRights(DSNAME_QX_INFOS, "2-014"))
+                    if (LoginManager.Instance.getLoginerAuth("2-014"))
                     {
                         // Rights code 2-014 gates editing. The card id is read again from column
                         // 2, the same value as id.
-                        method_15(row.Cells[2].Value.ToString());
+                        ShowMemberInfo(row.Cells[2].Value.ToString());
                     }
                     else
                     {
@@ -74,7 +68,7 @@ namespace JaldaLio.FormsMember
 
                 case "toolStripMenuItem_Delete":
                     // Rights code 2-015 gates deletion.
-                    if (ComRights.FormRights(DSNAME_QX_INFOS, "2-015"))
+                    if (LoginManager.Instance.getLoginerAuth("2-015"))
                     {
                         deleteMember();
                     }
@@ -111,8 +105,8 @@ namespace JaldaLio.FormsMember
                         #endregion
                         #region 调用充值窗体
                         var rc = new RechargeMoney(lockID);
-                        // method_7 is handed over as the dialog's Updater callback.
-                        rc.Updater = method_7;
+                        // RefreshList is handed over as the dialog's MemListRefresh callback.
+                        rc.MemListRefresh += RefreshList;
                         rc.CurrentRecType = 1;
                         //窗体显示
                         rc.ShowDialog();
@@ -137,8 +131,8 @@ namespace JaldaLio.FormsMember
                 case "ToolStripMenuItem_LossLock":
                     {
                         //挂失解锁
-                        var fs = new FromState();
-                        fs.Updater = method_7;
+                        var fs = new MemOther();
+                        fs.Updater = RefreshList;
                         fs.OtherType = 1;
                         // The dialog gets the card model loaded fresh by card id, not built from
                         // the grid row.
@@ -158,7 +152,7 @@ namespace JaldaLio.FormsMember
                         #endregion
                         #region 会员转账
                         MemOther frm = new MemOther();
-                        frm.Updater = method_7;
+                        frm.Updater = RefreshList;
                         frm.OtherType = 2;
                         frm.MemInfo = new MemCard().GetModel(id);
                         //会员转账
@@ -226,8 +220,7 @@ namespace JaldaLio.FormsMember
                                 listSendSMS.Add(new ModelMemCard
                                 {
                                     CardID = checkedRow.Cells[2].Value.ToString(),
-                                    TrueName = checkedRow.Cells[3].Value.ToString(),
-                                    Name = checkedRow.Cells[4].Value.ToString(),
+                                    Name = checkedRow.Cells[3].Value.ToString(),
                                     Mobile = checkedRow.Cells[5].Value.ToString()
                                 });
                             }
@@ -244,7 +237,7 @@ namespace JaldaLio.FormsMember
                     {
                         #region 会员短信
                         //查询出要发送短信的会员信息
-                        var dt = new MemCard().GetListForSMS(string_0).Tables[0];
+                        var dt = new MemCard().GetListForSMS(m_queryWhere).Tables[0];
                         List<ModelMemCard> listSendSMS = new List<ModelMemCard>();
                         foreach (DataRow dr in dt.Rows)
                         {
@@ -288,7 +281,7 @@ namespace JaldaLio.FormsMember
                     {
                         #region 发送邮件
                         // This uses the same query as the SMS list but takes the Email column.
-                        var listEmail = new MemCard().GetListForSMS(string_0).Tables[0];
+                        var listEmail = new MemCard().GetListForSMS(m_queryWhere).Tables[0];
                         var li = new List<ModelMemCard>();
                         foreach (DataRow org in listEmail.Rows)
                         {

@@ -4,31 +4,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using NickLee.Common;
-using NickLee.Common.DBUtility;
-using NickLee.Common.WinFormUtility;
-using DotNet.IDAL;
-using DotNet.BLL;
-using DotNet.Model;
-using ZENRARENControlLibrary.Win.Form;
-using ZENRARENCommonFunction.ButtonFunction;
-using ZENRARENCommonFunction.AuthorizeFunction;
-using ZENRARENCommonFunction.MenuFunction;
-using ZENRARENCommonFunction.UserFunction;
-using ZENRARENCommonFunction.DataBaseFunction;
-using ZENRARENCommonFunction.OtherFunction.AboutInfo;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Modules;
-using JaldaLio.Modules.SMS;
-using NickLee.DataChange;
 using JaldaLio.Controls;
 using ZENRARENControlLibrary.TextBoxEx;
-using NickLee.Services.ICCardHelper;
 using JaldaLio.FormsProduct;
-using BelleRa.Print;
-using ZENRARENControlLibrary.Win.ControlHelper;
-using FastReport;
 
 namespace JaldaLio.FormsMember
 {
@@ -44,6 +25,7 @@ namespace JaldaLio.FormsMember
         private List<GridField> m_memberGridList;
         private string m_treeWhere;
         private FormStateDiagram m_stateDiagram;
+        private string m_exportFileName;
         #endregion
 
         #region 控件
@@ -165,7 +147,7 @@ namespace JaldaLio.FormsMember
         {
             // Right "2-017" controls both export buttons together. Each branch sets both, so the
             // two buttons are always shown or hidden as a pair.
-            if (AuthorizeHelper.CheckRight(AuthorizeHelper.GetCurrentRights(), "2-017"))
+            if (LoginManager.Instance.getLoginerAuth("2-017"))
             {
                 alButton_exle.Visible = true;
                 toolStripButton_DataExport.Visible = true;
@@ -179,7 +161,23 @@ namespace JaldaLio.FormsMember
             method_6();
             BindPager();
             InitQueryControls();
-            searchMemberControl.InitControl();
+            searchMemberControl.CardID = "";
+        }
+
+        /// <summary>
+        /// The second page lists every member of the current filter at once (the list the Excel
+        /// export writes); the first page goes back to the paged list.
+        /// </summary>
+        private void xtraTabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (xtraTabControl1.SelectedTab == xtraTabPage2)
+            {
+                getLevelInfo();
+            }
+            else
+            {
+                RefreshList();
+            }
         }
 
         /// <summary>
@@ -202,7 +200,7 @@ namespace JaldaLio.FormsMember
                 while (enumerator.MoveNext())
                 {
                     ModelCardLevel current = enumerator.Current;
-                    TreeNode node2 = new TreeNode(current.Level_Name);
+                    TreeNode node2 = new TreeNode(current.LevelName);
                     // The node name carries the level ID after a fixed prefix, so ID 3 gives
                     // "level_3". With no levels cached, the root has no children.
                     node2.Name = "level_" + current.ID;
@@ -253,7 +251,7 @@ namespace JaldaLio.FormsMember
                     ModelCardLevel level = levelEnumerator.Current;
                     // Each entry shows the level name and keeps the level ID as its value,
                     // matching the IDs used in the tree node names.
-                    query_level.Items.Add(new DictionaryEntry(level.Level_Name, level.ID));
+                    query_level.Items.Add(new DictionaryEntry(level.LevelName, level.ID));
                 }
             }
             finally
@@ -318,7 +316,7 @@ namespace JaldaLio.FormsMember
             // size and index.
             pager_List.RecordCount = m_recordCount;
             pager_List.PageSize = m_pageSize;
-            pager_List.PageIndex = m_pageIndex;
+            pager_List.CurrentPageIndex = m_pageIndex;
             pager_List.Bind();
         }
         #endregion
@@ -327,29 +325,6 @@ namespace JaldaLio.FormsMember
         public override void ProcessHotkey(string hotKeyID)
         {
             base.ProcessHotkey(hotKeyID);
-            if (hotKeyID == "1020")
-            {
-                if (ZENRARENConfig.Sys_UseICCard != 0)
-                {
-                    // A new reader is created on each key press, and its handler is attached
-                    // before ReadCard is called.
-                    ICCardMgr icCard = new ICCardMgr();
-                    icCard.ICCardReaded += new ICCardReadDelegateFunction(ic_ICCardReaded);
-                    icCard.ReadCard();
-                }
-                else
-                {
-                    // Focus plus SelectAll means the next typed or scanned number replaces the old
-                    // one instead of being appended to it.
-                    searchMemberControl.txtCardNumber.Focus();
-                    searchMemberControl.txtCardNumber.SelectAll();
-                }
-                return;
-            }
-            if (hotKeyID == "1030")
-            {
-                searchMemberControl.OpenSearch();
-            }
             switch (hotKeyID)
             {
                 case "1020":
@@ -357,7 +332,7 @@ namespace JaldaLio.FormsMember
                     {
                         ICCardMgr icCard = new ICCardMgr();
                         icCard.ICCardReaded += new ICCardReadDelegateFunction(OnCardNumberRead);
-                        icCard.ReadCard();
+                        icCard.Show();
                     }
                     else
                     {
@@ -366,7 +341,7 @@ namespace JaldaLio.FormsMember
                     }
                     break;
                 case "1030":
-                    searchMemberControl.OpenSearch();
+                    searchMemberControl.ShowMemberList();
                     break;
             }
         }
@@ -377,7 +352,7 @@ namespace JaldaLio.FormsMember
         private void OnCardNumberRead(string cardNumber)
         {
             searchMemberControl.txtCardNumber.Text = cardNumber;
-            searchMemberControl.Search();
+            searchMemberControl.CardInputKeyDown();
         }
         #endregion
     }

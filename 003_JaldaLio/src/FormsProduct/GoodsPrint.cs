@@ -30,18 +30,28 @@ namespace JaldaLio.FormsProduct
         private IContainer components;
         private PanelEx panelEx11;
         private GroupBox groupBox_OK;
-        private ButtonEx.ZenrarenButtonEx btnExit;
-        private ButtonEx.ZenrarenButtonEx btnPrint;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnExit;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnPrint;
         private GroupBox groupBox_Can;
         private CheckedListBox ListBox_Yes;
         private CheckedListBox ListBox_Fields;
-        private ButtonEx.ZenrarenButtonEx btnOK;
-        private ButtonEx.ZenrarenButtonEx btnOut;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnOK;
+        private ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx btnOut;
         private GroupBox groupBox1;
         private DataGridView dataGridView_List;
         private DataGridViewTextBoxColumn ID;
         private DataGridViewTextBoxColumn GoodsCode;
         private DataGridViewTextBoxColumn GName;
+
+        public GoodsPrint()
+        {
+            this.InitializeComponent();
+            // The grid shows its designer columns and the chosen fields only (BuildGridColumns).
+            this.dataGridView_List.AutoGenerateColumns = false;
+            // The goods fields AddGoodsFields fills are the list FindField and LoadFieldLists read.
+            this.goodsFields = new List<GridField>();
+            this.fieldsList = this.goodsFields;
+        }
 
         private GridField FindField(string fieldName)
         {
@@ -240,7 +250,7 @@ namespace JaldaLio.FormsProduct
             }
             else
             {
-                new INIFile().IniWriteValue("config", "ListField", builder.ToString());
+                new INIFile().IniWriteValue("config", "ProductVisibleField", builder.ToString());
                 ZENRARENConfig.Face_GListField = builder.ToString();
             }
             this.RefreshGrid();
@@ -399,10 +409,10 @@ namespace JaldaLio.FormsProduct
             this.ListBox_Fields = new CheckedListBox();
             this.groupBox_OK = new GroupBox();
             this.ListBox_Yes = new CheckedListBox();
-            this.btnExit = new ButtonEx.ZenrarenButtonEx();
-            this.btnOK = new ButtonEx.ZenrarenButtonEx();
-            this.btnOut = new ButtonEx.ZenrarenButtonEx();
-            this.btnPrint = new ButtonEx.ZenrarenButtonEx();
+            this.btnExit = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.btnOK = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.btnOut = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
+            this.btnPrint = new ZENRARENControlLibrary.ButtonEx.ZenrarenButtonEx();
             this.panelEx11.SuspendLayout();
             this.groupBox1.SuspendLayout();
             ((ISupportInitialize) this.dataGridView_List).BeginInit();

@@ -4,16 +4,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using JaldaLio;
 using JaldaLio.Common;
-using JaldaLio.SystemManager;
+using JaldaLio.FormsMember;
 using JaldaLio.ZENRARENControls;
-using JaldaLio.ZENRARENControls.Help;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Modules;
 using ZENRARENControlLibrary.TextBoxEx;
-using ZENRARENCommonFunction.OtherHelp;
 
 namespace JaldaLio.FormsProduct
 {
@@ -27,7 +26,7 @@ namespace JaldaLio.FormsProduct
         {
             if (this.textBox_GoodsCode.Text.Length < 3)
             {
-                base.ShowMessage("套餐编号不能为空！");
+                MessageBoxEx.Show("套餐编号不能为空！");
                 return false;
             }
             return true;
@@ -42,12 +41,12 @@ namespace JaldaLio.FormsProduct
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return this.list_0;
+                return this.kickbackList;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.list_0 = value;
+                this.kickbackList = value;
             }
         }
 
@@ -64,7 +63,7 @@ namespace JaldaLio.FormsProduct
                 {
                     // Index 0 or no selection (-1) means the row has no staff class chosen, so it
                     // is left out.
-                    if (kickback.STClassify.SelectedIndex <= 0)
+                    if (kickback.GetcboDep.SelectedIndex <= 0)
                     {
                         continue;
                     }
@@ -74,13 +73,13 @@ namespace JaldaLio.FormsProduct
                     if (kickback.Tag != null)
                     {
                         modelProductKickback.ID = ((ModelProductKickback)kickback.Tag).ID;
-                        modelProductKickback.KBID = ((ModelProductKickback)kickback.Tag).KBID;
+                        modelProductKickback.ProductCode = ((ModelProductKickback)kickback.Tag).ProductCode;
                     }
-                    modelProductKickback.STClassID = (int)((ComplexItemModel)kickback.STClassify.SelectedItem).ClassID;
+                    modelProductKickback.DepId = (int)((ComplexItemModel)kickback.GetcboDep.SelectedItem).ValueMember;
                     // 1 when the money option is checked, 2 otherwise.
-                    modelProductKickback.KickbackType = (kickback.radioButton_Money.Checked ? 1 : 2);
+                    modelProductKickback.MoneyType = (kickback.GetrbtnMoney.Checked ? 1 : 2);
                     // Convert.ToDecimal throws FormatException on empty or non-numeric text.
-                    modelProductKickback.Kickback = Convert.ToDecimal(kickback.textBox_Kickback.Text.Trim());
+                    modelProductKickback.MoneyLimit = Convert.ToDecimal(kickback.GettxtAmount.Text.Trim());
                     this.ProductKickbackList.Add(modelProductKickback);
                 }
             }
@@ -101,7 +100,7 @@ namespace JaldaLio.FormsProduct
                 string text = "";
                 int num = 0;
                 // The money fields have StringConstant.moneyFormat1 stripped before conversion.
-                ModelGoods model = new ModelGoods(this.textBox_GoodsCode.Text, Convert.ToInt32(this.comboBox_Class.SelectedValue.ToString()), this.textBox_GoodsName.Text, this.textBox_NameCode.Text, "套", Convert.ToDecimal(this.textBox_Number.Text), 0M, Convert.ToDecimal(this.qfChptNyn.Text.Replace(StringConstant.moneyFormat1, "")), Convert.ToDecimal(this.textBox_Price.Text.Replace(StringConstant.moneyFormat1, "")), Convert.ToInt32(this.hiHyoYbtL.Text), 0M, 3, Convert.ToInt32(this.rdoIsPoint.Checked ? "1" : "0"), DateTime.Now, Convert.ToInt32(((DictionaryEntry)this.comboBox_Type.SelectedItem).Value.ToString()), Convert.ToDecimal(this.txtMoney.Text), Convert.ToDecimal(this.txt_MemPrice.Text.Replace(StringConstant.moneyFormat1, "")));
+                ModelGoods model = new ModelGoods(this.textBox_GoodsCode.Text, Convert.ToInt32(this.comboBox_Class.SelectedValue.ToString()), this.textBox_GoodsName.Text, this.textBox_NameCode.Text, "套", Convert.ToDecimal(this.textBox_Number.Text), 0M, Convert.ToDecimal(this.textBox_OriginalPrice.Text.Replace(StringConstant.moneyFormat1, "")), Convert.ToDecimal(this.textBox_Price.Text.Replace(StringConstant.moneyFormat1, "")), Convert.ToInt32(this.textBox_ValidDay.Text), 0M, 3, Convert.ToInt32(this.rdoIsPoint.Checked ? "1" : "0"), DateTime.Now, Convert.ToInt32(((DictionaryEntry)this.comboBox_Type.SelectedItem).Value.ToString()), Convert.ToDecimal(this.txtMoney.Text), Convert.ToDecimal(this.txt_MemPrice.Text.Replace(StringConstant.moneyFormat1, "")));
                 // The button caption decides between update and insert.
                 if (this.button_Save.Text == "修改")
                 {
@@ -118,7 +117,7 @@ namespace JaldaLio.FormsProduct
                 // selected for retyping.
                 if (num == -1)
                 {
-                    base.ShowMessage(string.Concat(new string[]
+                    MessageBoxEx.Show(string.Concat(new string[]
                     {
                         "编号为",
                         this.textBox_GoodsCode.Text,
@@ -132,36 +131,36 @@ namespace JaldaLio.FormsProduct
                 // count.
                 if (num == 1)
                 {
-                    LogHelper.WriterLog("商品" + text, ManagerType.ManagerOther, string.Format("商品" + text + "，编号：{0}，名称：{1}，数量：{2}", model.Code, this.textBox_GoodsName.Text, this.textBox_Number.Text));
-                    base.ShowMessage("商品" + text + "成功");
+                    SystemLogManager.writeOperationLog("商品" + text, ManagerType.ManagerOther, string.Format("商品" + text + "，编号：{0}，名称：{1}，数量：{2}", model.GoodsCode, this.textBox_GoodsName.Text, this.textBox_Number.Text));
+                    MessageBoxEx.Show("商品" + text + "成功");
                     base.Close();
                     return;
                 }
-                base.ShowMessage("套餐" + text + "失败,请重试.");
+                MessageBoxEx.Show("套餐" + text + "失败,请重试.");
                 string s = string.Concat(new string[]
                 {
                     "所影响的行数为:",
                     num.ToString(),
                     " 套餐编号:",
-                    model.Code,
+                    model.GoodsCode,
                     "套餐名称:",
                     this.textBox_GoodsName.Text
                 });
-                Msg.YfbMsgBox("套餐" + text + "错误", s, "IxdeVia.FormUI.FormsProduct.button_Save_Click");
+                MessageBoxEx.Show(s, "套餐" + text + "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGoodsSelected(ModelGoods goods)
         {
-            // Goods with Quantity 3 are combos, and a combo cannot contain another combo.
-            if (goods.Quantity != 3)
+            // Goods with GoodsType 3 are combos, and a combo cannot contain another combo.
+            if (goods.GoodsType != 3)
             {
                 this.AddComboGoods(goods);
-                this.method_7();
+                this.ShowComboGoods();
                 return;
             }
-            base.ShowMessage("不能选择套餐商品！");
+            MessageBoxEx.Show("不能选择套餐商品！");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -171,9 +170,9 @@ namespace JaldaLio.FormsProduct
             {
                 // Picking goods already in the combo adds one to their quantity without asking for
                 // a number.
-                if (goods.Code == modelComboGoods.ProductID)
+                if (goods.GoodsCode == modelComboGoods.GoodsCode)
                 {
-                    modelComboGoods.Quantity++;
+                    modelComboGoods.Number++;
                     return;
                 }
             }
@@ -184,14 +183,14 @@ namespace JaldaLio.FormsProduct
             {
                 return;
             }
-            // Fractions are allowed only for goods with Quantity 2; for others, 2.5 % 1 = 0.5 is
+            // Fractions are allowed only for goods with GoodsType 2; for others, 2.5 % 1 = 0.5 is
             // nonzero, so 2.5 is refused.
-            if (goods.Quantity != 2 && inPutNumber.productNumber % 1M != 0M)
+            if (goods.GoodsType != 2 && inPutNumber.productNumber % 1M != 0M)
             {
-                base.ShowMessage("商品数量不能有小数 ！");
+                MessageBoxEx.Show("商品数量不能有小数 ！");
                 return;
             }
-            this.productList.Add(new ModelComboGoods("", goods.ID, goods.Code, goods.Name, inPutNumber.productNumber, goods.Price));
+            this.productList.Add(new ModelComboGoods("", goods.ID, goods.GoodsCode, goods.Name, inPutNumber.productNumber, goods.Price));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -247,7 +246,7 @@ namespace JaldaLio.FormsProduct
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnClassFormClosed(string className)
         {
-            this.method_5();
+            this.BindGoodsClass();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using JaldaLio;
 using JaldaLio.Common;
 using JaldaLio.Modules;
-using JaldaLio.SystemManager;
+using JaldaLio.FormsMember;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.CysaLix;
 using JaldaLio.CysaLix.BLL;
@@ -34,7 +34,7 @@ namespace JaldaLio.FormsProduct
         private ZenrarenTextBoxEx textBox_GoodsName;
         private ZenrarenTextBoxEx textBox_GoodsCode;
         private Label label2;
-        private ZenrarenMoneyTextBox textBox_Price;
+        private ZENRARENMoneyTextBox textBox_Price;
         private Label label4;
         private ComboBox comboBox_Type;
         private LinkLabel lbtn_class;
@@ -43,9 +43,9 @@ namespace JaldaLio.FormsProduct
         private CheckBox checkBox_AutoCode;
         private ZenrarenTextBoxEx textBox_NameCode;
         private Label label9;
-        private ZenrarenMoneyTextBox textBox_OriginalPrice;
+        private ZENRARENMoneyTextBox textBox_OriginalPrice;
         private Label label6;
-        private ZenrarenMoneyTextBox txt_MemPrice;
+        private ZENRARENMoneyTextBox txt_MemPrice;
         private Label label7;
         private Label label_ValidDay;
         private ZenrarenTextBoxEx textBox_ValidDay;
@@ -65,6 +65,14 @@ namespace JaldaLio.FormsProduct
         private ZENRARENKickback intKickback2;
         private Label label10;
         private ZenrarenTextBoxEx textBox_Number;
+
+        public ProductComboPrint()
+        {
+            this.InitializeComponent();
+            this.comboProductID = "";
+            this.productList = new List<ModelComboGoods>();
+            this.kickbackList = new List<ModelProductKickback>();
+        }
         private void BindGoodsClass()
         {
             DataSet list = new GoodsClass().GetList(" ID=3 or ParentID=3");
@@ -92,36 +100,36 @@ namespace JaldaLio.FormsProduct
                 {
                     // Original price is the sum of purchase price times count. For example, items
                     // at 30 and 20 with counts 2 and 1 give 80.
-                    total += new Goods().GetModel(goods.goodsCode).GoodsJinHuoPrice * goods.goodsCount;
-                    this.dataGridViewComboProduct.Rows.Add(new object[] { goods.goodsCode, goods.goodsName, goods.goodsCount.ToString(), goods.goodsPrice });
+                    total += new Goods().GetModel(goods.GoodsCode).BuyPrice * goods.Number;
+                    this.dataGridViewComboProduct.Rows.Add(new object[] { goods.GoodsCode, goods.Name, goods.Number.ToString(), goods.Price });
                 }
             }
             this.textBox_OriginalPrice.Text = total.ToString(StringConstant.moneyFormat);
         }
         private void BindStaffClass()
         {
-            this.intKickback1.StaffClassComboBox.Items.Clear();
-            this.intKickback2.StaffClassComboBox.Items.Clear();
-            this.intKickback3.StaffClassComboBox.Items.Clear();
+            this.intKickback1.GetcboDep.Items.Clear();
+            this.intKickback2.GetcboDep.Items.Clear();
+            this.intKickback3.GetcboDep.Items.Clear();
             // The same item instances are shared by all three combo boxes. The placeholder with
             // value -1 stays at index 0.
             ComplexItemModel item = new ComplexItemModel("请选择", -1);
-            this.intKickback1.StaffClassComboBox.Items.Add(item);
-            this.intKickback1.StaffClassComboBox.SelectedIndex = 0;
-            this.intKickback2.StaffClassComboBox.Items.Add(item);
-            this.intKickback2.StaffClassComboBox.SelectedIndex = 0;
-            this.intKickback3.StaffClassComboBox.Items.Add(item);
-            this.intKickback3.StaffClassComboBox.SelectedIndex = 0;
+            this.intKickback1.GetcboDep.Items.Add(item);
+            this.intKickback1.GetcboDep.SelectedIndex = 0;
+            this.intKickback2.GetcboDep.Items.Add(item);
+            this.intKickback2.GetcboDep.SelectedIndex = 0;
+            this.intKickback3.GetcboDep.Items.Add(item);
+            this.intKickback3.GetcboDep.SelectedIndex = 0;
             List<ModelStaffClass> list = new StaffClass().GetModelList();
             if ((list != null) && (list.Count != 0))
             {
                 foreach (ModelStaffClass staffClass in list)
                 {
-                    item = new ComplexItemModel(staffClass.StaffClassName, staffClass.ID);
+                    item = new ComplexItemModel(staffClass.ClassName, staffClass.ID);
                     item.Tag = staffClass;
-                    this.intKickback1.StaffClassComboBox.Items.Add(item);
-                    this.intKickback2.StaffClassComboBox.Items.Add(item);
-                    this.intKickback3.StaffClassComboBox.Items.Add(item);
+                    this.intKickback1.GetcboDep.Items.Add(item);
+                    this.intKickback2.GetcboDep.Items.Add(item);
+                    this.intKickback3.GetcboDep.Items.Add(item);
                 }
             }
         }
@@ -130,22 +138,22 @@ namespace JaldaLio.FormsProduct
             this.Text = "修改套餐";
             this.button_Save.Text = "修改";
             this.textBox_GoodsCode.Text = this.update.GoodsCode;
-            this.comboBox_Class.SelectedValue = this.update.GoodsClass;
-            this.textBox_GoodsName.Text = this.update.GoodsName;
-            this.textBox_NameCode.Text = this.update.GoodsPinYin;
-            this.textBox_Number.Text = this.update.GoodsAmount.ToString();
-            this.textBox_OriginalPrice.Text = this.update.GoodsJinHuoPrice.ToString();
-            this.textBox_Price.Text = this.update.GoodsPrice.ToString();
-            this.textBox_ValidDay.Text = this.update.GoodsValidDay.ToString();
+            this.comboBox_Class.SelectedValue = this.update.ClassID;
+            this.textBox_GoodsName.Text = this.update.Name;
+            this.textBox_NameCode.Text = this.update.NameCode;
+            this.textBox_Number.Text = this.update.Number.ToString();
+            this.textBox_OriginalPrice.Text = this.update.BuyPrice.ToString();
+            this.textBox_Price.Text = this.update.Price.ToString();
+            this.textBox_ValidDay.Text = this.update.Point.ToString();
             // Only 1 counts as a point-count package. Every other value selects rdoPoint.
-            this.rdoIsPoint.Checked = this.update.IsPointCountGoods == 1;
+            this.rdoIsPoint.Checked = this.update.IsPoint == 1;
             this.rdoPoint.Checked = !this.rdoIsPoint.Checked;
             // SelectedIndex is taken straight from GoodsUnitID, so it must be 0, 1 or 2 and follow
             // the item order in BindKickbackType; any other value throws
             // ArgumentOutOfRangeException.
-            this.comboBox_Type.SelectedIndex = this.update.GoodsUnitID;
-            this.txtMoney.Text = this.update.GoodsDiscountMoney.ToString();
-            this.txt_MemPrice.Text = this.update.GoodsMemberPrice.ToString();
+            this.comboBox_Type.SelectedIndex = this.update.MoneyType;
+            this.txtMoney.Text = this.update.MoneyLimit.ToString();
+            this.txt_MemPrice.Text = this.update.MemPrice.ToString();
             this.ShowProductKickback();
         }
         private void ShowProductKickback()
@@ -186,26 +194,26 @@ namespace JaldaLio.FormsProduct
             {
                 return;
             }
-            foreach (ComplexItemModel model in kickback.StaffClassComboBox.Items)
+            foreach (ComplexItemModel model in kickback.GetcboDep.Items)
             {
                 // The cast requires Value to be a boxed int, as BindStaffClass adds. If nothing
                 // matches, the placeholder stays selected.
-                if ((int)model.Value == productKickback.staffClassID)
+                if ((int)model.ValueMember == productKickback.DepId)
                 {
-                    kickback.StaffClassComboBox.SelectedItem = model;
+                    kickback.GetcboDep.SelectedItem = model;
                     break;
                 }
             }
             // Type 1 is a ratio, and any other type is shown as a fixed amount.
-            if (productKickback.kickbackType == 1)
+            if (productKickback.MoneyType == 1)
             {
-                kickback.RadioButtonRatio.Checked = true;
+                kickback.GetrbtnProportion.Checked = true;
             }
             else
             {
-                kickback.RadioButtonMoney.Checked = true;
+                kickback.GetrbtnMoney.Checked = true;
             }
-            kickback.KickbackTextBox.Text = productKickback.kickbackValue.ToString();
+            kickback.GettxtAmount.Text = productKickback.MoneyLimit.ToString();
             kickback.Tag = productKickback;
         }
         private void ProductComboPrint_Load(object sender, EventArgs e)
@@ -246,15 +254,15 @@ namespace JaldaLio.FormsProduct
                     ModelGoods model = new Goods().GetModel(goodsCode);
                     // Goods with GoodsProperty 3 are packages themselves and are not added to this
                     // package.
-                    if (model.GoodsProperty == 3)
+                    if (model.GoodsType == 3)
                     {
-                        MessageBoxEx.Show("选择的商品\"" + model.GoodsName + "\"为套餐,系统将为您自动跳过");
+                        MessageBoxEx.Show("选择的商品\"" + model.Name + "\"为套餐,系统将为您自动跳过");
                     }
                     else
                     {
                         // Each preselected product starts with a count of 1 and its own selling
                         // price.
-                        this.productList.Add(new ModelComboGoods("", model.Id, model.GoodsCode, model.GoodsName, 1M, model.GoodsPrice));
+                        this.productList.Add(new ModelComboGoods("", model.ID, model.GoodsCode, model.Name, 1M, model.Price));
                     }
                 }
             }

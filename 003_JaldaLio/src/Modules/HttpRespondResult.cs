@@ -1,10 +1,8 @@
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.CysaLix.IDAL;
-using JaldaLio.CysaLix.DALFactory;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.FormsProduct;
 using JaldaLio.Common;
-using Tool;
 using System.Security.Cryptography;
 
 namespace JaldaLio.Modules

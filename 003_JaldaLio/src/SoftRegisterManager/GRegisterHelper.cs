@@ -33,6 +33,13 @@ namespace JaldaLio.SoftRegisterManager
         public static string m_strStationName = "";
 
         /// <summary>
+        /// 客户端类型 and 软件类型 the program reports to the vendor's cloud service.
+        /// </summary>
+        public const string 后台管理 = "后台管理";
+
+        public const string 会员管理系统通用版 = "会员管理系统通用版";
+
+        /// <summary>
         /// 校验注册码: keys come only from the vendor's registration service, which refuses here,
         /// so no code is accepted.
         /// </summary>

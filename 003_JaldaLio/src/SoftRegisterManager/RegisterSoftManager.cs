@@ -6,6 +6,7 @@ using System.IO;
 using System.Management;
 using System.Collections;
 using ZENRARENCommonFunction.Common;
+using JaldaLio.Common.DEncrypt;
 using System.IO.Compression;
 
 namespace JaldaLio.SoftRegisterManager
@@ -59,8 +60,8 @@ namespace JaldaLio.SoftRegisterManager
             now = DateTime.Now;
             now = now.Date;
             now = now.AddDays(10);
-            untilserver = (String)(CEncoder.EncryptDES(now.ToString(), "TZXWANGL"));
-            xiyiserver = (String)(CEncoder.EncryptDES("W", "TZXWANGL"));
+            untilserver = (String)(DESEncrypt.Encrypt(now.ToString(), "TZXWANGL"));
+            xiyiserver = (String)(DESEncrypt.Encrypt("W", "TZXWANGL"));
             string sql = "insert into t_System(untilserver,xiyiserver,servernum,beiyong,beiyong2)values('"
                 + untilserver + "','" + xiyiserver + "','" + xiyiserver + "','" + "本店店名" + "','"
                 + "本店所在地址" + "')";

@@ -194,11 +194,11 @@ namespace JaldaLio.SystemManager
                 DictionaryEntry selectedItem = (DictionaryEntry)this.ListBox_Fields.SelectedItem;
                 string key = selectedItem.Key.ToString();
                 string str2 = selectedItem.Value.ToString();
-                // A copy goes in above the item and the original is then removed, so the item
-                // moves up by one. The copy does not keep the old tick, so the next lines tick it
-                // and select it again.
-                this.ListBox_Fields.Items.Insert(this.ListBox_Fields.SelectedIndex - 1, new DictionaryEntry(key, str2));
-                this.ListBox_Fields.Items.RemoveAt(this.ListBox_Fields.SelectedIndex);
+                // A copy goes in above the item and the original, now one further down, is then
+                // removed, so the item moves up by one. The copy does not keep the old tick, so the
+                // next lines tick it and select it again.
+                this.ListBox_Fields.Items.Insert(this.selectedIndex - 1, new DictionaryEntry(key, str2));
+                this.ListBox_Fields.Items.RemoveAt(this.selectedIndex + 1);
 
                 // A moved item always ends up ticked, whatever its state was before.
                 this.ListBox_Fields.SetItemCheckState(this.selectedIndex - 1, CheckState.Checked);

@@ -8,6 +8,8 @@ using JaldaLio.CysaLix.Model;
 using ZENRARENControlLibrary.Common;
 using System.Drawing;
 using JaldaLio.FormsProduct;
+using JaldaLio.FormsMember;
+using JaldaLio.Modules;
 namespace JaldaLio.SystemManager
 {
     public partial class PromotionsAppend : KeyShortcutForm
@@ -16,40 +18,40 @@ namespace JaldaLio.SystemManager
         {
             if (textBox_Title.Text.Trim() == "")
             {
-                Common.Common.ShowMessageBox("请输入标题.");
+                MessageBoxFunction.showInfoMessageBox("请输入标题.");
                 textBox_Title.Focus();
                 textBox_Title.SelectAll();
                 return false;
             }
-            // int_0 holds the period kind: 0 one-off range, 1 weekly, 2 monthly, 3 birthday.
+            // timeType holds the period kind: 0 one-off range, 1 weekly, 2 monthly, 3 birthday.
             // Birthday needs no date check.
-            if (int_0 == 0)
+            if (timeType == 0)
             {
                 if (dtpStart.Value > dtpEnd.Value)
                 {
-                    Common.Common.ShowMessageBox("开始时间必须小于结束时间.");
+                    MessageBoxFunction.showInfoMessageBox("开始时间必须小于结束时间.");
                     return false;
                 }
             }
-            else if (int_0 == 1 || int_0 == 2)
+            else if (timeType == 1 || timeType == 2)
             {
                 // Only emptiness is checked here, not whether the list is well formed. Sunday
                 // counts as 0 in the weekly list.
                 if (txtDateEnun.Text == "")
                 {
-                    Common.Common.ShowMessageBox("当优惠期限为按周或按月时,必须填写具体的日期\n例如:要设置每周一、三、七开展活动,则填写1,3,0即可(系统默认星期天为0).");
+                    MessageBoxFunction.showInfoMessageBox("当优惠期限为按周或按月时,必须填写具体的日期\n例如:要设置每周一、三、七开展活动,则填写1,3,0即可(系统默认星期天为0).");
                     txtDateEnun.Focus();
                     return false;
                 }
             }
             // Points have to be a whole number, which is why the gift amount is parsed only when
             // the spending type is set to points.
-            if (int_1 == 1 && comboBox_Order_Type.SelectedIndex == 1)
+            if (activityType == 1 && comboBox_Order_Type.SelectedIndex == 1)
             {
                 int a;
                 if (!int.TryParse(textBox_Order_Gave.Text, out a))
                 {
-                    Common.Common.ShowMessageBox("请在赠送的积分栏填写整数!");
+                    MessageBoxFunction.showInfoMessageBox("请在赠送的积分栏填写整数!");
                     textBox_Order_Gave.Focus();
                     return false;
                 }
@@ -60,7 +62,7 @@ namespace JaldaLio.SystemManager
         {
             if (!Check()) return;
             string dateText;
-            if (int_0 == 0)
+            if (timeType == 0)
             {
                 // One-off periods are stored as "start|end" in yyyy-MM-dd; the quoted dashes keep
                 // the separator literal whatever the current culture, e.g.
@@ -78,35 +80,37 @@ namespace JaldaLio.SystemManager
             // on the amount boxes is what keeps them to plain integers.
             string moneyRule = string.Format("<rule RuleType=\"0\" Reach=\"{0}\" Gave=\"{1}\" IsDouble=\"{2}\"/>",
                 textBox_Money_Reach.Text, textBox_Money_Gave.Text, checkBox_Money_Double.Checked ? "1" : "0");
-            // RuleType comes from the key of the chosen order type (0, 1 or 2), which also sets
+            // RuleType comes from the code of the chosen order type (0, 1 or 2), which also sets
             // what Gave means: cash back, points, or an amount taken off.
             string orderRule = string.Format("<rule RuleType=\"{0}\" Reach=\"{1}\" Gave=\"{2}\" IsDouble=\"{3}\"/>",
-                ((ComplexItemModel)comboBox_Order_Type.SelectedItem).KeyName.ToString(), textBox_Order_Reach.Text, textBox_Order_Gave.Text, checkBox_Order_Double.Checked ? "1" : "0");
-            // Only the rule for the active type is saved. int_1 is 0 for top-up and 1 or 2 for
+                ((ComplexItemModel)comboBox_Order_Type.SelectedItem).ValueMember.ToString(), textBox_Order_Reach.Text, textBox_Order_Gave.Text, checkBox_Order_Double.Checked ? "1" : "0");
+            // Only the rule for the active type is saved. activityType is 0 for top-up and 1 or 2 for
             // spending or product, and both of those use the order panel.
-            string ruleContent = int_1 == 0 ? moneyRule : orderRule;
-            JaldaLio.CysaLix.Model.ModelActivityRule model =
-                new CysaLix.Model.ModelActivityRule(
-                textBox_Title.Text, 0, int_0, dateText, int_1, ruleContent, textBox_Remark.Text, MaiDanRenInfo.UserID);
+            string ruleContent = activityType == 0 ? moneyRule : orderRule;
+            JaldaLio.CysaLix.Model.ModelActivityRule model = new CysaLix.Model.ModelActivityRule
+            {
+                Title = textBox_Title.Text, Target = 0, DeadlineType = timeType, Deadline = dateText,
+                Type = activityType, Rule = ruleContent, Remark = textBox_Remark.Text, CreateTime = DateTime.Now
+            };
             // A non-zero CurrentActivityID means an existing rule is being edited and gets
             // updated; zero means a new rule is added.
             if (CurrentActivityID != 0)
             {
-                model.Id = CurrentActivityID;
+                model.ID = CurrentActivityID;
                 new ActivityRule().Update(model);
-                Common.Common.AddManagerLog("优惠活动设置", ManagerType.ManagerInsert, "编辑标题：" + textBox_Title.Text);
+                SystemLogManager.writeOperationLog("优惠活动设置", ManagerType.ManagerInsert, "编辑标题：" + textBox_Title.Text);
             }
             else
             {
                 new ActivityRule().Add(model);
-                Common.Common.AddManagerLog("优惠活动设置", ManagerType.ManagerInsert, "新增标题：" + textBox_Title.Text);
+                SystemLogManager.writeOperationLog("优惠活动设置", ManagerType.ManagerInsert, "新增标题：" + textBox_Title.Text);
             }
 
             // Listeners hear of the change only after the save and the log entry, so anything they
             // reload already holds the new rule.
-            if (activityAddedOrEditedHandler_0 != null)
+            if (activityAddedOrEdited != null)
             {
-                activityAddedOrEditedHandler_0("");
+                activityAddedOrEdited("");
             }
             this.Close();
         }
@@ -118,7 +122,7 @@ namespace JaldaLio.SystemManager
             string name = rb.Tag.ToString();
             if (name == "Only")
             {
-                int_0 = 0;
+                timeType = 0;
                 panel_Date.Visible = true;
                 panel_Date2.Visible = false;
             }
@@ -129,7 +133,7 @@ namespace JaldaLio.SystemManager
                 // Both date panels share one spot on the form, so the hidden one's position is
                 // reused.
                 panel_Date2.Location = panel_Date.Location;
-                int_0 = 1;
+                timeType = 1;
                 // Switching the period kind clears the day list so a weekly list is not carried
                 // over as a monthly one.
                 txtDateEnun.Text = "";
@@ -139,7 +143,7 @@ namespace JaldaLio.SystemManager
                 panel_Date.Visible = false;
                 panel_Date2.Visible = true;
                 panel_Date2.Location = panel_Date.Location;
-                int_0 = 2;
+                timeType = 2;
                 txtDateEnun.Text = "";
             }
             else if (name == "Birthday")
@@ -147,12 +151,14 @@ namespace JaldaLio.SystemManager
                 panel_Date.Visible = false;
                 panel_Date2.Visible = false;
                 txtDateEnun.Text = "";
-                int_0 = 3;
+                timeType = 3;
             }
         }
         private void BindGoodsClass()
         {
             DataTable dtClass = new GoodsClass().GetListByCache().Tables[0];
+            comboBox_Order_Class.DisplayMember = "ClassName";
+            comboBox_Order_Class.ValueMember = "ID";
             comboBox_Order_Class.DataSource = dtClass;
         }
         private void radioButton_Order_Goods_CheckedChanged(object sender, EventArgs e)
@@ -189,8 +195,8 @@ namespace JaldaLio.SystemManager
         private void OnGoodsSelected(JaldaLio.CysaLix.Model.ModelGoods goods)
         {
             label_GoodsOrClass_ID.Text = goods.ID.ToString();
-            label_GoodsInfo.Text = "产品名称:" + goods.GoodsName;
-            label_Title.Text = goods.GoodsName;
+            label_GoodsInfo.Text = "产品名称:" + goods.Name;
+            label_Goods_Hidden.Text = goods.Name;
         }
         private void linkLabel_ChooseGoods_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -226,7 +232,7 @@ namespace JaldaLio.SystemManager
         {
             ComplexItemModel temp = (sender as ComboBox).SelectedItem as ComplexItemModel;
             if (temp == null) return;
-            string str = temp.KeyName.ToString();
+            string str = temp.ValueMember.ToString();
             if (str == "0")
             {
                 label_Order_Sign.Text = "元 赠送";
@@ -245,12 +251,12 @@ namespace JaldaLio.SystemManager
         }
         private void comboBox_Order_Class_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The "Key" column supplies the shown title and the "Value" column supplies the id
+            // The "ClassName" column supplies the shown title and the "ID" column supplies the id
             // stored in the label.
-            string key = ((DataRowView)comboBox_Order_Class.SelectedItem)["Key"].ToString();
-            string value = ((DataRowView)comboBox_Order_Class.SelectedItem)["Value"].ToString();
+            string key = ((DataRowView)comboBox_Order_Class.SelectedItem)["ClassName"].ToString();
+            string value = ((DataRowView)comboBox_Order_Class.SelectedItem)["ID"].ToString();
             label_GoodsOrClass_ID.Text = value;
-            label_Title.Text = key;
+            label_Goods_Hidden.Text = key;
         }
 
         private void radioButton_Type_Money_CheckedChanged(object sender, EventArgs e)
@@ -264,7 +270,7 @@ namespace JaldaLio.SystemManager
                     panel_Money.Visible = true;
                     panel_Order.Visible = false;
                     panel_Goods.Visible = false;
-                    int_1 = 0;
+                    activityType = 0;
                 }
                 else if (name == "Consume")
                 {
@@ -272,7 +278,7 @@ namespace JaldaLio.SystemManager
                     panel_Order.Visible = true;
                     panel_Goods.Visible = false;
                     panel_Order.Location = panel_Money.Location;
-                    int_1 = 1;
+                    activityType = 1;
                 }
                 else if (name == "Goods")
                 {
@@ -283,7 +289,7 @@ namespace JaldaLio.SystemManager
                     // In product mode the order panel sits just below the goods panel, which takes
                     // the money panel's place.
                     panel_Order.Location = new Point(panel_Order.Location.X, panel_Goods.Location.Y + panel_Goods.Height);
-                    int_1 = 2;
+                    activityType = 2;
                 }
             }
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenrarenCommonFunction;
-using ZenrarenCommonFunction.CommonTimeInsteadOfLocal;
 
 namespace JaldaLio.SystemManager
 {

@@ -12,66 +12,22 @@ namespace JaldaLio.SystemManager
     using ZENRARENControlLibrary.TextBoxEx;
     using JaldaLio.CysaLix.BLL;
     using JaldaLio.CysaLix.Model;
+    using JaldaLio.FormsMember;
 
     public partial class PromotionsAppend : KeyShortcutForm
     {
         private ActivityAddedOrEditedHandler activityAddedOrEdited;
-        private ToolTip toolTip;
-        private ZenrarenButtonEx btnExit;
-        private ZenrarenButtonEx button_Save;
         public int CurrentActivityID;
-        private IContainer components;
-        private Dictionary<string, string> orderTypes;
+        private Dictionary<string, string> orderTypes = new Dictionary<string, string>();
         private int timeType;
         private int activityType;
-        private PanelEx panelEx11;
-        private ZenrarenTextBoxEx textBox_Order_Gave;
-        private ZenrarenTextBoxEx textBox_Title;
-        private Panel panel_Goods;
-        private Label label_SelectedName;
-        private Label label_GoodsOrClass_ID;
-        private Label label_GoodsInfo;
-        private LinkLabel linkLabel_ChooseGoods;
-        private ComboBox comboBox_Order_Class;
-        private RadioButton radioButton_Order_Goods;
-        private RadioButton radioButton_Order_Class;
-        private RadioButton radioButton_Type_Goods;
-        private Panel panel_Date;
-        private Label label7;
-        private DateTimePicker dtpEnd;
-        private DateTimePicker dtpStart;
-        private ZenrarenTextBoxEx textBox_Remark;
-        private Label label13;
-        private Panel panel1;
-        private RadioButton radioButton_Time_Only;
-        private RadioButton radioButton_Time_Week;
-        private RadioButton radioButton_Time_Month;
-        private RadioButton radioButton_Time_Birthday;
-        private Panel panel_Money;
-        private CheckBox checkBox_Money_Double;
-        private Label label5;
-        private ZenrarenTextBoxEx textBox_Money_Gave;
-        private Label label4;
-        private ZenrarenTextBoxEx textBox_Money_Reach;
-        private Label label_MoneyReach;
-        private Label label1;
-        private RadioButton radioButton_Type_Order;
-        private RadioButton radioButton_Type_Money;
-        private Label label6;
-        private Panel panel_Date2;
-        private ZenrarenTextBoxEx txtDateEnun;
-        private Label label12;
-        private Panel panel_Order;
-        private ComboBox comboBox_Order_Type;
-        private CheckBox checkBox_Order_Double;
-        private Label label_Order_Unit;
-        private Label label_Order_Sign;
-        private ZenrarenTextBoxEx textBox_Order_Reach;
-        private Label label11;
-        private Label label8;
-        private ContextMenuStrip contextMenuStrip_Right;
-        private ToolStripMenuItem ToolStripMenuItem_Edit;
-        private ToolStripMenuItem ToolStripMenuItem_Delete;
+
+        public delegate void ActivityAddedOrEditedHandler(string Msg);
+
+        public PromotionsAppend()
+        {
+            this.InitializeComponent();
+        }
 
         /// <summary>
         /// Handlers are added and removed with a compare-and-swap loop, so concurrent subscriptions
@@ -124,8 +80,8 @@ namespace JaldaLio.SystemManager
             this.orderTypes.Add("满就减", "2");
             // These names must match the ComplexItemModel property names used for display and
             // value.
-            this.comboBox_Order_Type.DisplayMember = "displayMember";
-            this.comboBox_Order_Type.ValueMember = "valueMember";
+            this.comboBox_Order_Type.DisplayMember = "DisplayMember";
+            this.comboBox_Order_Type.ValueMember = "ValueMember";
             foreach (KeyValuePair<string, string> pair in this.orderTypes)
             {
                 ComplexItemModel item = new ComplexItemModel(pair.Key, pair.Value);
@@ -145,7 +101,7 @@ namespace JaldaLio.SystemManager
         {
             this.label_GoodsInfo.Text = "";
             this.label_GoodsOrClass_ID.Text = "";
-            this.label_SelectedName.Text = "";
+            this.label_Goods_Hidden.Text = "";
             this.InitOrderTypes();
             this.dtpStart.Format = DateTimePickerFormat.Custom;
             this.dtpStart.CustomFormat = "yyyy'-'MM'-'dd";
@@ -166,15 +122,15 @@ namespace JaldaLio.SystemManager
             // check.
             ModelActivityRule rule = new JaldaLio.CysaLix.BLL.ActivityRule().GetModel(this.CurrentActivityID);
             this.textBox_Title.Text = rule.Title;
-            switch (rule.TimeType)
+            switch (rule.DeadlineType)
             {
                 case 0:
                     {
                         this.radioButton_Time_Only.Checked = true;
-                        // UseDate for fixed-date rules is "start|end"; a value without the
+                        // Deadline for fixed-date rules is "start|end"; a value without the
                         // separator leaves only one element and the index 1 read throws.
-                        string startDate = rule.UseDate.Split("|".ToCharArray())[0];
-                        string endDate = rule.UseDate.Split("|".ToCharArray())[1];
+                        string startDate = rule.Deadline.Split("|".ToCharArray())[0];
+                        string endDate = rule.Deadline.Split("|".ToCharArray())[1];
                         // An empty half keeps the default picker date set above, so "2024-01-01|"
                         // keeps the end at tomorrow.
                         if (!string.IsNullOrEmpty(startDate))
@@ -193,14 +149,14 @@ namespace JaldaLio.SystemManager
                     this.panel_Date2.Visible = true;
                     // Weekday and month-day lists are stored with surrounding commas, so ",1,3,"
                     // shows as "1,3" for editing.
-                    this.txtDateEnun.Text = rule.UseDate.Trim(",".ToCharArray());
+                    this.txtDateEnun.Text = rule.Deadline.Trim(",".ToCharArray());
                     break;
 
                 case 2:
                     this.radioButton_Time_Month.Checked = true;
                     this.panel_Date.Visible = false;
                     this.panel_Date2.Visible = true;
-                    this.txtDateEnun.Text = rule.UseDate.Trim(",".ToCharArray());
+                    this.txtDateEnun.Text = rule.Deadline.Trim(",".ToCharArray());
                     break;
 
                 // Birthday rules have no dates, so both date panels are hidden.
@@ -211,10 +167,10 @@ namespace JaldaLio.SystemManager
                     break;
             }
             XmlDocument document = new XmlDocument();
-            // Content holds sibling elements with no single root, so it is wrapped in a root
+            // Rule holds sibling elements with no single root, so it is wrapped in a root
             // element before parsing; without the wrapper, more than one top-level element would
             // fail to load.
-            document.LoadXml("<root>" + rule.Content + "</root>");
+            document.LoadXml("<root>" + rule.Rule + "</root>");
             // The first child carries the shared Reach, Gave, IsDouble and RuleType attributes for
             // every activity type; a missing attribute makes the indexer return null and the Value
             // read throws.
@@ -224,7 +180,7 @@ namespace JaldaLio.SystemManager
             // Any IsDouble value other than "0" counts as true.
             bool isDouble = attributes["IsDouble"].Value != "0";
             string ruleType = attributes["RuleType"].Value;
-            switch (rule.ActivityType)
+            switch (rule.Type)
             {
                 case 0:
                     this.radioButton_Type_Money.Checked = true;
@@ -240,7 +196,7 @@ namespace JaldaLio.SystemManager
                     // stays selected.
                     foreach (ComplexItemModel item in this.comboBox_Order_Type.Items)
                     {
-                        if (item.valueMember.ToString() == ruleType)
+                        if (item.ValueMember.ToString() == ruleType)
                         {
                             this.comboBox_Order_Type.SelectedItem = item;
                         }
@@ -256,7 +212,7 @@ namespace JaldaLio.SystemManager
                     // double fields with order activities.
                     foreach (ComplexItemModel item in this.comboBox_Order_Type.Items)
                     {
-                        if (item.valueMember.ToString() == ruleType)
+                        if (item.ValueMember.ToString() == ruleType)
                         {
                             this.comboBox_Order_Type.SelectedItem = item;
                         }
@@ -275,7 +231,7 @@ namespace JaldaLio.SystemManager
                         // The hidden label keeps the chosen product or class ID, and the second
                         // label keeps its bare name beside the prefixed display text.
                         this.label_GoodsOrClass_ID.Text = goodsNode.Attributes["GoodsID"].Value;
-                        this.label_SelectedName.Text = goodsNode.Attributes["GoodsName"].Value;
+                        this.label_Goods_Hidden.Text = goodsNode.Attributes["GoodsName"].Value;
                     }
                     else
                     {
@@ -283,7 +239,7 @@ namespace JaldaLio.SystemManager
                         XmlNode classNode = document.SelectSingleNode("/root/crule");
                         this.comboBox_Order_Class.Text = classNode.Attributes["ClassName"].Value;
                         this.label_GoodsOrClass_ID.Text = classNode.Attributes["ClassID"].Value;
-                        this.label_SelectedName.Text = classNode.Attributes["ClassName"].Value;
+                        this.label_Goods_Hidden.Text = classNode.Attributes["ClassName"].Value;
                     }
                     break;
             }
@@ -291,8 +247,8 @@ namespace JaldaLio.SystemManager
             this.Text = "修改优惠活动信息";
             // These fields are copied after the form is filled, so they hold the loaded rule's
             // types rather than whatever the radio handlers set while the form was being filled.
-            this.activityType = rule.ActivityType;
-            this.timeType = rule.TimeType;
+            this.activityType = rule.Type;
+            this.timeType = rule.DeadlineType;
         }
     }
 }

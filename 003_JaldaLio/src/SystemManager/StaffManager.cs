@@ -13,6 +13,11 @@ namespace JaldaLio.SystemManager
 {
     public partial class StaffManager : KeyShortcutForm
     {
+        public StaffManager()
+        {
+            InitializeComponent();
+        }
+
         //部门和员工管理窗体
 
         //------------------------员工管理窗体-------------------------------

@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using JaldaLio.DBBase.CorrespondingBase;
-using JaldaLio.DBBase.DBConnect;
-using JaldaLio.Factory;
 using JaldaLio.CysaLix;
 using JaldaLio.CysaLix.Model;
-using ZENRARENControlLibrary.SmallWindow;
 
 
 namespace JaldaLio.SystemManager

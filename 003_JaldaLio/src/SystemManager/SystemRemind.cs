@@ -5,13 +5,19 @@ namespace JaldaLio.SystemManager
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using JaldaLio.DAL;
     using JaldaLio.FormsMember;
     using JaldaLio.CysaLix.BLL;
     using JaldaLio.CysaLix.Model;
 
     public partial class SystemRemind : KeyShortcutForm
     {
+        private DataTable dataTable_2;
+
+        public SystemRemind()
+        {
+            this.InitializeComponent();
+        }
+
         private void dataGridView_List_Mem_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             Point mousePosition = new Point();
@@ -22,9 +28,9 @@ namespace JaldaLio.SystemManager
                 {
                     // The row is selected here so the menu handler can read SelectedRows[0]
                     // afterwards.
-                    this.dataGridView_List_Mem.Rows[e.RowIndex].Selected = true;
-                    mousePosition = this.dataGridView_List_Mem.PointToClient(Control.MousePosition);
-                    this.contextMenuStrip_Member.Show(this.dataGridView_List_Mem, mousePosition);
+                    this.dgvOverdue.Rows[e.RowIndex].Selected = true;
+                    mousePosition = this.dgvOverdue.PointToClient(Control.MousePosition);
+                    this.contextMenuStrip_Member.Show(this.dgvOverdue, mousePosition);
                 }
             }
         }
@@ -110,7 +116,7 @@ namespace JaldaLio.SystemManager
         {
             // This assumes a selected row with a numeric Column_Mem_ID. If no row is selected,
             // indexing throws, and Convert.ToInt32 throws if the value is not a number.
-            string str = this.dataGridView_List_Mem.SelectedRows[0].Cells["Column_Mem_ID"].Value.ToString();
+            string str = this.dgvOverdue.SelectedRows[0].Cells["Column_Mem_ID"].Value.ToString();
             new MemRegister { m_currentMemberID = Convert.ToInt32(str) }.ShowDialog(this);
         }
 

@@ -4,11 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Management;
 using System.Net.NetworkInformation;
-using System.Data.SQLite;
 using System.Data.SqlClient;
 using System.Linq;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using JaldaLio.Common;
 using ZENRARENControlLibrary;
 using JaldaLio.CysaLix.Model;
@@ -43,14 +40,14 @@ namespace JaldaLio.frmPattern
             {
                 return;
             }
-            string cardId = this.dataGridView_OrderList.Rows[0].Cells[2].Value.ToString();
+            string cardId = this.dataGridView_OrderList.SelectedRows[0].Cells[2].Value.ToString();
             // Single quotes are doubled because the card id is placed inside a SQL string literal.
             string cardIdSql = cardId.Replace("'", "''");
             decimal discountTotal = 0M;
             DataSet orders;
             // The status text in column 9 picks the batch: "挂单" selects PayType 11 orders,
             // anything else selects PayType 10.
-            if (this.dataGridView_OrderList.Rows[0].Cells[9].Value.ToString().Contains("挂单"))
+            if (this.dataGridView_OrderList.SelectedRows[0].Cells[9].Value.ToString().Contains("挂单"))
             {
                 orders = new OrderLog().GetList(" hy_dd_t.CardID='" + cardIdSql + "' and hy_dd_t.PayType=11 ");
             }
@@ -86,16 +83,16 @@ namespace JaldaLio.frmPattern
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void method_12(OrderPayType payType, decimal paidMoney, decimal cashMoney, decimal dcashMoney, decimal wxMoney, decimal zfbMoney, decimal posMoney, decimal unionpayMoney, decimal ordinaryMoney, float fMLMoney, decimal zenrarenPay)
         {
-            int orderId = int.Parse(this.dataGridView_OrderList.Rows[0].Cells[0].Value.ToString());
-            string cardId = this.dataGridView_OrderList.Rows[0].Cells[2].Value.ToString();
+            int orderId = int.Parse(this.dataGridView_OrderList.SelectedRows[0].Cells[0].Value.ToString());
+            string cardId = this.dataGridView_OrderList.SelectedRows[0].Cells[2].Value.ToString();
             OrderLog orderLog = new OrderLog();
             this.modelOrderLog_0 = (ModelOrderLog)orderLog.GetModel(orderId);
             #region 会员赠送积分
             // Points are recalculated only when the combined discount total differs from the first
             // order's total, the config flag is on and the card type is not "0".
-            if (this.decimal_0 != this.modelOrderLog_0.CountMoney && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null && this.CurrentMemInfo.CardType != "0")
+            if (this.decimal_0 != this.modelOrderLog_0.DiscountMoney && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null && this.CurrentMemInfo.CardID != "0")
             {
-                decimal pointRate = Convert.ToDecimal(this.CurrentMemInfo.PointRate);
+                decimal pointRate = Convert.ToDecimal(this.CurrentMemInfo.LevelPoint);
                 if (pointRate != decimal.Zero)
                 {
                     // Points are the paid amount divided by the member's point rate, rounded down;
@@ -109,15 +106,15 @@ namespace JaldaLio.frmPattern
             }
             #endregion
             this.modelOrderLog_0.PayType = payType;
-            this.modelOrderLog_0.PayMoney = paidMoney;
+            this.modelOrderLog_0.DiscountMoney = paidMoney;
             // Each payment channel is split evenly over the settled orders, so cash 300 over 3
             // orders gives 100 per order. Decimal division throws when int_6 is zero, so at least
             // one order must have matched.
             this.string_6 = string.Concat(new object[] { cashMoney / this.int_6, "|", dcashMoney / this.int_6, "|", wxMoney / this.int_6, "|", zfbMoney / this.int_6, "|", posMoney / this.int_6, "|", unionpayMoney / this.int_6, "|", ordinaryMoney / this.int_6, "|", fMLMoney / this.int_6, "|", zenrarenPay / this.int_6 });
 
-            if (orderLog.UpdateMember(cardId, this.int_6, this.string_5, this.decimal_0, this.int_5, payType, cashMoney, dcashMoney, wxMoney, zfbMoney, posMoney, unionpayMoney, ordinaryMoney))
+            if (orderLog.Update(cardId, this.int_6, this.string_5, this.decimal_0, this.int_5, payType, cashMoney, dcashMoney, wxMoney, zfbMoney, posMoney, unionpayMoney, ordinaryMoney))
             {
-                Log.SaveManagerLog("结账", ManagerType.ManagerOther, "挂单结账，订单号:" + this.modelOrderLog_0.OrderCode);
+                SystemLogManager.writeOperationLog("结账", ManagerType.ManagerOther, "挂单结账，订单号:" + this.modelOrderLog_0.OrderCode);
                 // The member is reloaded after the update so the card-level check sees the balance
                 // and points that include this payment.
                 this.CurrentMemInfo = new MemCard().GetModel(this.CurrentMemInfo.ID);
@@ -125,11 +122,11 @@ namespace JaldaLio.frmPattern
                 try
                 {
                     MemInfo = new MemCard().GetModel(this.CurrentMemInfo.ID);
-                    ZYMcard_TypeUpdate.UpMemCardType(1, this.MemInfo);
+                    Program.UpdateMemberLevel(1, this.MemInfo);
                 }
                 catch (Exception)
                 {
-                    Log.SaveErrorLog("错误信息", "更新会员类别出错", "商品消费后更新会员类别" + this.modelMemCard_0.ID.ToString());
+                    ErrorLog.Add("错误信息", "更新会员类别出错", "商品消费后更新会员类别" + this.modelMemCard_0.ID.ToString());
                     // Returning here skips loading the order details and the following refresh
                     // calls, although the payment is already saved.
                     return;
@@ -137,12 +134,12 @@ namespace JaldaLio.frmPattern
                 #endregion
 
                 this.dataTable_0 = ((DataSet)new OrderDetail().GetList("orderCode='" + this.modelOrderLog_0.OrderCode.Replace("'", "''") + "'")).Tables[0];
-                this.method_5();
-                method_6();
+                this.BindGrid();
+                this.pageSet();
             }
             else
             {
-                Log.SaveManagerLog("结账", ManagerType.ManagerOther, "挂单结账失败，订单号:" + this.modelOrderLog_0.OrderCode);
+                SystemLogManager.writeOperationLog("结账", ManagerType.ManagerOther, "挂单结账失败，订单号:" + this.modelOrderLog_0.OrderCode);
             }
             // The batch totals are cleared here so the next settlement starts with an empty order
             // list and zero sums.
@@ -158,7 +155,7 @@ namespace JaldaLio.frmPattern
             {
                 // The amount shown in column 5 carries a "￥" sign, which must be removed before
                 // parsing.
-                ConsumeBalance consumeBalance = new ConsumeBalance(decimal.Parse(this.dataGridView_OrderList.Rows[0].Cells[5].Value.ToString().Replace("￥", "")), false, this.CurrentMemInfo);
+                ConsumeBalance consumeBalance = new ConsumeBalance(decimal.Parse(this.dataGridView_OrderList.SelectedRows[0].Cells[5].Value.ToString().Replace("￥", "")), false, this.CurrentMemInfo);
                 consumeBalance.PayConfirmEvent += new PayConfirmHandler(this.method_14);
                 consumeBalance.ShowDialog(this);
             }
@@ -167,40 +164,40 @@ namespace JaldaLio.frmPattern
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void method_14(OrderPayType payType, decimal paidMoney, decimal cashMoney, decimal dcashMoney, decimal wxMoney, decimal zfbMoney, decimal posMoney, decimal unionpayMoney, decimal ordinaryMoney, float fMLMoney, decimal zenrarenPay)
         {
-            int orderId = int.Parse(this.dataGridView_OrderList.Rows[0].Cells[0].Value.ToString());
+            int orderId = int.Parse(this.dataGridView_OrderList.SelectedRows[0].Cells[0].Value.ToString());
             OrderLog orderLog = new OrderLog();
             this.modelOrderLog_0 = (ModelOrderLog)orderLog.GetModel(orderId);
             #region 会员赠送积分
             // Unlike the batch path, this compares the paid amount itself with the order total and
             // does not check the card type.
-            if (paidMoney != this.modelOrderLog_0.CountMoney && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null)
+            if (paidMoney != this.modelOrderLog_0.DiscountMoney && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null)
             {
-                decimal pointRate = Convert.ToDecimal(this.CurrentMemInfo.PointRate);
+                decimal pointRate = Convert.ToDecimal(this.CurrentMemInfo.LevelPoint);
                 this.modelOrderLog_0.GavePoint = pointRate != decimal.Zero ? int.Parse(Math.Floor(decimal.Parse(paidMoney.ToString()) / pointRate).ToString()) : 0;
             }
             #endregion
             this.modelOrderLog_0.PayType = payType;
-            this.modelOrderLog_0.PayMoney = paidMoney;
+            this.modelOrderLog_0.DiscountMoney = paidMoney;
             // The receipt reads the split in this order: cash, dcash, wx, zfb, pos, unionpay,
             // ordinary, fML, zenraren.
             this.string_7 = string.Concat(new object[] { cashMoney, "|", dcashMoney, "|", wxMoney, "|", zfbMoney, "|", posMoney, "|", unionpayMoney, "|", ordinaryMoney, "|", fMLMoney, "|", zenrarenPay });
 
-            if (!orderLog.UpdatePay(this.modelOrderLog_0, cashMoney, dcashMoney, wxMoney, zfbMoney, posMoney, unionpayMoney, ordinaryMoney))
+            if (!orderLog.Update(this.modelOrderLog_0, cashMoney, dcashMoney, wxMoney, zfbMoney, posMoney, unionpayMoney, ordinaryMoney))
             {
-                Log.SaveManagerLog("结账", ManagerType.ManagerOther, "挂单结账失败，订单号:" + this.modelOrderLog_0.OrderCode);
+                SystemLogManager.writeOperationLog("结账", ManagerType.ManagerOther, "挂单结账失败，订单号:" + this.modelOrderLog_0.OrderCode);
                 return;
             }
-            Log.SaveManagerLog("挂单结账", ManagerType.ManagerInsert, "订单号：" + this.modelOrderLog_0.OrderCode);
+            SystemLogManager.writeOperationLog("挂单结账", ManagerType.ManagerInsert, "订单号：" + this.modelOrderLog_0.OrderCode);
             this.CurrentMemInfo = new MemCard().GetModel(this.CurrentMemInfo.ID);
             #region 消费后更新会员类别
             try
             {
                 MemInfo = new MemCard().GetModel(this.CurrentMemInfo.ID);
-                ZYMcard_TypeUpdate.UpMemCardType(1, this.MemInfo);
+                Program.UpdateMemberLevel(1, this.MemInfo);
             }
             catch (Exception)
             {
-                Log.SaveErrorLog("错误信息", "更新会员类别出错", "商品消费后更新会员类别" + this.modelMemCard_0.ID.ToString());
+                ErrorLog.Add("错误信息", "更新会员类别出错", "商品消费后更新会员类别" + this.modelMemCard_0.ID.ToString());
                 return;
             }
             #endregion
@@ -209,8 +206,8 @@ namespace JaldaLio.frmPattern
             // dataTable_0.
             this.dataTable_0 = ((DataSet)new OrderDetail().GetList("orderCode='" + this.modelOrderLog_0.OrderCode.Replace("'", "''") + "'")).Tables[0];
             this.method_15();
-            this.method_5();
-            method_6();
+            this.BindGrid();
+            this.pageSet();
         }
         # endregion
 
@@ -236,21 +233,21 @@ namespace JaldaLio.frmPattern
         {
             Thread.Sleep(100);
             PrintPOS printPOS = new PrintPOS();
-            // CountPay receipts take no payment split; type 3 and all other types print with
-            // string_7.
+            // CountPay receipts take no payment split; quick sales (order type 3) and all other
+            // orders print with string_7.
             if (this.modelOrderLog_0.PayType == OrderPayType.CountPay)
             {
-                printPOS.PrintConsum(modelOrderLog_0, dataTable_0, CurrentMemInfo);
+                printPOS.OrderCountPrint(modelOrderLog_0, dataTable_0, CurrentMemInfo);
             }
             else
             {
-                if ((int)this.modelOrderLog_0.PayType == 3)
+                if (this.modelOrderLog_0.OrderType == 3)
                 {
-                    printPOS.PrintConsum_Down(modelOrderLog_0, dataTable_0, CurrentMemInfo, this.string_7);
+                    printPOS.RePrintConsumeQuick(modelOrderLog_0, dataTable_0, CurrentMemInfo, this.string_7);
                 }
                 else
                 {
-                    printPOS.PrintConsumPost(modelOrderLog_0, dataTable_0, CurrentMemInfo, this.string_7);
+                    printPOS.OrderPrint(modelOrderLog_0, dataTable_0, CurrentMemInfo, this.string_7);
                 }
             }
         }

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using JaldaLio;
-using JaldaLio.BarCode;
 using JaldaLio.Common;
 using JaldaLio.FormsConsume;
 using JaldaLio.FormsMember;
-using JaldaLio.frmGoodsSale;
 using JaldaLio.frmReport;
 using JaldaLio.Modules;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.ZENRARENReportView;
 
 namespace JaldaLio.frmPattern
 {
@@ -23,7 +20,7 @@ namespace JaldaLio.frmPattern
         /// text exactly after trimming. Renaming a menu item silently disables its action.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_10(object sender, EventArgs e)
+        private void RightButton_Click(object sender, EventArgs e)
         {
             string a = ((ToolStripMenuItem) sender).Text.Trim();
             switch (a)
@@ -34,9 +31,8 @@ namespace JaldaLio.frmPattern
                     // placeholder card with a zero balance stands in for printing.
                     if (this.string_0 != "0")
                     {
-                        // Always reads the first grid row. With an empty grid, Rows[0] throws
-                        // ArgumentOutOfRangeException.
-                        int orderID = Convert.ToInt32(this.dataGridView_OrderList.Rows[0].Cells[0].Value.ToString());
+                        // Reads the row the right-click selected.
+                        int orderID = Convert.ToInt32(this.dataGridView_OrderList.SelectedRows[0].Cells[0].Value.ToString());
                         this.modelOrderLog_0 = new OrderLog().GetModel(orderID);
                         this.string_7 = this.modelOrderLog_0.Remark;
                         this.CurrentMemInfo = new MemCard().GetModel(this.string_0);
@@ -44,10 +40,10 @@ namespace JaldaLio.frmPattern
                     else
                     {
                         ModelMemCard card = new ModelMemCard();
-                        card.F_CardNo = "0";
-                        card.F_Name = "散客消费";
-                        card.F_Money = decimal.Zero;
-                        int orderID = Convert.ToInt32(this.dataGridView_OrderList.Rows[0].Cells[0].Value.ToString());
+                        card.CardID = "0";
+                        card.Name = "散客消费";
+                        card.Money = decimal.Zero;
+                        int orderID = Convert.ToInt32(this.dataGridView_OrderList.SelectedRows[0].Cells[0].Value.ToString());
                         this.modelOrderLog_0 = new OrderLog().GetModel(orderID);
                         this.string_7 = this.modelOrderLog_0.Remark;
                         this.CurrentMemInfo = card;
@@ -90,16 +86,16 @@ namespace JaldaLio.frmPattern
                     // skipped, method_13 is called directly and the dialog never opens.
                     PasswordConfirm confirm = new PasswordConfirm();
                     this.CurrentMemInfo = new MemCard().GetMemCardInfo(this.string_0);
-                    if (this.CurrentMemInfo.F_CardNo != "0")
+                    if (this.CurrentMemInfo.CardID != "0")
                     {
-                        SetMemberDiscount(this.CurrentMemInfo.F_ID, Convert.ToString(this.CurrentMemInfo.F_CardLevel));
+                        SetMemberDiscount(this.CurrentMemInfo.ID, Convert.ToString(this.CurrentMemInfo.LevelID));
                     }
-                    confirm.SetCurrentMemInfo(this.CurrentMemInfo);
-                    confirm.EnterConfirmHandler += new JaldaLio.FormsMember.EnterHandler(this.method_13);
+                    confirm.CurrentMember = this.CurrentMemInfo;
+                    confirm.eventEnter += new JaldaLio.FormsMember.EnterHandler(this.method_13);
                     // The password is skipped if it is disabled globally, the customer is a
                     // walk-in, or the card's password is empty. A null password is not equal to
                     // "", so it still opens the dialog.
-                    if (!ZENRARENConfig.Member_EnablePassword || (this.CurrentMemInfo.F_CardNo == "0") || (this.CurrentMemInfo.F_Password == ""))
+                    if (!ZENRARENConfig.Member_EnablePassword || (this.CurrentMemInfo.CardID == "0") || (this.CurrentMemInfo.Password == ""))
                     {
                         this.method_13(true);
                         return;
@@ -110,10 +106,10 @@ namespace JaldaLio.frmPattern
 
                 case "撤销此订单":
                 {
-                    int orderID = Convert.ToInt32(this.dataGridView_OrderList.Rows[0].Cells["Column_ID"].Value.ToString());
-                    string orderCode = this.dataGridView_OrderList.Rows[0].Cells["Column_OrderCode"].Value.ToString();
+                    int orderID = Convert.ToInt32(this.dataGridView_OrderList.SelectedRows[0].Cells["Column_ID"].Value.ToString());
+                    string orderCode = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_OrderCode"].Value.ToString();
                     // An order that already has return records cannot be cancelled.
-                    if (new OrderLog().GetReturnList(orderCode).Tables[0].Rows.Count > 0)
+                    if (new OrderLog().CheckOrderIsBack(orderCode).Tables[0].Rows.Count > 0)
                     {
                         MessageBox.Show("此订单已经有过退货记录，无法撤单！");
                         return;
@@ -126,21 +122,21 @@ namespace JaldaLio.frmPattern
                     {
                         // These values are read after the delete, while the grid still holds the
                         // old row. They must be captured before method_5 and method_6 refresh it.
-                        string code = this.dataGridView_OrderList.Rows[0].Cells["Column_OrderCode"].Value.ToString();
-                        string money = this.dataGridView_OrderList.Rows[0].Cells["Column_Discount"].Value.ToString();
-                        string time = this.dataGridView_OrderList.Rows[0].Cells["Column_CreateTime"].Value.ToString();
+                        string code = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_OrderCode"].Value.ToString();
+                        string money = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_Discount"].Value.ToString();
+                        string time = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_CreateTime"].Value.ToString();
                         MessageBox.Show("订单撤销成功.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         ModelMemCard memCardInfo = new ModelMemCard();
                         // Cells[2] holds the card number, and only real members get their card
                         // info refreshed.
-                        if (this.dataGridView_OrderList.Rows[0].Cells[2].Value.ToString() != "0")
+                        if (this.dataGridView_OrderList.SelectedRows[0].Cells[2].Value.ToString() != "0")
                         {
-                            memCardInfo = new MemCard().GetMemCardInfo(this.dataGridView_OrderList.Rows[0].Cells[2].Value.ToString());
-                            RefreshMemberInfo(1, memCardInfo);
+                            memCardInfo = new MemCard().GetMemCardInfo(this.dataGridView_OrderList.SelectedRows[0].Cells[2].Value.ToString());
+                            Program.UpdateMemberLevel(1, memCardInfo);
                         }
-                        SendMessageToClient("订单记录", ManagerType.ManagerOther, string.Format("撤销订单：{0}，金额：{1}，时间：{2}", code, money, time));
-                        this.method_5();
-                        this.method_6();
+                        SystemLogManager.writeOperationLog("订单记录", ManagerType.ManagerOther, string.Format("撤销订单：{0}，金额：{1}，时间：{2}", code, money, time));
+                        this.BindGrid();
+                        this.pageSet();
                     }
                     else
                     {
@@ -150,7 +146,7 @@ namespace JaldaLio.frmPattern
                 }
 
                 case "查看详细":
-                    this.method_7();
+                    this.ShowSelectedOrderDetail();
                     break;
 
                 case "修改此会员挂账/挂单订单":
@@ -165,25 +161,25 @@ namespace JaldaLio.frmPattern
                     // Stock is adjusted from the existing order lines before the edit dialog
                     // opens. The old order is deleted only after the dialog closes.
                     new Goods().UpdateGoodsNumberByEditOrder(modelList);
-                    product.OnClose += new ConsumeProduct.excloseHandler(this.method_5);
+                    product.OnClose += new ConsumeProduct.excloseHandler(this.BindGrid);
                     product.ShowDialog();
                     new OrderLog().DeleteOldOrder(this.roFlcmWgl);
                     // Refresh again even though OnClose already calls method_5, because
                     // DeleteOldOrder runs after the dialog closes.
-                    this.method_5();
-                    this.method_6();
+                    this.BindGrid();
+                    this.pageSet();
                     break;
                 }
 
                 case "打印/导出此订单":
                     new ReportOrder {
-                        CurrentOrderCode = this.dataGridView_OrderList.Rows[0].Cells[1].Value.ToString()
+                        CurrentOrderCode = this.dataGridView_OrderList.SelectedRows[0].Cells[1].Value.ToString()
                     }.ShowDialog();
                     break;
 
                 case "打印/导出全部订单":
                     new ReportOrder {
-                        CurrentCardID = this.dataGridView_OrderList.Rows[0].Cells[2].Value.ToString()
+                        CurrentCardID = this.dataGridView_OrderList.SelectedRows[0].Cells[2].Value.ToString()
                     }.ShowDialog();
                     break;
 
@@ -203,19 +199,19 @@ namespace JaldaLio.frmPattern
                     {
                         // The first level with a matching ID wins. If none matches, CardLevelInfo
                         // keeps its previous value.
-                        if (level.F_ID == this.CurrentMemInfo.F_CardLevel)
+                        if (level.ID == this.CurrentMemInfo.LevelID)
                         {
-                            this.CurrentMemInfo.CardLevelInfo = level;
+                            this.CurrentMemInfo.CardLevel = level;
                             break;
                         }
                     }
-                    if (this.CurrentMemInfo.F_CardNo != "0")
+                    if (this.CurrentMemInfo.CardID != "0")
                     {
-                        SetMemberDiscount(this.CurrentMemInfo.F_ID, Convert.ToString(this.CurrentMemInfo.F_CardLevel));
+                        SetMemberDiscount(this.CurrentMemInfo.ID, Convert.ToString(this.CurrentMemInfo.LevelID));
                     }
-                    confirm.SetCurrentMemInfo(this.CurrentMemInfo);
-                    confirm.EnterConfirmHandler += new JaldaLio.FormsMember.EnterHandler(this.method_11);
-                    if (!ZENRARENConfig.Member_EnablePassword || (this.CurrentMemInfo.F_CardNo == "0") || (this.CurrentMemInfo.F_Password == ""))
+                    confirm.CurrentMember = this.CurrentMemInfo;
+                    confirm.eventEnter += new JaldaLio.FormsMember.EnterHandler(this.method_11);
+                    if (!ZENRARENConfig.Member_EnablePassword || (this.CurrentMemInfo.CardID == "0") || (this.CurrentMemInfo.Password == ""))
                     {
                         this.method_11(true);
                         return;

@@ -33,8 +33,9 @@ namespace JaldaLio.frmPattern
             {
                 return;
             }
-            // Runs for any mouse button, so a left-click also selects the row and updates these
-            // fields. Cell 0 must parse as an integer.
+            // Runs for any mouse button, so a left-click also selects the row (alone: the actions
+            // read the selected row) and updates these fields. Cell 0 must parse as an integer.
+            dataGridView_OrderList.ClearSelection();
             dataGridView_OrderList.Rows[e.RowIndex].Selected = true;
             string_0 = dataGridView_OrderList.Rows[e.RowIndex].Cells[2].Value.ToString();
             string_1 = dataGridView_OrderList.Rows[e.RowIndex].Cells[1].Value.ToString();

@@ -59,6 +59,7 @@ namespace JaldaLio.frmPattern
             btnQuery.Click += btnQuery_Click;
             txtCardNumber.KeyDown += txtCardNumber_KeyDown_1;
             dataGridView_OrderList.CellDoubleClick += dataGridView_OrderList_CellDoubleClick;
+            dataGridView_OrderList.CellMouseClick += dataGridView_OrderList_CellMouseClick;
             Controls.Add(new Label { Text = "开始时间", Location = new Point(8, 12), AutoSize = true });
             Controls.Add(new Label { Text = "结束时间", Location = new Point(260, 12), AutoSize = true });
             Controls.Add(new Label { Text = "会员卡号", Location = new Point(480, 12), AutoSize = true });

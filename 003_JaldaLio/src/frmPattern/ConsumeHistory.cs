@@ -223,6 +223,32 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
         private string[] string_3;
         private string string_4 = "";
         private DataGridView dataGridView_0;
+        private string string_0;
+        private string string_1;
+        private string string_5 = "";
+        private string string_6;
+        private string string_7;
+        private int int_5;
+        private int int_6;
+        private int roFlcmWgl;
+        private decimal decimal_0;
+        private bool bool_0;
+        private DataTable dataTable_0;
+        private ModelOrderLog modelOrderLog_0;
+        private ModelMemCard modelMemCard_0;
+        private ModelMemCard CurrentMemInfo;
+
+        /// <summary>Gives the member being settled his level's discount and point rate.</summary>
+        private void SetMemberDiscount(int memberID, string levelID)
+        {
+            ModelCardLevel level = new CardLevel().GetModel(int.Parse(levelID));
+            if (level != null && this.CurrentMemInfo != null && this.CurrentMemInfo.ID == memberID)
+            {
+                this.CurrentMemInfo.CardLevel = level;
+                this.CurrentMemInfo.LevelPercent = level.Percent;
+                this.CurrentMemInfo.LevelPoint = level.Point;
+            }
+        }
 
         private static readonly string[] OrderTypeCodes = { "", "0", "1", "2", "8", "10" };
         private static readonly string[] PayTypeCodes = { "", "1", "2", "3", "4", "5", "6", "7", "10", "11" };

@@ -1286,6 +1286,7 @@ namespace JaldaLio.frmReport
 
         #endregion
 
+        private IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private ZENRARENTabControl tabStock;
         private TabPage tabPage1;

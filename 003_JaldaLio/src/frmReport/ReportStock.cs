@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using JaldaLio.ZENRARENControls;
 using JaldaLio.CysaLix.BLL;
-using QuadeLio;
 using JaldaLio.CysaLix.Model;
-using JaldaLio.frmReportBag;
 using FastReport;
 using ZENRARENControlLibrary.ButtonEx;
 
@@ -17,6 +17,123 @@ namespace JaldaLio.frmReport
     /// </summary>
     public partial class ReportStock : KeyShortcutForm
     {
+        /// <summary>进货、退货、汇总的查询条件</summary>
+        private string string_0;
+        private string string_1;
+        private string string_2;
+        /// <summary>商品类别</summary>
+        private DataTable dataTable_0;
+
+        public ReportStock()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 供应商和类别下拉框, 退出按钮
+        /// </summary>
+        private void InitForm()
+        {
+            foreach (ComboBox combo in new ComboBox[] { this.cbxAddSupplier, this.cbxReturnSupplier, this.cbx_Supplier })
+            {
+                combo.Items.Clear();
+                combo.Items.Add(new DictionaryEntry("所有供应商", "0"));
+                foreach (DataRow row in new Supplier().GetList().Tables[0].Rows)
+                {
+                    combo.Items.Add(new DictionaryEntry(row["SupplierName"].ToString(), row["ID"].ToString()));
+                }
+                combo.DisplayMember = "Key";
+                combo.ValueMember = "Value";
+                combo.SelectedIndex = 0;
+            }
+            this.cbx_GoodsClass.DisplayMember = "ClassName";
+            this.cbx_GoodsClass.ValueMember = "ID";
+            this.buttonX1.Click += delegate { this.Close(); };
+            this.zenrarenButtonEx3.Click += delegate { this.Close(); };
+            this.zenrarenButtonEx6.Click += delegate { this.Close(); };
+        }
+
+        /// <summary>
+        /// 日期区间: the end day counts whole; an unticked end leaves that side open.
+        /// </summary>
+        private static string PeriodWhere(string column, DateTimePicker start, DateTimePicker end)
+        {
+            string where = "";
+            if (start.Checked)
+            {
+                where += " and " + column + ">=#" + start.Value.ToString("yyyy-MM-dd") + "#";
+            }
+            if (end.Checked)
+            {
+                where += " and " + column + "<#" + end.Value.Date.AddDays(1).ToString("yyyy-MM-dd") + "#";
+            }
+            return where;
+        }
+
+        private static string SupplierWhere(string column, ComboBox supplier)
+        {
+            int id = supplier.SelectedItem == null ? 0 : int.Parse(((DictionaryEntry)supplier.SelectedItem).Value.ToString());
+            return id == 0 ? "" : " and " + column + "=" + id;
+        }
+
+        private static string LikeWhere(string column, string text)
+        {
+            return text.Trim() == "" ? "" : " and " + column + " like '%" + text.Trim().Replace("'", "''") + "%'";
+        }
+
+        private void GetAddWhere()
+        {
+            this.string_0 = "hy_cg_sp_t.OrderType=0" + PeriodWhere("hy_cg_sp_t.CreateTime", this.dtpAddStart, this.dtpAddEnd)
+                + SupplierWhere("hy_cg_sp_t.SupplierID", this.cbxAddSupplier) + LikeWhere("hy_cg_sp_t.OrderCode", this.txtAddCode.Text);
+        }
+
+        private void GetReturnWhere()
+        {
+            this.string_1 = "hy_cg_sp_t.OrderType=1" + PeriodWhere("hy_cg_sp_t.CreateTime", this.dtpReturnStart, this.dtpReturnEnd)
+                + SupplierWhere("hy_cg_sp_t.SupplierID", this.cbxReturnSupplier) + LikeWhere("hy_cg_sp_t.OrderCode", this.txtReturnCode.Text);
+        }
+
+        /// <summary>
+        /// 汇总条件 over the purchase lines: the chosen class takes its sub-classes with it.
+        /// </summary>
+        private void GetTotalWhere()
+        {
+            this.string_2 = "1=1" + PeriodWhere("CreateTime", this.dtp_Start, this.dtp_End) + SupplierWhere("SupplierID", this.cbx_Supplier)
+                + LikeWhere("OrderCode", this.txtOrder.Text);
+            if (this.cbx_GoodsClass.SelectedValue != null)
+            {
+                string classId = int.Parse(this.cbx_GoodsClass.SelectedValue.ToString()).ToString();
+                string children = Program.GetChildClassListStr((DataTable)this.cbx_GoodsClass.Tag, classId, new StringBuilder());
+                this.string_2 += " and ClassID in (" + classId + (children == "" ? "" : "," + children) + ")";
+            }
+            string goods = this.txtGoodsInfo.Text.Trim().Replace("'", "''");
+            if (goods != "")
+            {
+                this.string_2 += " and (GoodsCode like '%" + goods + "%' or GoodsName like '%" + goods + "%')";
+            }
+        }
+
+        private void GetAddList()
+        {
+            GetAddWhere();
+            this.dgv_AddOrder.Rows.Clear();
+            foreach (DataRow row in new OrderGoods().GetList(this.string_0).Tables[0].Rows)
+            {
+                this.dgv_AddOrder.Rows.Add(new object[]
+                {
+                    row["ID"], row["OrderCode"], row["SupplierName"], row["TotalNumber"], row["TotalMoney"],
+                    row["OrderState"].ToString() == "1" ? "已退货" : "正常", "采购进货", row["Remark"], row["CreateTime"]
+                });
+            }
+        }
+
+        /// <summary>报表模板 (.frx) in the Report folder beside the program</summary>
+        private static string ReportAdd() { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "StockAdd.frx"); }
+        private static string ReportAddDetail() { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "StockAddDetail.frx"); }
+        private static string ReportReturn() { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "StockReturn.frx"); }
+        private static string ReportReturnDetail() { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "StockReturnDetail.frx"); }
+        private static string ReportSummary() { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "StockSummary.frx"); }
+
         /// <summary>
         /// Reloads the supplier-return grid from scratch, with the filter GetReturnWhere leaves in
         /// string_1, so the refresh always matches the current date and supplier controls.

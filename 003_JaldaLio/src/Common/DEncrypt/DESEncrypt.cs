@@ -14,7 +14,13 @@ namespace JaldaLio.Common.DEncrypt
 
         public static string Encrypt(string text)
         {
-            using (DESCryptoServiceProvider des = NewProvider())
+            return Encrypt(text, DefaultKey);
+        }
+
+        /// <summary>With an 8-character key of the caller's (the register data of RegisterSoftManager).</summary>
+        public static string Encrypt(string text, string key)
+        {
+            using (DESCryptoServiceProvider des = NewProvider(key))
             using (MemoryStream ms = new MemoryStream())
             {
                 byte[] input = Encoding.UTF8.GetBytes(text);
@@ -38,7 +44,7 @@ namespace JaldaLio.Common.DEncrypt
             {
                 input[i] = Convert.ToByte(text.Substring(i * 2, 2), 16);
             }
-            using (DESCryptoServiceProvider des = NewProvider())
+            using (DESCryptoServiceProvider des = NewProvider(DefaultKey))
             using (MemoryStream ms = new MemoryStream())
             {
                 using (CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(), CryptoStreamMode.Write))
@@ -58,10 +64,10 @@ namespace JaldaLio.Common.DEncrypt
             }
         }
 
-        private static DESCryptoServiceProvider NewProvider()
+        private static DESCryptoServiceProvider NewProvider(string key)
         {
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            des.Key = des.IV = Encoding.ASCII.GetBytes(DefaultKey);
+            des.Key = des.IV = Encoding.ASCII.GetBytes(key);
             return des;
         }
     }

@@ -209,7 +209,7 @@ namespace JaldaLio.CysaLix.DAL
 					new OleDbParameter("@Price", OleDbType.Decimal,0)
             };
                 parameters2[0].Value = model.GoodsCode;
-                parameters2[1].Value = modelProduct2.ID;
+                parameters2[1].Value = modelProduct2.GoodsID;
                 parameters2[2].Value = modelProduct2.GoodsCode;
                 parameters2[3].Value = modelProduct2.Name;
                 parameters2[4].Value = modelProduct2.Number;
@@ -311,7 +311,7 @@ namespace JaldaLio.CysaLix.DAL
 					new OleDbParameter("@Price", OleDbType.Decimal,0)
             };
                 parameters2[0].Value = model.GoodsCode;
-                parameters2[1].Value = modelProduct2.ID;
+                parameters2[1].Value = modelProduct2.GoodsID;
                 parameters2[2].Value = modelProduct2.GoodsCode;
                 parameters2[3].Value = modelProduct2.Name;
                 parameters2[4].Value = modelProduct2.Number;

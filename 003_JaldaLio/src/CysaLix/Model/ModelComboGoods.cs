@@ -13,6 +13,16 @@ namespace JaldaLio.CysaLix.Model
         /// </summary>
         public ModelComboGoods()
         { }
+
+        public ModelComboGoods(string comboCode, int goodsID, string goodsCode, string name, decimal number, decimal price)
+        {
+            _combocode = comboCode;
+            _goodsid = goodsID;
+            _goodscode = goodsCode;
+            _name = name;
+            _number = number;
+            _price = price;
+        }
         #region Model
         private int _id;
         private string _combocode;

@@ -8,6 +8,33 @@ namespace JaldaLio.CysaLix.Model
     [Serializable]
     public class ModelGoods : BaseModel
     {
+        public ModelGoods()
+        { }
+
+        /// <summary>
+        /// Every column of hy_sp_t but ID, in the table's order.
+        /// </summary>
+        public ModelGoods(string goodsCode, int classID, string name, string nameCode, string unit, decimal number, decimal saleNumber, decimal buyPrice, decimal price, int point, decimal minPercent, int goodsType, int isPoint, DateTime createTime, int moneyType, decimal moneyLimit, decimal memPrice)
+        {
+            _goodscode = goodsCode;
+            _classid = classID;
+            _name = name;
+            _namecode = nameCode;
+            _unit = unit;
+            _number = number;
+            _salenumber = saleNumber;
+            _buyprice = buyPrice;
+            _price = price;
+            _point = point;
+            _minpercent = minPercent;
+            _goodstype = (byte)goodsType;
+            _ispoint = (byte)isPoint;
+            _createtime = createTime;
+            _moneytype = moneyType;
+            _moneylimit = moneyLimit;
+            _memprice = memPrice;
+        }
+
         /// <summary>
         /// 物品自动编号
         /// </summary>

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using JaldaLio.CysaLix;
+using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.Common;
 using ZENRARENCommonFunction;
@@ -61,8 +63,9 @@ namespace JaldaLio.SMS.SmsReminder
 
         private void MemberBirthdayReminderListForm_Load(object sender, EventArgs e)
         {            
-            // The prompt uses the lead time held in the static field, so it shows the value from
-            // the last settings read, or 3 days if none was read.
+            // The settings are read here as well, so the form opened from the menu uses the
+            // stored lead time (3 days when none is stored).
+            GetMemberManagerParameterSetting();
             labelXMemberBirthdayPrompt.Text = String.Format("以下列表会员为{0}天后生日：", m_i_member_birthday_advance_reminder_days);
             LoadMemberBirthdayReminderListData();
         }
@@ -86,7 +89,7 @@ namespace JaldaLio.SMS.SmsReminder
                 return b_is_show_member_birthday_reminder_form;
             }
 
-            List<ModelMemCard> memberInfoRecordsList = null;
+            List<ModelMemCard> memberInfoRecordsList = GetBirthdayReminderMemberList();
 
             if (memberInfoRecordsList != null && memberInfoRecordsList.Count > 0)
             {
@@ -133,7 +136,22 @@ namespace JaldaLio.SMS.SmsReminder
                 // A missing lead time keeps the previous value, which starts at 3 days.
                 m_i_member_birthday_advance_reminder_days = int.Parse(member_birthday_advance_reminder_days);
             }
-        }       
+        }
+
+        /// <summary>
+        /// 今天起提前提醒天数内过生日的会员
+        /// </summary>
+        private static List<ModelMemCard> GetBirthdayReminderMemberList()
+        {
+            List<ModelMemCard> memberInfoRecordsList = new List<ModelMemCard>();
+            MemCard memCard = new MemCard();
+            DataTable table = memCard.GetBirthdayMemberList(DateTime.Now, DateTime.Now.AddDays(m_i_member_birthday_advance_reminder_days));
+            foreach (DataRow row in table.Rows)
+            {
+                memberInfoRecordsList.Add(memCard.GetModel(row["CardID"].ToString()));
+            }
+            return memberInfoRecordsList;
+        }
         #endregion
 
         /// <summary>
@@ -141,7 +159,7 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         private void LoadMemberBirthdayReminderListData()
         {
-            List<ModelMemCard> memberInfoRecordsList = null;
+            List<ModelMemCard> memberInfoRecordsList = GetBirthdayReminderMemberList();
             // Rows are cleared before reloading so that row numbers start from 1 again and no
             // member is listed twice.
             if (dataGridViewXMemberBirthdayReminderList.Rows.Count > 0)
