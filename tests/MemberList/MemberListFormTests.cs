@@ -275,10 +275,10 @@ namespace JaldaLio.Tests.MemberList
                 WhenOpen<DataInput>(dialog =>
                 {
                     Get<Control>(dialog, "textBox_File").Text = file;
-                    Assert.Equal(new[] { "导入完成: 成功1个, 跳过1个(卡号已存在)." }, Answer(DialogResult.OK, () => Click(dialog, "button_Input_Click")));
+                    Click(dialog, "button_Input_Click");
                     dialog.Close();
                 });
-                Act(form, "toolStripButton_Add_Click", "toolStripButton_DataInput");
+                Assert.Equal(new[] { "导入完成: 成功1个, 跳过1个(卡号已存在)." }, Act(form, "toolStripButton_Add_Click", "toolStripButton_DataInput"));
                 Assert.Equal(new[] { "9202", "9201" }, Cards(form));
                 Assert.Equal(8m, new MemCard().GetModel("9202").Money);
                 Assert.Equal("Name9201", new MemCard().GetModel("9201").Name);

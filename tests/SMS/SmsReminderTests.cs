@@ -151,8 +151,8 @@ namespace JaldaLio.Tests.SMS
                         if (send == null) return;
                         timer.Stop();
                         Get<Control>(send, "zenrarenTextBoxExSendSMSContent").Text = "<姓名>生日快乐";
-                        Answer(DialogResult.OK, () => { Click(send, "zenrarenButtonExSendGroupSMS_Click"); SmsTests.Until(() => Get<Control>(send, "panelExBody").Enabled); });
-                        send.Close();
+                        try { Answer(DialogResult.OK, () => { Click(send, "zenrarenButtonExSendGroupSMS_Click"); SmsTests.Until(() => Get<Control>(send, "panelExBody").Enabled); }); }
+                        finally { send.Close(); }
                     };
                     timer.Start();
                     Click(form, "btnGroupSendMessage_Click");
@@ -198,7 +198,7 @@ namespace JaldaLio.Tests.SMS
                 form.Show();
                 var grid = Get<DataGridView>(form, "dgvMemberList");
                 Func<bool> loaded = () => grid.Rows.Count == 2 && grid.Rows[1].Tag != null && Get<Control>(form, "panelExBody").Enabled;
-                try { SmsTests.Until(loaded); } catch { int w, io; System.Threading.ThreadPool.GetAvailableThreads(out w, out io); throw new Exception("DBG rows=" + grid.Rows.Count + " en=" + Get<Control>(form, "panelExBody").Enabled + " pool=" + w + "/" + io + " tag=" + (grid.Rows.Count > 1 ? grid.Rows[1].Tag : "-") + " n0=" + MemberProfileManager.Instance.getZLListByStatus(0).Count + " nall=" + MemberProfileManager.Instance.getZLListByStatus(-1).Count + " sv=" + Get<ComboBox>(form, "cbxCardStatus").SelectedValue + " lx=" + Get<string>(form, "selectLXPK") + " kw=" + Get<Control>(form, "tbMemberKeyWord").Text); }
+                SmsTests.Until(loaded);
                 // The status list and the form's load each start a load on a pool thread: let them all end.
                 for (DateTime t = DateTime.Now.AddSeconds(1); DateTime.Now < t; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 SmsTests.Until(loaded);

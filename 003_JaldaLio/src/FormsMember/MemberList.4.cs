@@ -126,6 +126,7 @@ namespace JaldaLio.FormsMember
                     {
                         FieldOrder fieldOrder = new FieldOrder
                         {
+                            IsMemFieldsList = true,
                             fieldsList = m_memberGridList
                         };
                         fieldOrder.GridOrderSeted += OnGridOrderSet;

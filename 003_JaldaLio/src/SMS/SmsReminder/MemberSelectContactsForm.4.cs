@@ -26,17 +26,13 @@ namespace JaldaLio.SMS.SmsReminder
         {
             // Runs on a pool thread, so every control change below is marshalled to the UI thread
             // with Invoke or BeginInvoke rather than set directly.
-            System.IO.File.AppendAllText("/tmp/msc.log", "queue from " + Thread.CurrentThread.ManagedThreadId + "\n");
             ThreadPool.QueueUserWorkItem(delegate
                 {
                   // One load at a time, each starting from an empty grid: the form loads on
                   // start and again when the status list is filled.
-                  System.IO.File.AppendAllText("/tmp/msc.log", "start " + Thread.CurrentThread.ManagedThreadId + "\n");
                   lock (m_loadLock)
                   {
-                    System.IO.File.AppendAllText("/tmp/msc.log", "locked\n");
                     this.dgvMemberList.Invoke(new Action(() => this.dgvMemberList.Rows.Clear()));
-                    System.IO.File.AppendAllText("/tmp/msc.log", "cleared\n");
                     if (this.advTreeMemberType.InvokeRequired)
                     {
                         this.advTreeMemberType.Invoke(new Action(() => { this.advTreeMemberType.Visible = false; }));

@@ -32,7 +32,10 @@ namespace JaldaLio.SMS.SmsReminder
             this.tvMemberType = new DevComponents.AdvTree.Node { Text = "会员类别", Name = "tvMemberType" };
             this.nodeConnector1 = new DevComponents.AdvTree.NodeConnector { LineColor = SystemColors.ControlText };
             this.elementStyle1 = new DevComponents.DotNetBar.ElementStyle();
-            this.circularProgressLoading = new DevComponents.DotNetBar.Controls.CircularProgress { Visible = false, Size = new Size(60, 60), Location = new Point(460, 300), Name = "circularProgressLoading" };
+            // Shown from the start (the first load hides it): a hidden control has no handle under
+            // Mono, whose InvokeRequired then says false on the load's pool thread, which would
+            // create the handle there and leave the next load's Invoke waiting on that thread.
+            this.circularProgressLoading = new DevComponents.DotNetBar.Controls.CircularProgress { Visible = true, Size = new Size(60, 60), Location = new Point(460, 300), Name = "circularProgressLoading" };
             this.dgvMemberList = new DevComponents.DotNetBar.Controls.DataGridViewX { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = SystemColors.Window, Name = "dgvMemberList" };
             this.ColumnMultiSelect = new DataGridViewCheckBoxColumn { Name = "ColumnMultiSelect", HeaderText = "选择", Width = 50, ReadOnly = true };
             this.ColumnRowIndex = Column("ColumnRowIndex", "序号", 50);
