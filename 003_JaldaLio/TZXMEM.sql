@@ -741,6 +741,12 @@ CREATE VIEW View_GoodsOrderReport AS
 -- (Common.DEncrypt.DESEncrypt.Encrypt("000"), see SystemManager/StaffDepartmentSet.cs).
 INSERT INTO zenraren_xtgl_account (i_account_pk, v_user_account, v_password, t_create_time, v_auth, i_delete) VALUES (0, '000', 'DDD1A34763A27CB7', '2020-01-01 00:00:00', '', 0);
 
+-- Goods classes the screens name by ID: 1 the root of the goods classes (ProductCheck lists it
+-- and the classes below it), 3 the combo class (ProductComboPrint lists it and its children and
+-- saves combos in it).
+INSERT INTO hy_hplb_t (ID, ClassName, ParentID) VALUES (1, '商品', 0);
+INSERT INTO hy_hplb_t (ID, ClassName, ParentID) VALUES (3, '套餐', 0);
+
 -- SMS member variables: the codes SMSFunctionManager.ReplaceSmsParameterToMemberData fills in.
 -- Nothing in the program creates them, so they ship with the database.
 INSERT INTO sms_cs (v_code, v_name, v_description) VALUES ('<姓名>', '姓名', '会员姓名');

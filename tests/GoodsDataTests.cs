@@ -23,11 +23,10 @@ namespace JaldaLio.Tests
         public void GoodsAreFiledInTheirClassAndStockInRaisesTheStock()
         {
             TestDatabase.Fresh();
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Drinks" });
-            int drinks = new GoodsClass().GetModelList("ClassName='Drinks'")[0].ID;
-            Assert.Single(new GoodsClass().GetListByCache().Tables[0].Rows);
-            ModelGoods tea = AddGoods("T1", 3, drinks);
-            Assert.True(new GoodsClass().ExistGoods(drinks));
+            new GoodsClass().ClearCache();
+            Assert.Equal(2, new GoodsClass().GetListByCache().Tables[0].Rows.Count);   // the seeded root 1 and combo class 3
+            ModelGoods tea = AddGoods("T1", 3, 1);
+            Assert.True(new GoodsClass().ExistGoods(1));
 
             var order = new ModelOrderGoods { OrderCode = "CG1", TotalNumber = 10, TotalMoney = 50m, OrderType = 1, CreateTime = DateTime.Now, StockAddTime = DateTime.Now };
             var line = new ModelOrderGoodsDetail { OrderCode = "CG1", GoodsID = tea.ID, GoodsCode = "T1", GoodsName = "Tea", BuyPrice = 5m, DetailNumbers = 10, DetailMoneys = 50m, CreateTime = DateTime.Now };

@@ -18,7 +18,7 @@ namespace DevComponents.AdvTree
         {
             base.OnNodeMouseClick(e);
             base.SelectedNode = e.Node;
-            if (NodeClick != null) NodeClick(this, new TreeNodeMouseEventArgs(e.Node as Node));
+            if (NodeClick != null) NodeClick(this, new TreeNodeMouseEventArgs());
         }
     }
 }

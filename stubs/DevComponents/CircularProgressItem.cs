@@ -7,7 +7,5 @@ namespace DevComponents.DotNetBar
     public class CircularProgressItem : Component
     {
         public string Name { get; set; }
-
-        public bool IsRunning { get; set; }
     }
 }

@@ -1,12 +1,10 @@
-// Stand-in for the outside DevComponents AdvTree library: the node a mouse event is about.
+// Stand-in for the outside DevComponents AdvTree library: the arguments of a node mouse event
+// (the handlers read none).
 using System;
 
 namespace DevComponents.AdvTree
 {
     public class TreeNodeMouseEventArgs : EventArgs
     {
-        public TreeNodeMouseEventArgs(Node node) { Node = node; }
-
-        public Node Node { get; private set; }
     }
 }

@@ -3,11 +3,6 @@ namespace DevComponents.DotNetBar
 {
     public enum eBorderType
     {
-        None,
-        SingleLine,
-        Etched,
-        Raised,
-        Sunken,
-        DoubleLine
+        SingleLine
     }
 }

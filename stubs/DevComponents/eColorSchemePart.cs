@@ -4,9 +4,6 @@ namespace DevComponents.DotNetBar
 {
     public enum eColorSchemePart
     {
-        None,
-        PanelBackground,
-        PanelBackground2,
         PanelBorder,
         PanelText,
         BarDockedBorder,

@@ -3,9 +3,6 @@ namespace DevComponents.DotNetBar
 {
     public enum eCornerType
     {
-        Inherit,
-        Square,
-        Rounded,
-        Diagonal
+        Square
     }
 }

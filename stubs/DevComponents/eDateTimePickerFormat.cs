@@ -1,5 +1,5 @@
 // Stand-in for the outside DevComponents DotNetBar library: date input formats.
 namespace DevComponents.Editors
 {
-    public enum eDateTimePickerFormat { Long, Short, Time, Custom }
+    public enum eDateTimePickerFormat { }
 }

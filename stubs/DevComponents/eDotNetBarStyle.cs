@@ -4,9 +4,6 @@ namespace DevComponents.DotNetBar
     public enum eDotNetBarStyle
     {
         OfficeXP,
-        Office2003,
-        VS2005,
-        Office2007,
         StyleManagerControlled,
         Metro
     }

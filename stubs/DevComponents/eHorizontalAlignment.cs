@@ -1,5 +1,5 @@
 // Stand-in for the outside DevComponents DotNetBar library: input alignment (styling only).
 namespace DevComponents.Editors
 {
-    public enum eHorizontalAlignment { Left, Center, Right }
+    public enum eHorizontalAlignment { Left }
 }

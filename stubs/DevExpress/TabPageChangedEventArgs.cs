@@ -1,15 +1,10 @@
-// Stand-in for the outside DevExpress XtraTab library: its tab control as the Windows Forms one.
+// Stand-in for the outside DevExpress XtraTab library: the arguments of a page change (the
+// handlers read none).
 using System;
 
 namespace DevExpress.XtraTab
 {
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage page)
-        {
-            Page = page;
-        }
-
-        public XtraTabPage Page { get; private set; }
     }
 }

@@ -25,7 +25,7 @@ namespace DevExpress.XtraTab
         {
             base.OnSelectedIndexChanged(e);
             if (SelectedPageChanged != null)
-                SelectedPageChanged(this, new TabPageChangedEventArgs(SelectedTab as XtraTabPage));
+                SelectedPageChanged(this, new TabPageChangedEventArgs());
         }
     }
 }

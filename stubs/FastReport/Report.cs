@@ -44,12 +44,6 @@ namespace FastReport
             RegisterData(data);
         }
 
-        public void RegisterData(DataTable data, string name)
-        {
-            data.TableName = name;
-            tables.Add(data);
-        }
-
         public void SetParameterValue(string name, object value)
         {
             parameters[name] = value;

@@ -12,7 +12,6 @@ namespace System.Data.OleDb
         readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
         public OleDbCommand() { }
-        public OleDbCommand(string cmdText) { CommandText = cmdText; }
         public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; Connection = connection; }
 
         public override string CommandText { get; set; }

@@ -13,7 +13,6 @@ namespace System.Data.OleDb
         static bool registered;
         internal SqliteConnection Inner;
 
-        public OleDbConnection() { }
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
 
         public override string ConnectionString { get; set; }

@@ -3,8 +3,6 @@ namespace TZXControlLibrary.TextBoxEx
 {
     public enum InputType
     {
-        String,
-        Number,
-        PassWord
+        Number
     }
 }

@@ -10,8 +10,6 @@ namespace ZENRARENControlLibrary.List.ListView
 
         public object Data { get; set; }
 
-        public bool HasSubhander1 { get; set; }
-
         public bool HasSubhander2 { get; set; }
 
         public Color ItemColor { get; set; }

@@ -14,29 +14,9 @@ namespace ZENRARENControlLibrary.List.ListView
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return owner.Items.Count; }
-        }
-
-        public ZenrarenGridListViewItem this[int index]
-        {
-            get { return (ZenrarenGridListViewItem)owner.Items[index]; }
-        }
-
         public int Add(ZenrarenGridListViewItem item)
         {
             return owner.Items.Add(item).Index;
-        }
-
-        public void Remove(ZenrarenGridListViewItem item)
-        {
-            owner.Items.Remove(item);
-        }
-
-        public void Clear()
-        {
-            owner.Items.Clear();
         }
 
         public IEnumerator<ZenrarenGridListViewItem> GetEnumerator()

@@ -23,8 +23,7 @@ namespace JaldaLio.Tests
             Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
             ModelMemCard mem = MemberDataTests.AddMember("9001", 0m);
             MemberDataTests.AddMember("9002", 0m);
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Care", ParentID = 0 });
-            int classId = new GoodsClass().GetModelList("")[0].ID;
+            int classId = 1;   // the seeded root class
             new Goods().Add(new ModelGoods { GoodsCode = "C01", Name = "Massage", Unit = "pc", Number = 10m, Price = 20m, GoodsType = 1, ClassID = classId, CreateTime = DateTime.Now }, new Hashtable());
             ModelGoods goods = new Goods().GetModel("C01");
             var pay = new ModelRechargeLog { MemID = mem.ID, CardID = mem.CardID, MemName = mem.Name, Type = RechargeType.CountCash, Money = 60m, CreateTime = DateTime.Now };
@@ -41,7 +40,7 @@ namespace JaldaLio.Tests
 
                 FormDriver.Call(form, "SearchGoodsInfo", "C01");
                 Assert.Equal("Massage", FormDriver.Get<Label>(form, "lblGoodName").Text);
-                Assert.Equal("Care", FormDriver.Get<Label>(form, "lblGoodClass").Text);
+                Assert.Equal("商品", FormDriver.Get<Label>(form, "lblGoodClass").Text);
 
                 // A member without uses of this goods is refused.
                 card.Text = "9002";

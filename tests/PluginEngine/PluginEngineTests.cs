@@ -62,11 +62,12 @@ namespace Tests.PluginEngine
         }
 
         [Fact]
-        public void DecryptDESGivesBackWhatEncryptDESMade()
+        public void AUserKeepsItsPasswordEncryptedAndGivesItBackPlain()
         {
             string encrypted = CFPassEncrypt.EncryptDES("密码 pass-123");
             Assert.NotEqual("密码 pass-123", encrypted);
-            Assert.Equal("密码 pass-123", CFPassEncrypt.DecryptDES(encrypted));
+            Assert.Equal("密码 pass-123", new User("ann", encrypted, "7").LoingPassword);
+            Assert.Equal("", new User("bob", "", "8").LoingPassword);
         }
     }
 }

@@ -75,7 +75,7 @@ namespace JaldaLio.Tests
 
         static DataRowCollection Logs(string cardId, string types) => new JaldaLio.CysaLix.BLL.Recharge().GetList("(" + types + ") and CardID='" + cardId + "'").Tables[0].Rows;
 
-        /// <summary>Picks the second goods class in an open RechargeCount and saves counts paid in cash.</summary>
+        /// <summary>Picks the second goods class (the seeded combo class 3) in an open RechargeCount and saves counts paid in cash.</summary>
         static void FillCount(RechargeCount count, string counts, string cash)
         {
             Box<RadioButton>(count, "radioButton_class").Checked = true;
@@ -83,13 +83,6 @@ namespace JaldaLio.Tests
             Box<TextBox>(count, "textBox_Count").Text = counts;
             Box<TextBox>(count, "textBox_cash").Text = cash;
             FormDriver.Click(count, "button_Save_Click");
-        }
-
-        static int AddClasses()
-        {
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Wash", ParentID = 0 });
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Care", ParentID = 0 });
-            return (int)new GoodsClass().GetList("ClassName='Care'").Tables[0].Rows[0]["ID"];
         }
 
         [Fact]
@@ -197,10 +190,9 @@ namespace JaldaLio.Tests
         {
             Fresh();
             ModelMemCard mem = Member("R300", 0m);
-            int care = AddClasses();
             Assert.True(new JaldaLio.CysaLix.BLL.Recharge().Add(
                 new ModelRechargeLog { MemID = mem.ID, CardID = "R300", MemName = mem.Name, Type = RechargeType.CountCash, Money = 40m, MoneyInfo = "", CountInfo = "", MasterName = "admin", Remark = "", CreateTime = DateTime.Now, ReCode = "CC0" },
-                new ModelCardByCount { CardID = "R300", ClassID = care, Msg = "Care", Money = 40m, StartTime = DateTime.Now, EndTime = DateTime.Now, TotalCount = 4, OverCount = 4 }, null));
+                new ModelCardByCount { CardID = "R300", ClassID = 3, Msg = "Care", Money = 40m, StartTime = DateTime.Now, EndTime = DateTime.Now, TotalCount = 4, OverCount = 4 }, null));
 
             using (var form = new RechargeMoney(mem.ID) { CurrentRecType = 2 })
             {
@@ -239,7 +231,6 @@ namespace JaldaLio.Tests
             Fresh();
             Member("R401", 0m);
             Member("R402", 0m);
-            AddClasses();
             SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             bool refreshed = false;

@@ -56,7 +56,7 @@ namespace JaldaLio.Tests.Reports
         public void StockInReturnsAndSummaryOfThePeriod()
         {
             TestDatabase.Fresh();
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Drinks", ParentID = 0 });
+            new GoodsClass().ClearCache();
             DbHelperOleDb.ExecuteSql("insert into hy_gys_t (SupplierCode,SupplierName) values ('S1','Drinks Ltd')");
             ModelGoods cola = Goods("6901", "Cola"), tea = Goods("6902", "Tea");
             StockIn("IN1", cola, 10m, "2026-03-02 10:00:00");

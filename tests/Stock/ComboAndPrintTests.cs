@@ -23,8 +23,6 @@ namespace JaldaLio.Tests.Stock
         {
             TestDatabase.Fresh();
             Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
-            // The combo form lists class 3 (the combo class) and its children.
-            DbHelperOleDb.ExecuteSql("insert into hy_hplb_t (ID, ClassName, ParentID) values (3, '套餐', 0)");
             new GoodsClass().ClearCache();
         }
 
@@ -131,7 +129,7 @@ namespace JaldaLio.Tests.Stock
                 form.Close();
                 Assert.Equal("Empty", closed);
             }
-            Assert.Equal(new[] { "Below", "Full", "套餐" }, new GoodsClass().GetModelList("").Select(g => g.ClassName).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { "Below", "Full", "商品", "套餐" }, new GoodsClass().GetModelList("").Select(g => g.ClassName).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]

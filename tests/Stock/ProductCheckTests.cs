@@ -23,8 +23,7 @@ namespace JaldaLio.Tests.Stock
         {
             TestDatabase.Fresh();
             Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "All", ParentID = 0 });   // ID 1, the root the form needs
-            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Drinks", ParentID = 1 });
+            new GoodsClass().Add(new ModelGoodsClass { ClassName = "Drinks", ParentID = 1 });   // below the seeded root 1
             new GoodsClass().ClearCache();
             int drinks = new GoodsClass().GetModelList("ClassName='Drinks'")[0].ID;
             foreach (var g in new[] { Tuple.Create("6901", "Cola", 10m, 1), Tuple.Create("6902", "Tea", 4m, drinks) })
@@ -32,6 +31,24 @@ namespace JaldaLio.Tests.Stock
         }
 
         static DataGridViewRow Row(DataGridView grid, string code) => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["GoodsCode"].Value.ToString() == code);
+
+        [Fact]
+        public void StocktakingAndComboScreensOpenOnAFreshDatabase()
+        {
+            TestDatabase.Fresh();
+            new GoodsClass().ClearCache();
+            Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
+            using (var form = new ProductCheck())
+            {
+                form.Show();
+                Assert.Equal("商品", Get<ComboBox>(form, "comboBoxProductClass").Text);
+            }
+            using (var form = new ProductComboPrint())
+            {
+                form.Show();
+                Assert.Equal("套餐", Get<ComboBox>(form, "comboBox_Class").Text);
+            }
+        }
 
         [Fact]
         public void CountedStockIsSavedWithItsDifference()

@@ -191,7 +191,7 @@ namespace JaldaLio.Tests.SystemManager
             }
             Assert.Equal(0, Count("hy_czjl_t"));
             Assert.Equal(1, Count("hy_gl_zl"));
-            Assert.Equal(1, Count("hy_hplb_t"));
+            Assert.Equal(3, Count("hy_hplb_t"));
 
             using (var form = new SysInitialize())
             {
@@ -200,7 +200,8 @@ namespace JaldaLio.Tests.SystemManager
                 Text(form, "zenrarenTextBoxOperatorPWD", DateTime.Today.ToString("yyyyMMdd"));
                 Answer(DialogResult.Yes, () => Click(form, "btnNext_Click"));
             }
-            Assert.Equal(0, Count("hy_hplb_t"));
+            Assert.Equal(2, Count("hy_hplb_t where ID in (1, 3)"));   // the seeded classes the screens need come back
+            Assert.Equal(2, Count("hy_hplb_t"));
             Assert.Equal(0, Count("hy_gl_zl where CardID = '9001'"));
             Assert.Equal(1, Count("zenraren_xtgl_account where v_user_account = '000'"));
         }

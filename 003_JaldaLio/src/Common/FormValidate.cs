@@ -1,6 +1,4 @@
-using System;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 
 namespace JaldaLio.Common
 {
@@ -15,37 +13,6 @@ namespace JaldaLio.Common
         public static bool IsInteger(string text)
         {
             return text != null && Regex.IsMatch(text, "^[-+]?\\d+$");
-        }
-
-        /// <summary>
-        /// 是否数字 (an integer or a decimal, optional sign).
-        /// </summary>
-        public static bool IsNumber(string text)
-        {
-            return text != null && Regex.IsMatch(text, "^[-+]?\\d+(\\.\\d+)?$");
-        }
-
-        /// <summary>
-        /// 是否日期时间.
-        /// </summary>
-        public static bool IsDateTime(string text)
-        {
-            DateTime value;
-            return DateTime.TryParse(text, out value);
-        }
-
-        /// <summary>
-        /// 必填项: an empty field is refused with a message and takes the focus.
-        /// </summary>
-        public static bool FieldNotNull(Control field, string fieldName)
-        {
-            if (field.Text.Trim().Length > 0)
-            {
-                return true;
-            }
-            MessageBox.Show(fieldName + "不能为空!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            field.Focus();
-            return false;
         }
     }
 }

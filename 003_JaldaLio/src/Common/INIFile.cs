@@ -12,13 +12,8 @@ namespace JaldaLio.Common
         public string Path;
 
         public INIFile()
-            : this(System.AppDomain.CurrentDomain.BaseDirectory + "\\config.ini")
         {
-        }
-
-        public INIFile(string path)
-        {
-            Path = path.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            Path = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "config.ini");
         }
 
         public string IniReadValue(string section, string key)

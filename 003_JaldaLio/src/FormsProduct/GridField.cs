@@ -1,7 +1,8 @@
 namespace JaldaLio.FormsProduct
 {
     /// <summary>
-    /// 列表字段: a column a list can show — its data field, its caption and whether it is shown.
+    /// 列表字段: a column a list can show — its data field and its caption (the callers' shown flag
+    /// is not kept: nothing reads it).
     /// </summary>
     public class GridField
     {
@@ -9,13 +10,10 @@ namespace JaldaLio.FormsProduct
         {
             Field = field;
             FieldName = fieldName;
-            Visible = visible;
         }
 
         public string Field { get; private set; }
 
         public string FieldName { get; private set; }
-
-        public bool Visible { get; private set; }
     }
 }

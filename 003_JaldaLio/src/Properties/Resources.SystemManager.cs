@@ -62,8 +62,17 @@ namespace JaldaLio.Properties
         internal static string access_delete_data_and_member_list { get { return DeleteScript(BusinessTables, new[] { "hy_gl_zl" }); } }
 
         /// <summary>正式使用（清除所有数据）: records, members and the goods and rules; settings, levels,
-        /// staff, operators and registration stay.</summary>
-        internal static string access_clear { get { return DeleteScript(BusinessTables, new[] { "hy_gl_zl" }, CatalogueTables); } }
+        /// staff, operators and registration stay; the goods classes the screens name by ID (1 the root,
+        /// 3 the combo class, seeded by TZXMEM.sql) are put back.</summary>
+        internal static string access_clear
+        {
+            get
+            {
+                return DeleteScript(BusinessTables, new[] { "hy_gl_zl" }, CatalogueTables) +
+                    "INSERT INTO hy_hplb_t (ID, ClassName, ParentID) VALUES (1, '商品', 0)\r\n" +
+                    "INSERT INTO hy_hplb_t (ID, ClassName, ParentID) VALUES (3, '套餐', 0)\r\n";
+            }
+        }
 
         /// <summary>导入演示数据: everything access_clear removes, then a small sample shop.</summary>
         internal static string access_init_example
@@ -73,7 +82,7 @@ namespace JaldaLio.Properties
                 return access_clear +
                     "-- sample\r\n" +
                     "INSERT INTO hy_lx_t (LevelName, NeedPoint, Point, [Percent], LevelPastDay) SELECT '演示会员', '0', 1, 1, 0 WHERE NOT EXISTS (SELECT 1 FROM hy_lx_t)\r\n" +
-                    "INSERT INTO hy_hplb_t (ClassName, ParentID) VALUES ('演示商品', 0)\r\n" +
+                    "INSERT INTO hy_hplb_t (ClassName, ParentID) VALUES ('演示商品', 1)\r\n" +
                     "INSERT INTO hy_sp_t (GoodsCode, ClassID, [Name], NameCode, Unit, [Number], SaleNumber, Price, Point, MinPercent, GoodsType, IsPoint, CreateTime, BuyPrice, MoneyType, MoneyLimit, MemPrice) SELECT 'SP001', MAX(ID), '演示商品一', 'YSSPY', '个', 100, 0, 10, 1, 1, 0, 1, Now(), 6, 0, 0, 9 FROM hy_hplb_t\r\n" +
                     "INSERT INTO hy_sp_t (GoodsCode, ClassID, [Name], NameCode, Unit, [Number], SaleNumber, Price, Point, MinPercent, GoodsType, IsPoint, CreateTime, BuyPrice, MoneyType, MoneyLimit, MemPrice) SELECT 'SP002', MAX(ID), '演示服务', 'YSFW', '次', 0, 0, 50, 5, 1, 1, 1, Now(), 0, 0, 0, 45 FROM hy_hplb_t\r\n" +
                     "INSERT INTO hy_gl_zl (CardID, [Password], [Name], Sex, Mobile, LevelID, Point, [Money], TotalMoney, State, CreateTime, LastTime, MasterID) SELECT '8001', '', '演示会员一', 0, '13800000001', MIN(ID), 100, 200, 200, 0, Now(), Now(), 0 FROM hy_lx_t\r\n" +

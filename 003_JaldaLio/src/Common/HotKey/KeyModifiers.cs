@@ -9,9 +9,6 @@ namespace JaldaLio.Common.HotKey
     public enum KeyModifiers
     {
         None = 0,
-        Alt = 1,
-        Ctrl = 2,
-        Shift = 4,
-        WindowsKey = 8
+        Ctrl = 2
     }
 }
