@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using JaldaLio.CysaLix.DBUtility;
 
+// Windows Forms under Mono is not safe to start from two test threads at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace JaldaLio.Tests
 {
     /// <summary>

@@ -17,6 +17,14 @@ namespace JaldaLio
         public MainForm()
         {
             InitializeComponent();
+            // 登录时显示今日提醒 (Remind_LoginShow)
+            this.Shown += delegate
+            {
+                if (JaldaLio.Modules.ZENRARENConfig.EnableSystemRemind)
+                {
+                    new JaldaLio.SystemManager.RemindWindow().Show(this);
+                }
+            };
         }
 
         private void InitializeComponent()
@@ -30,7 +38,7 @@ namespace JaldaLio
             AddScreen("系统", "员工管理", () => new JaldaLio.SystemManager.StaffManager());
             AddScreen("系统", "优惠活动", () => new JaldaLio.SystemManager.PromotionsAppend());
             AddScreen("系统", "会员到期提醒", () => new JaldaLio.SystemManager.SystemRemind());
-            AddScreen("系统", "今日提醒", () => new JaldaLio.SystemManager.RemindWindow());
+            AddScreen("系统", "今日提醒", () => new JaldaLio.SystemManager.RemindWindow { ShowRemindType = 1 });
             AddScreen("商品", "盘点记录", () => new JaldaLio.FormsProduct.ProductCheckReport());
             AddScreen("短信", "短信群发", () => new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm());
             AddScreen("站台", "消费历史", () => new JaldaLio.frmPattern.ConsumeHistory());

@@ -256,6 +256,25 @@ namespace JaldaLio.Tests.MemberList
         }
 
         [Fact]
+        public void SmsToTheTickedMembersOpensTheGroupSendWithThem()
+        {
+            Fresh();
+            Member("9301", 1m);
+            Member("9302", 1m);
+            using (var form = Open())
+            {
+                Select(form, "9302");
+                Assert.Equal(new[] { "批量发送短信请先勾选会员!" }, Act(form, "ToolStripMenuItem_Edit_Click", "ToolStripMenuItem_Sms_Checked"));
+                Act(form, "toolStripButton_Add_Click", "tsbtnALL");
+                List<string> handed = null;
+                WhenOpen<JaldaLio.SMS.SmsReminder.SmsGroupSendsForm>(dialog => { handed = dialog.m_allGroupSendMemberContacts.Select(m => m.CardID).ToList(); dialog.Close(); });
+                Select(form, "9302");
+                Act(form, "ToolStripMenuItem_Edit_Click", "ToolStripMenuItem_Sms_Checked");
+                Assert.Equal(new[] { "9301", "9302" }, handed.OrderBy(c => c));
+            }
+        }
+
+        [Fact]
         public void MembersAreImportedFromAnXlsFile()
         {
             Fresh();

@@ -80,15 +80,36 @@ namespace JaldaLio.Tests.SystemManager
                 Assert.Equal(0, grid.Rows.Count);
             }
 
-            using (var window = new RemindWindow())
+            // The main window opens today's reminders after login when the setting says so.
+            bool kept = ZENRARENConfig.EnableSystemRemind;
+            try
             {
-                window.Show();
-                Assert.Equal("今日生日自动提醒", Get<Label>(window, "labTitle").Text);
-                var grid = Get<Panel>(window, "panel_Content").Controls.OfType<DataGridView>().Single();
-                Assert.Equal(new[] { "8001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
-                Assert.Equal(2, window.RemindList.Count);
-                Click(window, "btnNext_Click");
-                Assert.Equal("(第2/2条)", Get<Label>(window, "labCurrentNO").Text);
+                ZENRARENConfig.EnableSystemRemind = false;
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    Assert.Empty(main.OwnedForms.OfType<RemindWindow>());
+                }
+                ZENRARENConfig.EnableSystemRemind = true;
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    using (RemindWindow window = main.OwnedForms.OfType<RemindWindow>().Single())
+                    {
+                        Assert.Equal("今日生日自动提醒", Get<Label>(window, "labTitle").Text);
+                        var grid = Get<Panel>(window, "panel_Content").Controls.OfType<DataGridView>().Single();
+                        Assert.Equal(new[] { "8001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+                        Assert.Equal(2, window.RemindList.Count);
+                        Click(window, "btnNext_Click");
+                        Assert.Equal("(第2/2条)", Get<Label>(window, "labCurrentNO").Text);
+                    }
+                }
+            }
+            finally
+            {
+                ZENRARENConfig.EnableSystemRemind = kept;
             }
         }
 

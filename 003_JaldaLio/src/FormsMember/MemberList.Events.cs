@@ -229,6 +229,10 @@ namespace JaldaLio.FormsMember
                         {
                             NewMessageBox.Show("批量发送短信请先勾选会员!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
+                        else
+                        {
+                            new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm { m_allGroupSendMemberContacts = listSendSMS }.ShowDialog();
+                        }
                         #endregion
                         return;
                     }
@@ -248,6 +252,7 @@ namespace JaldaLio.FormsMember
                                 Mobile = dr["Mobile"].ToString()
                             });
                         }
+                        new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm { m_allGroupSendMemberContacts = listSendSMS }.ShowDialog();
                         #endregion
                         return;
                     }
