@@ -123,6 +123,11 @@ namespace JaldaLio.Tests.SystemManager
                 Assert.Equal(new[] { "Ann", "Bobby" }, names());
 
                 grid.Rows[1].Selected = true;
+                string report = null;
+                Dialog<JaldaLio.frmReport.StaffMoneyReport>(() => Call(form, "ToolStripMenuItem_StaffAdd_Click", Get<ToolStripMenuItem>(form, "ToolStripMenuItem_Money"), EventArgs.Empty), d => report = d.Text);
+                Assert.Equal("员工提成 - Bobby", report);
+
+                grid.Rows[1].Selected = true;
                 Answer(DialogResult.Yes, () => Call(form, "ToolStripMenuItem_StaffAdd_Click", Get<ToolStripMenuItem>(form, "ToolStripMenuItem_Delete"), EventArgs.Empty));
                 Assert.Equal(new[] { "Ann" }, names());
                 Assert.Equal(0, Count("cyvanor where v_no = '102'"));
