@@ -11,7 +11,7 @@ namespace JaldaLio.Tests
 {
     /// <summary>
     /// Against the broker .ci/run starts from tests/Mosquitto/mosquitto.conf: 127.0.0.1:1883 takes
-    /// anyone, 127.0.0.1:1884 refuses anonymous clients.
+    /// anyone, 127.0.0.1:1884 refuses anonymous clients and takes the user shop/secret.
     /// </summary>
     public class MosquittoTests
     {
@@ -190,6 +190,30 @@ namespace JaldaLio.Tests
                 Assert.Equal( ConnectionResult.NotAuthorized, result );
                 Assert.True( disconnected.TryTake( out var code, Wait ) );
                 Assert.NotEqual( ReturnCode.Success, code );
+            }
+        }
+
+        [Fact]
+        public void AUserNameGetsPastTheRefusingListenerOnReconnectAndTheLogReportsIt()
+        {
+            using ( var client = new Mosquitto() )
+            {
+                var results = new BlockingCollection<ConnectionResult>();
+                var log = new BlockingCollection<string>();
+                client.OnConnection += ( c, result ) => results.Add( result );
+                client.OnLog += ( c, level, text ) => log.Add( text );
+                Assert.Equal( ReturnCode.Success, client.InitialiseLog() );
+                Assert.Equal( ReturnCode.Success, client.Connect( Host, RefusingPort, 10 ) );
+                client.Start();
+                Assert.True( results.TryTake( out var refused, Wait ) );
+                Assert.Equal( ConnectionResult.NotAuthorized, refused );
+                Assert.True( log.TryTake( out var line, Wait ) );
+
+                Assert.Equal( ReturnCode.Success, client.SetUserNamePassword( "shop", "secret" ) );
+                Assert.Equal( ReturnCode.Success, client.Reconnect() );
+                Assert.True( results.TryTake( out var accepted, Wait ) );
+                Assert.Equal( ConnectionResult.Success, accepted );
+                client.Disconnect();
             }
         }
 
