@@ -73,6 +73,28 @@ namespace JaldaLio.Tests
         }
 
         [Fact]
+        public void QueriesWithoutGatewayReportFailureAndAScanToPayCanBeStopped()
+        {
+            var query = new System.Collections.Concurrent.BlockingCollection<string>();
+            BelleRa.OnlinePaymentManager.PayQuery("m", "t", "a", "XF0003", "", (code, msg, fields) => query.Add(code + "|" + (fields == null)));
+            BelleRa.OnlinePaymentManager.QueryMerchants("i", "XF0004", "m", "a", (code, msg, fields) => query.Add(code + "|" + (fields == null)));
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.True(query.TryTake(out string result, 20000));
+                // The default failure code (a hidden string's placeholder) and no fields: no gateway answered.
+                Assert.StartsWith("#", result);
+                Assert.EndsWith("|True", result);
+            }
+
+            bool reported = false;
+            string payload = BelleRa.OnlinePaymentManager.UserScanQRCodeToPay("m", "t", "a", "XF0005", "100", (ok, msg, fields) => reported = true);
+            Assert.False(string.IsNullOrEmpty(payload));
+            Assert.True(BelleRa.OnlinePaymentManager.StopCurrentUserScanQRCodeToPay());
+            Assert.False(BelleRa.OnlinePaymentManager.StopCurrentUserScanQRCodeToPay());
+            Assert.False(reported);
+        }
+
+        [Fact]
         public void RefundWithoutGatewayRestoresTheAmountOwed()
         {
             TestDatabase.Fresh();
