@@ -17,9 +17,10 @@ namespace JaldaLio
         public MainForm()
         {
             InitializeComponent();
-            // 登录时显示今日提醒 (Remind_LoginShow)
+            // 登录时显示今日提醒 (Remind_LoginShow), and the birthday list when its reminder is on
             this.Shown += delegate
             {
+                JaldaLio.SMS.SmsReminder.MemberBirthdayReminderListForm.IsShowMemberBirthdayReminderForm();
                 if (JaldaLio.Modules.ZENRARENConfig.EnableSystemRemind)
                 {
                     new JaldaLio.SystemManager.RemindWindow().Show(this);

@@ -161,6 +161,37 @@ namespace JaldaLio.Tests.SMS
                     Assert.Equal(new[] { "1397001\t张三生日快乐【小店】" }, gateway.Outbox);
                 }
             }
+
+            // With the reminder switched on, the main window opens the list as it shows.
+            string key = SmsTests.Key("i_enable_member_birthday_reminder");
+            SmsTests.Setting("SetMemberManagerSettingForKey", key, "1");
+            try
+            {
+                int shown = 0;
+                var close = new Timer { Interval = 50 };
+                close.Tick += delegate
+                {
+                    var list = Application.OpenForms.OfType<MemberBirthdayReminderListForm>().FirstOrDefault(f => f.Visible);
+                    if (list == null) return;
+                    close.Stop();
+                    shown = Get<DataGridView>(list, "dataGridViewXMemberBirthdayReminderList").Rows.Count;
+                    list.Close();
+                };
+                close.Start();
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    foreach (Form f in main.OwnedForms) f.Close();
+                }
+                close.Dispose();
+                Assert.Equal(1, shown);
+            }
+            finally
+            {
+                SmsTests.Setting("SetMemberManagerSettingForKey", key, "0");
+                MemberBirthdayReminderListForm.IsShowMemberBirthdayReminderForm();
+            }
         }
 
         [Fact]
