@@ -243,7 +243,7 @@ namespace JaldaLio
 						result = false;
 						return result;
 					}
-					// The dongle's dog_id_4 must equal the decrypted dog id from the register
+					// The dongle's v_dog_no must equal the decrypted v_dog_id of the register
 					// record.
 					if (JsonHelper.FromJson<CyroLio.Model.fw_dog_info>(str).v_dog_no != fw_register_List[0].v_dog_id.DecryStr())
 					{

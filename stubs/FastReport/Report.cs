@@ -19,7 +19,7 @@ namespace FastReport
         /// <summary>
         /// The template file (or "text" for a template loaded from a string).
         /// </summary>
-        public string FileName { get; private set; }
+        private string FileName { get; set; }
 
         public void Load(string fileName)
         {
@@ -99,7 +99,7 @@ namespace FastReport
         /// <summary>
         /// The kept template name, parameters and data as plain text.
         /// </summary>
-        public string ToText()
+        private string ToText()
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("Report: " + FileName);

@@ -1,4 +1,4 @@
-// Stand-in for the vendor control library's conversion helper: text that is not a number gives 0.
+// Stand-in for the outside ZENRARENControlLibrary: its conversion helper; text that is not a number gives 0.
 namespace ZENRARENControlLibrary.Common
 {
     public static class ConvertEx

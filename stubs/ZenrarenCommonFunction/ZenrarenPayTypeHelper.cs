@@ -1,3 +1,5 @@
+// Stand-in for the outside ZenrarenCommonFunction library: the names of the pay type codes the
+// program stores with an order.
 namespace ZenrarenCommonFunction
 {
     /// <summary>Names a stored pay type code (the values of the program's OrderPayType).</summary>

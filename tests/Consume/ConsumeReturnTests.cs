@@ -50,11 +50,11 @@ namespace JaldaLio.Tests
                 Assert.Equal(9m, new Goods().GetModel(goods.ID).Number);
 
                 FormDriver.Get<TextBox>(form, "textBox_Number").Text = "1";
-                FormDriver.Call(form, "Button_Choose_Click", null, EventArgs.Empty);
+                FormDriver.Click(form, "Button_Choose_Click");
                 Assert.Equal("18.00", FormDriver.Get<TextBox>(form, "textBox_Money").Text);
                 Assert.Equal("1", FormDriver.Get<TextBox>(form, "textBox_Point").Text);
 
-                var seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Call(form, "Button_Save_Click", null, EventArgs.Empty));
+                var seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "Button_Save_Click"));
                 Assert.Contains("退货成功.", seen);
 
                 ModelMemCard after = new MemCard().GetModel(mem.ID);
@@ -78,11 +78,11 @@ namespace JaldaLio.Tests
             try
             {
                 FormDriver.Get<TextBox>(form, "textBox_Number").Text = "2";
-                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "Button_Choose_Click", null, EventArgs.Empty));
+                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "Button_Choose_Click"));
                 Assert.Contains("对不起,您输入的退货数量大于此会员关于此产品的累计售出数量[1件]", seen);
                 Assert.Equal(0, FormDriver.Get<DataGridView>(form, "dataGridView_List").Rows.Count);
                 // With nothing on the return list, saving does nothing.
-                FormDriver.Call(form, "Button_Save_Click", null, EventArgs.Empty);
+                FormDriver.Click(form, "Button_Save_Click");
                 Assert.Equal(82m, new MemCard().GetModel(mem.ID).Money);
                 Assert.Empty(new OrderLog().GetModelList("hy_dd_t.OrderType=2"));
             }

@@ -54,7 +54,7 @@ namespace JaldaLio.Tests
                 Assert.Equal("3", FormDriver.Get<Label>(form, "label_OTNumber").Text);
                 Assert.Equal(0, counts.Rows.Count);
 
-                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "button_Expense_Click", null, EventArgs.Empty));
+                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "button_Expense_Click"));
                 Assert.Contains("消费成功", seen);
 
                 Assert.Equal(0, new CardByCount().GetCountNumber(mem.CardID));
@@ -78,7 +78,7 @@ namespace JaldaLio.Tests
             try
             {
                 // Nothing chosen yet: there is no order to pay.
-                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "button_Expense_Click", null, EventArgs.Empty));
+                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "button_Expense_Click"));
                 Assert.Contains("当前没有可用订单.", seen);
 
                 // One use is on the order; asking for 3 more than the 2 left is refused.

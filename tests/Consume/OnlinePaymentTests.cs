@@ -1,12 +1,12 @@
 using System;
 using System.Diagnostics;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.FormsConsume;
 using Xunit;
+using static JaldaLio.Tests.Stations.FormDriver;
 
 namespace JaldaLio.Tests
 {
@@ -17,16 +17,6 @@ namespace JaldaLio.Tests
     [Collection("db")]
     public class OnlinePaymentTests
     {
-        internal static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        internal static object Call(object form, string name, params object[] args)
-        {
-            return form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
         internal static bool PumpUntil(Func<bool> condition, int milliseconds)
         {
@@ -49,14 +39,14 @@ namespace JaldaLio.Tests
             form.Show();
             try
             {
-                Label info = Field<Label>(form, "labelPayResultInfo");
-                TextBox code = Field<TextBox>(form, "tzxTextBoxSearch");
+                Label info = Get<Label>(form, "labelPayResultInfo");
+                TextBox code = Get<TextBox>(form, "tzxTextBoxSearch");
 
                 code.Text = "134567890123456789";
                 Call(form, "tzxRoundedButtonOK_Click", null, null);
                 Assert.False(code.Enabled);
                 Assert.True(PumpUntil(() => info.Text != "支付中...", 20000));
-                Assert.False(Field<bool>(form, "m_bCurrentPaymentReturnResult"));
+                Assert.False(Get<bool>(form, "m_bCurrentPaymentReturnResult"));
 
                 // After the result timer the input opens again for a retry; the form stays open.
                 Assert.True(PumpUntil(() => code.Enabled, 5000));
@@ -105,8 +95,8 @@ namespace JaldaLio.Tests
             form.Show();
             try
             {
-                Label info = Field<Label>(form, "labelPayResultInfo");
-                Label left = Field<Label>(form, "labelLastMoney");
+                Label info = Get<Label>(form, "labelPayResultInfo");
+                Label left = Get<Label>(form, "labelLastMoney");
                 Assert.Equal(20m, form.m_payMoney);
 
                 Call(form, "tzxRoundedButtonOK_Click", null, null);

@@ -40,11 +40,11 @@ namespace JaldaLio.Tests
                 if (pay == null) return;
                 timer.Stop();
                 if (card != null) FormDriver.Get<TextBox>(pay, "txtCard").Text = card;
-                FormDriver.Call(pay, "btnOk_Click", null, EventArgs.Empty);
+                FormDriver.Click(pay, "btnOk_Click");
                 if (pay.Visible) pay.Close();
             };
             timer.Start();
-            try { return FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "button_Expense_Click", null, EventArgs.Empty)); }
+            try { return FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "button_Expense_Click")); }
             finally { timer.Stop(); timer.Dispose(); }
         }
 

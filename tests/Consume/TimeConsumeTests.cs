@@ -35,24 +35,24 @@ namespace JaldaLio.Tests
             try
             {
                 // Nobody chosen: refused.
-                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "btnStartTime_Click", null, EventArgs.Empty));
+                var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnStartTime_Click"));
                 Assert.Contains("请输入会员卡号!", seen);
 
                 FormDriver.Call(form, "searchMemberControl_EventMemberSelected", new MemCard().GetMemCardInfo("8001"));
                 Assert.Equal("100.00", FormDriver.Get<Label>(form, "label_money").Text);
                 FormDriver.Get<ComboBox>(form, "cbx_RuleList").SelectedIndex = 1;
-                seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "btnStartTime_Click", null, EventArgs.Empty));
+                seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnStartTime_Click"));
                 Assert.Contains("进场成功!计时开始!", seen);
                 DataGridView grid = FormDriver.Get<DataGridView>(form, "dataGridView_List");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("8001", Timing()["CardID"]);
 
                 // The same member cannot be timed twice.
-                seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Call(form, "btnStartTime_Click", null, EventArgs.Empty));
+                seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnStartTime_Click"));
                 Assert.Contains("该会员已经在计时消费了.", seen);
 
                 grid.Rows[0].Selected = true;
-                seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Call(form, "btnEndTime_Click", null, EventArgs.Empty));
+                seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "btnEndTime_Click"));
                 Assert.Contains("已结束消费!", seen);
                 Assert.Equal(1, Convert.ToInt32(Timing()["State"]));
 

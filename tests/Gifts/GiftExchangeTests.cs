@@ -35,8 +35,6 @@ namespace JaldaLio.Tests.Gifts
 
         static int Count(string sql) => Convert.ToInt32(DbHelperOleDb.GetSingle("select count(*) from " + sql));
 
-        static void Text(object form, string field, string text) => FormDriver.Get<Control>(form, field).Text = text;
-
         [Fact]
         public void PointsTurnIntoBalanceAtTheConfiguredRate()
         {
@@ -50,7 +48,7 @@ namespace JaldaLio.Tests.Gifts
                 form.Show();
                 FormDriver.Call(form, "searchMemberControl_EventMemberSelected", mem);
                 Assert.Equal("500", FormDriver.Get<Label>(form, "label_MemPoint").Text);
-                Text(form, "txtPoint", "250");
+                FormDriver.Text(form, "txtPoint", "250");
                 Assert.Equal(125m, decimal.Parse(FormDriver.Get<Control>(form, "txtCash").Text));
                 Assert.Equal("250", FormDriver.Get<Control>(form, "txtTotalPoint").Text);
                 Assert.Equal(new[] { "积分返现成功!" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnSave_Click")));
@@ -76,10 +74,10 @@ namespace JaldaLio.Tests.Gifts
                 form.Show();
                 Assert.Equal(new[] { "请选择会员!" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnSave_Click")));
                 FormDriver.Call(form, "searchMemberControl_EventMemberSelected", rich);
-                Text(form, "txtPoint", "150");
+                FormDriver.Text(form, "txtPoint", "150");
                 Assert.Equal(new[] { "对不起,您当前账户没有足够的积分兑换钱." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnSave_Click")));
                 FormDriver.Call(form, "searchMemberControl_EventMemberSelected", poor);
-                Text(form, "txtPoint", "10");
+                FormDriver.Text(form, "txtPoint", "10");
                 Assert.Equal(new[] { "对不起,您当前账户积分为0,无法兑换现金." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnSave_Click")));
             }
             Assert.Equal(100, new MemCard().GetModel("G200").Point);
@@ -148,7 +146,7 @@ namespace JaldaLio.Tests.Gifts
                 form.Show();
                 FormDriver.Call(form, "searchMember_EventMemberSelected", mem);
                 Pick(form, cup);
-                Text(form, "txtNumber", "2");
+                FormDriver.Text(form, "txtNumber", "2");
                 Assert.Equal(new[] { "礼品兑换成功!" }, Save(form));
                 Assert.Contains("当前积分：40", FormDriver.Get<Label>(form, "label_MemInfo").Text);
             }
@@ -171,10 +169,10 @@ namespace JaldaLio.Tests.Gifts
                 Assert.Equal(new[] { "请选择会员!" }, Save(form));
                 FormDriver.Call(form, "searchMember_EventMemberSelected", mem);
                 Pick(form, cup);
-                Text(form, "txtNumber", "2");
+                FormDriver.Text(form, "txtNumber", "2");
                 Assert.Equal(new[] { "对不起,您当前账户没有足够的积分兑换礼品." }, Save(form));
                 Pick(form, pen);
-                Text(form, "txtNumber", "1");
+                FormDriver.Text(form, "txtNumber", "1");
                 Assert.Equal(new[] { "对不起,该礼品库存不足." }, Save(form));
             }
             Assert.Equal(50, new MemCard().GetModel("G500").Point);

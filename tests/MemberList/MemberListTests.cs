@@ -20,8 +20,6 @@ namespace JaldaLio.Tests.MemberList
     [Collection("db")]
     public class MemberListTests
     {
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         static ModelMemCard Member(string cardId, int point, string password = "", int levelId = 0)
         {
             ModelMemCard m = MemberDataTests.AddMember(cardId, 10m, levelId);

@@ -23,8 +23,6 @@ namespace JaldaLio.Tests.MemberRegister
             Assert.True(LoginManager.Instance.loginSystem("000", DESEncrypt.Encrypt("000")));
         }
 
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         /// <summary>Adds a card level through the level dialog the registration form opens; returns the messages shown.</summary>
         static string[] AddLevel(string name, string needPoint, string percent)
         {

@@ -71,17 +71,15 @@ namespace JaldaLio.Tests
             return MemberDataTests.AddMember(cardId, money, new CardLevel().GetCardLevelList()[0].ID);
         }
 
-        static T Box<T>(object form, string name) => FormDriver.Get<T>(form, name);
-
         static DataRowCollection Logs(string cardId, string types) => new JaldaLio.CysaLix.BLL.Recharge().GetList("(" + types + ") and CardID='" + cardId + "'").Tables[0].Rows;
 
         /// <summary>Picks the second goods class (the seeded combo class 3) in an open RechargeCount and saves counts paid in cash.</summary>
         static void FillCount(RechargeCount count, string counts, string cash)
         {
-            Box<RadioButton>(count, "radioButton_class").Checked = true;
-            Box<ComboBox>(count, "comboBox_Class").SelectedIndex = 1;
-            Box<TextBox>(count, "textBox_Count").Text = counts;
-            Box<TextBox>(count, "textBox_cash").Text = cash;
+            FormDriver.Get<RadioButton>(count, "radioButton_class").Checked = true;
+            FormDriver.Get<ComboBox>(count, "comboBox_Class").SelectedIndex = 1;
+            FormDriver.Get<TextBox>(count, "textBox_Count").Text = counts;
+            FormDriver.Get<TextBox>(count, "textBox_cash").Text = cash;
             FormDriver.Click(count, "button_Save_Click");
         }
 
@@ -102,17 +100,17 @@ namespace JaldaLio.Tests
             try
             {
                 form.Show();
-                Box<ComboBox>(form, "ComboBox_Activity").SelectedIndex = 1;       // the rule fills 100 + 20
-                Assert.Equal("20.00", Box<TextBox>(form, "bumYyYePx4").Text.Replace("￥", ""));
-                Box<TextBox>(form, "textBox_Money").Text = "250";                  // two whole steps of 100
-                Assert.Equal("290.00", Box<Label>(form, "label_AllMoney").Text);
-                Box<ComboBox>(form, "cbx_StaffList").SelectedIndex = 1;
-                Box<TextBox>(form, "sNnYmsinh8").Text = "5";
+                FormDriver.Get<ComboBox>(form, "ComboBox_Activity").SelectedIndex = 1;       // the rule fills 100 + 20
+                Assert.Equal("20.00", FormDriver.Get<TextBox>(form, "bumYyYePx4").Text.Replace("￥", ""));
+                FormDriver.Get<TextBox>(form, "textBox_Money").Text = "250";                  // two whole steps of 100
+                Assert.Equal("290.00", FormDriver.Get<Label>(form, "label_AllMoney").Text);
+                FormDriver.Get<ComboBox>(form, "cbx_StaffList").SelectedIndex = 1;
+                FormDriver.Get<TextBox>(form, "sNnYmsinh8").Text = "5";
 
                 using (OnOpen<RechargePayType>(pay =>
                 {
-                    Assert.Equal("250.00", Box<Label>(pay, "lbl_RechargeMoney").Text);
-                    Box<RadioButton>(pay, "radioButton_WeChat").Checked = true;
+                    Assert.Equal("250.00", FormDriver.Get<Label>(pay, "lbl_RechargeMoney").Text);
+                    FormDriver.Get<RadioButton>(pay, "radioButton_WeChat").Checked = true;
                     FormDriver.Click(pay, "button_Save_Click");
                 }))
                 {
@@ -149,28 +147,28 @@ namespace JaldaLio.Tests
             using (var form = new RechargeMoney(mem.ID))
             {
                 form.Show();
-                Box<TextBox>(form, "textBox_Money").Text = "0";
+                FormDriver.Get<TextBox>(form, "textBox_Money").Text = "0";
                 Assert.Equal(new[] { "请输入充值金额." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "button_Save_Click")));
-                Box<TextBox>(form, "bumYyYePx4").Text = "-5";
-                Assert.Equal("", Box<TextBox>(form, "bumYyYePx4").Text);
+                FormDriver.Get<TextBox>(form, "bumYyYePx4").Text = "-5";
+                Assert.Equal("", FormDriver.Get<TextBox>(form, "bumYyYePx4").Text);
 
                 // Online payment: the terminal is set up, the gateway is out of reach, the payment
                 // window ends unpaid and is closed by the cashier.
                 ZENRARENPaymentManager.Instance.jcsjAdd(new zenraren_zf_jcsj { v_merchant_no = "m", v_terminal_id = "t", v_lp_no = "a", v_mac = ZENRARENCommonFunction.Common.GetSystemInfo.GetMacAddress(), t_create_time = DateTime.Now, v_operator_name = "admin" });
-                Box<TextBox>(form, "textBox_Money").Text = "80";
+                FormDriver.Get<TextBox>(form, "textBox_Money").Text = "80";
                 bool unpaid = false;
                 RechargePayType payType = null;
                 using (OnOpen<TZXPayForm>(tzx =>
                 {
-                    Box<TextBox>(tzx, "tzxTextBoxSearch").Text = "134567890123456789";
+                    FormDriver.Get<TextBox>(tzx, "tzxTextBoxSearch").Text = "134567890123456789";
                     FormDriver.Click(tzx, "tzxRoundedButtonOK_Click");
-                    unpaid = OnlinePaymentTests.PumpUntil(() => Box<Label>(tzx, "labelPayResultInfo").Text != "支付中...", 20000) && !tzx.isPaySuccess;
+                    unpaid = OnlinePaymentTests.PumpUntil(() => FormDriver.Get<Label>(tzx, "labelPayResultInfo").Text != "支付中...", 20000) && !tzx.isPaySuccess;
                     tzx.Close();
                 }))
                 using (OnOpen<RechargePayType>(pay =>
                 {
                     payType = pay;
-                    Box<RadioButton>(pay, "radioButtonTzxPay").Checked = true;
+                    FormDriver.Get<RadioButton>(pay, "radioButtonTzxPay").Checked = true;
                     FormDriver.Click(pay, "button_Save_Click");
                     pay.Close();
                 }))
@@ -198,8 +196,8 @@ namespace JaldaLio.Tests
             {
                 form.Show();
                 using (OnOpen<RechargeCount>(count => FillCount(count, "10", "100")))
-                    FormDriver.Call(form, "linkLabel_Count_Edit_LinkClicked", Box<LinkLabel>(form, "linkLabel_Count_Add"), null);
-                Assert.Equal(1, Box<DataGridView>(form, "dataGridViewCountListTemp").Rows.Count);
+                    FormDriver.Call(form, "linkLabel_Count_Edit_LinkClicked", FormDriver.Get<LinkLabel>(form, "linkLabel_Count_Add"), null);
+                Assert.Equal(1, FormDriver.Get<DataGridView>(form, "dataGridViewCountListTemp").Rows.Count);
                 var seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "btnCHONG_Click"));
                 Assert.Contains("会员充次成功！", seen);
             }
@@ -217,9 +215,9 @@ namespace JaldaLio.Tests
             using (var count = new RechargeCount())
             {
                 count.Show();
-                Box<TextBox>(count, "textBox_Count").Text = "0";
+                FormDriver.Get<TextBox>(count, "textBox_Count").Text = "0";
                 Assert.Equal(new[] { "请填写一个正确的次数." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(count, "button_Save_Click")));
-                Box<TextBox>(count, "textBox_Count").Text = "3";
+                FormDriver.Get<TextBox>(count, "textBox_Count").Text = "3";
                 Assert.Equal(new[] { "请先选择对应的产品." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(count, "button_Save_Click")));
                 Assert.False(count.IsDisposed);
             }
@@ -242,8 +240,8 @@ namespace JaldaLio.Tests
                 Assert.Equal(new[] { "请先选择充次项目" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(batch, "button_Save_Click")));
 
                 using (OnOpen<RechargeCount>(count => FillCount(count, "6", "60")))
-                    FormDriver.Call(batch, "linkLabel_Count_Add_LinkClicked", Box<LinkLabel>(batch, "linkLabel_Count_Add"), null);
-                Assert.Equal(1, Box<DataGridView>(batch, "dataGridView_Count").Rows.Count);
+                    FormDriver.Call(batch, "linkLabel_Count_Add_LinkClicked", FormDriver.Get<LinkLabel>(batch, "linkLabel_Count_Add"), null);
+                Assert.Equal(1, FormDriver.Get<DataGridView>(batch, "dataGridView_Count").Rows.Count);
 
                 var seen = FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(batch, "button_Save_Click"));
                 Assert.Contains("批量充次完成,共为 2 位会员充次.", seen);

@@ -38,7 +38,7 @@ namespace JaldaLio.Tests.Reports
             Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value));
 
         /// <summary>Runs the action and returns the text of the report window it shows (closed).</summary>
-        static string Shown(Action action)
+        internal static string Shown(Action action)
         {
             string shown = null;
             var timer = new Timer { Interval = 50 };

@@ -32,6 +32,8 @@ namespace JaldaLio.Tests.Stations
 
         public static void Click(object form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
+        public static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
+
         /// <summary>
         /// Runs the action and gives every message box it opens the answer; returns their texts.
         /// </summary>

@@ -56,13 +56,6 @@ namespace JaldaLio.Tests.Stations
                 new RuleInfo().GetRuleInfoModelListByAreaClassId(hall.Id), hall, new Festival().GetFestivalListByAreaClassId(hall.Id), Start.AddHours(2), member);
         }
 
-        static void Until(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            Assert.True(done());
-        }
-
         /// <summary>
         /// Runs the action; the pay dialog it opens is filled with the amounts and confirmed once
         /// (closed if it stays open after a refusal); message boxes are answered OK. Returns their texts.
@@ -103,7 +96,7 @@ namespace JaldaLio.Tests.Stations
                     var closed = new List<string>();
                     form.orderSuccessEvent += (code, ok) => closed.Add(code);
                     form.Show();
-                    Until(() => Get<int>(form, "m_nSettleCount") == 0);
+                    SMS.SmsTests.Until(() => Get<int>(form, "m_nSettleCount") == 0);
                     // Two hours at 30, member price 0.8: 48; the drinks 32; the rent 5.
                     Assert.Equal("48.00", Get<DataGridView>(form, "dataGridView_List").Rows[0].Cells["money"].Value);
                     Assert.Equal("80.00", Get<Label>(form, "lblDiscountMoney").Text);

@@ -22,8 +22,6 @@ namespace JaldaLio.Tests.Stations
             return new Area().GetAreaListByAreaClassId(classId).Find(a => a.AreaCode == code);
         }
 
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         [Fact]
         public void AreaClassesAreManagedThroughTheirForm()
         {

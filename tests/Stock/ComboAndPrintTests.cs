@@ -32,8 +32,6 @@ namespace JaldaLio.Tests.Stock
             return new Goods().GetModel(code);
         }
 
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         /// <summary>Runs the action and answers the number dialog it opens with the number (cancelled if refused).</summary>
         static void Enter(string number, Action action)
         {

@@ -30,19 +30,7 @@ namespace JaldaLio.Tests.Stock
                 Click(form, "btn_Query_StockCheck_Click");
                 Assert.Equal("6901", grid.Rows.Cast<DataGridViewRow>().Single().Cells["ColumnGoodsCode"].Value.ToString());
 
-                string shown = null;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Report").ToList())
-                    {
-                        shown = f.Controls[0].Text;
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                try { Click(form, "btn_Print_StockCheck_Click"); }
-                finally { timer.Stop(); timer.Dispose(); }
+                string shown = Reports.ReportStockTests.Shown(() => Click(form, "btn_Print_StockCheck_Click"));
                 Assert.Contains("6901\tCola", shown);
                 Assert.DoesNotContain("6902", shown);
             }

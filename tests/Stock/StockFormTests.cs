@@ -34,8 +34,6 @@ namespace JaldaLio.Tests.Stock
 
         static DataTable Lines() => DbHelperOleDb.Query("select * from hy_cg_spxq_t order by ID").Tables[0];
 
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         static int AddSupplier(string code, string name)
         {
             using (var form = new SupplierAdd())

@@ -17,8 +17,6 @@ namespace JaldaLio.Tests.SystemManager
     {
         static DataRow Staff(string no) => DbHelperOleDb.Query("select * from cyvanor where v_no = '" + no + "'").Tables[0].Rows.Cast<DataRow>().Single();
 
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         /// <summary>Adds a department and then an operator staff member through StaffDepartmentSet.</summary>
         static void AddDepartmentAndOperator()
         {

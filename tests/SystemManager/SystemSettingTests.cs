@@ -13,8 +13,6 @@ namespace JaldaLio.Tests.SystemManager
     [Collection("db")]
     public class SystemSettingTests
     {
-        static void Text(object form, string field, string text) => Get<Control>(form, field).Text = text;
-
         [Fact]
         public void SettingsAreSavedAndReadBack()
         {

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 namespace JaldaLio.Controls
 {
     /// <summary>
-    /// 分页控件：shows "page n/m, k rows" with previous and next buttons, and raises EventPaging
-    /// with the chosen page (0-based) when one is clicked.
+    /// 分页控件：显示“第n/m页 共k条”和上一页、下一页按钮，点按钮时以所选页（从0起）引发 EventPaging
     /// </summary>
     public class Pager : UserControl
     {

@@ -92,7 +92,7 @@ namespace JaldaLio.FormsConsume
             }
             else if (hotKeyID == "1020")
             {
-                // The card reader is only started when the configured card format is RM; the read
+                // The card reader is only started when a card reader is set (Sys_UseICCard not 0); the read
                 // result arrives through ic_ICCardReaded.
                 if (ZENRARENConfig.Sys_UseICCard != 0)
                 {
@@ -152,12 +152,12 @@ namespace JaldaLio.FormsConsume
                 foreach (System.Data.DataRow drowNewPubDataAll in countList.Rows)
                 {
                     // The goods row is looked up once per check; rows whose goods no longer exist
-                    // are skipped before GoodsKind is read, which would otherwise throw on null.
+                    // are skipped before GoodsType is read, which would otherwise throw on null.
                     if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drowNewPubDataAll["GoodsID"].ToString())) == null)
                     {
                         continue;
                     }
-                    // Only goods with GoodsKind 1 are listed in the remaining-uses grid; other
+                    // Only goods with GoodsType 1 are listed in the remaining-uses grid; other
                     // kinds on the same card are left out.
                     if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drowNewPubDataAll["GoodsID"].ToString())).GoodsType != 1)
                     {

@@ -43,7 +43,7 @@ namespace JaldaLio.FormsConsume
         dgvOrderList.SelectedRows[0].Cells[0].Value.ToString()).Tables[0];
                 foreach (DataRow drRows in dtTable.Rows)
                 {
-                    // Only goods whose Goods_IfCount is 1 count as per-visit items. Any other
+                    // Only goods whose GoodsType is 1 count as per-visit items. Any other
                     // goods on the card are left out of the remaining-visits list.
                     if (new JaldaLio.CysaLix.BLL.Goods().GetModel(Convert.ToInt32(drRows["GoodsID"].ToString())).GoodsType != 1)
                     {

@@ -220,7 +220,7 @@ namespace JaldaLio.FormsConsume
                 this.txtCardId.Focus();
                 return false;
             }
-            // The expiry date applies only when CardEndDateState is 1. An expired card gets its
+            // The expiry date applies only when IsPast is 1. An expired card gets its
             // stored state set to 1, so the next lookup fails at the state check.
             if (m_modelMemberCardInfo.IsPast == 1 && m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
@@ -237,7 +237,7 @@ namespace JaldaLio.FormsConsume
                 this.txtCardId.Focus();
                 return false;
             }
-            // GoodsID and GoodUID are compared as strings, and the first matching row wins, so if
+            // GoodsID and the goods' ID are compared as strings, and the first matching row wins, so if
             // a card has several packages for the same product only the first one returned is
             // used.
             foreach (DataRow row in new CardByCount().GetList((string)m_modelMemberCardInfo.CardID).Tables[0].Rows)

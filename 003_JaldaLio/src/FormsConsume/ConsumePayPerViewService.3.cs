@@ -34,9 +34,9 @@ namespace JaldaLio.FormsConsume
                     // the two is used. For example, 0.9 on the item and 0.8 on the level gives
                     // 0.8.
                     decimal discount = (orde0.Discount > m_modelMemberCardInfo.LevelPercent) ? m_modelMemberCardInfo.LevelPercent : orde0.Discount;
-                    // SaleMode 0 derives points as price × count × discount / PointPercent, so 100
-                    // × 2 × 0.8 / 10 gives 16. Any other SaleMode value is taken as points per
-                    // use, so SaleMode 5 × 3 gives 15. PointPercent must be non-zero here.
+                    // A goods Point of 0 derives points as price × count × discount / LevelPoint, so 100
+                    // × 2 × 0.8 / 10 gives 16. Any other Point value is taken as points per
+                    // use, so Point 5 × 3 gives 15. LevelPoint must be non-zero here.
                     bbhYfxsTbe = bbhYfxsTbe + ((orde0.GInfo.Point == 0)
                         ? (orde0.GInfo.Price * orde0.Number * discount / m_modelMemberCardInfo.LevelPoint)
                         : (Convert.ToDecimal(orde0.GInfo.Point) * orde0.Number));
@@ -112,7 +112,7 @@ namespace JaldaLio.FormsConsume
             foreach (TempOrderCountInfo var in list_1)
             {
                 // Hashtable.Add throws on a duplicate key, so list_1 must hold one entry per
-                // nClassUpID.
+                // CountID.
                 countTable.Add(var.CountID, var.CurrentCount);
             }
 

@@ -84,7 +84,7 @@ namespace JaldaLio.FormsConsume
                 return null;
             foreach (ConsumeProductTempOrde current in this.listOrder)
             {
-                // ProductCode is compared as a string.
+                // GoodsCode is compared as a string.
                 if (string.Equals(current.GInfo.GoodsCode, productCode))
                 {
                     return current;
@@ -115,7 +115,7 @@ namespace JaldaLio.FormsConsume
             }
             int orderedNumber = 1;
             // The stock check uses the quantity already listed under this name plus one. If
-            // several rows match, the last one wins. With 4 listed and GNumber 4, the total
+            // several rows match, the last one wins. With 4 listed and Number 4, the total
             // becomes 5 and is refused.
             for (int i = 0; i < this.dataGridView_List.Rows.Count; i++)
             {
@@ -137,7 +137,7 @@ namespace JaldaLio.FormsConsume
                 this.textBox_Number.SelectAll();
                 return;
             }
-            // Stock is enforced only when GUnlimited is 0.
+            // Stock is enforced only when GoodsType is 0.
             if (orderedNumber > this.currentSelectModelGoodsInfo.Number && this.currentSelectModelGoodsInfo.GoodsType == 0)
             {
                 MessageBox.Show("当前产品库存数量只有" + this.currentSelectModelGoodsInfo.Number + "件,您输入的数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -156,7 +156,7 @@ namespace JaldaLio.FormsConsume
 
             ConsumeProductTempOrde consumeProductTempOrde = this.FindOrderByGuid(this.label_Guid.Text);
             // An empty label, its designer default text, or a GUID with no matching line means a
-            // new order line, which adds its full quantity to UseCount.
+            // new order line, which adds its full quantity to CurrentCount.
             if (this.label_Guid.Text == "" || this.label_Guid.Text == "label_Guid" || consumeProductTempOrde == null)
             {
                 this.tempOrderCountInfo_0.CurrentCount += System.Convert.ToInt32(this.textBox_Number.Text);
@@ -174,7 +174,7 @@ namespace JaldaLio.FormsConsume
             {
                 TempOrderCountInfo orderInfo = this.tempOrderCountInfo_0;
                 // Editing a listed line shifts the used count by the change in quantity only: old
-                // 3 and new 5 gives UseCount -= (3 - 5), so it rises by 2.
+                // 3 and new 5 gives CurrentCount -= (3 - 5), so it rises by 2.
                 orderInfo.CurrentCount -= System.Convert.ToInt32(consumeProductTempOrde.Number) - System.Convert.ToInt32(textBox_Number.Text);
                 consumeProductTempOrde.Number = System.Convert.ToInt32(textBox_Number.Text);
             }
@@ -206,11 +206,11 @@ namespace JaldaLio.FormsConsume
         {
             this.label_GName.Text = this.currentSelectModelGoodsInfo.Name;
             byte unlimited = this.currentSelectModelGoodsInfo.GoodsType;
-            // A GUnlimited of 1 shows "不限" instead of a stock number.
+            // A GoodsType of 1 shows "不限" instead of a stock number.
             this.label_GNumber.Text = unlimited.ToString().Equals("1") ? "不限" : this.currentSelectModelGoodsInfo.Number.ToString();
             this.label_GPoint.Text = this.currentSelectModelGoodsInfo.Point.ToString();
             this.label_GPrice.Text = this.currentSelectModelGoodsInfo.Price.ToString("0.00");
-            // Visits left is TotalCount minus UseCount. With 10 total and 3 used, this shows 7.
+            // Visits left is TotalCount minus CurrentCount. With 10 total and 3 used, this shows 7.
             this.label_GOverCount.Text = (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount).ToString();
             this.textBox_Number.Text = "1";
             this.textBox_Number.Focus();

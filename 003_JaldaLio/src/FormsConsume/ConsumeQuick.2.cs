@@ -119,8 +119,8 @@ namespace JaldaLio.FormsConsume
                     TextBox_PointMoney2.Text = Convert.ToDecimal(moneyTemp.ToString()).ToString("0.00");
                     return;
                 }
-                // A member's payable is the entered amount plus AmountUserOrdinary. For example,
-                // 100 plus 20 shows "120.00".
+                // A member's payable is the entered amount times the level's LevelPercent. For
+                // example, 100 at 0.8 shows "80.00".
                 TextBox_PointMoney2.Text = Convert.ToDecimal((moneyTemp * m_modelMemberCardInfo.LevelPercent).ToString()).ToString("0.00");
                 return;
             }
@@ -142,7 +142,7 @@ namespace JaldaLio.FormsConsume
                 decimal pointTemp = Decimal.Zero;
                 if (m_modelMemberCardInfo.LevelPoint > Decimal.Zero)
                 {
-                    // Points are whole units only. A payable of 250 with MemCardMondy 100 gives 2
+                    // Points are whole units only. A payable of 250 with LevelPoint 100 gives 2
                     // points. A zero rate is caught above, so this never divides by zero.
                     pointTemp = Math.Floor(zeConsumeMoney / m_modelMemberCardInfo.LevelPoint);
                 }

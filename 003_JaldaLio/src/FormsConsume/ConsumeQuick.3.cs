@@ -54,7 +54,7 @@ namespace JaldaLio.FormsConsume
                 if (ZENRARENConfig.Point_RefererOrderType == 0)
                 {
                     // Point_RefererOrderPercent is used as a divisor, and the result is rounded
-                    // down. For example, PayMoney 257 with a value of 10 gives 25 points.
+                    // down. For example, DiscountMoney 257 with a value of 10 gives 25 points.
                     decimal refererMoney = Math.Floor(m_orderLog.DiscountMoney / ZENRARENConfig.Point_RefererOrderPercent);
                     refererPoint = int.Parse(refererMoney.ToString());
                 }
@@ -105,7 +105,7 @@ namespace JaldaLio.FormsConsume
                 if (staff1 != null)
                 {
                     ModelStaffClass staffClass1 = new StaffClass().GetModel(staff1.i_class_id);
-                    // CommissionType 1 pays the fixed Commission amount. Any other type multiplies
+                    // MoneyType 1 pays the fixed MoneyLimit amount. Any other type multiplies
                     // GetExtraMoney() by the rate. For example, 200 × 0.1 gives 20.
                     decimal commission1 = staffClass1.MoneyType == 1 ? staffClass1.MoneyLimit : GetExtraMoney() * staffClass1.MoneyLimit;
                     ModelStaffMoney staffMoney1 = new ModelStaffMoney(staffId1, staff1.v_name, staff1.i_class_id, staffClass1.ClassName, staffClass1.MoneyLimit, commission1, orderCode, 1, "快速消费提成");

@@ -50,7 +50,7 @@ namespace JaldaLio.FormsConsume
 					report.SetParameterValue("MemPoint", m_modelMemberCardInfo.Point);
 				}
 				report.SetParameterValue("Remark", (orderlog.Remark == "") ? "无" : orderlog.Remark);
-				// The fifth pipe-separated field of OrderNote is the change given. With
+				// The fifth pipe-separated field of PayInfo is the change given. With
 				// "a|b|c|d|5.00" and DiscountMoney 105.00, FindZero prints 5.00 and MemPayMoney
 				// prints 100.00. With fewer than five fields the change is 0.
 				string[] array = orderlog.PayInfo.Split('|');

@@ -125,7 +125,7 @@ namespace JaldaLio.FormsConsume
         }
 
         /// <summary>
-        /// Needs a non-null card whose MemLevel is loaded.
+        /// Needs a non-null card whose CardLevel is loaded.
         /// </summary>
         private void ShowMemberCardDetails()
         {
@@ -134,7 +134,7 @@ namespace JaldaLio.FormsConsume
 
             this.labTotalMoney.Text = this.m_modelMemberCardInfo.TotalMoney.ToString("0.00");
             this.labPoint.Text = this.m_modelMemberCardInfo.Point.ToString();
-            // This overwrites the card's own Discount and PointRate with its level's values. Later
+            // This overwrites the card's own LevelPercent and LevelPoint with its level's values. Later
             // code that reads them from the card gets the level rates.
             this.m_modelMemberCardInfo.LevelPercent = this.m_modelMemberCardInfo.CardLevel.Percent;
             this.m_modelMemberCardInfo.LevelPoint = this.m_modelMemberCardInfo.CardLevel.Point;
@@ -188,8 +188,8 @@ namespace JaldaLio.FormsConsume
                 return;
             }
             this.m_modelMemberCardInfo = modelMemCard;
-            // Expiry applies only when IsLimitDate is 1. It is compared against local time, so a
-            // card expires once its ExpireDate has passed, not at the end of that day.
+            // Expiry applies only when IsPast is 1. It is compared against local time, so a
+            // card expires once its PastTime has passed, not at the end of that day.
             if (this.m_modelMemberCardInfo.IsPast == 1 && this.m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 // Only state 0 is changed to 1, so a card already in another state is not written

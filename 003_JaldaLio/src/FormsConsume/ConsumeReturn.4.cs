@@ -52,7 +52,7 @@ namespace JaldaLio.FormsConsume
                     report.SetParameterValue("MemPoint", memInfo.Point);
                 }
                 report.SetParameterValue("Remark", orderlog.Remark == "" ? "无" : orderlog.Remark);
-                // Only the fifth '|' field of OrderType is used. With fewer than five fields,
+                // Only the fifth '|' field of PayInfo is used. With fewer than five fields,
                 // FindZero prints as 0.00.
                 string[] array = orderlog.PayInfo.Split("|".ToCharArray());
                 decimal findZero = default(decimal);

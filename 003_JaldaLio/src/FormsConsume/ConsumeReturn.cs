@@ -122,14 +122,14 @@ namespace JaldaLio.FormsConsume
                 {
                     if (current.GInfo.Point != 0)
                     {
-                        // A nonzero per-item GoodsPoint takes priority over the card rate. For
+                        // A nonzero per-item Point takes priority over the card rate. For
                         // example, 5 points × 3 units gives 15.
                         m_returnPoint = m_returnPoint + current.GInfo.Point * current.Number;
                     }
                     else if (Convert.ToDecimal(m_modelMemberCardInfo.CardLevel.Point) != 0)
                     {
                         // A goods item with no own point value earns the discounted line amount
-                        // divided by the card's PointRate. For example, a discounted price of
+                        // divided by the card level's Point. For example, a discounted price of
                         // 50.00 × 2 at rate 10 gives 10 points.
                         m_returnPoint = m_returnPoint + (current.DiscountPrice * current.Number) / Convert.ToDecimal(m_modelMemberCardInfo.CardLevel.Point);
                     }

@@ -200,8 +200,8 @@ namespace JaldaLio.FormsConsume
         #region 计费方法1
 
         /// <summary>
-        /// Charges whole cycles, plus one more when the leftover minutes reach CountTime.
-        /// Duration() makes the argument order irrelevant. A CycleTime of 0 throws on division.
+        /// Charges whole cycles, plus one more when the leftover minutes reach OverTime.
+        /// Duration() makes the argument order irrelevant. A TimeUnit of 0 throws on division.
         /// </summary>
         private decimal method_11(DateTime beginTime, DateTime endTime, ModelTimeRule timeRule)
         {
@@ -212,7 +212,7 @@ namespace JaldaLio.FormsConsume
             TimeSpan span = end.Subtract(start).Duration();
 
             // Seconds are dropped. With a cycle of 30, a count time of 10 and 75 minutes: 2
-            // cycles, leftover 15 ≥ 10, so 3 × CycleTimeMoney.
+            // cycles, leftover 15 ≥ 10, so 3 × UnitMoney.
             int num = span.Days * 24 + span.Hours;
             int num2 = span.Minutes + num * 60;
             int num3 = num2 / timeRule.TimeUnit;

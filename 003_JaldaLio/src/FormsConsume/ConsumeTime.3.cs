@@ -33,8 +33,7 @@ namespace JaldaLio.FormsConsume
                     TimeSpan ts2 = endDateTime - startDateTime;
                     string expenseTime = ts2.ToString();
                     // The row's rule ID selects the timing rule. That rule prices the session
-                    // through CalculateTimeMoney and builds the rule label from isymbol followed
-                    // by Price.
+                    // through method_11 and passes on the rule's TimeRule label.
                     int timeRuleID = Convert.ToInt32(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.TimerRule].Value.ToString());
                     ruleModel = new BllTimeRule().GetModel(timeRuleID);
                     ConsumeQuick frm = new ConsumeQuick()
@@ -67,7 +66,7 @@ namespace JaldaLio.FormsConsume
                 {
                     int id = Convert.ToInt32(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.IDtime].Value.ToString());
                     new CysaLix.BLL.OrderTime().Delete(id);
-                    // The grid is emptied first so that GetTimeList refills it from the remaining
+                    // The grid is emptied first so that ShowTimeRuleList refills it from the remaining
                     // records.
                     dataGridView_List.Rows.Clear();
                     ShowTimeRuleList();

@@ -165,7 +165,7 @@ namespace JaldaLio.FormsConsume
                 return;
             }
 
-            // A card with CardState 1 whose end date has passed cannot be used. The state is
+            // A card with IsPast 1 whose end date has passed cannot be used. The state is
             // written as 1 only while State is still 0, so looking up the same card again does not
             // repeat the update.
             if (1 == m_modelMemberCardInfo.IsPast && m_modelMemberCardInfo.PastTime < DateTime.Now)

@@ -48,7 +48,7 @@ namespace JaldaLio.FormsMember
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BindRemindList()
 		{
-			// Rebuilds the grid from remindList each time, so repeat calls do not duplicate rows.
+			// Rebuilds the grid from list_1 each time, so repeat calls do not duplicate rows.
 			this.dgvOverList.Rows.Clear();
 			for (int i = 0; i < this.list_1.Count; i++)
 			{

@@ -266,8 +266,8 @@ namespace JaldaLio.FormsMember
                 string text3 = text.Substring(6, text.Length - 6);
                 m_queryWhere += " and State=" + text3;
             }
-            // m_pageIndex and m_recordCount are reset to zero whenever the filter changes, before the list
-            // reloads.
+            // m_pageIndex and m_recordCount are reset to zero whenever the filter changes, before
+            // the list reloads.
             m_pageIndex = 0;
             m_recordCount = 0;
             RefreshList();

@@ -21,8 +21,8 @@ namespace JaldaLio.FormsMember
             if (DevComponents.DotNetBar.MessageBoxEx.Show("此操作不可恢复,确定要清零吗?\n\n注意:会员清零操作是对\"所有查询出来的会员\".", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No)
             {
                 List<string> cardIDs = new List<string>();
-                // Resets every member the current search m_queryWhere returns, re-queried here rather
-                // than read from the grid, matching the dialog's warning.
+                // Resets every member the current search m_queryWhere returns, re-queried here
+                // rather than read from the grid, matching the dialog's warning.
                 DataTable table = new MemCard().GetListForSMS(this.m_queryWhere).Tables[0];
                 foreach (DataRow row in table.Rows)
                 {

@@ -1397,7 +1397,7 @@ namespace JaldaLio.FormsMember
         {
             return 0;
         }
-    
+
         /// <summary>
         /// 回收卡: clears the card's second track and ejects it.
         /// </summary>
@@ -1455,5 +1455,5 @@ namespace JaldaLio.FormsMember
             }
             return Print(pstr.ToString());
         }
-}
+    }
 }

@@ -706,8 +706,6 @@ namespace JaldaLio.FormsMember
             StringBuilder strBody = new StringBuilder();
             int sign = 0;
 
-            // RegItem is tested with != 0 and the shop items with == true, so the two
-            // configuration arrays have different element types.
             if (PrintCardConfig.RegItem[9])
             {
                 strBody.Append("###会员信息###\r\n\r\n");

@@ -103,7 +103,7 @@ namespace JaldaLio.FormsMember
             string payDetail = 0d + "|" + getPaymentMoney(this.textBox_cash.Text) + "|" + getPaymentMoney(this.bpEzxMfk7.Text) + "|" + getPaymentMoney(this.textBox_wechat.Text) + "|" + getPaymentMoney(this.textBox_alipay.Text) + "|" + 0d + "|" + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
 
             JaldaLio.CysaLix.Model.ModelRechargeLog rechargeLog = new JaldaLio.CysaLix.Model.ModelRechargeLog { Type = this.rechargeType_0, Money = money, GiveMoney = 0m, MoneyInfo = payDetail, CountInfo = remark, CreateTime = DateTime.Now, MasterID = LoginManager.Instance.getLoginerEmployeePK(), MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = remark2 };
-            // The count is used for both of the last two arguments, so the new card starts with
+            // The count is used for both TotalCount and OverCount, so the new card starts with
             // the same value in each.
             JaldaLio.CysaLix.Model.ModelCardByCount cardByCount = new JaldaLio.CysaLix.Model.ModelCardByCount { GoodsID = singleID, ClassID = classID, ComboID = comboID, Msg = this.label_msg.Text, Money = money, StartTime = DateTime.Now, EndTime = DateTime.Now, TotalCount = int.Parse(this.textBox_Count.Text), OverCount = int.Parse(this.textBox_Count.Text) };
             JaldaLio.CysaLix.Model.ModelStaffMoney staffMoney = null;

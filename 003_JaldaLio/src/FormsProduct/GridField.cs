@@ -1,8 +1,7 @@
 namespace JaldaLio.FormsProduct
 {
     /// <summary>
-    /// 列表字段: a column a list can show — its data field and its caption (the callers' shown flag
-    /// is not kept: nothing reads it).
+    /// 列表字段：字段和显示名称（调用方传入的是否显示不保存，无处读取）
     /// </summary>
     public class GridField
     {

@@ -148,7 +148,7 @@ namespace JaldaLio.FormsProduct
             // Only 1 counts as a point-count package. Every other value selects rdoPoint.
             this.rdoIsPoint.Checked = this.update.IsPoint == 1;
             this.rdoPoint.Checked = !this.rdoIsPoint.Checked;
-            // SelectedIndex is taken straight from GoodsUnitID, so it must be 0, 1 or 2 and follow
+            // SelectedIndex is taken straight from MoneyType, so it must be 0, 1 or 2 and follow
             // the item order in BindKickbackType; any other value throws
             // ArgumentOutOfRangeException.
             this.comboBox_Type.SelectedIndex = this.update.MoneyType;
@@ -252,7 +252,7 @@ namespace JaldaLio.FormsProduct
                         continue;
                     }
                     ModelGoods model = new Goods().GetModel(goodsCode);
-                    // Goods with GoodsProperty 3 are packages themselves and are not added to this
+                    // Goods with GoodsType 3 are packages themselves and are not added to this
                     // package.
                     if (model.GoodsType == 3)
                     {

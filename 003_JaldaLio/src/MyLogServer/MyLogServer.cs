@@ -3,7 +3,7 @@ using System;
 namespace JaldaLio.MyLogServer
 {
     /// <summary>
-    /// 日志来源: the type the SMS gateway calls name as the source of their log lines.
+    /// 日志来源：短信接口写日志时所用的来源类型
     /// </summary>
     public static class MyLogServer
     {

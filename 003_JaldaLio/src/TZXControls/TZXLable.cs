@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace JaldaLio.TZXControls
 {
     /// <summary>
-    /// 提示标签: a label for hints on the forms.
+    /// 提示标签
     /// </summary>
     public class TZXLable : Label
     {

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 namespace JaldaLio.ZENRARENControls
 {
     /// <summary>
-    /// 滚动流式面板: a flow layout panel that takes the focus when clicked, so the mouse wheel
-    /// scrolls the station tiles.
+    /// 滚动流式面板：点击时取得焦点，使鼠标滚轮能滚动台位
     /// </summary>
     public class ScrollFlowLayoutPanel : FlowLayoutPanel
     {

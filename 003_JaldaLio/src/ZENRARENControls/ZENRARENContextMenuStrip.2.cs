@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace JaldaLio.ZENRARENControls
 {
     /// <summary>
-    /// The setup step and the renderer the constructor names, in their plainest working form.
+    /// 说明：构造函数所用的初始化
     /// </summary>
     public partial class ZENRARENContextMenuStrip
     {

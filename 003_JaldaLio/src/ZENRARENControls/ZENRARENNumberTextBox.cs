@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace JaldaLio.ZENRARENControls
 {
     /// <summary>
-    /// 数字文本框: takes whole numbers only (digits and backspace; full-width digits become ASCII).
+    /// 数字文本框：只能输入整数（数字和退格，全角数字转为半角）
     /// </summary>
     public class ZENRARENNumberTextBox : TextBox
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace JaldaLio.ZENRARENControls
 {
     /// <summary>
-    /// 选项卡控件: a tab control with the program's border colours (styling only).
+    /// 选项卡控件（边框颜色只用于样式）
     /// </summary>
     public class ZENRARENTabControl : TabControl
     {

@@ -1,7 +1,7 @@
 namespace JaldaLio.ZENRARENFunction
 {
     /// <summary>
-    /// 常量: names of the program's logs.
+    /// 常量：日志名称
     /// </summary>
     public static class ConstClass
     {

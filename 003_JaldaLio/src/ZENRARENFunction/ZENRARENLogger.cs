@@ -3,8 +3,7 @@ using ZENRARENCommonFunction.Log;
 namespace JaldaLio.ZENRARENFunction
 {
     /// <summary>
-    /// 日志: a named log; its entries go to the program's log file through LogHelper, marked with
-    /// the log's name.
+    /// 日志：按名称记录，经 LogHelper 写入程序日志文件，并标明日志名称
     /// </summary>
     public class ZENRARENLogger
     {

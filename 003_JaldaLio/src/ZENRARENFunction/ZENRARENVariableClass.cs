@@ -1,7 +1,7 @@
 namespace JaldaLio.ZENRARENFunction
 {
     /// <summary>
-    /// 全局变量: the operator who is logged in (set by the login).
+    /// 全局变量：登录操作员
     /// </summary>
     public static class ZENRARENVariableClass
     {
@@ -10,7 +10,6 @@ namespace JaldaLio.ZENRARENFunction
         public static ZENRARENUser User
         {
             get { return user; }
-            set { user = value ?? new ZENRARENUser(); }
         }
     }
 

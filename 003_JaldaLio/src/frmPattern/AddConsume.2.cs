@@ -61,7 +61,7 @@ namespace JaldaLio.frmPattern
             }
             else if (ConsumeMemCard.CardLevel == null)
             {
-                // Without a member level, a MinDiscount of zero means "no limit" and is read as 1
+                // Without a member level, a MinPercent of zero means "no limit" and is read as 1
                 // (full price) rather than as a 100% discount.
                 m.Percent = modelGoods.MinPercent == decimal.Zero ? decimal.One : modelGoods.MinPercent;
             }
@@ -74,7 +74,7 @@ namespace JaldaLio.frmPattern
                 m.Percent = ConsumeMemCard.CardLevel.Percent;
             }
 
-            // CardType 0 overrides every discount chosen above, so a card of that type always pays
+            // A CardID of "0" overrides every discount chosen above, so such a card always pays
             // the full list price.
             if (ConsumeMemCard.CardID == "0")
             {
@@ -116,7 +116,7 @@ namespace JaldaLio.frmPattern
             dgvr.Cells["price"].Value = m.Price.ToString(StringConstant.moneyFormat2);
             try
             {
-                // Points are the truncated quotient of the discounted total and ConvertPoint, e.g.
+                // Points are the truncated quotient of the discounted total and the level's Point, e.g.
                 // 95 / 10 gives 9; a zero ratio throws, and the row that was already added is
                 // removed again so the total stays unchanged.
                 dgvr.Cells["point"].Value = ConsumeMemCard.CardID == "0" ? 0 : (int)(m.DiscountPrice / ConsumeMemCard.CardLevel.Point);

@@ -135,9 +135,9 @@ namespace JaldaLio.frmPattern
 
             try
             {
-                // Points are the line total divided by the card's ChargePointsRatio, rounded down.
+                // Points are the line total divided by the card level's Point, rounded down.
                 // A total of 170 at ratio 50 gives 3. A ratio of zero makes the division throw,
-                // which the catch below reports. When IsChargePoints is "0", no points are earned.
+                // which the catch below reports. A card with CardID "0" earns no points.
                 this.dgvGoods.Rows[e.RowIndex].Cells["point"].Value = (this.ConsumeMemCard.CardID == "0")
                     ? 0
                     : Math.Floor(modelOrderDetail.DiscountPrice / this.ConsumeMemCard.CardLevel.Point);

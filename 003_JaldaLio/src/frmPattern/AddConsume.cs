@@ -214,7 +214,7 @@ namespace JaldaLio.frmPattern
                 {
                     decimal GoodsNumber = modelGoods.Number; //判断商品库存是否小于消费数量，则不允许添加改商品
                     decimal GoodsItemNumner = modelOrder.Number + 1;
-                    // The stock check applies only to GetType_ 0; other types are never blocked by
+                    // The stock check applies only to GoodsType 0; other types are never blocked by
                     // Stock here. Example: Stock 3 with 3 already listed gives 4 > 3 and the
                     // increment is refused.
                     if (GoodsNumber < GoodsItemNumner && modelGoods.GoodsType == 0)//库存不足 的消息提醒
@@ -230,7 +230,7 @@ namespace JaldaLio.frmPattern
                     {
                         foreach (ModelComboGoods modelComboGoods in new ComboGoods().GetItemAll(modelGoods.GoodsCode))
                         {
-                            // Components with GetType_ other than 0 pass regardless of stock.
+                            // Components with GoodsType other than 0 pass regardless of stock.
                             if (GoodsItemNumner * modelComboGoods.Number > new Goods().GetModel(modelComboGoods.GoodsCode).Number && new Goods().GetModel(modelComboGoods.GoodsCode).GoodsType == 0)
                             {
                                 MessageBoxEx.Show("套餐类商品不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -256,8 +256,8 @@ namespace JaldaLio.frmPattern
                         }
                         try
                         {
-                            // A member card with MCardID "0" earns no points. Otherwise points are
-                            // the line total divided by PointRule and rounded by Convert.ToInt32,
+                            // A member card with CardID "0" earns no points. Otherwise points are
+                            // the line total divided by the level's Point and rounded by Convert.ToInt32,
                             // which rounds halves to even. Example: 80 / 10 gives 8.
                             dr.Cells["point"].Value = ConsumeMemCard.CardID == "0" ? 0 : Convert.ToInt32(modelOrder.DiscountPrice / ConsumeMemCard.CardLevel.Point);
                         }

@@ -195,7 +195,7 @@ namespace JaldaLio.frmPattern
                     }
                     else
                     {
-                        // The totalPoint passed to the referrer is OrderDisCount, not the amount
+                        // The totalPoint passed to the referrer is GavePoint, not the amount
                         // received.
                         int totalPoint = modelOrderLog.GavePoint;
                         // In the other type, the order's discount count is divided by the

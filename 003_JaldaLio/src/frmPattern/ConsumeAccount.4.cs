@@ -293,7 +293,7 @@ namespace JaldaLio.frmPattern
                 if (moneyId == 1)
                 {
                     // Under grade-based commission, money type 1 multiplies the grade's MoneyLimit
-                    // by OrderSecond and type 2 by the unit price. Item-based commission below
+                    // by Number and type 2 by the unit price. Item-based commission below
                     // uses the opposite mapping, so the two branches must not be merged.
                     MoneyStaff = MoneyType * orderDetail.Number;
                 }
@@ -315,7 +315,7 @@ namespace JaldaLio.frmPattern
                 if (moneyId == 1)
                 {
                     // Item-based: type 1 is rate times price, e.g. 0.1 * 80 = 8; type 2 is amount
-                    // times OrderSecond. Any other type, or a goods lookup that returns null,
+                    // times Number. Any other type, or a goods lookup that returns null,
                     // leaves the commission at 0.
                     MoneyStaff = MoneyType * goodsPrice;
                 }

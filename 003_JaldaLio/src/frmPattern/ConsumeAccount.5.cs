@@ -43,7 +43,7 @@ namespace JaldaLio.frmPattern
             }
             JaldaLio.FormsMember.TempOrderStaffMoneyInfo tempOrderStaffMoneyInfo = null;
             // Staff credit for a line is stored under the line guid plus a slot suffix. For guid
-            // "abc" the three keys are "abc-1", "abc-2" and "abc-3", and each key's moneyType must
+            // "abc" the three keys are "abc-1", "abc-2" and "abc-3", and each key's StaffNo must
             // equal its slot number to be shown.
             string productGuid = guid + "-1";
             if (orderStaffMoneyInfoDic.ContainsKey(productGuid))

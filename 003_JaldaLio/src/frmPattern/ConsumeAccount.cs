@@ -322,14 +322,14 @@ namespace JaldaLio.frmPattern
             try
             {
                 // Walk-in customers use card number "0" and earn no points. Otherwise points are
-                // Math.Floor(TotalMoney / ExchangePoint), for example 125 / 10 gives 12.
+                // Math.Floor(TotalMoney / CardLevel.Point), for example 125 / 10 gives 12.
                 // TotalMoney is read here before this row's money is added, so the shown points
                 // cover earlier rows only.
                 this.lblPoint.Text = this.CurrentMemCardInfo == null || this.CurrentMemCardInfo.CardID == "0" ? "0" : Math.Floor(TotalMoney / this.CurrentMemCardInfo.CardLevel.Point).ToString();
             }
             catch (Exception)
             {
-                // An ExchangePoint of zero or a missing MemberRule throws here. The handler then
+                // A CardLevel.Point of zero or a missing CardLevel throws here. The handler then
                 // returns after the message, leaving this row's price filled in but its amount
                 // kept out of TotalMoney and DiscountMoney.
                 MessageBoxEx.Show("积分计算错误，请检查会员计费兑换比例是否为零,如果为零请修改", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -121,7 +121,7 @@ namespace JaldaLio.frmPattern
                     if (new OrderLog().Delete(orderID))
                     {
                         // These values are read after the delete, while the grid still holds the
-                        // old row. They must be captured before method_5 and method_6 refresh it.
+                        // old row. They must be captured before BindGrid and pageSet refresh it.
                         string code = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_OrderCode"].Value.ToString();
                         string money = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_Discount"].Value.ToString();
                         string time = this.dataGridView_OrderList.SelectedRows[0].Cells["Column_CreateTime"].Value.ToString();
@@ -164,7 +164,7 @@ namespace JaldaLio.frmPattern
                     product.OnClose += new ConsumeProduct.excloseHandler(this.BindGrid);
                     product.ShowDialog();
                     new OrderLog().DeleteOldOrder(this.roFlcmWgl);
-                    // Refresh again even though OnClose already calls method_5, because
+                    // Refresh again even though OnClose already calls BindGrid, because
                     // DeleteOldOrder runs after the dialog closes.
                     this.BindGrid();
                     this.pageSet();
@@ -197,7 +197,7 @@ namespace JaldaLio.frmPattern
                     }
                     foreach (ModelCardLevel level in cardLevelList)
                     {
-                        // The first level with a matching ID wins. If none matches, CardLevelInfo
+                        // The first level with a matching ID wins. If none matches, CardLevel
                         // keeps its previous value.
                         if (level.ID == this.CurrentMemInfo.LevelID)
                         {

@@ -246,7 +246,7 @@ namespace JaldaLio.frmPattern
                 item1.ControlMouseDoubleClick += new MouseEventHandler(openTable_Click);
                
                 // A null filter or a filter value of 4 shows every room. Any other value shows
-                // only rooms whose StateStatus equals it.
+                // only rooms whose AreaStatus equals it.
                 if (complexItemModel == null || Convert.ToInt32(complexItemModel.ValueMember) == 4 || Convert.ToInt32(modelArea.AreaStatus) == Convert.ToInt32(complexItemModel.ValueMember))
                 {
                     item1.Margin = new Padding(5);

@@ -50,7 +50,7 @@ namespace JaldaLio.frmPattern
                         List<ModelRule> ruleList = new BLL.Rule().GetRuleModelListByAreaClassId(area.AreaClassID);
                         List<ModelRuleInfo> ruleInfoList = new BLL.RuleInfo().GetRuleInfoModelListByAreaClassId(area.AreaClassID);
                         // The festival list comes from the selected tab's class, while the rules
-                        // come from the room's own AreaClassId; the two are taken to be the same
+                        // come from the room's own AreaClassID; the two are taken to be the same
                         // class.
                         ModelAreaClass areaClass = tcAreaClass.SelectedTab.Tag as ModelAreaClass;
                         List<ModelFestival> festivalList = new BLL.Festival().GetFestivalListByAreaClassId(areaClass.Id);

@@ -348,7 +348,7 @@ namespace JaldaLio.frmPattern
                     if (zenrarenPatternItemTable.AreaInfoModel != null)
                     {
                         JaldaLio.CysaLix.Model.ModelAreaInfo currentInfo = zenrarenPatternItemTable.AreaInfoModel as JaldaLio.CysaLix.Model.ModelAreaInfo;
-                        // The member card is looked up from the order's MemID and passed to the
+                        // The member card is looked up from the order's CardID and passed to the
                         // add-items dialog.
                         JaldaLio.CysaLix.Model.ModelMemCard memCard = new JaldaLio.CysaLix.BLL.MemCard().GetMemCardInfo(currentInfo.CardID);
                         AddConsume cc = new AddConsume(((JaldaLio.CysaLix.Model.ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode, (JaldaLio.CysaLix.Model.ModelArea)zenrarenPatternItemTable.AreaModel, memCard);

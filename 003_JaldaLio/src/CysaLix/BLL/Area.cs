@@ -14,9 +14,9 @@ namespace JaldaLio.CysaLix.BLL
     {
         private readonly JaldaLio.CysaLix.DAL.Area dal = new JaldaLio.CysaLix.DAL.Area();
         /// <summary>
-        /// Column names copied from each DataRow into ModelArea by every list and single-record
-        /// reader below; a column the query does not return cannot reach the model through this
-        /// array.
+        /// Column names copied from each DataRow into ModelArea by the list and single-record
+        /// readers below that do not use namedFields; a column missing here cannot reach the model
+        /// through this array.
         /// </summary>
         private readonly string[] fields = new string[] { "ID", "AreaCode", "AreaClassID", "AreaStatus", "CreateTime", "AreaRent" };
         /// <summary>

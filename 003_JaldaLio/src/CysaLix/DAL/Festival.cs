@@ -83,6 +83,11 @@ namespace JaldaLio.CysaLix.DAL
             var strSqlSet = new System.Collections.ArrayList();
             foreach (ModelFestival model in modelList)
             {
+                var strSql = new StringBuilder();
+                strSql.Append("insert into hy_jr_t(");
+                strSql.Append("[Type],[Name],AreaClassId,FestivalInfo,CreateTime,RuleId)");
+                strSql.Append(" values (");
+                strSql.Append("@Type,@Name,@AreaClassId,@FestivalInfo,@CreateTime,@RuleId)");
                 OleDbParameter[] spParameters = {
 					                   new OleDbParameter("@Type", model.Type),
 					                   new OleDbParameter("@Name", model.Name),
@@ -90,7 +95,7 @@ namespace JaldaLio.CysaLix.DAL
 					                   new OleDbParameter("@FestivalInfo", model.FestivalInfo),
 					                   new OleDbParameter("@CreateTime", model.CreateTime),
 					                   new OleDbParameter("@RuleId", model.RuleId) };
-                strSqlSet.Add(new System.Collections.DictionaryEntry("insert into hy_jr_t([Type],[Name],AreaClassId,FestivalInfo,CreateTime,RuleId) values (@Type,@Name,@AreaClassId,@FestivalInfo,@CreateTime,@RuleId)", spParameters));
+                strSqlSet.Add(new System.Collections.DictionaryEntry(strSql.ToString(), spParameters));
             }
             return DbHelperOleDb.ExecuteSqlTranPara(strSqlSet);
         }

@@ -122,7 +122,7 @@ namespace JaldaLio.SMS.SmsReminder
         private void loadMemberType()
         {
             tvMemberType.Nodes.Clear();
-            // Each level becomes a node whose Tag carries the level's Pkid; the click handler
+            // Each level becomes a node whose Tag carries the level's ID; the click handler
             // reads that Tag back as the filter key. A null result leaves the tree empty.
             List<ModelCardLevel> allClassifyList = MemberProfileManager.Instance.getAllLXModel();
             if (allClassifyList != null)
@@ -208,7 +208,7 @@ namespace JaldaLio.SMS.SmsReminder
             {
                 if (this.advTreeMemberType.SelectedNode.Tag != null)
                 {
-                    // The Pkid stored by loadMemberType becomes the level filter as text.
+                    // The level ID stored by loadMemberType becomes the level filter as text.
                     string pk = this.advTreeMemberType.SelectedNode.Tag.ToString();
                     this.selectLXPK = pk;
                 }
@@ -237,7 +237,7 @@ namespace JaldaLio.SMS.SmsReminder
                 int memberStatus = 0;
                 if (this.cbxCardStatus.SelectedItem != null)
                 {
-                    // The selected item's text must parse as an integer; if it does not, the catch
+                    // The selected value must convert to an integer; if it does not, the catch
                     // below skips the reload and the grid keeps its old rows.
                     memberStatus = Convert.ToInt32(this.cbxCardStatus.SelectedValue);
                 }
@@ -271,7 +271,7 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         private void initCombobox()
         {
-            // Column 0 of the returned table holds the display text and column 1 the value.
+            // Column 0 of the table holds the display text and column 1 the value.
             DataTable allItemsDt = new DataTable();
             allItemsDt.Columns.Add("Text");
             allItemsDt.Columns.Add("Value", typeof(int));
@@ -280,8 +280,7 @@ namespace JaldaLio.SMS.SmsReminder
             allItemsDt.Rows.Add("挂失", (int)MemberProfileManager.MemberStatus.MemberStatusLoss);
             DataRow newRow = (DataRow)allItemsDt.NewRow();
             newRow[0] = "全部";
-            // The "全部" row sits first with value -1, separate from the status values read from the
-            // table.
+            // The "全部" row sits first with value -1, separate from the status values added above.
             newRow[1] = -1;
             allItemsDt.Rows.InsertAt(newRow, 0);
 
@@ -347,7 +346,7 @@ namespace JaldaLio.SMS.SmsReminder
                 m_allSelectedMemberContacts.Clear();
 
             // Every listed row is taken whether ticked or not; rows whose member has an empty or
-            // null Sj are skipped, matching the rule for single ticks.
+            // null Mobile are skipped, matching the rule for single ticks.
             for (int i = 0; i < dgvMemberList.RowCount; i++)
             {
                 ModelMemCard memberData = dgvMemberList.Rows[i].Tag as ModelMemCard;

@@ -117,10 +117,6 @@ namespace JaldaLio.SMS.SmsReminder
         }
 
         /// <summary>
-        /// 群发短信结果回传界面的委托
-        /// </summary>
-
-        /// <summary>
         /// Runs on the worker thread that sent the messages. BeginInvoke queues
         /// SendGroupSMSInfoResultDelegate on the UI thread, so the worker thread does not wait on
         /// the form. When the call already comes from the UI thread, nothing is forwarded.
