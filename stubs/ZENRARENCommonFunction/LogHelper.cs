@@ -33,8 +33,12 @@ namespace ZENRARENCommonFunction.Log
             lock (typeof(LogHelper))
             {
                 Directory.CreateDirectory(folder);
-                File.AppendAllText(Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"),
-                    string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2}: {3}{4}", DateTime.Now, level, source == null ? "" : source.FullName, message, Environment.NewLine));
+                // Shared, so that a writer stopped midway (an aborted payment thread) blocks no other.
+                using (var stream = new FileStream(Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"), FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                using (var writer = new StreamWriter(stream))
+                {
+                    writer.Write("{0:yyyy-MM-dd HH:mm:ss} {1} {2}: {3}{4}", DateTime.Now, level, source == null ? "" : source.FullName, message, Environment.NewLine);
+                }
             }
         }
     }

@@ -100,6 +100,7 @@ namespace JaldaLio.Tests
             try
             {
                 form.Show();
+                Assert.Equal("5月6日", FormDriver.Get<Label>(form, "label_Birthday").Text);  // a stored birthday
                 FormDriver.Get<ComboBox>(form, "ComboBox_Activity").SelectedIndex = 1;       // the rule fills 100 + 20
                 Assert.Equal("20.00", FormDriver.Get<TextBox>(form, "bumYyYePx4").Text.Replace("￥", ""));
                 FormDriver.Get<TextBox>(form, "textBox_Money").Text = "250";                  // two whole steps of 100

@@ -125,7 +125,7 @@ namespace JaldaLio.FormsConsume
                 }
             }
             // The text must parse as a non-negative integer first; zero is then refused below.
-            if (!FormValidate.IsInteger(this.textBox_Number.Text))
+            if (!ZenrarenRegular.IsPositiveIntegerIncludeZeroReal(this.textBox_Number.Text))
             {
                 this.textBox_Number.Focus();
                 this.textBox_Number.SelectAll();

@@ -168,9 +168,9 @@ namespace JaldaLio.FormsMember
 
             label_Point.Text = model.Point.ToString(); //卡积分
 
-            // An EnableBirthday of 0 means no birthday is stored, and Birthday_Day and Birthday_Month
+            // A nonzero EnableBirthday means no birthday is stored, and Birthday_Day and Birthday_Month
             // are then left as they were.
-            if (m_modelMemberCardInfo.EnableBirthday == 0)//是否设置生日
+            if (m_modelMemberCardInfo.EnableBirthday != 0)//是否设置生日
                 label_Birthday.Text = @"未设置";
             else//已设置生日
             {
