@@ -322,6 +322,32 @@ namespace JaldaLio
         #endregion
 
 
+        #region Close()
+        /// <summary>
+        /// 关闭窗体: a window that has a dialog open is disabled, and Mono drops a close asked of
+        /// a disabled window (Windows closes it). Such a close is then carried out once the dialog
+        /// has returned and the window is enabled again.
+        /// </summary>
+        public new void Close()
+        {
+            this.closePending = !this.Enabled;
+            base.Close();
+        }
+
+        private bool closePending;
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (this.Enabled && this.closePending)
+            {
+                this.closePending = false;
+                base.Close();
+            }
+        }
+        #endregion
+
+
         #region ShowDialog 窗体以 模式窗体打开.
 
         #region ShowDialog(System.Windows.Forms.IWin32Window owner)

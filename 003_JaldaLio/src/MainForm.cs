@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Media;
 using System.Windows.Forms;
+using JaldaLio.CysaLix.BLL;
+using JaldaLio.CysaLix.Model;
+using JaldaLio.Modules;
+using JaldaLio.SystemManager;
 
 namespace JaldaLio
 {
@@ -23,7 +28,7 @@ namespace JaldaLio
                 JaldaLio.SMS.SmsReminder.MemberBirthdayReminderListForm.IsShowMemberBirthdayReminderForm();
                 if (JaldaLio.Modules.ZENRARENConfig.EnableSystemRemind)
                 {
-                    new JaldaLio.SystemManager.RemindWindow().Show(this);
+                    ShowRemindWindow(0);
                 }
             };
         }
@@ -39,7 +44,7 @@ namespace JaldaLio
             AddScreen("系统", "员工管理", () => new JaldaLio.SystemManager.StaffManager());
             AddScreen("系统", "优惠活动", () => new JaldaLio.SystemManager.PromotionsAppend());
             AddScreen("系统", "会员到期提醒", () => new JaldaLio.SystemManager.SystemRemind());
-            AddScreen("系统", "今日提醒", () => new JaldaLio.SystemManager.RemindWindow { ShowRemindType = 1 });
+            AddScreen("系统", "今日提醒", () => ShowRemindWindow(1));
             AddScreen("商品", "盘点记录", () => new JaldaLio.FormsProduct.ProductCheckReport());
             AddScreen("短信", "短信群发", () => new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm());
             AddScreen("站台", "消费历史", () => new JaldaLio.frmPattern.ConsumeHistory());
@@ -100,8 +105,48 @@ namespace JaldaLio
                 this.menuStripMain.Items.Insert(this.menuStripMain.Items.Count - 1, top);
             }
             ToolStripMenuItem screen = new ToolStripMenuItem(entry);
-            screen.Click += delegate { open().Show(this); };
+            // The screens close themselves through DialogResult: they are shown as dialogs.
+            screen.Click += delegate
+            {
+                using (Form form = open())
+                {
+                    if (form != null)
+                    {
+                        form.ShowDialog(this);
+                    }
+                }
+            };
             top.DropDownItems.Add(screen);
+        }
+
+        /// <summary>
+        /// 今日提醒: the window is opened only when there is something to show (it shows the list
+        /// it is given): birthdays and goods below their warning number where those reminders are
+        /// on, members due to expire, members with few uses left, and today's entries of the
+        /// reminder rules. With nothing due, the menu's view (type 1) says so. Returns null, the
+        /// window having been shown here.
+        /// </summary>
+        private Form ShowRemindWindow(int showRemindType)
+        {
+            List<ModelRemindLog> remindList = new List<ModelRemindLog>();
+            remindList.Add(ZENRARENConfig.EnableRemindBirthday ? new MemCard().GetBirthdayMember(DateTime.Now) : null);
+            remindList.Add(ZENRARENConfig.EnableRemindProduct ? new Goods().GetWarningGoods(ZENRARENConfig.Remind_GoodsWarningNumber) : null);
+            remindList.Add(new MemCard().GetDeadlineMember());
+            remindList.Add(new MemCard().GetMemTime(3));
+            remindList.RemoveAll(remind => remind == null);
+            remindList.AddRange(new RemindRule().RemindModelList(DateTime.Now));
+            if (remindList.Count > 0)
+            {
+                using (RemindWindow window = new RemindWindow { ShowRemindType = showRemindType, RemindList = remindList })
+                {
+                    window.ShowDialog(this);
+                }
+            }
+            else if (showRemindType == 1)
+            {
+                MessageBox.Show("今日没有提醒事项。", "今日提醒");
+            }
+            return null;
         }
 
         /// <summary>

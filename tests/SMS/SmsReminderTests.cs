@@ -165,6 +165,8 @@ namespace JaldaLio.Tests.SMS
             // With the reminder switched on, the main window opens the list as it shows.
             string key = SmsTests.Key("i_enable_member_birthday_reminder");
             SmsTests.Setting("SetMemberManagerSettingForKey", key, "1");
+            bool remind = JaldaLio.Modules.ZENRARENConfig.EnableSystemRemind;
+            JaldaLio.Modules.ZENRARENConfig.EnableSystemRemind = false;   // today's reminders are another test's
             try
             {
                 int shown = 0;
@@ -189,6 +191,7 @@ namespace JaldaLio.Tests.SMS
             }
             finally
             {
+                JaldaLio.Modules.ZENRARENConfig.EnableSystemRemind = remind;
                 SmsTests.Setting("SetMemberManagerSettingForKey", key, "0");
                 MemberBirthdayReminderListForm.IsShowMemberBirthdayReminderForm();
             }

@@ -116,6 +116,65 @@ namespace JaldaLio.Tests.Start
             }
         }
 
+        /// <summary>Posts a key press to the control, as a key from the X server arrives.</summary>
+        static void PressKey(Control target, Keys key)
+        {
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            xplat.GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, IntPtr.Zero });
+        }
+
+        [Fact]
+        public void KeysRegisteredByTheActiveWindowReachItsHotkeyHandling()
+        {
+            TestDatabase.Fresh();
+            // The step of the start's idle handler that activates the window holding the focus.
+            var activate = typeof(LoginForm).Assembly.GetType("JaldaLio.Program").GetMethod("ActivateFocusedForm", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            EventHandler idle = delegate { activate.Invoke(null, null); };
+            Application.Idle += idle;
+            bool entered = false, escaped = false;
+            int ticks = 0;
+            using (var form = new JaldaLio.FormsConsume.ConsumePayPerViewQuick())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                TextBox card = Get<TextBox>(form, "txtCardId");
+                timer.Tick += delegate
+                {
+                    bool box = Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm");
+                    ticks++;
+                    if (!entered && form.ContainsFocus)
+                    {
+                        // Enter, registered by the window when it is activated, looks the card up.
+                        card.Text = "9001";
+                        PressKey(card, Keys.Enter);
+                        entered = true;
+                    }
+                    else if (entered && !escaped && ticks > 10 && !box && form.ContainsFocus)
+                    {
+                        // Esc, registered for every window, closes it.
+                        PressKey(card, Keys.Escape);
+                        escaped = true;
+                    }
+                    else if (ticks > 100)
+                    {
+                        form.Close();
+                    }
+                };
+                form.Shown += delegate { timer.Start(); };
+                try
+                {
+                    List<string> seen = Answer(DialogResult.OK, () => form.ShowDialog());
+                    Assert.Equal(new[] { "请先选择项目!" }, seen);
+                    Assert.True(escaped && ticks <= 100);
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+            }
+        }
+
         static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)

@@ -63,49 +63,81 @@ namespace JaldaLio.Tests.SystemManager
                 + isPast + ", #" + pastTime.ToString("yyyy-MM-dd") + "#, #" + birthday.ToString("yyyy-MM-dd") + "#, 0)");
         }
 
+        /// <summary>
+        /// Runs the action and returns the titles of the reminder window it opens, read entry by
+        /// entry with 下一条 (the first entry's grid rows after them), and closes the window.
+        /// </summary>
+        static List<string> RemindersShownBy(Action action)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                RemindWindow window = Application.OpenForms.OfType<RemindWindow>().FirstOrDefault(f => f.Visible);
+                if (window == null) return;
+                timer.Stop();
+                var rows = Get<Panel>(window, "panel_Content").Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
+                seen.Add(Get<Label>(window, "labTitle").Text);
+                while (Get<Control>(window, "btnNext").Enabled)
+                {
+                    Click(window, "btnNext_Click");
+                    seen.Add(Get<Label>(window, "labTitle").Text);
+                }
+                seen.AddRange(rows);
+                window.Close();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return seen;
+        }
+
+        static void ShowMainWindow()
+        {
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Application.DoEvents();
+            }
+        }
+
         [Fact]
         public void OverdueMembersAreListedByPeriodAndTodaysRemindersShown()
         {
             TestDatabase.Fresh();
-            Member("8001", 1, DateTime.Today.AddDays(-10), DateTime.Today.AddYears(-30));
-            Member("8002", 1, DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-40));
-            Member("8003", 0, DateTime.Today.AddDays(-400), DateTime.Today.AddDays(-40));
-            using (var form = new SystemRemind())
-            {
-                form.Show();
-                var grid = Get<DataGridView>(form, "dgvOverdue");
-                Call(form, "linkLabel_Week_LinkClicked", Get<LinkLabel>(form, "linkLabel_Week"), null);
-                Assert.Equal(new[] { "8001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_CardID"].Value).ToArray());
-                Call(form, "linkLabel_Week_LinkClicked", Get<LinkLabel>(form, "linkLabel_Month"), null);
-                Assert.Equal(0, grid.Rows.Count);
-            }
-
-            // The main window opens today's reminders after login when the setting says so.
             bool kept = ZENRARENConfig.EnableSystemRemind;
             try
             {
-                ZENRARENConfig.EnableSystemRemind = false;
-                using (var main = new MainForm())
-                {
-                    main.Show();
-                    Application.DoEvents();
-                    Assert.Empty(main.OwnedForms.OfType<RemindWindow>());
-                }
+                // With nothing due the main window opens no reminders, and the menu says so.
                 ZENRARENConfig.EnableSystemRemind = true;
+                Assert.Empty(RemindersShownBy(ShowMainWindow));
                 using (var main = new MainForm())
                 {
                     main.Show();
-                    Application.DoEvents();
-                    using (RemindWindow window = main.OwnedForms.OfType<RemindWindow>().Single())
-                    {
-                        Assert.Equal("今日生日自动提醒", Get<Label>(window, "labTitle").Text);
-                        var grid = Get<Panel>(window, "panel_Content").Controls.OfType<DataGridView>().Single();
-                        Assert.Equal(new[] { "8001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
-                        Assert.Equal(2, window.RemindList.Count);
-                        Click(window, "btnNext_Click");
-                        Assert.Equal("(第2/2条)", Get<Label>(window, "labCurrentNO").Text);
-                    }
+                    ToolStripMenuItem today = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Text == "今日提醒");
+                    Assert.Equal(new[] { "今日没有提醒事项。" }, Answer(DialogResult.OK, today.PerformClick));
                 }
+
+                Member("8001", 1, DateTime.Today.AddDays(-10), DateTime.Today.AddYears(-30));
+                Member("8002", 1, DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-40));
+                Member("8003", 0, DateTime.Today.AddDays(-400), DateTime.Today.AddDays(-40));
+                using (var form = new SystemRemind())
+                {
+                    form.Show();
+                    var grid = Get<DataGridView>(form, "dgvOverdue");
+                    Call(form, "linkLabel_Week_LinkClicked", Get<LinkLabel>(form, "linkLabel_Week"), null);
+                    Assert.Equal(new[] { "8001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column_CardID"].Value).ToArray());
+                    Call(form, "linkLabel_Week_LinkClicked", Get<LinkLabel>(form, "linkLabel_Month"), null);
+                    Assert.Equal(0, grid.Rows.Count);
+                }
+
+                // The main window opens today's reminders after login when the setting says so:
+                // birthdays, overdue members and today's entries of the reminder rules.
+                ZENRARENConfig.EnableSystemRemind = false;
+                Assert.Empty(RemindersShownBy(ShowMainWindow));
+                ZENRARENConfig.EnableSystemRemind = true;
+                DbHelperOleDb.ExecuteSql("insert into hy_txgz_t (Title, Content, [Type], RuleSql) values ('Call back', 'Ring the supplier', 1, '')");
+                Assert.Equal(new[] { "今日生日自动提醒", "过期会员自动提醒", "Call back", "8001" }, RemindersShownBy(ShowMainWindow));
             }
             finally
             {

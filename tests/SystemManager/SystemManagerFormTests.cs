@@ -169,6 +169,30 @@ namespace JaldaLio.Tests.SystemManager
             Assert.True(LoginManager.Instance.loginSystem("101", DESEncrypt.Encrypt("pw")));
             Assert.True(IsOwnerAuth("1-001"));
             Assert.False(IsOwnerAuth("2-014"));
+
+            // A click on another operator shows that operator's rights, though under Mono the
+            // selection is still on the row before when the click event comes.
+            using (var form = new StaffDepartmentSet { AddType = 2 })
+            {
+                form.Show();
+                Text(form, "zenrarenTextBoxExNo", "102");
+                Text(form, "textBox_StaffName", "Bea");
+                Text(form, "zenrarenTextBoxExPwd", "pw");
+                Get<CheckBox>(form, "zenrarenCheckBoxOperator").Checked = true;
+                Assert.Equal(new[] { "操作成功" }, Answer(DialogResult.OK, () => Click(form, "myButton_Staff_Save_Click")));
+            }
+            using (var form = new OperatorAuthForm())
+            {
+                form.Show();
+                var grid = Get<DataGridView>(form, "dataGridViewOperatorList");
+                DataGridViewRow ann = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "101");
+                DataGridViewRow bea = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "102");
+                ann.Selected = true;
+                Call(form, "dataGridViewOperatorList_CellClick", null, new DataGridViewCellEventArgs(0, ann.Index));
+                Assert.True(Get<TreeView>(form, "treeViewAuthList").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == "1-001").Checked);
+                Call(form, "dataGridViewOperatorList_CellClick", null, new DataGridViewCellEventArgs(0, bea.Index));
+                Assert.All(Get<TreeView>(form, "treeViewAuthList").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => Assert.False(n.Checked));
+            }
         }
 
         static int Count(string table) => Convert.ToInt32(DbHelperOleDb.GetSingle("select count(*) from " + table));

@@ -165,12 +165,12 @@ namespace JaldaLio.SystemManager
 
         private void dataGridViewOperatorList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dataGridViewOperatorList.SelectedRows.Count == 0)
+            // The clicked row: under Mono the selection moves to it only after this event.
+            if (e.RowIndex < 0)
             {
                 return;
             }
-            string userAccount = dataGridViewOperatorList.SelectedRows[0].Cells[0].Value.ToString();
-            
+            string userAccount = dataGridViewOperatorList.Rows[e.RowIndex].Cells[0].Value.ToString();
 
             zenraren_xtgl_account accountModel = (zenraren_xtgl_account)LoginManager.Instance.getAccountModel(userAccount);
             if (null == accountModel)
