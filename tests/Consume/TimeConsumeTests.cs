@@ -77,5 +77,39 @@ namespace JaldaLio.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void TwelveTimingsArePagedTenThenTwo()
+        {
+            TestDatabase.Fresh();
+            Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
+            new BllTimeRule().Add(new ModelTimeRule { TimeRuleName = "Hour", TimeUnit = 60, UnitMoney = 30m, OverTime = 0, TimeRule = "30元/60分钟", RuleCreateTime = DateTime.Now, TimeRuleRemark = "" });
+            var form = new ConsumeTime();
+            form.Show();
+            try
+            {
+                FormDriver.Get<CheckBox>(form, "checkBox_NoMember").Checked = true;
+                FormDriver.Get<ComboBox>(form, "cbx_RuleList").SelectedIndex = 1;
+                for (int i = 1; i <= 12; i++)
+                {
+                    FormDriver.Text(form, "txtTemporary", "T" + i.ToString("00"));
+                    Assert.Contains("进场成功!计时开始!", FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnStartTime_Click")));
+                }
+                DataGridView grid = FormDriver.Get<DataGridView>(form, "dataGridView_List");
+                Control pager = FormDriver.Get<Control>(form, "pager_List");
+                Assert.Equal(10, grid.Rows.Count);
+                Assert.Equal("T12", grid.Rows[0].Cells[1].Value);
+                Assert.Contains(pager.Controls.Cast<Control>(), c => c.Text == "第1/2页 共12条");
+
+                // 下一页 shows the two oldest.
+                ((Button)pager.Controls.Cast<Control>().Single(c => c.Text == "下一页")).PerformClick();
+                Assert.Equal(new object[] { "T02", "T01" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                Assert.Contains(pager.Controls.Cast<Control>(), c => c.Text == "第2/2页 共12条");
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

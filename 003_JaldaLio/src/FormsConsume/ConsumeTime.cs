@@ -70,7 +70,7 @@ namespace JaldaLio.FormsConsume
         #region 自定义方法
         string orderCode;
         int itemIndex = 0;
-        int pageSize=0;
+        int pageSize=10;
        int RowCount= 0;
         string where = "1=1";
 
@@ -217,8 +217,8 @@ namespace JaldaLio.FormsConsume
 
         private void pager_List_EventPaging(EventPagingArg e)
         {
-            // Only the page size is taken from the paging event before the list is reloaded.
-            pageSize = e.PageIndex;
+            // The page chosen in the pager is loaded.
+            itemIndex = e.PageIndex;
             ShowTimeRuleList();
             dataGridView_List.Refresh();
         }

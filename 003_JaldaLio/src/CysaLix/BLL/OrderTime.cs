@@ -42,9 +42,9 @@ namespace JaldaLio.CysaLix.BLL
         }
 
         /// <summary>
-        /// One page of timings matching the condition; count gets the number of rows.
+        /// One page (pageIndex from 0) of timings matching the condition; count gets the number of rows.
         /// </summary>
-        public DataSet GetList(int pageSize, int pageIndex, ref int count, string where)
+        public DataSet GetList(int pageIndex, int pageSize, ref int count, string where)
         {
             return dal.GetList(pageSize, pageIndex, new[] { where }, ref count);
         }
