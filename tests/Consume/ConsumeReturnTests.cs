@@ -17,8 +17,9 @@ namespace JaldaLio.Tests
     [Collection("db")]
     public class ConsumeReturnTests
     {
-        /// <summary>A Gold member (one point per 10) bought one goods at 18 (list 20) from the card; the form opened on the card.</summary>
-        static ConsumeReturn OpenAfterSale(out ModelMemCard mem, out ModelGoods goods)
+        /// <summary>A Gold member (one point per 10) bought goods at 18 each (list 20) from the card; the form opened on the card.
+        /// The line's DiscountPrice is its discounted amount, as the consumption screens store it.</summary>
+        static ConsumeReturn OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, int sold = 1)
         {
             TestDatabase.Fresh();
             Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
@@ -26,8 +27,8 @@ namespace JaldaLio.Tests
             mem = MemberDataTests.AddMember("7001", 100m, new CardLevel().GetCardLevelList()[0].ID);
             new Goods().Add(new ModelGoods { GoodsCode = "G01", Name = "Shampoo", Unit = "pc", Number = 10m, Price = 20m, CreateTime = DateTime.Now }, new Hashtable());
             goods = new Goods().GetModel("G01");
-            var sale = new ModelOrderLog("S0001", 0, mem.ID, mem.CardID, mem.Name, 1m, 20m, 18m, "18|0|0|0|0|0|0", 1, DateTime.Now, 1, "admin", OrderPayType.CardPay, "", "");
-            Assert.True(new OrderLog().Add(sale, new List<ModelOrderDetail> { new ModelOrderDetail("S0001", goods.ID, 0, "G01", "Shampoo", 20m, 18m, 1m, false) { StaffMoneyList = new List<ModelStaffMoney>() } }, 0, ""));
+            var sale = new ModelOrderLog("S0001", 0, mem.ID, mem.CardID, mem.Name, sold, 20m * sold, 18m * sold, 18 * sold + "|0|0|0|0|0|0", 18 * sold / 10, DateTime.Now, 1, "admin", OrderPayType.CardPay, "", "");
+            Assert.True(new OrderLog().Add(sale, new List<ModelOrderDetail> { new ModelOrderDetail("S0001", goods.ID, 0, "G01", "Shampoo", 20m, 18m * sold, sold, false) { StaffMoneyList = new List<ModelStaffMoney>() } }, 0, ""));
             var form = new ConsumeReturn { CurrentMemCardInfo = new MemCard().GetMemCardInfo(mem.CardID) };
             form.Show();
             DataGridView his = FormDriver.Get<DataGridView>(form, "dataGridView_His");
@@ -64,6 +65,27 @@ namespace JaldaLio.Tests
                 ModelOrderLog back = Assert.Single(new OrderLog().GetModelList("hy_dd_t.OrderType=2 and hy_dd_t.CardID='7001'"));
                 Assert.Equal("S0001", back.ActIDs);
                 Assert.Equal(OrderPayType.CardPay, back.PayType);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PartOfALineIsRefundedAtTheUnitPricePaid()
+        {
+            ConsumeReturn form = OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, 3);
+            try
+            {
+                Assert.Equal(46m, new MemCard().GetModel(mem.ID).Money);
+                FormDriver.Get<TextBox>(form, "textBox_Number").Text = "1";
+                FormDriver.Click(form, "Button_Choose_Click");
+                Assert.Equal("18.00", FormDriver.Get<TextBox>(form, "textBox_Money").Text);
+                Assert.Equal("1", FormDriver.Get<TextBox>(form, "textBox_Point").Text);
+                Assert.Contains("退货成功.", FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "Button_Save_Click")));
+                Assert.Equal(64m, new MemCard().GetModel(mem.ID).Money);
+                Assert.Equal(8m, new Goods().GetModel(goods.ID).Number);
             }
             finally
             {

@@ -113,8 +113,9 @@ namespace JaldaLio.FormsConsume
                 {
                     continue;
                 }
-                // Line total = discount price × quantity, e.g. 12.50 × 3 = 37.50.
-                decimal decimal_0 = Convert.ToDecimal(dataRow["DiscountPrice"].ToString()) * Convert.ToInt32(dataRow["Number"].ToString());
+                // The line's DiscountPrice is its discounted amount; the unit price paid is that
+                // amount ÷ quantity, e.g. 37.50 ÷ 3 = 12.50.
+                decimal decimal_0 = Convert.ToDecimal(dataRow["DiscountPrice"].ToString()) / Convert.ToInt32(dataRow["Number"].ToString());
                 dataGridView_His.Rows.Add(dataRow["GoodsID"].ToString(), dataRow["GoodsCode"].ToString(), dataRow["GoodsName"].ToString(), decimal_0.ToString("0.00"), dataRow["Number"].ToString(), Convert.ToDecimal(dataRow["DiscountPrice"].ToString()).ToString("0.00"), dataRow["createtime"].ToString(), dataRow["ordercode"].ToString(), dataRow["paytype"].ToString(), dataRow["ordertype"].ToString());
             }
         }
