@@ -95,7 +95,6 @@ namespace JaldaLio.FormsMember
                 {
                     index = new DataGridViewTextBoxColumn();
                     index.Visible = false;
-                    index.Width = 0;
 
                     money = new DataGridViewTextBoxColumn();
                     money.Name = "支付金额";
