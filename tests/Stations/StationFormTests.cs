@@ -60,7 +60,12 @@ namespace JaldaLio.Tests.Stations
                 Text(form, "txtName", "National day");
                 Get<DataGridView>(form, "dgvInfo").Rows[0].Cells["Price"].Value = "30";
                 DataGridView festivals = Get<DataGridView>(form, "dgvFestival");
-                festivals.Rows.Add(classId, "节日一", "国庆", "10-1x");
+                festivals.Rows.Add(null, "节日一", "国庆", "10-1x");
+                // The 场地 is picked from the cell's drop-down, as a user does.
+                festivals.CurrentCell = festivals.Rows[0].Cells["AreaClass"];
+                festivals.BeginEdit(false);
+                ((ComboBox)festivals.EditingControl).SelectedIndex = 0;
+                festivals.EndEdit();
                 Assert.Equal(new[] { "第1行的节日不正确" }, Answer(DialogResult.OK, () => Click(form, "btnSave_Click")));
                 festivals.Rows[0].Cells["FestivalInfo"].Value = "10-01";
                 Assert.Equal(new[] { "保存成功" }, Answer(DialogResult.OK, () => Click(form, "btnSave_Click")));

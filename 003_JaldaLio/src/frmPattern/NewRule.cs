@@ -179,7 +179,8 @@ namespace JaldaLio.frmPattern
                     return;
                 }
                 ModelFestival festival = new ModelFestival();
-                festival.AreaClassId = Convert.ToInt32(row.Cells["AreaClass"].Value);
+                // By the shown name: under Mono the combo cell keeps the name, not its ValueMember id.
+                festival.AreaClassId = new AreaClass().GetAreaIdByName(Convert.ToString(row.Cells["AreaClass"].FormattedValue));
                 festival.Type = type;
                 festival.Name = Convert.ToString(row.Cells["FestivalName"].Value);
                 festival.FestivalInfo = festivalInfo;
