@@ -58,12 +58,12 @@ namespace JaldaLio.Tests.MemberList
         }
 
         /// <summary>Does the action once the first window of type T the next call opens is up.</summary>
-        static void WhenOpen<T>(Action<T> action) where T : Form
+        static void WhenOpen<T>(Action<T> action, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
                 if (form == null) return;
                 timer.Stop();
                 action(form);
@@ -176,7 +176,7 @@ namespace JaldaLio.Tests.MemberList
         }
 
         [Fact]
-        public void ExportWritesTheMembersToAnXlsFile()
+        public void ExportFromTheFirstPageWritesTheMembersToAnXlsFile()
         {
             Fresh();
             Member("6001", 1m);
@@ -184,10 +184,14 @@ namespace JaldaLio.Tests.MemberList
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             using (var form = Open())
             {
-                var tabs = Get<TabControl>(form, "xtraTabControl1");
-                tabs.SelectedIndex = 1;
-                typeof(JaldaLio.FormsMember.MemberList).GetField("m_exportFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, file);
-                Assert.Single(Answer(DialogResult.Cancel, () => Call(form, "ExportExcel", null, null)));
+                // The save dialog (Mono's FileDialog form) is given the file name and saved.
+                WhenOpen<Form>(dialog =>
+                {
+                    object owner = dialog.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                    Get<ComboBox>(owner, "fileNameComboBox").Text = file;
+                    Get<Button>(owner, "openSaveButton").PerformClick();
+                }, f => f.GetType().Name == "DialogForm");
+                Assert.Equal(new[] { "导出Excel到'" + file + "'成功,是否立刻打开这个文件?" }, Answer(DialogResult.Cancel, () => Click(form, "alButton_exle_Click")));
             }
             using (var stream = File.OpenRead(file))
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
@@ -52,6 +53,8 @@ namespace JaldaLio.FormsMember
             }
             IRow header = sheet.GetRow(0);
             int added = 0, skipped = 0;
+            // Imported members get the first level, as a new registration does.
+            List<ModelCardLevel> levels = new CardLevel().GetCardLevelList();
             for (int i = 1; i <= sheet.LastRowNum; i++)
             {
                 IRow row = sheet.GetRow(i);
@@ -65,7 +68,7 @@ namespace JaldaLio.FormsMember
                 decimal.TryParse(Cell(header, row, "余额"), out money);
                 int.TryParse(Cell(header, row, "积分"), out point);
                 ModelMemCard model = new ModelMemCard { CardID = cardID, Password = "", Name = Cell(header, row, "姓名"), Mobile = Cell(header, row, "手机"),
-                    Money = money, Point = point, CreateTime = DateTime.Now, PastTime = DateTime.Now, Birthday = DateTime.Now, EnableBirthday = 1, Remark = "" };
+                    LevelID = levels == null ? 0 : levels[0].ID, Money = money, Point = point, CreateTime = DateTime.Now, PastTime = DateTime.Now, Birthday = DateTime.Now, EnableBirthday = 1, Remark = "" };
                 if (new MemCard().Add(model) == 1) added++; else skipped++;
             }
             SystemLogManager.writeOperationLog("会员导入", ManagerType.ManagerInsert, string.Format("导入：{0}，跳过：{1}", added, skipped));

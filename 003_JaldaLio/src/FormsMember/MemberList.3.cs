@@ -14,6 +14,7 @@ namespace JaldaLio.FormsMember
         // Methods
         private void InitMemberGridFields()
         {
+            this.m_memberGridList.Clear();
             this.m_memberGridList.Add(new GridField("Sex", "性别", this.IsFieldSelected("Sex")));
             this.m_memberGridList.Add(new GridField("LevelID", "当前等级", this.IsFieldSelected("LevelID")));
             this.m_memberGridList.Add(new GridField("Point", "当前积分", this.IsFieldSelected("Point")));

@@ -233,6 +233,8 @@ namespace JaldaLio.FormsMember
 
         private void alButton_exle_Click(object sender, EventArgs e)
         {
+            // The export writes the 全部会员 page, which getLevelInfo fills when it is chosen.
+            xtraTabControl1.SelectedTab = xtraTabPage2;
             if (dgvOne == null)
             {
                 MessageBox.Show("表格中没有数据,无法导出数据!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
