@@ -260,6 +260,42 @@ namespace JaldaLio.Tests.MemberList
         }
 
         [Fact]
+        public void MemberPrintSavesTheChosenFieldsAsMemberFieldsAndPrintsThroughItsTemplate()
+        {
+            Fresh();
+            Member("9401", 1m);
+            string goodsFields = JaldaLio.Modules.ZENRARENConfig.Face_GListField;
+            string template = Path.Combine(Application.StartupPath, "hy_dy_zs.dll");
+            string kept = new JaldaLio.Common.INIFile().IniReadValue("config", "MemberVisibleField");
+            JaldaLio.Modules.ZENRARENConfig.Face_MListField = "|LevelID^1|State^1|";
+            try
+            {
+                // As the main menu opens it.
+                using (var form = new MemPrint())
+                {
+                    form.Show();
+                    var available = Get<CheckedListBox>(form, "ListBox_Fields");
+                    available.SetItemChecked(available.Items.Cast<System.Collections.DictionaryEntry>().ToList().FindIndex(i => (string)i.Key == "Point"), true);
+                    Click(form, "btnOK_Click");
+                    Assert.Equal("|LevelID^1|State^1|Point^1|", JaldaLio.Modules.ZENRARENConfig.Face_MListField);
+                    Assert.Equal(goodsFields, JaldaLio.Modules.ZENRARENConfig.Face_GListField);
+
+                    string printed = null;
+                    WhenOpen<Form>(report => { printed = report.Controls[0].Text; report.Close(); }, f => f.Text == "Report");
+                    Click(form, "btnPrint_Click");
+                    Assert.StartsWith("Report: " + template, printed);
+                }
+                var doc = new System.Xml.XmlDocument();
+                doc.Load(template);
+                Assert.Contains("[Table.Point]", doc.SelectNodes("//DataBand/TextObject").Cast<System.Xml.XmlElement>().Select(e => e.GetAttribute("Text")));
+            }
+            finally
+            {
+                new JaldaLio.Common.INIFile().IniWriteValue("config", "MemberVisibleField", kept);
+            }
+        }
+
+        [Fact]
         public void SmsToTheTickedMembersOpensTheGroupSendWithThem()
         {
             Fresh();

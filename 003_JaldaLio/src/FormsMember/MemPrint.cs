@@ -39,9 +39,9 @@ namespace JaldaLio.FormsMember
         /// </summary>
         public List<GridField> fieldsList;
         /// <summary>
-        /// false为会员列表，true为会员查询
+        /// true: the chosen fields are the member list's (MemberVisibleField), false: the goods list's
         /// </summary>
-        public bool IsMemFieldsList = false;
+        public bool IsMemFieldsList = true;
 
         /// <summary>
         /// 配置参数
@@ -601,7 +601,7 @@ namespace JaldaLio.FormsMember
             dsTemp.Tables[0].TableName = "Table";
 
             //报表的进入
-            report.LoadFromString(JaldaLio.Properties.Resources.hy_dy_zs);
+            report.Load(System.Windows.Forms.Application.StartupPath + "/hy_dy_zs.dll");
             report.RegisterData(dsTemp);
             // sumNumber counts the rows in the preview grid, not the rows in dsTemp.
             report.SetParameterValue("sumNumber", dataGridView_List.Rows.Count);
