@@ -223,6 +223,39 @@ namespace JaldaLio.Tests.SMS
         }
 
         [Fact]
+        public void AGroupSendFromItsWindowLogsEachMemberOnceInTheSmsLog()
+        {
+            Login();
+            using (var gateway = new Gateway(10.00m))
+            using (var form = new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm())
+            {
+                Account("shop", "secret");
+                Setting("SetMemberManagerSettingForKey", Key("v_member_jxt_sms_message_signatures"), "【小店】");
+                form.m_allGroupSendMemberContacts.AddRange(new[] { Member("2101", "张三"), Member("2102", "李四") });
+                form.Show();
+                Get<Control>(form, "zenrarenTextBoxExSendSMSContent").Text = "<姓名>您好";
+                var seen = Answer(DialogResult.OK, () => { Click(form, "zenrarenButtonExSendGroupSMS_Click"); WaitSender(); Until(() => Get<Control>(form, "panelExBody").Enabled); });
+                Assert.Equal(new[] { "批量群发短信已完成，当前帐户总余额：9.80元。" }, seen);
+
+                string[] logged = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    Form log = Application.OpenForms.OfType<JaldaLio.SMS.SmsReminder.SMSLogListForm>().FirstOrDefault(f => f.Visible);
+                    if (log == null) return;
+                    timer.Stop();
+                    logged = Get<DataGridView>(log, "dataGridViewXSMSLogList").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["ColumnName"].Value + " " + r.Cells["ColumnMobilePhone"].Value).ToArray();
+                    log.Close();
+                };
+                timer.Start();
+                Click(form, "buttonXSMSLog_Click");
+                timer.Dispose();
+                Assert.Equal(new[] { "张三 1392101", "李四 1392102" }, logged.OrderBy(l => l, StringComparer.Ordinal));
+            }
+        }
+
+        [Fact]
         public void SendsWithoutRecipientsOrTextAreRefusedAndALowBalanceSendsNothing()
         {
             Login();

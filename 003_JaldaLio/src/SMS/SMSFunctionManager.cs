@@ -519,7 +519,7 @@ namespace JaldaLio.SMS
             }
 
             // 发送短信实现
-            SMSHttpAPI.SmsHttpAPIRespondResult sendSMSInfoResult = SendGroupSMSMessage(true, objectSendSMSInfo, strAllMobile, ((SendSMSInfoObject)objectSendSMSInfo).m_strMsgContent);
+            SMSHttpAPI.SmsHttpAPIRespondResult sendSMSInfoResult = SendGroupSMSMessage(true, objectSendSMSInfo, strAllMobile, ((SendSMSInfoObject)objectSendSMSInfo).m_strMsgContent, null);
             if ((int)sendSMSInfoResult.errcode == 0)
             {
                 bSendResult = true;
@@ -570,7 +570,7 @@ namespace JaldaLio.SMS
                 string strSendContent = ReplaceSmsParameterToMemberData(((SendSMSInfoObject)objectSendSMSInfo).m_strMsgContent, item);
 
                 // 开始发送短信
-                sendSMSInfoResult = SendGroupSMSMessage(false, objectSendSMSInfo, item.Mobile, strSendContent);
+                sendSMSInfoResult = SendGroupSMSMessage(false, objectSendSMSInfo, item.Mobile, strSendContent, item);
             }
 
             // Per-member sends raise the callback once, after the loop. It carries true and the
@@ -655,10 +655,12 @@ namespace JaldaLio.SMS
         /// <param name="objectSendSMSInfo"></param>
         /// <param name="strAllMobile"></param>
         /// <param name="strReplaceSmsParameterContent"></param>
+        /// <param name="oneMemberInfo">the member of a per-member send, null for a batch send</param>
         private static SMSHttpAPI.SmsHttpAPIRespondResult SendGroupSMSMessage(bool bBatchGroupSend,
                                                                               object objectSendSMSInfo,
                                                                               object strAllMobile,
-                                                                              object strReplaceSmsParameterContent)
+                                                                              object strReplaceSmsParameterContent,
+                                                                              object oneMemberInfo)
         {
             // 发送成功和失败
             bool bSendResult = false;
@@ -719,7 +721,7 @@ namespace JaldaLio.SMS
             }
 
             // 保存短信发送记录到数据库
-            SaveSMSSendLogRecordsToDB(objectSendSMSInfo, bSendResult);
+            SaveSMSSendLogRecordsToDB(objectSendSMSInfo, bSendResult, oneMemberInfo);
 
             return sendSMSInfoResult;
         }
@@ -729,22 +731,23 @@ namespace JaldaLio.SMS
         /// </summary>
         /// <param name="objectSendSMSInfo"></param>
         /// <param name="bSendResult"></param>
+        /// <param name="oneMemberInfo">the member of a per-member send, null for a batch send</param>
         /// <returns></returns>
-        private static bool SaveSMSSendLogRecordsToDB(object objectSendSMSInfo, bool bSendResult)
+        private static bool SaveSMSSendLogRecordsToDB(object objectSendSMSInfo, bool bSendResult, object oneMemberInfo)
         {
             bool bSaveResult = false;
 
             // 保存群发记录
             if (((SendSMSInfoObject)objectSendSMSInfo).m_groupSendMemberContacts != null)
             {
-                // When member records are present, one log row is written per member in the list,
-                // not just for the member being sent to. In per-member sending this runs once per
-                // member, so the full list is logged again on each call.
+                // When member records are present, a batch send logs one row per member in the
+                // list; a per-member send logs only the member it went to.
                 if (((SendSMSContactsObject)((SendSMSInfoObject)objectSendSMSInfo).m_groupSendMemberContacts).m_allMemberContacts != null &&
                     ((SendSMSContactsObject)((SendSMSInfoObject)objectSendSMSInfo).m_groupSendMemberContacts).m_allMemberContacts.Count > 0)
                 {
                     foreach (JaldaLio.CysaLix.Model.ModelMemCard tmpItem in ((SendSMSContactsObject)((SendSMSInfoObject)objectSendSMSInfo).m_groupSendMemberContacts).m_allMemberContacts)
                     {
+                        if (oneMemberInfo != null && tmpItem != oneMemberInfo) continue;
                         // 创建保存短信发送记录对象
                         JaldaLio.CysaLix.Model.sms_rzjl 短信发送记录对象 = new JaldaLio.CysaLix.Model.sms_rzjl();
 
