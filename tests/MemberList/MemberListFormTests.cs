@@ -58,12 +58,12 @@ namespace JaldaLio.Tests.MemberList
         }
 
         /// <summary>Does the action once the first window of type T the next call opens is up.</summary>
-        static void WhenOpen<T>(Action<T> action) where T : Form
+        static void WhenOpen<T>(Action<T> action, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
                 if (form == null) return;
                 timer.Stop();
                 action(form);
@@ -176,7 +176,7 @@ namespace JaldaLio.Tests.MemberList
         }
 
         [Fact]
-        public void ExportWritesTheMembersToAnXlsFile()
+        public void ExportFromTheFirstPageWritesTheMembersToAnXlsFile()
         {
             Fresh();
             Member("6001", 1m);
@@ -184,10 +184,14 @@ namespace JaldaLio.Tests.MemberList
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             using (var form = Open())
             {
-                var tabs = Get<TabControl>(form, "xtraTabControl1");
-                tabs.SelectedIndex = 1;
-                typeof(JaldaLio.FormsMember.MemberList).GetField("m_exportFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, file);
-                Assert.Single(Answer(DialogResult.Cancel, () => Call(form, "ExportExcel", null, null)));
+                // The save dialog (Mono's FileDialog form) is given the file name and saved.
+                WhenOpen<Form>(dialog =>
+                {
+                    object owner = dialog.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                    Get<ComboBox>(owner, "fileNameComboBox").Text = file;
+                    Get<Button>(owner, "openSaveButton").PerformClick();
+                }, f => f.GetType().Name == "DialogForm");
+                Assert.Equal(new[] { "导出Excel到'" + file + "'成功,是否立刻打开这个文件?" }, Answer(DialogResult.Cancel, () => Click(form, "alButton_exle_Click")));
             }
             using (var stream = File.OpenRead(file))
             {
@@ -252,6 +256,42 @@ namespace JaldaLio.Tests.MemberList
                 WhenOpen<MemPrint>(dialog => { rows = Get<DataGridView>(dialog, "dataGridView_List").Rows.Count; dialog.Close(); });
                 Act(form, "toolStripButton_Add_Click", "toolStripButton_Print");
                 Assert.Equal(1, rows);
+            }
+        }
+
+        [Fact]
+        public void MemberPrintSavesTheChosenFieldsAsMemberFieldsAndPrintsThroughItsTemplate()
+        {
+            Fresh();
+            Member("9401", 1m);
+            string goodsFields = JaldaLio.Modules.ZENRARENConfig.Face_GListField;
+            string template = Path.Combine(Application.StartupPath, "hy_dy_zs.dll");
+            string kept = new JaldaLio.Common.INIFile().IniReadValue("config", "MemberVisibleField");
+            JaldaLio.Modules.ZENRARENConfig.Face_MListField = "|LevelID^1|State^1|";
+            try
+            {
+                // As the main menu opens it.
+                using (var form = new MemPrint())
+                {
+                    form.Show();
+                    var available = Get<CheckedListBox>(form, "ListBox_Fields");
+                    available.SetItemChecked(available.Items.Cast<System.Collections.DictionaryEntry>().ToList().FindIndex(i => (string)i.Key == "Point"), true);
+                    Click(form, "btnOK_Click");
+                    Assert.Equal("|LevelID^1|State^1|Point^1|", JaldaLio.Modules.ZENRARENConfig.Face_MListField);
+                    Assert.Equal(goodsFields, JaldaLio.Modules.ZENRARENConfig.Face_GListField);
+
+                    string printed = null;
+                    WhenOpen<Form>(report => { printed = report.Controls[0].Text; report.Close(); }, f => f.Text == "Report");
+                    Click(form, "btnPrint_Click");
+                    Assert.StartsWith("Report: " + template, printed);
+                }
+                var doc = new System.Xml.XmlDocument();
+                doc.Load(template);
+                Assert.Contains("[Table.Point]", doc.SelectNodes("//DataBand/TextObject").Cast<System.Xml.XmlElement>().Select(e => e.GetAttribute("Text")));
+            }
+            finally
+            {
+                new JaldaLio.Common.INIFile().IniWriteValue("config", "MemberVisibleField", kept);
             }
         }
 
