@@ -231,6 +231,16 @@ namespace JaldaLio.Tests.SystemManager
             Assert.Equal(2, Count("hy_hplb_t"));
             Assert.Equal(0, Count("hy_gl_zl where CardID = '9001'"));
             Assert.Equal(1, Count("zenraren_xtgl_account where v_user_account = '000'"));
+
+            // The demo members carry an expiry date, which the member list's actions read.
+            using (var form = new SysInitialize())
+            {
+                form.Show();
+                Get<RadioButton>(form, "radioButtonDRYSData").Checked = true;
+                Text(form, "zenrarenTextBoxOperatorPWD", DateTime.Today.ToString("yyyyMMdd"));
+                Answer(DialogResult.Yes, () => Click(form, "btnNext_Click"));
+            }
+            Assert.Equal(2, Count("hy_gl_zl where CardID in ('8001', '8002') and PastTime is not null"));
         }
     }
 }
