@@ -306,14 +306,15 @@ namespace JaldaLio.frmReport
 		/// </summary>
 		private void ReportTotal_Load(object sender, EventArgs e)
 		{
-			// The default range runs from one month back to today. The pickers are hidden until a
-			// custom range is chosen, but their Text still feeds the time label and the query.
+			// The default range runs from one month back to today. The pickers are disabled until
+			// a custom range is chosen (自定义 enables them), but their Text still feeds the time
+			// label and the query.
 			dateTimePicker_Start.Text = DateTime.Now.AddMonths(-1).ToShortDateString();
 			dateTimePicker_End.Text = DateTime.Now.ToShortDateString();
-			dateTimePicker_Start.Visible = false;
-			dateTimePicker_End.Visible = false;
-			maskedTextBox_Start.Visible = false;
-			maskedTextBox_End.Visible = false;
+			dateTimePicker_Start.Enabled = false;
+			dateTimePicker_End.Enabled = false;
+			maskedTextBox_Start.Enabled = false;
+			maskedTextBox_End.Enabled = false;
 			// These times pad the dates to whole days, from the start of the first day to the last
 			// second of the final day. A timestamp after 23:59:59 but before midnight falls
 			// outside the range.
