@@ -325,6 +325,10 @@ namespace JaldaLio
 			string reason = "";
 			bool flag = false;
 			this.SetDateTimeFormat();
+			// 系统设置 (config.ini, its defaults written on a first start) and this machine's member
+			// settings (hy_jccs rows made where missing), loaded as the program starts.
+			Modules.ZENRARENConfig.LoadZENRARENConfig();
+			Modules.MemberManagerParameterSetting.InitAllMemberManagerSettingToDatabase();
 			text = "V" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
 			this.labelVersion.Text = text;
 			// This is set before the check. Only the expiry and lockout paths clear it.

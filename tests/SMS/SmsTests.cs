@@ -206,6 +206,34 @@ namespace JaldaLio.Tests.SMS
         }
 
         [Fact]
+        public void SmsSettingsSavedOnAFreshDatabaseShowAgainAfterARestart()
+        {
+            TestDatabase.Fresh();
+            using (var gateway = new Gateway(10.00m, "demoaccount"))
+            {
+                using (JaldaLio.Tests.Start.StartTests.Start())
+                using (var form = new MemberSMSSettingForm())
+                {
+                    Assert.True(LoginManager.Instance.loginSystem("000", DESEncrypt.Encrypt("000")));
+                    form.Show();
+                    Get<Control>(form, "zenrarenTextBoxExSMSAccount").Text = "shop";
+                    Get<Control>(form, "zenrarenTextBoxExSMSPassword").Text = "secret";
+                    Get<Control>(form, "zenrarenTextBoxMessageSignatures").Text = "【小店】";
+                    var seen = Answer(DialogResult.OK, () => { Click(form, "buttonXSave_Click"); Until(() => form.IsDisposed || Get<Control>(form, "panelExBody").Enabled && !Get<Control>(form, "circularProgressLoading").Visible); });
+                    Assert.Equal(new[] { "短信帐号保存成功！" }, seen);
+                }
+                using (JaldaLio.Tests.Start.StartTests.Start())
+                using (var form = new MemberSMSSettingForm())
+                {
+                    var seen = Answer(DialogResult.OK, () => { form.Show(); Until(() => Get<Control>(form, "panelExBody").Enabled); });
+                    Assert.Equal(new[] { "短信余额查询成功，余额为：10.00元" }, seen);
+                    Assert.Equal("shop", Get<Control>(form, "zenrarenTextBoxExSMSAccount").Text);
+                    Assert.Equal("【小店】", Get<Control>(form, "zenrarenTextBoxMessageSignatures").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void AGroupSendFillsEachMembersTextLowersTheBalanceAndIsLogged()
         {
             Login();

@@ -1,11 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using JaldaLio.Common;
+using JaldaLio.Common.DEncrypt;
 using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.frmPattern;
+using JaldaLio.Modules;
+using JaldaLio.SystemManager;
 using JaldaLio.ZENRARENControls;
 using TZXCommonFunction.Common;
 using Xunit;
@@ -28,6 +34,69 @@ namespace JaldaLio.Tests.Start
             typeof(LoginForm).GetField("m_strUserAccount", NonPublic).SetValue(form, account);
             typeof(LoginForm).GetField("m_strUserPassword", NonPublic).SetValue(form, password);
             return (bool)Call(form, "LoginAuthService");
+        }
+
+        /// <summary>
+        /// The start as Program.Main makes it: the login window opens, its load reads the settings
+        /// and this machine's member settings and checks the trial (its notice is answered).
+        /// Disposing puts back what a start changes for the whole test process: the settings fields,
+        /// the stored settings and the date format.
+        /// </summary>
+        internal static IDisposable Start()
+        {
+            var fields = typeof(ZENRARENConfig).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+            string stored = new INIFile().IniReadValue("config", "arguments");
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture, shared = CultureInfo.DefaultThreadCurrentCulture;
+            using (LoginForm form = new LoginForm())
+            {
+                Answer(DialogResult.OK, () => form.Show());
+            }
+            return new Undo(() =>
+            {
+                foreach (var field in fields) field.Key.SetValue(null, field.Value);
+                new INIFile().IniWriteValue("config", "arguments", stored);
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                CultureInfo.DefaultThreadCurrentCulture = shared;
+            });
+        }
+
+        sealed class Undo : IDisposable
+        {
+            readonly Action undo;
+            public Undo(Action undo) { this.undo = undo; }
+            public void Dispose() => undo();
+        }
+
+        [Fact]
+        public void AFirstStartStoresAndLoadsTheSettingsAndAChangeInSystemSettingHoldsOverARestart()
+        {
+            TestDatabase.Fresh();
+            new INIFile().IniWriteValue("config", "arguments", "");
+            using (Start())
+            {
+                Assert.NotEqual("", new INIFile().IniReadValue("config", "arguments"));
+                Assert.True(LoginManager.Instance.loginSystem("000", DESEncrypt.Encrypt("000")));
+                using (var form = new SystemSetting())
+                {
+                    form.Show();
+                    Assert.Equal("10", Get<Control>(form, "CB_Print_Width").Text);
+                    Assert.True(Get<CheckBox>(form, "CB_Remind_LoginShow").Checked);
+                    Get<CheckBox>(form, "CB_Remind_LoginShow").Checked = false;
+                    Get<CheckBox>(form, "CB_Member_AllowEmptyPwd").Checked = true;
+                    Text(form, "TB_Point_Number", "8");
+                    Assert.Equal(new[] { "数据保存成功" }, Answer(DialogResult.OK, () => Click(form, "btnSaveConfig_Click")));
+                }
+                // A restart: the fields hold their declared values until the start loads the store.
+                ZENRARENConfig.EnableSystemRemind = true;
+                ZENRARENConfig.Member_AllowEmptyPwd = false;
+                ZENRARENConfig.Point_Number = 10;
+                using (Start())
+                {
+                    Assert.False(ZENRARENConfig.EnableSystemRemind);
+                    Assert.True(ZENRARENConfig.Member_AllowEmptyPwd);
+                    Assert.Equal(8, ZENRARENConfig.Point_Number);
+                }
+            }
         }
 
         [Fact]

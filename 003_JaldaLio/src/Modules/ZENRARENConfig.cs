@@ -639,8 +639,7 @@ namespace JaldaLio.Modules
         /// </summary>
         public static void LoadZENRARENConfig()
         {
-            // The two list-field settings are read before the encrypted block. They load even when
-            // the block below is missing or broken and the method returns early.
+            // The two list-field settings are plain entries, read before the encrypted block.
             Face_GListField = new INIFile().IniReadValue("config", "ProductVisibleField");
             Face_MListField = new INIFile().IniReadValue("config", "MemberVisibleField");
 
@@ -658,9 +657,8 @@ namespace JaldaLio.Modules
             }
             catch
             {
-                // Fallback: this writes a fresh default settings string and returns without
-                // filling any static field. Until the next call, every field keeps its initial
-                // value from the declarations above.
+                // Fallback (first start, or a broken store): this writes a fresh default settings
+                // string and then loads the fields from it like a stored one.
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
                
                 // These values differ from LoadDefaultZENRARENConfig. For example, Point_Number and
@@ -739,10 +737,10 @@ namespace JaldaLio.Modules
                 // string on the next start and this fallback would run again.
                 sb.Append("Print_Number=\"1\" /> ");
                  // The default string is encrypted with the same DESEncrypt pair that the read
-                 // path decrypts with. The next call to this method then parses it successfully.
+                 // path decrypts with, so the next start parses it successfully.
                  new INIFile().IniWriteValue("config", "arguments", DESEncrypt.Encrypt(sb.ToString()));
                  ErrorLog.Add("获取参数失败", "", "");
-                 return;
+                 xmlDocument.LoadXml(sb.ToString());
             }
             // From here on, each field is read by attribute name. A missing bool attribute reads
             // as false, a missing number as 0, a missing date as now and a missing string as "". A
