@@ -6,6 +6,8 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.FormsMember;
+using JaldaLio.Modules;
+using JaldaLio.Tests.SMS;
 using Xunit;
 using static JaldaLio.Tests.Stations.FormDriver;
 
@@ -146,6 +148,30 @@ namespace JaldaLio.Tests.MemberRegister
                 Assert.Equal("Name5002", Get<Control>(form, "txtName").Text);
                 Text(form, "txtPhoneNumber", "13950020000");
                 Assert.Equal(new[] { "该手机号码已被其他会员使用." }, Save(form));
+            }
+        }
+
+        [Fact]
+        public void AMemberRegisteredWithSendSmsTickedGetsTheCardIssueNotice()
+        {
+            Fresh();
+            using (JaldaLio.Tests.Start.StartTests.Start())
+            using (var gateway = new Gateway(10.00m))
+            {
+                SmsTests.Setting("SetMemberManagerSettingForKey", SmsTests.Key("v_member_jxt_sms_message_signatures"), "【小店】");
+                SmsTests.Setting("SetMemberManagerSettingForKey", SmsTests.Key("i_enable_send_card_notify"), "1");
+                SmsTests.Account("shop", "secret");
+                // 系统设置's 发送短信 (Sys_AutoSMS)
+                ZENRARENConfig.isSendSMS = true;
+                using (MemRegister form = NewRegistration("6101", "1", "1"))
+                {
+                    Assert.True(Get<CheckBox>(form, "checkSendSMS").Visible);
+                    Assert.True(Get<CheckBox>(form, "checkSendSMS").Checked);
+                    Text(form, "txtPhoneNumber", "13900006101");
+                    Assert.Empty(Save(form));
+                }
+                SmsTests.WaitSender();
+                Assert.Equal(new[] { "13900006101\t尊敬的Name6101先生/女士您好，您的会员卡已经发卡，卡号：6101。【小店】" }, gateway.Outbox);
             }
         }
 

@@ -136,7 +136,13 @@ namespace JaldaLio.FormsMember
                     countInfo.RecInfo.MemName = model.Name;
                     new Recharge().Add(countInfo.RecInfo, countInfo.CountInfo, countInfo.StaffMoneyInfo);
                 }
-                m_currentMemberID = new MemCard().GetModel(model.CardID).ID;
+                ModelMemCard saved = new MemCard().GetModel(model.CardID);
+                m_currentMemberID = saved.ID;
+                // 发送短信: the card-issue notice that 短信提醒 sets
+                if (checkSendSMS.Checked && ZENRARENConfig.isSendSMS)
+                {
+                    JaldaLio.SMS.SMSFunctionManager.SendSMSNofityForSendCard(new List<ModelMemCard> { saved });
+                }
             }
             SystemLogManager.writeOperationLog("会员管理", isNew ? ManagerType.ManagerInsert : ManagerType.ManagerEdit, (isNew ? "登记会员:" : "修改会员:") + model.CardID + " " + model.Name);
             if (m_refreshHandler != null)

@@ -251,7 +251,7 @@ namespace JaldaLio.FormsMember
                 }
 
                 //根据系统参数判断是否发短信
-                if (JaldaLio.Modules.ZENRARENConfig.isSendSMS && this.Text == "修改会员信息")
+                if (JaldaLio.Modules.ZENRARENConfig.isSendSMS && this.Text != "修改会员信息")
                 {
                     this.checkSendSMS.Visible = true;
                     this.checkSendSMS.Checked = true;
