@@ -6,6 +6,7 @@ using JaldaLio.CysaLix.BLL;
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.CysaLix.Model;
 using JaldaLio.FormsMember;
+using JaldaLio.frmReport;
 using JaldaLio.Modules;
 using JaldaLio.Tests.SMS;
 using Xunit;
@@ -172,6 +173,33 @@ namespace JaldaLio.Tests.MemberRegister
                 }
                 SmsTests.WaitSender();
                 Assert.Equal(new[] { "13900006101\t尊敬的Name6101先生/女士您好，您的会员卡已经发卡，卡号：6101。【小店】" }, gateway.Outbox);
+            }
+        }
+
+        [Fact]
+        public void AnOpeningBalanceAndACardFeeTakenAtRegistrationShowInTheTotalAndRechargeReports()
+        {
+            Fresh();
+            Assert.Empty(AddLevel("Gold", "100", "0.9"));
+            using (MemRegister form = NewRegistration("6201", "1", "1"))
+            {
+                Text(form, "txtBalance", "￥50.00");
+                Text(form, "txtCardPay", "￥10.00");
+                Assert.Empty(Save(form));
+            }
+            using (var report = new ReportTotal())
+            {
+                report.Show();
+                Assert.Empty(Answer(DialogResult.OK, () => Click(report, "button_Query_Click")));
+                Assert.Equal("￥10.00", Get<Control>(report, "lblRegister_Cash").Text);
+            }
+            using (var report = new RechargeReport())
+            {
+                report.Show();
+                Click(report, "btn_Query_CommissionLog_Click");
+                Assert.Equal(2, Get<DataGridView>(report, "dgvRechargeList").Rows.Count);
+                Assert.Equal("50.00", Get<Control>(report, "lbl_RegisterMoney_Recharge").Text);
+                Assert.Equal("10.00", Get<Control>(report, "lbl_CardPayMoney_Recharge").Text);
             }
         }
 

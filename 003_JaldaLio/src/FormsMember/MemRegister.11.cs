@@ -44,6 +44,17 @@ namespace JaldaLio.FormsMember
             StartRemindThread();
         }
 
+        /// <summary>
+        /// A record of money taken at registration, paid in cash (MoneyInfo: card|cash|bank|WeChat|
+        /// Alipay|change|credit): the opening balance as 登记初始化 (type 5), the card fee as 卡片付费
+        /// (type 0), the types the recharge and total reports read. MemCard.Add sets the member and time.
+        /// </summary>
+        private static ModelRechargeLog RegisterRecharge(RechargeType type, decimal money, int masterID)
+        {
+            return new ModelRechargeLog { Type = type, Money = money, MoneyInfo = "0|" + money + "|0|0|0|0|0", CountInfo = "",
+                MasterID = masterID, MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = "会员登记" };
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (!CheckInputFormatIsValid())
@@ -100,7 +111,16 @@ namespace JaldaLio.FormsMember
                 {
                     pointList.Add(new ModelPointLog(model.CardID, model.Name, model.Point, PointLogType.InitRegisterPoint, "会员注册赠送起始积分", DateTime.Now, model.MasterID, LoginManager.Instance.getLoginerEmployeeName()));
                 }
-                result = new MemCard().Add(model, CreateHashtable(), new List<ModelCardByCount>(), new List<ModelRechargeLog>(), pointList, remindRules);
+                List<ModelRechargeLog> recList = new List<ModelRechargeLog>();
+                if (model.Money > 0)
+                {
+                    recList.Add(RegisterRecharge(RechargeType.CardInitMoney, model.Money, model.MasterID));
+                }
+                if (model.PayMoney > 0)
+                {
+                    recList.Add(RegisterRecharge(RechargeType.CardInit, model.PayMoney, model.MasterID));
+                }
+                result = new MemCard().Add(model, CreateHashtable(), new List<ModelCardByCount>(), recList, pointList, remindRules);
             }
             else
             {
