@@ -44,6 +44,17 @@ namespace JaldaLio.FormsMember
             StartRemindThread();
         }
 
+        /// <summary>
+        /// A record of money taken at registration, paid in cash (MoneyInfo: card|cash|bank|WeChat|
+        /// Alipay|change|credit): the opening balance as 登记初始化 (type 5), the card fee as 卡片付费
+        /// (type 0), the types the recharge and total reports read. MemCard.Add sets the member and time.
+        /// </summary>
+        private static ModelRechargeLog RegisterRecharge(RechargeType type, decimal money, int masterID)
+        {
+            return new ModelRechargeLog { Type = type, Money = money, MoneyInfo = "0|" + money + "|0|0|0|0|0", CountInfo = "",
+                MasterID = masterID, MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = "会员登记" };
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (!CheckInputFormatIsValid())
@@ -100,7 +111,16 @@ namespace JaldaLio.FormsMember
                 {
                     pointList.Add(new ModelPointLog(model.CardID, model.Name, model.Point, PointLogType.InitRegisterPoint, "会员注册赠送起始积分", DateTime.Now, model.MasterID, LoginManager.Instance.getLoginerEmployeeName()));
                 }
-                result = new MemCard().Add(model, CreateHashtable(), new List<ModelCardByCount>(), new List<ModelRechargeLog>(), pointList, remindRules);
+                List<ModelRechargeLog> recList = new List<ModelRechargeLog>();
+                if (model.Money > 0)
+                {
+                    recList.Add(RegisterRecharge(RechargeType.CardInitMoney, model.Money, model.MasterID));
+                }
+                if (model.PayMoney > 0)
+                {
+                    recList.Add(RegisterRecharge(RechargeType.CardInit, model.PayMoney, model.MasterID));
+                }
+                result = new MemCard().Add(model, CreateHashtable(), new List<ModelCardByCount>(), recList, pointList, remindRules);
             }
             else
             {
@@ -136,7 +156,13 @@ namespace JaldaLio.FormsMember
                     countInfo.RecInfo.MemName = model.Name;
                     new Recharge().Add(countInfo.RecInfo, countInfo.CountInfo, countInfo.StaffMoneyInfo);
                 }
-                m_currentMemberID = new MemCard().GetModel(model.CardID).ID;
+                ModelMemCard saved = new MemCard().GetModel(model.CardID);
+                m_currentMemberID = saved.ID;
+                // 发送短信: the card-issue notice that 短信提醒 sets
+                if (checkSendSMS.Checked && ZENRARENConfig.isSendSMS)
+                {
+                    JaldaLio.SMS.SMSFunctionManager.SendSMSNofityForSendCard(new List<ModelMemCard> { saved });
+                }
             }
             SystemLogManager.writeOperationLog("会员管理", isNew ? ManagerType.ManagerInsert : ManagerType.ManagerEdit, (isNew ? "登记会员:" : "修改会员:") + model.CardID + " " + model.Name);
             if (m_refreshHandler != null)
