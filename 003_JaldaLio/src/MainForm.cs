@@ -49,7 +49,7 @@ namespace JaldaLio
             AddScreen("短信", "短信群发", () => new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm());
             AddScreen("站台", "消费历史", () => new JaldaLio.frmPattern.ConsumeHistory());
             AddScreen("商品", "库存盘点", () => new JaldaLio.FormsProduct.ProductCheck());
-            AddScreen("报表", "经营总报表", () => new JaldaLio.frmReport.ReportTotal());
+            AddScreen("报表", "经营总报表", () => new JaldaLio.frmReport.ReportTotal { CurrentMaster = "" });
             AddScreen("报表", "充值统计", () => new JaldaLio.frmReport.RechargeReport());
             AddScreen("报表", "会员推荐", () => new JaldaLio.frmReport.RptMemRecommend());
             AddScreen("报表", "采购记录", () => new JaldaLio.frmReport.ReportStock());

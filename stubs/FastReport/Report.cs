@@ -1,6 +1,7 @@
 // Stand-in for the outside FastReport renderer: it keeps the template name, the registered data
 // and the parameters, and on Show/Print/Export writes them as plain text (Show: a window;
 // Print/PrintPrepared: a text file in the print folder beside the program; Export: the given file).
+// Of a table whose fields the template file names, only those fields are written.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -107,22 +108,28 @@ namespace FastReport
             {
                 sb.AppendLine(parameter.Key + " = " + Convert.ToString(parameter.Value));
             }
+            // A template on disk that names fields of a table ("[Table.Name]") shows only those.
+            string template = FileName != null && File.Exists(FileName) ? File.ReadAllText(FileName) : "";
             foreach (DataTable table in tables)
             {
                 sb.AppendLine();
                 sb.AppendLine("[" + table.TableName + "]");
+                bool named = template.Contains("[" + table.TableName + ".");
                 List<string> names = new List<string>();
                 foreach (DataColumn column in table.Columns)
                 {
-                    names.Add(column.ColumnName);
+                    if (!named || template.Contains("[" + table.TableName + "." + column.ColumnName + "]"))
+                    {
+                        names.Add(column.ColumnName);
+                    }
                 }
                 sb.AppendLine(string.Join("\t", names.ToArray()));
                 foreach (DataRow row in table.Rows)
                 {
                     List<string> values = new List<string>();
-                    foreach (object value in row.ItemArray)
+                    foreach (string name in names)
                     {
-                        values.Add(Convert.ToString(value));
+                        values.Add(Convert.ToString(row[name]));
                     }
                     sb.AppendLine(string.Join("\t", values.ToArray()));
                 }

@@ -65,9 +65,10 @@ namespace JaldaLio.FormsConsume
 			{
 				num2 = 0;
 			}
-			// The returnable quantity is the amount sold minus the amount already returned. For
-			// example, 5 sold and 2 returned leaves 3. An empty sum from either query counts as 0.
-			int num3 = num - num2;
+			// The returnable quantity is the amount sold less the amount already returned. Returns
+			// are stored with negative numbers, so their sum is added: 5 sold and 2 returned (-2)
+			// leaves 3. An empty sum from either query counts as 0.
+			int num3 = num + num2;
 			if (num3 <= 0)
 			{
 				MessageBox.Show("对不起,此产品已退货或者您未消费过此产品.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

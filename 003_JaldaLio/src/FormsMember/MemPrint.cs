@@ -146,7 +146,9 @@ namespace JaldaLio.FormsMember
                 dataTable.Rows.Add(dataRow2);
             }
             // Bind first so the grid creates its rows, then clear column 0 (the designer's
-            // CheckBox column) in each row.
+            // CheckBox column) in each row. Only the designer's and the chosen fields' columns
+            // show: the grid makes none of its own for the table's other columns.
+            dataGridView_List.AutoGenerateColumns = false;
             dataGridView_List.DataSource = dataTable;
             foreach (DataGridViewRow dataGridViewRow in dataGridView_List.Rows)
             {

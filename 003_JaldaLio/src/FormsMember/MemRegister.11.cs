@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZENRARENCommonForm.Forms;
@@ -53,6 +54,46 @@ namespace JaldaLio.FormsMember
         {
             return new ModelRechargeLog { Type = type, Money = money, MoneyInfo = "0|" + money + "|0|0|0|0|0", CountInfo = "",
                 MasterID = masterID, MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = "会员登记" };
+        }
+
+        /// <summary>
+        /// 会员充值 tab: the recharge taken with a new member, booked once the member exists as the
+        /// recharge window books one: its type by the way of paying, the amount in that way's place
+        /// of MoneyInfo (联合 has no split here and counts as cash), the bonus, and the staff
+        /// commission where it is on.
+        /// </summary>
+        private void BookRegisterRecharge(ModelMemCard saved)
+        {
+            decimal money = DataConvert.CDecimal(textBox_RMoney.Text.Replace("￥", ""));
+            decimal giveMoney = DataConvert.CDecimal(textBox_RGiveMoney.Text.Replace("￥", ""));
+            if (money + giveMoney == 0M)
+            {
+                return;
+            }
+            RechargeType type = radioButton_Bank.Checked ? RechargeType.RechargeBank : radioButton_WeChat.Checked ? RechargeType.RechangeWchat
+                : radioButton_Alipay.Checked ? RechargeType.RechargeAlipay : radioButton_Union.Checked ? RechargeType.RechargeUnion : RechargeType.RechargeCash;
+            decimal[] pay = new decimal[7];
+            pay[radioButton_Bank.Checked ? 2 : radioButton_WeChat.Checked ? 3 : radioButton_Alipay.Checked ? 4 : 1] = money;
+            string rCode = "CZ" + DateTime.Now.ToString("yyMMddhhmmssff");
+            ModelRechargeLog rec = new ModelRechargeLog { MemID = saved.ID, CardID = saved.CardID, MemName = saved.Name, Type = type, Money = money,
+                MoneyInfo = string.Join("|", pay), CountInfo = "", MasterID = LoginManager.Instance.getLoginerEmployeePK(),
+                MasterName = LoginManager.Instance.getLoginerEmployeeName(), CreateTime = DateTime.Now, ReCode = rCode, GiveMoney = giveMoney,
+                Remark = String.Format("充值金额:{0} 赠送金额:{1}", money.ToString("0.00"), giveMoney.ToString("0.00")) + "  " + textBox_RRemark.Text };
+            if (!new Recharge().Add(rec))
+            {
+                return;
+            }
+            if (ZENRARENConfig.Order_AllowStaffMoney && cbx_ReStaffList.SelectedIndex > 0)
+            {
+                cyvanor staff = new EmployeeManager().getYGModel(((DictionaryEntry)cbx_ReStaffList.SelectedItem).Value.ToString());
+                if (staff != null)
+                {
+                    ModelStaffClass staffClass = new StaffClass().GetModel(staff.i_class_id);
+                    new StaffMoney().Add(new ModelStaffMoney { StaffID = staff.pk, StaffName = staff.v_name, ClassID = staff.i_class_id,
+                        ClassName = staffClass.ClassName, MoneyLimit = staffClass.MoneyLimit, Money = DataConvert.CDecimal(txt_ReStaffMoney.Text.Replace("￥", "")),
+                        OrderCode = rCode, ChangeType = 3, Remark = "会员[" + saved.Name + "],充值[" + money.ToString("0.00") + "]获得提成", CreateTime = DateTime.Now });
+                }
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -158,6 +199,7 @@ namespace JaldaLio.FormsMember
                 }
                 ModelMemCard saved = new MemCard().GetModel(model.CardID);
                 m_currentMemberID = saved.ID;
+                BookRegisterRecharge(saved);
                 // 发送短信: the card-issue notice that 短信提醒 sets
                 if (checkSendSMS.Checked && ZENRARENConfig.isSendSMS)
                 {

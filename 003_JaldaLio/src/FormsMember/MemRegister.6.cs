@@ -26,6 +26,8 @@ namespace JaldaLio.FormsMember
                 // Each combo item is a DictionaryEntry whose Value holds the rule id as text;
                 // int.Parse throws if it is not an integer.
                 this.modelActivityRule_0 = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_RActivity.SelectedItem).Value.ToString()));
+                // Reach, Gave and IsDouble are read from the rule's XML, as the recharge window does.
+                this.modelActivityRule_0.RuleXMLCastRules();
                 // While a promotion is chosen, the gift amount is locked so only the rule can set
                 // it.
                 this.textBox_RGiveMoney.ReadOnly = true;

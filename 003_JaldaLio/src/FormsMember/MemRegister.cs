@@ -17,7 +17,10 @@ namespace JaldaLio.FormsMember
 {
     public partial class MemRegister : KeyShortcutForm
     {
-        public DateTime ActDate;
+        /// <summary>
+        /// The day whose promotions the 会员充值 tab offers: today, as in the recharge window.
+        /// </summary>
+        public DateTime ActDate = DateTime.Now;
         /// <summary>
         /// Each of the three capture slots keeps its own template string. An empty string means
         /// that slot has not been captured.

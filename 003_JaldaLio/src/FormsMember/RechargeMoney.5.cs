@@ -73,7 +73,12 @@ namespace JaldaLio.FormsMember
         }
         private void dataGridView_His_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-
+            // A right-click selects the clicked record, which the history menu acts on.
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            {
+                dataGridView_His.ClearSelection();
+                dataGridView_His.Rows[e.RowIndex].Selected = true;
+            }
         }
         private void searchMember_EventMemberSelected(ModelMemCard selectedMemInfo)
         {

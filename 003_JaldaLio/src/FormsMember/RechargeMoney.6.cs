@@ -358,25 +358,79 @@ namespace JaldaLio.FormsMember
         }
         #endregion
 
+        /// <summary>
+        /// The history record of the selected row (its hidden first cell holds the record's ID).
+        /// </summary>
+        private ModelRechargeLog SelectedHistoryRecord()
+        {
+            if (this.dataGridView_His.SelectedRows.Count != 1)
+            {
+                return null;
+            }
+            return new Recharge().GetModel(int.Parse(this.dataGridView_His.SelectedRows[0].Cells[0].Value.ToString()));
+        }
+
         #region ToolStripMenuItem_RePrint_Click
+        /// <summary>
+        /// 重打小票: the record's receipt, printed as the window prints one after a recharge of
+        /// its kind.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItem_RePrint_Click(object sender, EventArgs e)
         {
+            ModelRechargeLog rec = SelectedHistoryRecord();
+            if (rec == null)
+            {
+                return;
+            }
+            if (CurrentRecType == 1)
+            {
+                m_modelRechargeLog = rec;
+                m_eRechargeType = rec.Type;
+                PrintRecharge();
+            }
+            else if (ZENRARENConfig.Print_Type != 3)
+            {
+                new PrintPOS().RechargeCountPrint(m_modelMemberCardInfo, rec);
+            }
         }
         #endregion
 
         #region ToolStripMenuItem_CancelOrder_Click
+        /// <summary>
+        /// 撤销: voids the record (money or counts, as the window shows) and shows the member again.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToolStripMenuItem_CancelOrder_Click(object sender, EventArgs e)
         {
+            ModelRechargeLog rec = SelectedHistoryRecord();
+            if (rec == null || MessageBox.Show("您确定要撤销此记录么?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            bool cancelled = CurrentRecType == 1 ? new Recharge().CancelRecMoneyOrder(m_modelMemberCardInfo, rec) : new Recharge().CancelRecCountOrder(m_modelMemberCardInfo, rec);
+            if (!cancelled)
+            {
+                MessageBox.Show("撤销失败,请重试.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            SystemLogManager.writeOperationLog("会员充值", Common.ManagerType.ManagerMember, string.Format("撤销记录：{0}，会员卡号：{1}，金额：{2}", rec.ReCode, rec.CardID, rec.Money.ToString("0.00")));
+            MessageBox.Show("撤销成功.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            m_modelMemberCardInfo = new MemCard().GetModel(m_modelMemberCardInfo.CardID);
+            showMemberInfo();
         }
 
         #endregion
 
         #region contextMenuStrip_Right_Opening
+        /// <summary>
+        /// The menu opens only over a record.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void contextMenuStrip_Right_Opening(object sender, CancelEventArgs e)
         {
+            System.Drawing.Point point = this.dataGridView_His.PointToClient(Cursor.Position);
+            e.Cancel = this.dataGridView_His.HitTest(point.X, point.Y).RowIndex < 0;
         }
 
         #endregion

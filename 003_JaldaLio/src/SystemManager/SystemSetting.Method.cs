@@ -274,9 +274,9 @@ namespace JaldaLio.SystemManager
 
             // Listeners are told only after every save has succeeded, so they reload a fully
             // written configuration.
-            if (systemConfigSettingChangedHandler != null)
+            if (SystemConfigSettingChanged != null)
             {
-                systemConfigSettingChangedHandler(); // 参数属性改变的时候会触发该方法
+                SystemConfigSettingChanged(); // 参数属性改变的时候会触发该方法
             }
             #endregion
         }

@@ -511,6 +511,12 @@ namespace JaldaLio.SystemManager
 		{
 		};
 
+		/// <summary>
+		/// Raised after the settings are saved; the start sets it to reload them, so a saved
+		/// setting takes effect at once.
+		/// </summary>
+		public static SystemConfigSettingChangedHandler SystemConfigSettingChanged = null;
+
 		public event CashFormClosedHandler CashFormClosed
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -73,8 +73,16 @@ namespace JaldaLio.frmPattern
                 CustomerAlert.ShowAlert("错误信息", "OrderPrint_Three方法意外出错", "三联小票打印");
             }
         }
+        /// <summary>
+        /// 包间管理 changed a station: the selected area's stations and the counts are shown again.
+        /// </summary>
         public void area_AreaChangeEvent(object sender, System.EventArgs e)
         {
+            if (tcAreaClass.TabCount > 0)
+            {
+                loadRoomOfArea();
+                updateAreaStatusCount();
+            }
         }
         /// <summary>
         /// 清空右边的包间信息

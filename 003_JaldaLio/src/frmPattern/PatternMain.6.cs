@@ -72,6 +72,8 @@ namespace JaldaLio.frmPattern
         #region 搜索功能
         private void tsbtnSX_Click(object sender, EventArgs e)
         {
+            // 刷新: the areas and their stations are loaded again.
+            areaClass_areaClassChangeEvent(sender, e);
         }
         #endregion
 

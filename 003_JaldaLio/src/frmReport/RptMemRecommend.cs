@@ -1,8 +1,13 @@
 using DevComponents.DotNetBar;
 using System;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using JaldaLio.CysaLix.BLL;
+using JaldaLio.Modules;
+using NPOI.HSSF.UserModel;
+using NPOI.HSSF.Util;
+using NPOI.SS.UserModel;
 
 namespace JaldaLio.frmReport
 {
@@ -86,8 +91,46 @@ namespace JaldaLio.frmReport
         {
             BindData();
         }
+        /// <summary>
+        /// 导出: the shown list saved as an .xls, as the other lists export.
+        /// </summary>
         private void btn_Print_PointChange_Click(object sender, EventArgs e)
         {
+            if (dgvList.Rows.Count == 0)
+            {
+                MessageBox.Show("表格中没有数据,无法导出数据!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            SaveFileDialog saveFileDialog = new SaveFileDialog { Title = "导出到Excel", FileName = "会员推荐", DefaultExt = "xls", Filter = "Excel文件(*.xls)|*.xls" };
+            if (saveFileDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            IWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("会员推荐");
+            ICellStyle headerStyle = NPOIExcel.CreateCellStyle(workbook, HSSFColor.Green.Index, 12, 1);
+            IRow headerRow = sheet.CreateRow(0);
+            for (int j = 0; j < dgvList.ColumnCount; j++)
+            {
+                ICell headerCell = headerRow.CreateCell(j);
+                headerCell.SetCellValue(dgvList.Columns[j].HeaderText);
+                headerCell.CellStyle = headerStyle;
+                sheet.SetColumnWidth(j, 60 * 64);
+            }
+            for (int i = 0; i < dgvList.Rows.Count; i++)
+            {
+                IRow dataRow = sheet.CreateRow(i + 1);
+                for (int j = 0; j < dgvList.ColumnCount; j++)
+                {
+                    object value = dgvList.Rows[i].Cells[j].Value;
+                    dataRow.CreateCell(j).SetCellValue(value == null ? "" : value.ToString());
+                }
+            }
+            using (FileStream excelFile = File.Create(saveFileDialog.FileName))
+            {
+                workbook.Write(excelFile);
+            }
+            MessageBox.Show("导出Excel到'" + saveFileDialog.FileName + "'成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         /// <summary>
