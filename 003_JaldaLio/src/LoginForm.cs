@@ -328,6 +328,8 @@ namespace JaldaLio
 			// 系统设置 (config.ini, its defaults written on a first start) and this machine's member
 			// settings (hy_jccs rows made where missing), loaded as the program starts.
 			Modules.ZENRARENConfig.LoadZENRARENConfig();
+			// 系统设置's save reloads them, so a saved setting takes effect at once.
+			SystemManager.SystemSetting.SystemConfigSettingChanged = Modules.ZENRARENConfig.LoadZENRARENConfig;
 			Modules.MemberManagerParameterSetting.InitAllMemberManagerSettingToDatabase();
 			text = "V" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
 			this.labelVersion.Text = text;

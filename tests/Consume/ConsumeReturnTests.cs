@@ -29,6 +29,12 @@ namespace JaldaLio.Tests
             goods = new Goods().GetModel("G01");
             var sale = new ModelOrderLog("S0001", 0, mem.ID, mem.CardID, mem.Name, sold, 20m * sold, 18m * sold, 18 * sold + "|0|0|0|0|0|0", 18 * sold / 10, DateTime.Now, 1, "admin", OrderPayType.CardPay, "", "");
             Assert.True(new OrderLog().Add(sale, new List<ModelOrderDetail> { new ModelOrderDetail("S0001", goods.ID, 0, "G01", "Shampoo", 20m, 18m * sold, sold, false) { StaffMoneyList = new List<ModelStaffMoney>() } }, 0, ""));
+            return OpenOn(mem);
+        }
+
+        /// <summary>The form opened on the member's card, the first sold line chosen from the history's menu.</summary>
+        static ConsumeReturn OpenOn(ModelMemCard mem)
+        {
             var form = new ConsumeReturn { CurrentMemCardInfo = new MemCard().GetMemCardInfo(mem.CardID) };
             form.Show();
             DataGridView his = FormDriver.Get<DataGridView>(form, "dataGridView_His");
@@ -73,7 +79,7 @@ namespace JaldaLio.Tests
         }
 
         [Fact]
-        public void PartOfALineIsRefundedAtTheUnitPricePaid()
+        public void PartOfALineIsRefundedAtTheUnitPricePaidAndTheRestStaysReturnable()
         {
             ConsumeReturn form = OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, 3);
             try
@@ -86,6 +92,20 @@ namespace JaldaLio.Tests
                 Assert.Contains("退货成功.", FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "Button_Save_Click")));
                 Assert.Equal(64m, new MemCard().GetModel(mem.ID).Money);
                 Assert.Equal(8m, new Goods().GetModel(goods.ID).Number);
+            }
+            finally
+            {
+                form.Close();
+            }
+            // The returned piece is stored as -1: two are left to return.
+            form = OpenOn(mem);
+            try
+            {
+                FormDriver.Get<TextBox>(form, "textBox_Number").Text = "3";
+                Assert.Contains("对不起,您输入的退货数量大于此会员关于此产品的累计售出数量[2件]", FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "Button_Choose_Click")));
+                FormDriver.Get<TextBox>(form, "textBox_Number").Text = "2";
+                Assert.Empty(FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "Button_Choose_Click")));
+                Assert.Equal("36.00", FormDriver.Get<TextBox>(form, "textBox_Money").Text);
             }
             finally
             {

@@ -282,11 +282,15 @@ namespace JaldaLio.Tests.MemberList
 
                     string printed = null;
                     WhenOpen<Form>(report => { printed = report.Controls[0].Text; report.Close(); }, f => f.Text == "Report");
+                    // Only the designer's four fields and the three chosen ones show and print.
+                    Assert.Equal(7, Get<DataGridView>(form, "dataGridView_List").Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
                     Click(form, "btnPrint_Click");
                     Assert.StartsWith("Report: " + template, printed);
+                    Assert.DoesNotContain("Password", printed);
                 }
                 var doc = new System.Xml.XmlDocument();
                 doc.Load(template);
+                Assert.Equal(7, doc.SelectNodes("//DataBand/TextObject").Count);
                 Assert.Contains("[Table.Point]", doc.SelectNodes("//DataBand/TextObject").Cast<System.Xml.XmlElement>().Select(e => e.GetAttribute("Text")));
             }
             finally

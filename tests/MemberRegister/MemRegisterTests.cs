@@ -204,6 +204,51 @@ namespace JaldaLio.Tests.MemberRegister
         }
 
         [Fact]
+        public void TheRechargeTabIsBookedWithTheNewMemberByTodaysPromotionWayOfPayingAndCommission()
+        {
+            Fresh();
+            var rule = new ModelActivityRule { Title = "Give20", Target = 0, DeadlineType = 1, Deadline = ",0,1,2,3,4,5,6,", Type = 0, Remark = "", CreateTime = System.DateTime.Now, RuleType = 1, Reach = 100m, Gave = 20m, IsDouble = 0 };
+            rule.RulesCastRuleXML();
+            new ActivityRule().Add(rule);
+            new StaffClass().Add(new ModelStaffClass { ClassName = "Desk", MoneyType = 1, MoneyLimit = 0.1m, Remark = "" });
+            Assert.True(new JaldaLio.CysaLix.DAL.cyvanor().Add(new cyvanor { i_class_id = (int)new StaffClass().GetList("").Rows[0]["ID"], v_name = "Ann", v_no = "S01", v_class_name = "Desk", t_birthday = System.DateTime.Today }));
+            ZENRARENConfig.Order_AllowStaffMoney = true;
+            try
+            {
+                using (MemRegister form = NewRegistration("6301", "1", "1"))
+                {
+                    Text(form, "txtBalance", "￥50.00");
+                    Get<ComboBox>(form, "ComboBox_RActivity").SelectedIndex = 1;     // the rule fills 100 + 20
+                    Assert.Equal("120.00", Get<Control>(form, "label_RTotalMoney").Text);
+                    Get<RadioButton>(form, "radioButton_WeChat").Checked = true;
+                    Text(form, "textBox_RRemark", "first");
+                    Get<ComboBox>(form, "cbx_ReStaffList").SelectedIndex = 1;
+                    Text(form, "txt_ReStaffMoney", "5");
+                    Assert.Empty(Save(form));
+                }
+            }
+            finally
+            {
+                ZENRARENConfig.Order_AllowStaffMoney = false;
+            }
+            ModelMemCard member = new MemCard().GetModel("6301");
+            Assert.Equal(170m, member.Money);
+            DataRow rec = DbHelperOleDb.Query("select * from hy_czjl_t where CardID = '6301' and Type = 8").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(member.ID, System.Convert.ToInt32(rec["MemID"]));
+            Assert.Equal(new[] { 100m, 20m }, new[] { System.Convert.ToDecimal(rec["Money"]), System.Convert.ToDecimal(rec["GiveMoney"]) });
+            Assert.Equal("0|0|0|100.00|0|0|0", rec["MoneyInfo"]);
+            Assert.EndsWith("first", rec["Remark"].ToString());
+            DataRow staff = new StaffMoney().GetList("StaffName='Ann'").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 5m, rec["ReCode"] }, new object[] { System.Convert.ToDecimal(staff["Money"]), staff["OrderCode"] });
+            using (var report = new ReportTotal())
+            {
+                report.Show();
+                Assert.Empty(Answer(DialogResult.OK, () => Click(report, "button_Query_Click")));
+                Assert.Equal("￥100.00", Get<Control>(report, "lblRecharge_WeChat").Text);
+            }
+        }
+
+        [Fact]
         public void ADueReminderWithItsEventTypeIsSavedWithTheNewMember()
         {
             Fresh();

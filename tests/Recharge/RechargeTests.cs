@@ -209,6 +209,68 @@ namespace JaldaLio.Tests
             Assert.Equal(2, Logs("R300", "Type=2").Count);
         }
 
+        /// <summary>Opens the history tab of a recharge window on the member and right-clicks a record that is not selected; returns the grid.</summary>
+        static DataGridView RightClickHistory(RechargeMoney form, out DataGridViewRow clicked)
+        {
+            form.Show();
+            FormDriver.Get<TabControl>(form, "xtraTabControl1").SelectedIndex = 1;
+            DataGridView his = FormDriver.Get<DataGridView>(form, "dataGridView_His");
+            clicked = his.Rows.Cast<DataGridViewRow>().First(r => !r.Selected);
+            FormDriver.Call(form, "dataGridView_His_CellMouseClick", his, new DataGridViewCellMouseEventArgs(1, clicked.Index, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Assert.Equal(new[] { clicked.Index }, his.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            return his;
+        }
+
+        [Fact]
+        public void AHistoryRecordIsReprintedAndVoidedByItsKind()
+        {
+            Fresh();
+            ModelMemCard mem = Member("R400", 0m);
+            var recharge = new JaldaLio.CysaLix.BLL.Recharge();
+            foreach (decimal money in new[] { 30m, 60m })
+                Assert.True(recharge.Add(new ModelRechargeLog { MemID = mem.ID, CardID = "R400", MemName = mem.Name, Type = RechargeType.RechargeCash, Money = money, MoneyInfo = "0|" + money + "|0|0|0|0|0", CountInfo = "", MasterName = "admin", Remark = "", CreateTime = DateTime.Now, ReCode = "CZ" + money }));
+            Assert.True(recharge.Add(
+                new ModelRechargeLog { MemID = mem.ID, CardID = "R400", MemName = mem.Name, Type = RechargeType.CountCash, Money = 40m, MoneyInfo = "", CountInfo = "1|3|4|Care", MasterName = "admin", Remark = "", CreateTime = DateTime.Now, ReCode = "CC1" },
+                new ModelCardByCount { CardID = "R400", ClassID = 3, Msg = "Care", Money = 40m, StartTime = DateTime.Now, EndTime = DateTime.Now, TotalCount = 4, OverCount = 4 }, null));
+
+            int printType = ZENRARENConfig.Print_Type;
+            ZENRARENConfig.Print_Type = 3;                          // the three-part receipt, written under print/
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
+            try
+            {
+                using (var form = new RechargeMoney(mem.ID))
+                {
+                    DataGridView his = RightClickHistory(form, out DataGridViewRow clicked);
+                    string money = (string)clicked.Cells[1].Value, other = money == "30.00" ? "60.00" : "30.00";
+                    FormDriver.Click(form, "ToolStripMenuItem_RePrint_Click");
+                    string printed = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder).OrderBy(System.IO.File.GetLastWriteTimeUtc).Last());
+                    Assert.Contains("RCode = CZ" + decimal.Parse(money).ToString("0"), printed);
+                    Assert.Contains("撤销成功.", FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "ToolStripMenuItem_CancelOrder_Click")));
+                    Assert.Equal(other, FormDriver.Get<Label>(form, "label_Money").Text);
+                    Assert.Equal(other, Assert.Single(his.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+                }
+            }
+            finally
+            {
+                ZENRARENConfig.Print_Type = printType;
+            }
+            Assert.Single(Logs("R400", "Type=1").Cast<DataRow>());
+
+            using (var form = new RechargeMoney(mem.ID) { CurrentRecType = 2 })
+            {
+                // The counts' history holds the one count record.
+                form.Show();
+                FormDriver.Get<TabControl>(form, "xtraTabControl1").SelectedIndex = 1;
+                DataGridView his = FormDriver.Get<DataGridView>(form, "dataGridView_His");
+                his.Rows[0].Selected = true;
+                Assert.Contains("撤销成功.", FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "ToolStripMenuItem_CancelOrder_Click")));
+                Assert.Empty(his.Rows.Cast<DataGridViewRow>());
+            }
+            DataRow card = Assert.Single(new CardByCount().GetList("R400").Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(0, Convert.ToInt32(card["OverCount"]));
+            Assert.Empty(Logs("R400", "Type=2").Cast<DataRow>());
+        }
+
         [Fact]
         public void CountDialogRefusesNoCountAndNoChosenGoods()
         {

@@ -68,7 +68,7 @@ namespace JaldaLio.Tests.Start
         }
 
         [Fact]
-        public void AFirstStartStoresAndLoadsTheSettingsAndAChangeInSystemSettingHoldsOverARestart()
+        public void AFirstStartStoresAndLoadsTheSettingsAndAChangeInSystemSettingTakesEffectAndHoldsOverARestart()
         {
             TestDatabase.Fresh();
             new INIFile().IniWriteValue("config", "arguments", "");
@@ -85,6 +85,14 @@ namespace JaldaLio.Tests.Start
                     Get<CheckBox>(form, "CB_Member_AllowEmptyPwd").Checked = true;
                     Text(form, "TB_Point_Number", "8");
                     Assert.Equal(new[] { "数据保存成功" }, Answer(DialogResult.OK, () => Click(form, "btnSaveConfig_Click")));
+                }
+                // The save takes effect at once and shows on reopening.
+                Assert.Equal(8, ZENRARENConfig.Point_Number);
+                using (var form = new SystemSetting())
+                {
+                    form.Show();
+                    Assert.Equal("8", Get<Control>(form, "TB_Point_Number").Text);
+                    Assert.False(Get<CheckBox>(form, "CB_Remind_LoginShow").Checked);
                 }
                 // A restart: the fields hold their declared values until the start loads the store.
                 ZENRARENConfig.EnableSystemRemind = true;
