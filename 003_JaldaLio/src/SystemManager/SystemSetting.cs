@@ -512,7 +512,7 @@ namespace JaldaLio.SystemManager
 		};
 
 		/// <summary>
-		/// Raised after the settings are saved; the start sets it to reload them, so a saved
+		/// Raised after the settings are saved; the login window's load sets it to reload them, so a saved
 		/// setting takes effect at once.
 		/// </summary>
 		public static SystemConfigSettingChangedHandler SystemConfigSettingChanged = null;
