@@ -178,6 +178,7 @@ namespace JaldaLio
                 throw new Exception("登录过程异常错误，请关闭软件并重新打开重试登录操作！");
             }
             SoftRegisterManager.GRegisterHelper.m_strStationName = "";
+            ZENRARENFunction.ZENRARENVariableClass.User.DisplayName = CysaLix.BLL.LoginManager.Instance.getLoginerEmployeeName();
             SafeSendSuccessMsgToUI("success");
             Modules.SystemLogManager.writeOperationLog("登录", Common.ManagerType.ManagerOther, "登录成功");
             return true;

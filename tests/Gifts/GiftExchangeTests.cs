@@ -39,8 +39,19 @@ namespace JaldaLio.Tests.Gifts
         public void PointsTurnIntoBalanceAtTheConfiguredRate()
         {
             Fresh();
-            ZENRARENConfig.Point_Number = 10;        // 10 points give 5 yuan
-            ZENRARENConfig.Point_Cash = 5m;
+            // The rate as 系统设置's row reads it: 10 points give 5 yuan.
+            ZENRARENConfig.LoadZENRARENConfig();
+            using (var settings = new JaldaLio.SystemManager.SystemSetting())
+            {
+                settings.Show();
+                FormDriver.Text(settings, "TB_Point_Number", "10");
+                FormDriver.Text(settings, "TB_Point_Cash", "5");
+                Control box = FormDriver.Get<Control>(settings, "TB_Point_Number");
+                Assert.Equal("每[10]积分抵[5]元", string.Concat(box.Parent.Controls.Cast<Control>().Where(c => c.Top == box.Top)
+                    .OrderBy(c => c.Left).Select(c => c is TextBox ? "[" + c.Text + "]" : c.Text)));
+                Assert.Equal(new[] { "数据保存成功" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(settings, "btnSaveConfig_Click")));
+            }
+            ZENRARENConfig.LoadZENRARENConfig();
             ModelMemCard mem = Member("G100", 500, 10m);
             int logs = Count("hy_xtrz_t");
             using (var form = new Point2Cash())

@@ -300,6 +300,42 @@ namespace JaldaLio.Tests.MemberList
         }
 
         [Fact]
+        public void MemberPrintShowsAndPrintsTheSexAsRegistrationStoresIt()
+        {
+            Fresh();
+            new CardLevel().Add(new ModelCardLevel { LevelName = "Gold", NeedPoint = "0", Point = 1, Percent = 1 });
+            new CardLevel().ClearCache();
+            int gold = new CardLevel().GetModelList("").Single().ID;
+            // 会员登记 stores its combo's index: 男 0, 女 1.
+            for (int sex = 0; sex < 3; sex++)
+            {
+                Member("950" + sex, 1m, gold);
+                DbHelperOleDb.ExecuteSql("update hy_gl_zl set Sex=" + sex + " where CardID='950" + sex + "'");
+            }
+            JaldaLio.Modules.ZENRARENConfig.Face_MListField = "|Sex^1|";
+            string[] shown = null;
+            string printed = null;
+            using (var form = Open())
+            {
+                // 会员列表's 打印 hands on its fields, 性别 among them.
+                WhenOpen<MemPrint>(dialog =>
+                {
+                    shown = Get<DataGridView>(dialog, "dataGridView_List").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["CardID"].Value + " " + r.Cells["Sex"].Value).OrderBy(v => v).ToArray();
+                    WhenOpen<Form>(report => { printed = report.Controls[0].Text; report.Close(); }, f => f.Text == "Report");
+                    Click(dialog, "btnPrint_Click");
+                    dialog.Close();
+                });
+                Act(form, "toolStripButton_Add_Click", "toolStripButton_Print");
+            }
+            Assert.Equal(new[] { "9500 男", "9501 女", "9502 未知" }, shown);
+            Func<string, string[]> line = card => printed.Split('\n').Single(l => l.Contains(card)).Trim().Split('\t');
+            Assert.Contains("男", line("9500"));
+            Assert.Contains("女", line("9501"));
+            Assert.Contains("未知", line("9502"));
+        }
+
+        [Fact]
         public void SmsToTheTickedMembersOpensTheGroupSendWithThem()
         {
             Fresh();

@@ -274,7 +274,7 @@ namespace JaldaLio.FormsConsume
                 modelMemCard.State == CardState.Locked ? "锁定" : "挂失";
 
             //会员类型
-            this.label_Sex.Text = modelMemCard.Sex == 0 ? "" : modelMemCard.Sex == 1 ? "(男)" : "(女)";
+            this.label_Sex.Text = modelMemCard.Sex == 0 ? "(男)" : modelMemCard.Sex == 1 ? "(女)" : "";
 
             //开卡时间
             this.label_CreateTime.Text = modelMemCard.CreateTime.ToShortDateString();

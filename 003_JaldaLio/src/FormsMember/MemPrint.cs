@@ -119,9 +119,9 @@ namespace JaldaLio.FormsMember
                     }
                     else if (string.Equals(dataColumn.ColumnName, "Sex"))
                     {
-                        // 1 becomes male and 2 becomes female. Any other value, including empty,
-                        // becomes unknown.
-                        dataRow2[dataColumn.ColumnName] = ((dataRow[dataColumn.ColumnName].ToString() == "1") ? "男" : ((dataRow[dataColumn.ColumnName].ToString() == "2") ? "女" : "未知"));
+                        // 0 becomes male and 1 becomes female, as 会员登记 stores them. Any other
+                        // value, including empty, becomes unknown.
+                        dataRow2[dataColumn.ColumnName] = ((dataRow[dataColumn.ColumnName].ToString() == "0") ? "男" : ((dataRow[dataColumn.ColumnName].ToString() == "1") ? "女" : "未知"));
                     }
                     else if (string.Equals(dataColumn.ColumnName, "State"))
                     {
@@ -594,7 +594,7 @@ namespace JaldaLio.FormsMember
                 sumMoneys += decimal.Parse(row["TotalMoney"].ToString() == "" ? "0" : row["TotalMoney"].ToString());
                 sumPoints += double.Parse(row["Point"].ToString());
 
-                row["Sex1"] = (row["Sex"].ToString() == "1" ? "男" : (row["Sex"].ToString() == "2" ? "女" : "未知"));
+                row["Sex1"] = (row["Sex"].ToString() == "0" ? "男" : (row["Sex"].ToString() == "1" ? "女" : "未知"));
                 row["TypeName"] = (row["State"].ToString() == "0" ? "正常" : (row["State"].ToString() == "1" ? "锁定" : "挂失"));
                 row["Birthday1"] = (row["EnableBirthday"].ToString() == "1" ? "未设置" : row["Birthday"].ToString());
                

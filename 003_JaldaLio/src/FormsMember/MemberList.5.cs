@@ -132,7 +132,7 @@ namespace JaldaLio.FormsMember
                     }
                     else if (column.ColumnName == "Sex")
                     {
-                        row2[column.ColumnName] = (row[column.ColumnName].ToString() == "1") ? "男" : ((row[column.ColumnName].ToString() == "2") ? "女" : "未知");
+                        row2[column.ColumnName] = (row[column.ColumnName].ToString() == "0") ? "男" : ((row[column.ColumnName].ToString() == "1") ? "女" : "未知");
                     }
                     else if (column.ColumnName == "Birthday" && row["EnableBirthday"].ToString() == "1")
                     {

@@ -535,10 +535,9 @@ namespace JaldaLio.SystemManager
             Lay(this.gbRemindSetting, this.CB_Remind_LoginShow, this.CB_Remind_ShowBirthday, null, this.CB_Remind_ShowGoods, this.TB_Remind_GoodsWarningNumber, null, this.CB_Remind_SendPastSms, this.txt_PastSmsSendDay, this.label5);
             // groupBox1
             this.groupBox1.Text = "积分与系统";
-            this.label7.Text = "消费";
-            this.label8.Text = "元得1积分,";
-            this.label29.Text = "每";
-            this.label39.Text = "积分抵1元";
+            this.label7.Text = "每";
+            this.label8.Text = "积分抵";
+            this.label39.Text = "元";
             this.label3.Text = "推荐人注册赠送积分";
             this.RB_Point_RefererType1.Text = "推荐人按消费次数返点";
             this.RB_Point_RefererType2.Text = "推荐人按消费比例返点(%)";
@@ -554,7 +553,7 @@ namespace JaldaLio.SystemManager
             this.tzxButtonEx1.Text = "数据目录";
             this.label21.Text = "接收邮箱";
             this.chkDuanXin.Text = "发送短信";
-            Lay(this.groupBox1, this.label7, this.TB_Point_Number, this.label8, this.label29, this.TB_Point_Cash, this.label39, null, this.label3, this.TB_Point_RefererNumber, this.txtPointSetting, null, this.RB_Point_RefererType1, this.TB_Point_OrderPercent1, this.RB_Point_RefererType2, this.TB_Point_OrderPercent2, null, this.CB_Sys_RechargeTime, this.CB_Sys_MemPriceType, this.CB_Sys_PrintBalance, null, this.CB_Sys_AutoUpdate, this.CB_Sys_ShowZhiLuoMessage, this.CB_Sys_AutoClearLog, this.CB_Sys_ClearLogBeforeDays, null, this.label2, this.TB_Sys_DBBakPath, this.btnBlower, this.OpenDb, this.tzxButtonEx1, null, this.label21, this.txt_ReEmailName, this.chkDuanXin);
+            Lay(this.groupBox1, this.label7, this.TB_Point_Number, this.label8, this.TB_Point_Cash, this.label39, null, this.label3, this.TB_Point_RefererNumber, this.txtPointSetting, null, this.RB_Point_RefererType1, this.TB_Point_OrderPercent1, this.RB_Point_RefererType2, this.TB_Point_OrderPercent2, null, this.CB_Sys_RechargeTime, this.CB_Sys_MemPriceType, this.CB_Sys_PrintBalance, null, this.CB_Sys_AutoUpdate, this.CB_Sys_ShowZhiLuoMessage, this.CB_Sys_AutoClearLog, this.CB_Sys_ClearLogBeforeDays, null, this.label2, this.TB_Sys_DBBakPath, this.btnBlower, this.OpenDb, this.tzxButtonEx1, null, this.label21, this.txt_ReEmailName, this.chkDuanXin);
             // tpSystemSetting
             this.tpSystemSetting.Text = "系统设置";
             this.tpSystemSetting.AutoScroll = true;
