@@ -39,8 +39,9 @@ namespace JaldaLio.Tests.Gifts
         public void PointsTurnIntoBalanceAtTheConfiguredRate()
         {
             Fresh();
-            // The rate as 系统设置's row reads it: 10 points give 5 yuan.
-            ZENRARENConfig.LoadZENRARENConfig();
+            int logs;
+            // The rate as 系统设置's row reads it, in force at once: 10 points give 5 yuan.
+            using (JaldaLio.Tests.Start.StartTests.Start())
             using (var settings = new JaldaLio.SystemManager.SystemSetting())
             {
                 settings.Show();
@@ -50,19 +51,18 @@ namespace JaldaLio.Tests.Gifts
                 Assert.Equal("每[10]积分抵[5]元", string.Concat(box.Parent.Controls.Cast<Control>().Where(c => c.Top == box.Top)
                     .OrderBy(c => c.Left).Select(c => c is TextBox ? "[" + c.Text + "]" : c.Text)));
                 Assert.Equal(new[] { "数据保存成功" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(settings, "btnSaveConfig_Click")));
-            }
-            ZENRARENConfig.LoadZENRARENConfig();
-            ModelMemCard mem = Member("G100", 500, 10m);
-            int logs = Count("hy_xtrz_t");
-            using (var form = new Point2Cash())
-            {
-                form.Show();
-                FormDriver.Call(form, "searchMemberControl_EventMemberSelected", mem);
-                Assert.Equal("500", FormDriver.Get<Label>(form, "label_MemPoint").Text);
-                FormDriver.Text(form, "txtPoint", "250");
-                Assert.Equal(125m, decimal.Parse(FormDriver.Get<Control>(form, "txtCash").Text));
-                Assert.Equal("250", FormDriver.Get<Control>(form, "txtTotalPoint").Text);
-                Assert.Equal(new[] { "积分返现成功!" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnSave_Click")));
+                ModelMemCard mem = Member("G100", 500, 10m);
+                logs = Count("hy_xtrz_t");
+                using (var form = new Point2Cash())
+                {
+                    form.Show();
+                    FormDriver.Call(form, "searchMemberControl_EventMemberSelected", mem);
+                    Assert.Equal("500", FormDriver.Get<Label>(form, "label_MemPoint").Text);
+                    FormDriver.Text(form, "txtPoint", "250");
+                    Assert.Equal(125m, decimal.Parse(FormDriver.Get<Control>(form, "txtCash").Text));
+                    Assert.Equal("250", FormDriver.Get<Control>(form, "txtTotalPoint").Text);
+                    Assert.Equal(new[] { "积分返现成功!" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "btnSave_Click")));
+                }
             }
             ModelMemCard after = new MemCard().GetModel("G100");
             Assert.Equal(250, after.Point);

@@ -127,6 +127,12 @@ namespace JaldaLio.Tests.Start
                 Assert.True(Login(form, "000", "000"));
                 Assert.Equal("000", LoginManager.Instance.getLoginerEmployeeCode());
             }
+            // The station console names the operator who logged in.
+            using (PatternMain console = new PatternMain())
+            {
+                console.Show();
+                Assert.Equal("管理员", Get<Control>(console, "tslblName").Text);
+            }
         }
 
         [Fact]
