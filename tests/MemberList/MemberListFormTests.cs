@@ -34,6 +34,14 @@ namespace JaldaLio.Tests.MemberList
             return new MemCard().GetModel(cardId);
         }
 
+        /// <summary>Adds the level Gold and gives its ID.</summary>
+        static int Gold()
+        {
+            new CardLevel().Add(new ModelCardLevel { LevelName = "Gold", NeedPoint = "0", Point = 1, Percent = 1 });
+            new CardLevel().ClearCache();
+            return new CardLevel().GetModelList("").Single().ID;
+        }
+
         static JaldaLio.FormsMember.MemberList Open()
         {
             var form = new JaldaLio.FormsMember.MemberList();
@@ -116,9 +124,7 @@ namespace JaldaLio.Tests.MemberList
         public void TheLevelFilterListsOnlyThatLevelsMembers()
         {
             Fresh();
-            new CardLevel().Add(new ModelCardLevel { LevelName = "Gold", NeedPoint = "0", Point = 1, Percent = 1 });
-            new CardLevel().ClearCache();
-            int gold = new CardLevel().GetModelList("").Single().ID;
+            int gold = Gold();
             Member("3001", 1m, gold);
             Member("3002", 1m);
             using (var form = Open())
@@ -303,9 +309,7 @@ namespace JaldaLio.Tests.MemberList
         public void MemberPrintShowsAndPrintsTheSexAsRegistrationStoresIt()
         {
             Fresh();
-            new CardLevel().Add(new ModelCardLevel { LevelName = "Gold", NeedPoint = "0", Point = 1, Percent = 1 });
-            new CardLevel().ClearCache();
-            int gold = new CardLevel().GetModelList("").Single().ID;
+            int gold = Gold();
             // 会员登记 stores its combo's index: 男 0, 女 1.
             for (int sex = 0; sex < 3; sex++)
             {
