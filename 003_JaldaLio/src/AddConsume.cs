@@ -225,7 +225,7 @@ namespace JaldaLio
                         m_orderDetail.AreaID = int.Parse(tbArea.Tag.ToString());
 
                         m_orderDetail.GoodsType = (int)m_OrderDetail[i].GoodsType;
-                        m_orderDetail.IsServiceGoods = (bool)dgvOrder.Rows[i].Cells["F_IsEnable"].Value;
+                        m_orderDetail.IsServiceGoods = m_OrderDetail[i].GoodsType == 1;
                         m_orderDetail.Unit = "个";
                         
                         // Every enabled row sets the same order code, so the last one written
