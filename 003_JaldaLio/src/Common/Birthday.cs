@@ -31,7 +31,7 @@ namespace JaldaLio.Common
         /// </summary>
         public Birthday(DateTime time)
         {
-            if (time.ToString() != "1899-12-30 00:00:00")
+            if (time != new DateTime(1899, 12, 30))
             {
                 _month = time.Month;
                 _day = time.Day;
