@@ -10,7 +10,7 @@ namespace JaldaLio.Common
         {
             // Always 14 digits from the local clock, so two calls within the same hundredth of a
             // second produce the same code.
-            return GetCurrentTime().ToString("yyMMddhhssmmff");
+            return GetCurrentTime().ToString("yyMMddHHssmmff");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
