@@ -3,8 +3,7 @@ namespace JaldaLio.Properties
     /// <summary>
     /// 系统管理的资源: the operator rights tree (SystemManager.OperatorAuthForm) and the SQL scripts
     /// of system initialisation (SystemManager.SysInitialize -> ContextAndReport.InitializeClearData:
-    /// one statement a line, lines parted by "\r\n", "--" lines skipped; a line holding "=" has it
-    /// turned into "<", so these statements hold none).
+    /// one statement a line, lines parted by "\r\n", "--" lines skipped).
     /// </summary>
     internal static partial class Resources
     {

@@ -109,7 +109,7 @@ namespace JaldaLio.CysaLix.BLL
                     //放置到Sql语句的数组中
                     if (line.Contains("=") == true)
                     {
-                        sqlArr.Add(line.Replace("=", "<"));
+                        sqlArr.Add(line.Trim());
                     }
                     else
                     {
