@@ -61,9 +61,10 @@ namespace JaldaLio.CysaLix.BLL
             else
             {
                 // 12 is the length of "Data Source=". For "Data Source=a.mdb;x", i1 is 12 and i2
-                // is 5, which yields "a.mdb". A ";" must follow the path, or Substring throws.
+                // is 5, which yields "a.mdb". With no ";" after it, the path runs to the end.
                 int i1 = ConnectionString.IndexOf("Data Source=") + 12;
-                int i2 = ConnectionString.IndexOf(";", i1) - i1;
+                int i2 = ConnectionString.IndexOf(";", i1);
+                i2 = (i2 < 0 ? ConnectionString.Length : i2) - i1;
                 accessDbPath = ConnectionString.Substring(i1, i2);
             }
         }
