@@ -91,7 +91,7 @@ namespace JaldaLio.FormsProduct
             if (this.ValidateInput())
             {
                 // Commissions are gathered only under staff money type 3 with staff money allowed;
-                // otherwise the list is passed on as it stands.
+                // otherwise an update is given no list, so the stored commissions stay.
                 if (ZENRARENConfig.StaffMoneyType == 3 && ZENRARENConfig.Order_AllowStaffMoney)
                 {
                     this.CollectKickbacks();
@@ -105,7 +105,7 @@ namespace JaldaLio.FormsProduct
                 if (this.button_Save.Text == "修改")
                 {
                     model.ID = this.update.ID;
-                    num = goods.UpdateCombo(model, this.productList, this.ProductKickbackList);
+                    num = goods.UpdateCombo(model, this.productList, (ZENRARENConfig.StaffMoneyType == 3 && ZENRARENConfig.Order_AllowStaffMoney) ? this.ProductKickbackList : null);
                     text = "修改";
                 }
                 else

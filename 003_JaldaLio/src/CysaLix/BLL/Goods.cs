@@ -218,7 +218,7 @@ namespace JaldaLio.CysaLix.BLL
                 // in the name are swapped for spaces so the Value attribute stays well formed. The
                 // code and the numbers are written as they are.
                 strsb.Append("<R>" + "<C Text=\"产品编号\" Value=\"" + dr["GoodsCode"].ToString() + "\" />"
-                         + "<C Text=\"产品名称\" Value=\"" + dr["Name"].ToString().Replace("\"", " ") + "\" />"
+                         + "<C Text=\"产品名称\" Value=\"" + System.Security.SecurityElement.Escape(dr["Name"].ToString().Replace("\"", " ")) + "\" />"
                          + "<C Text=\"库存数量\" Value=\"" + dr["Number"].ToString() + "\" />"
                          + "<C Text=\"销售数量\" Value=\"" + dr["SaleNumber"].ToString() + "\" />"
                          + "</R>");

@@ -213,7 +213,7 @@ namespace JaldaLio.CysaLix.BLL
             {
                 builder.Append("<R>");
                 builder.Append("<C Text=\"会员卡号\" Value=\"" + row["CardID"].ToString() + "\" />");
-                builder.Append("<C Text=\"姓名\" Value=\"" + row["Name"].ToString() + "\" />");
+                builder.Append("<C Text=\"姓名\" Value=\"" + System.Security.SecurityElement.Escape(row["Name"].ToString()) + "\" />");
                 builder.Append("<C Text=\"账户余额\" Value=\"" + row["Money"].ToString() + "\" />");
                 builder.Append("<C Text=\"累计消费\" Value=\"" + row["TotalMoney"].ToString() + "\" />");
                 builder.Append("<C Text=\"积分\" Value=\"" + row["Point"].ToString() + "\" />");
@@ -285,7 +285,7 @@ namespace JaldaLio.CysaLix.BLL
             {
                 builder.Append("<R>");
                 builder.Append("<C Text=\"会员卡号\" Value=\"" + row["CardID"].ToString() + "\" />");
-                builder.Append("<C Text=\"会员姓名\" Value=\"" + row["Name"].ToString() + "\" />");
+                builder.Append("<C Text=\"会员姓名\" Value=\"" + System.Security.SecurityElement.Escape(row["Name"].ToString()) + "\" />");
                 builder.Append("<C Text=\"手机号码\" Value=\"" + row["Mobile"].ToString() + "\" />");
                 builder.Append("<C Text=\"积分\" Value=\"" + row["Point"].ToString() + "\" />");
                 builder.Append("</R>");
@@ -521,7 +521,7 @@ namespace JaldaLio.CysaLix.BLL
             {
                 builder.Append("<R>");
                 builder.Append("<C Text=\"卡号\" Value=\"" + row["CardID"].ToString() + "\" />");
-                builder.Append("<C Text=\"姓名\" Value=\"" + row["Name"].ToString() + "\" />");
+                builder.Append("<C Text=\"姓名\" Value=\"" + System.Security.SecurityElement.Escape(row["Name"].ToString()) + "\" />");
                 builder.Append("<C Text=\"手机号码\" Value=\"" + row["Mobile"].ToString() + "\" />");
                 builder.Append("<C Text=\"积分\" Value=\"" + row["Point"].ToString() + "\" />");
                 // LastTime is written out as the DataRow value's ToString, so its format follows

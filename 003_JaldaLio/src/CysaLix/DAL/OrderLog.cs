@@ -176,10 +176,11 @@ namespace JaldaLio.CysaLix.DAL
                         DataTable dtItem = new Goods().GetItem(goodsCode).Tables[0];
                         if (dtItem != null)
                         {
-                            string strSql1 = "update hy_sp_t set [Number]=[Number]-" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + ",SaleNumber=SaleNumber+" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + " where GoodsCode=?";
+                            decimal comboNumber = Convert.ToDecimal(dtComboGoods.Rows[i]["Number"]) * detail.Number;
+                            string strSql1 = "update hy_sp_t set [Number]=[Number]-" + comboNumber + ",SaleNumber=SaleNumber+" + comboNumber + " where GoodsCode=?";
                             if (int.Parse(dtItem.Rows[0]["GoodsType"].ToString()) != 0)
                             {
-                                strSql1 = "update hy_sp_t set SaleNumber=SaleNumber+" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + " where GoodsCode=?";
+                                strSql1 = "update hy_sp_t set SaleNumber=SaleNumber+" + comboNumber + " where GoodsCode=?";
                             }
                             cmp.Add(new DictionaryEntry(strSql1, CreateParameters(goodsCode)));
                         }
@@ -316,10 +317,11 @@ namespace JaldaLio.CysaLix.DAL
                         DataTable dtItem = new Goods().GetItem(goodsCode).Tables[0];
                         if (dtItem != null)
                         {
-                            string strSql1 = "update hy_sp_t set [Number]=[Number]-" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + ",SaleNumber=SaleNumber+" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + " where GoodsCode=?";
+                            decimal comboNumber = Convert.ToDecimal(dtComboGoods.Rows[i]["Number"]) * model.Number;
+                            string strSql1 = "update hy_sp_t set [Number]=[Number]-" + comboNumber + ",SaleNumber=SaleNumber+" + comboNumber + " where GoodsCode=?";
                             if (int.Parse(dtItem.Rows[0]["GoodsType"].ToString()) != 0)
                             {
-                                strSql1 = "update hy_sp_t set SaleNumber=SaleNumber+" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + " where GoodsCode=?";
+                                strSql1 = "update hy_sp_t set SaleNumber=SaleNumber+" + comboNumber + " where GoodsCode=?";
                             }
                             cmp.Add(new DictionaryEntry(strSql1, CreateParameters(goodsCode)));
                         }
@@ -915,10 +917,11 @@ namespace JaldaLio.CysaLix.DAL
                         {
                             string goodsCode = dtComboGoods.Rows[i]["GoodsCode"].ToString();
                             DataTable dtItem = new Goods().GetItem(goodsCode).Tables[0];
-                            string strSql1 = "update hy_sp_t set [Number]=[Number]+" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + ",SaleNumber=SaleNumber-" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + " where GoodsCode='" + goodsCode + "'";
+                            decimal comboNumber = Convert.ToDecimal(dtComboGoods.Rows[i]["Number"]) * number;
+                            string strSql1 = "update hy_sp_t set [Number]=[Number]+(" + comboNumber + "),SaleNumber=SaleNumber-(" + comboNumber + ") where GoodsCode='" + goodsCode + "'";
                             if (int.Parse(dtItem.Rows[0]["GoodsType"].ToString()) != 0)
                             {
-                                strSql1 = "update hy_sp_t set SaleNumber=SaleNumber-" + int.Parse(dtComboGoods.Rows[i]["Number"].ToString()) + " where GoodsCode='" + goodsCode + "'";
+                                strSql1 = "update hy_sp_t set SaleNumber=SaleNumber-(" + comboNumber + ") where GoodsCode='" + goodsCode + "'";
                             }
                             cmp.Add(strSql1);
                         }
