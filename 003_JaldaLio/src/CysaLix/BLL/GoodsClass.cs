@@ -114,6 +114,10 @@ namespace JaldaLio.CysaLix.BLL
 
         public DataSet GetListByCache(string strwhere)
         {
+            if (!string.IsNullOrEmpty(strwhere))
+            {
+                return GetList(strwhere);
+            }
             DataSet dataSet = null;
             object objCache = Common.Cache.Instance[cacheKey_dataSet];
             if (objCache == null)
