@@ -563,9 +563,9 @@ namespace JaldaLio.CysaLix.BLL
         #region 处理到期过期的会员数据
         public void OperateExpiredMemberData()
         {
-            // Passing -1 loads members of every state, so cards that are already locked are
-            // written again when they have expired.
-            List<ModelMemCard> lstMemberALL = getZLListByStatus(-1);
+            // Only members in the normal state are loaded, so cards that are already locked or
+            // reported lost keep their state.
+            List<ModelMemCard> lstMemberALL = getZLListByStatus((int)MemberStatus.MemberStatusNormal);
             if (lstMemberALL == null)
                 return;
             if (lstMemberALL.Count <= 0)
@@ -745,10 +745,9 @@ namespace JaldaLio.CysaLix.BLL
                 case MemberStatus.MemberStatusNormal:
                     name = "正常";
                     break;
-                // MemberStatusLock maps to the same text as the normal status, not to its
-                // Description "锁住", so locked members are shown as normal.
+                // MemberStatusLock maps to its Description "锁住".
                 case MemberStatus.MemberStatusLock:
-                    name = "正常";
+                    name = "锁住";
                     break;
                 case MemberStatus.MemberStatusLoss:
                     name = "挂失";
