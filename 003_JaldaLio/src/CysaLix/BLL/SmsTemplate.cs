@@ -70,7 +70,7 @@ namespace JaldaLio.CysaLix.BLL
 		{
 			if(DbHelperOleDb.Query("select ID from SmsTemplate where (ID=1 and TempName='消费短信') or (ID=2 and TempName='充值短信') or (ID=3 and TempName='充次短信') or (ID=4 and TempName='积分兑换') or (ID=5 and TempName='计次消费') or (ID=6 and TempName='会员登记') or (ID=7 and TempName='生日短信')").Tables[0].Rows.Count==7)return;
 			ArrayList list=new ArrayList();
-			list.Add("delete from SmsTemplate");
+			list.Add("delete from SmsTemplate where ID in(1,2,3,4,5,6,7)");
 			list.Add("insert into SmsTemplate([ID],TempName,TempContent) values(1,'消费短信','您尾号为{LCardID}的会员卡,于{Time}在本店消费{TempMoney}元,余额{Money}元,感谢您的光临!【示例美发店】')");
 			list.Add("insert into SmsTemplate([ID],TempName,TempContent) values(2,'充值短信','您尾号为{LCardID}的会员卡,于{Time}在本店充值{TempMoney}元,余额{Money}元,感谢您的光临!【示例美发店】')");
 			list.Add("insert into SmsTemplate([ID],TempName,TempContent) values(3,'充次短信','您尾号为{LCardID}的计次卡,于{Time}在本店充次{TempMoney}元,剩余{Count}次,感谢您的光临!【示例美发店】')");
