@@ -224,7 +224,7 @@ namespace JaldaLio.CysaLix.DAL
             strSql.Append(" FROM hy_hdgz_t WHERE "
                 + "[Type]=" + type + " and "
                 + "("
-                   + "   (DeadlineType=0 and Cdate(Left(Deadline,10))<='" + date.ToShortDateString() + "' and Cdate(Right(Deadline,10))>='" + date.ToShortDateString() + "') or " //规则是年月日
+                   + "   (DeadlineType=0 and Cdate(Left(Deadline,10))<=#" + date.ToString("yyyy'-'MM'-'dd") + "# and Cdate(Right(Deadline,10))>=#" + date.ToString("yyyy'-'MM'-'dd") + "# ) or " //规则是年月日
                    + "   (DeadlineType=1 and Deadline like '%," + (int)date.DayOfWeek + ",%') or "
                    + "   (DeadlineType=2 and Deadline like '%," + date.Day + ",%') "
                    + ")"
