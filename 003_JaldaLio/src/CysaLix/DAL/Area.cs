@@ -460,7 +460,14 @@ namespace JaldaLio.CysaLix.DAL
                     list.Add(strSql);
                 }
             }
-            return DbHelperOleDb.ExecuteSqlTran(list);
+            try
+            {
+                return DbHelperOleDb.ExecuteSqlTran(list);
+            }
+            finally
+            {
+                DbHelperOleDb.EventTransExecut -= transDele;
+            }
         }
 
         /// <summary>
