@@ -59,9 +59,9 @@ namespace JaldaLio.CysaLix.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into hy_jc_xf_t(");
-            strSql.Append("ID,CardID,GoodsID,ClassID,StartTime,EndTime,OverCount,CreateTime,IsClass)");
+            strSql.Append("ID,CardID,GoodsID,ClassID,StartTime,EndTime,OverCount,CreateTime)");
             strSql.Append(" values (");
-            strSql.Append("@ID,@CardID,@GoodsID,@ClassID,@StartTime,@EndTime,@OverCount,@CreateTime,@IsClass)");
+            strSql.Append("@ID,@CardID,@GoodsID,@ClassID,@StartTime,@EndTime,@OverCount,@CreateTime)");
             OleDbParameter[] parameters = {
 					new OleDbParameter("@ID", OleDbType.Integer,4),
 					new OleDbParameter("@CardID", OleDbType.VarChar,50),
