@@ -318,7 +318,7 @@ namespace JaldaLio.CysaLix.DAL
                 parameters2[5].Value = modelProduct2.Price;
                 list.Add(new DictionaryEntry(strSql2.ToString(), parameters2));
             }
-            if (ProductKickbackList != null && ProductKickbackList.Count > 0)
+            if (ProductKickbackList != null)
             {
                 string deletesql = "delete from hy_sphk_t where ProductCode=@ProductCode";
                 OleDbParameter[] deleteParameters = {
@@ -704,12 +704,13 @@ namespace JaldaLio.CysaLix.DAL
                     {
                         string goodsCode = tableSQL.Rows[m]["GoodsCode"].ToString();
                         DataTable tableGoods = new Goods().GetItem(goodsCode).Tables[0];
-                        string sql2 = "update hy_sp_t set [Number]=[Number]+" + int.Parse(tableSQL.Rows[m]["Number"].ToString()) +
-                            ",SaleNumber=SaleNumber-" + int.Parse(tableSQL.Rows[m]["Number"].ToString()) +
+                        decimal comboNumber = Convert.ToDecimal(tableSQL.Rows[m]["Number"]) * Convert.ToDecimal(detail.Number);
+                        string sql2 = "update hy_sp_t set [Number]=[Number]+" + comboNumber +
+                            ",SaleNumber=SaleNumber-" + comboNumber +
                             " where GoodsCode=@GoodsCode";
                         if (int.Parse(tableGoods.Rows[0]["GoodsType"].ToString()) != 0)
                         {
-                            sql2 = "update hy_sp_t set SaleNumber=SaleNumber-" + int.Parse(tableSQL.Rows[m]["Number"].ToString()) + " where GoodsCode=@GoodsCode";
+                            sql2 = "update hy_sp_t set SaleNumber=SaleNumber-" + comboNumber + " where GoodsCode=@GoodsCode";
                         }
                         OleDbParameter[] goodsParameters = {
 					new OleDbParameter("@GoodsCode", OleDbType.VarChar,50)			};
