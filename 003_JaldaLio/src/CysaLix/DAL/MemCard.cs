@@ -357,8 +357,8 @@ namespace JaldaLio.CysaLix.DAL
             ///充值记录的语句
             foreach (ModelRechargeLog rModel in recList)
             {
-                string sqlLogs = "insert into hy_czjl_t(MemID,CardID,MemName,[Type],[Money],MoneyInfo,CountInfo,MasterID,MasterName,Remark,CreateTime,ReCode) values(" + 
-                    model.ID + ",'{0}','{1}',{2},{3},'{4}','{5}',{6},'{7}','{8}','" + DateTime.Now + "','{9}')";
+                string sqlLogs = "insert into hy_czjl_t(MemID,CardID,MemName,[Type],[Money],MoneyInfo,CountInfo,MasterID,MasterName,Remark,CreateTime,ReCode) select " + 
+                    "ID,'{0}','{1}',{2},{3},'{4}','{5}',{6},'{7}','{8}','" + DateTime.Now + "','{9}' from hy_gl_zl where CardID='{0}'";
 
                 sqlLogs = string.Format(sqlLogs, EscapeSql(model.CardID), EscapeSql(model.Name), (int)rModel.Type, rModel.Money, EscapeSql(rModel.MoneyInfo),
                                         EscapeSql(rModel.CountInfo), rModel.MasterID, EscapeSql(rModel.MasterName),
