@@ -43,13 +43,13 @@ namespace JaldaLio.CysaLix.DAL
                         if (int.Parse(new Goods().GetItem(commodityCode).Tables[0].Rows[0]["GoodsType"].ToString()) == 0)
                         {
                             string strSql7 = "update hy_sp_t set [Number]=[Number]+" +
-                           int.Parse(comboTable.Rows[i]["Number"].ToString()) +
-                           ",SaleNumber=SaleNumber-" + int.Parse(comboTable.Rows[i]["Number"].ToString()) + " where GoodsCode=@GoodsCode";
+                           detail.Number * int.Parse(comboTable.Rows[i]["Number"].ToString()) +
+                           ",SaleNumber=SaleNumber-" + detail.Number * int.Parse(comboTable.Rows[i]["Number"].ToString()) + " where GoodsCode=@GoodsCode";
                             strSql.Add(new DictionaryEntry(strSql7, codeParam));
                         }
                         else
                         {
-                            string strSql8 = "update hy_sp_t set SaleNumber=SaleNumber-" + int.Parse(comboTable.Rows[i]["Number"].ToString()) + " where GoodsCode=@GoodsCode";
+                            string strSql8 = "update hy_sp_t set SaleNumber=SaleNumber-" + detail.Number * int.Parse(comboTable.Rows[i]["Number"].ToString()) + " where GoodsCode=@GoodsCode";
                             strSql.Add(new DictionaryEntry(strSql8, codeParam));
                         }
                     }
