@@ -201,7 +201,7 @@ namespace JaldaLio.CysaLix.DAL
                         {
                             int count = int.Parse(o.ToString());
 
-                            string strSql = "update hy_jc_xf_t set [Money]=[Money]-{0},TotalCount=TotalCount-{1},OverCount=OverCount-{1}" +
+                            string strSql = "update hy_jc_xf_t set TotalCount=TotalCount-{1},OverCount=OverCount-{1}" +
                              " where ID={2}";
                             strSql = string.Format(strSql, RecInfo.Money, int.Parse(msgArray[2]) * int.Parse(dtAllClassGoods.Rows[i]["Number"].ToString()), count);
                             strSqlSet.Add(new DictionaryEntry(strSql, null));
