@@ -4,6 +4,7 @@ using System.Text;
 using System.Data.OleDb;
 using System.Collections;
 using System.Xml;
+using System.Security;
 using JaldaLio.CysaLix.DBUtility;
 using JaldaLio.CysaLix.IDAL;
 using JaldaLio.CysaLix.Model;
@@ -182,7 +183,7 @@ namespace JaldaLio.CysaLix.DAL
                 string rule = dr["Rule"].ToString();
                 if (ruleSql == "")
                 {
-                    string content = "<root><content>" + dr["Content"].ToString() + "</content></root>";
+                    string content = "<root><content>" + SecurityElement.Escape(dr["Content"].ToString()) + "</content></root>";
                     sqlList.Add(string.Format("insert into hy_txjl_t(RuleID,Title,Content,CreateTime) values({0},'{1}','{2}','{3}')",
                         dr["ID"].ToString(), dr["Title"].ToString().Replace("'", "''"), content.Replace("'", "''"), dateTime.ToShortDateString()));
                 }
@@ -207,11 +208,11 @@ namespace JaldaLio.CysaLix.DAL
                         sb.Append("<R>");
                         foreach (DataColumn c in tb.Columns)
                         {
-                            sb.AppendFormat("<C Text=\"{0}\" Value=\"{1}\" />", c.ColumnName, r[c.ColumnName].ToString());
+                            sb.AppendFormat("<C Text=\"{0}\" Value=\"{1}\" />", SecurityElement.Escape(c.ColumnName), SecurityElement.Escape(r[c.ColumnName].ToString()));
                         }
                         sb.Append("</R>");
                     }
-                    string content = "<root><content>" + dr["Content"].ToString() + "</content>" + sb.ToString() + "</root>";
+                    string content = "<root><content>" + SecurityElement.Escape(dr["Content"].ToString()) + "</content>" + sb.ToString() + "</root>";
                     sqlList.Add(string.Format("insert into hy_txjl_t(RuleID,Title,Content,CreateTime) values({0},'{1}','{2}','{3}')",
                         dr["ID"].ToString(), dr["Title"].ToString().Replace("'", "''"), content.Replace("'", "''"), dateTime.ToString("yyyy'-'MM'-'dd")));
                 }
