@@ -63,10 +63,21 @@ namespace JaldaLio.CysaLix.DBUtility
         {
             //这里同样采用了互斥量，防止其他线程修改，在关闭连接时释放
             mutex.WaitOne();
+            try
             {
                 connection = new OleDbConnection(connectionString);
 
                 connection.Open();
+            }
+            catch
+            {
+                if (connection != null)
+                {
+                    connection.Dispose();
+                    connection = null;
+                }
+                mutex.ReleaseMutex();
+                throw;
             }
         }
         /// <summary>
@@ -522,11 +533,11 @@ namespace JaldaLio.CysaLix.DBUtility
                     {
                         continue;
                     }
-                    strWhere = strWhere + condition[num];
-                    if (num < condition.Length - 1)
+                    if (strWhere != "")
                     {
                         strWhere = strWhere + " and ";
                     }
+                    strWhere = strWhere + condition[num];
                 }
                 if (strWhere != "")
                 {
@@ -599,11 +610,15 @@ namespace JaldaLio.CysaLix.DBUtility
                     {
                         continue;
                     }
-                    strWhere = strWhere + condition[num];
-                    if (num < condition.Length - 1)
+                    if (strWhere != "")
                     {
                         strWhere = strWhere + " and ";
                     }
+                    strWhere = strWhere + condition[num];
+                }
+                if (strWhere == "")
+                {
+                    strWhere = " 1=1 ";
                 }
             }
             string strSql;
