@@ -20,6 +20,7 @@ namespace JaldaLio.FormsConsume
 {
     public partial class ConsumePayPerViewQuick : KeyShortcutForm
     {   
+        private bool m_addGoodsSucceeded;
         /// <summary>
         /// 检索会员
         /// </summary>
@@ -44,8 +45,12 @@ namespace JaldaLio.FormsConsume
             }
 
             // Add_Goods writes the sale before the entry is queued below; if its transaction fails
-            // it returns early, yet the entry is still added to the queue and the list refreshed.
+            // it returns early and the entry is not queued.
             Add_Goods(m_modelMemberCardInfo, m_modelGoodsObject, m_modelCardByCount);
+            if (!m_addGoodsSucceeded)
+            {
+                return;
+            }
 
             //添加到会员消费集合
             createPayPerViewQuickModelAdd();
@@ -112,6 +117,8 @@ namespace JaldaLio.FormsConsume
         /// <param name="modelCardByCount"></param>
         private void Add_Goods(ModelMemCard modelMemCard, ModelGoods modelGoods, ModelCardByCount modelCardByCount)
         {
+            m_addGoodsSucceeded = false;
+
             // 清空DataGridView
             dataGridView_List.Rows.Clear();
 
@@ -142,6 +149,7 @@ namespace JaldaLio.FormsConsume
                 MessageBoxEx.Show("快速计次消费失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            m_addGoodsSucceeded = true;
 
             //调取此用户"卡-商品"次卡信息DataTable
             DataTable countList = new JaldaLio.CysaLix.BLL.CardByCount().GetList(modelMemCard.CardID).Tables[0];
