@@ -150,6 +150,8 @@ namespace JaldaLio.FormsConsume
             Debug.WriteLine(string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})",
                 bVerificationSuccess, strIdentifyFingerprintBase64 == null ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore));
 
+            btnVerifyFingerCode.Enabled = true;
+
             if (bVerificationSuccess)
             {
                 // Even a successful match is ignored if it brings back no fingerprint content,
