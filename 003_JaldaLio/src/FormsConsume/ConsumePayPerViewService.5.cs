@@ -41,6 +41,7 @@ namespace JaldaLio.FormsConsume
 				textBox_GoodsCode.SelectAll();
 				return;
 			}
+			tempOrderCountInfo_0 = null;
 			foreach (DataGridViewRow item in dataGridView_Goods.Rows)
 			{
 				if (item.Cells["Column_GoodsID"].Value.ToString() == currentSelectModelGoodsInfo.ID.ToString())
