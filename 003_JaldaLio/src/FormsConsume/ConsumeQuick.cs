@@ -233,7 +233,7 @@ namespace JaldaLio.FormsConsume
                 this.m_modelMemberCardInfo = memCard.GetMemCardInfo(this.CurrentCardID);
                 if (this.m_modelMemberCardInfo != null)
                 {
-                    this.ShowMemberCardDetails();
+                    this.showMemberInfo(this.m_modelMemberCardInfo);
                 }
                 this.TextBox_PointMoney1.Focus();
             }
