@@ -78,6 +78,12 @@ namespace JaldaLio.FormsConsume
             //处理消费操作
             string barCode = "";
 
+            //支付进行中，忽略重复提交
+            if (!tzxPanelBottom.Enabled)
+            {
+                return;
+            }
+
             // In dynamic QR mode the customer pays on their own device and the result arrives
             // through the callback, so manual submission is refused.
             if (m_i_payment_user_scan_qrcode_flag == 1)
