@@ -180,6 +180,11 @@ namespace JaldaLio.FormsConsume
                 return;
             }
 
+            if (this.currentingReturnMoney > 0 || this.m_payMoney <= 0)
+            {
+                return;
+            }
+
             this.circularProgressWaiting.Show();
 
             this.labelPayResultInfo.Text = "退款中...";
@@ -301,6 +306,7 @@ namespace JaldaLio.FormsConsume
                 this.m_payMoney += this.currentingReturnMoney;
                 this.returnMoney -= this.currentingReturnMoney;
             }
+            this.currentingReturnMoney = 0;
 
             labelLastMoney.Text = this.m_payMoney.ToString("0.00") + " 元";
         }
@@ -328,17 +334,22 @@ namespace JaldaLio.FormsConsume
             if (this.m_bCurrentPaymentReturnResult == true)
             {
                 // The caller is told the refunded total only when nothing is still owed, or when
-                // every listed payment has been fully refunded. Otherwise the form closes without
-                // calling the delegate.
+                // every listed payment has been fully refunded. Otherwise the form stays open so
+                // the rest can be refunded from another payment.
                 if (this.m_payMoney <= 0 || this.returnMoney == this.needReturnMoney)
                 {
                     if (this.delegateTZXReturnPayForm != null)
                     {
                         this.delegateTZXReturnPayForm(this.returnMoney);
                     }
+                    //关闭窗口
+                    this.Close();
                 }
-                //关闭窗口
-                this.Close();
+                else
+                {
+                    this.labelPayResultInfo.Hide();
+                    this.zfModel = null;
+                }
             }
             else
             {
@@ -416,10 +427,9 @@ namespace JaldaLio.FormsConsume
             }
 
             JaldaLio.CysaLix.Model.zenraren_zf_dd zf_dd_model = new JaldaLio.CysaLix.Model.zenraren_zf_dd();
-            // At this point m_payMoney has already been reduced by the attempt, so the stored
-            // f_total_money is the amount still owed after this refund. It is not the amount that
-            // was refunded.
-            zf_dd_model.f_total_money = this.m_payMoney;
+            // The stored f_total_money is the amount of this refund attempt, taken from
+            // currentingReturnMoney.
+            zf_dd_model.f_total_money = this.currentingReturnMoney;
             zf_dd_model.i_operator_pk = JaldaLio.CysaLix.BLL.LoginManager.Instance.getLoginerEmployeePK();
 
             zf_dd_model.v_operator_name = JaldaLio.CysaLix.BLL.LoginManager.Instance.getLoginerEmployeeName();
