@@ -67,7 +67,8 @@ namespace JaldaLio.FormsMember
             // Rotating 180 degrees and then mirroring on X amounts to flipping the frame
             // top-to-bottom only.
             newbitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
-            pictureBox_photo.Image = newbitmap;
+            pictureBox_photo.Image = new Bitmap(newbitmap);
+            newbitmap.Dispose();
             cameraCrash.Dispose();
             //释放图像句柄
             if (thePtr != IntPtr.Zero)
