@@ -364,6 +364,7 @@ namespace JaldaLio.FormsMember
         {
             LogHelper.WriteDebugLog(this.GetType(), string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})",
                     bVerificationSuccess, strIdentifyFingerprintBase64 == null ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore));
+            btnVerifyFingerCode.Enabled = true;
             if (bVerificationSuccess == true)
             {
                 // An empty fingerprint string on success is ignored.
