@@ -75,14 +75,15 @@ namespace JaldaLio.FormsMember
             }
             // The currency sign is stripped before parsing, so "￥100.50" is read as 100.50. Zero
             // passes and only negative values are rejected.
-            if (decimal.Parse(txtBalance.Text.Replace("￥", "")) < decimal.Zero)
+            decimal balance;
+            if (!decimal.TryParse(txtBalance.Text.Replace("￥", ""), out balance) || balance < decimal.Zero)
             {
                 CCMessageBox.Show("卡片余额输入错误,请输入正确的表示余额的数字,保留两位小数,如:100.50\n注:余额最大支持到百万位!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtBalance.SelectAll();
                 txtBalance.Focus();
                 return false;
             }
-            var patternPoint = @"\d{1,7}";
+            var patternPoint = @"^-?\d{1,7}$";
             if (!Regex.IsMatch(txtPoint.Text, patternPoint))
             {
                 CCMessageBox.Show("初始积分输入错误，请输入正确的积分数量,整数,如:1000\n注:积分数量最大支持到百万位!", "提示", MessageBoxButtons.OK,
