@@ -270,8 +270,7 @@ namespace JaldaLio.FormsMember
         private void CalculateGiveMoney(int keyCode)
         {
             // Key code 13 (Enter) also rewrites the recharge box as a plain two-decimal number; an
-            // empty box becomes 0.00, and text that is not a number throws from Convert.ToDecimal
-            // here.
+            // empty box becomes 0.00, and text that is not a number is left as it is.
             if (keyCode == 13)
             {
                 if (this.textBox_RMoney.Text.Replace("￥", "") == "")
@@ -280,7 +279,11 @@ namespace JaldaLio.FormsMember
                 }
                 else
                 {
-                    this.textBox_RMoney.Text = Convert.ToDecimal(this.textBox_RMoney.Text.Replace("￥", "")).ToString("0.00");
+                    decimal enteredMoney;
+                    if (decimal.TryParse(this.textBox_RMoney.Text.Replace("￥", ""), out enteredMoney))
+                    {
+                        this.textBox_RMoney.Text = enteredMoney.ToString("0.00");
+                    }
                 }
             }
             decimal rechargeMoney = 0M;
