@@ -77,10 +77,11 @@ namespace JaldaLio.FormsMember
                 // as "￥.50", which still parses back to 0.5.
                 textBox.Text = "￥" + num.ToString(".00");
             }
-            // The total re-reads both boxes after normalising this one; decimal.Parse here throws
-            // if the gift box holds text it cannot parse.
+            // The total re-reads both boxes after normalising this one; a gift box holding text
+            // that cannot be parsed counts as zero.
             decimal money = decimal.Parse(this.textBox_RMoney.Text.Replace("￥", ""));
-            decimal giveMoney = decimal.Parse(this.textBox_RGiveMoney.Text.Replace("￥", ""));
+            decimal giveMoney;
+            decimal.TryParse(this.textBox_RGiveMoney.Text.Replace("￥", ""), out giveMoney);
             // For example, a recharge of ￥100.00 plus a gift of ￥20.00 shows a total of 120.00.
             this.label_RTotalMoney.Text = (money + giveMoney).ToString("0.00");
         }
@@ -126,10 +127,11 @@ namespace JaldaLio.FormsMember
             // An empty box, or one holding only "￥", counts as a gift of zero.
             if (this.textBox_RGiveMoney.Text != "" && this.textBox_RGiveMoney.Text.Replace("￥", "") != "")
             {
-                giveMoney = decimal.Parse(this.textBox_RGiveMoney.Text.Replace("￥", ""));
+                decimal.TryParse(this.textBox_RGiveMoney.Text.Replace("￥", ""), out giveMoney);
             }
-            // Parse throws here if the recharge box holds text such as "-" that is not a number.
-            decimal money = decimal.Parse(this.textBox_RMoney.Text.Replace("￥", ""));
+            // A recharge box holding text such as "-" that is not a number counts as zero.
+            decimal money;
+            decimal.TryParse(this.textBox_RMoney.Text.Replace("￥", ""), out money);
             this.label_RTotalMoney.Text = (money + giveMoney).ToString("0.00");
         }
 
