@@ -263,6 +263,13 @@ namespace JaldaLio.FormsMember
                     return;
                 }
             }
+            int hand;
+            if (!int.TryParse(this.txtHand.Text, out hand))
+            {
+                this.RemindInfoText = "手牌必须是数值!";
+                GlobalMethod.IsRenewHostingTime();
+                return;
+            }
             ModelMemberType Type = cbx_MemType.SelectedItem as ModelMemberType;
             this.RemindInfoText = null;
             // The form stays disabled while the save runs and is re-enabled at the end of
@@ -286,7 +293,7 @@ namespace JaldaLio.FormsMember
             string cardnumber = this.txtCardNumber.Text.Trim();
             string name = this.txt_MemName.Text.Trim();
             string cbx_Sex_Text = this.cbx_Sex.Text.Trim();
-            string cbx_MemType_Text = (this.cbx_MemType.SelectedItem as ModelMemberType).MemTypeName;
+            string cbx_MemType_Text = ((this.cbx_MemType.SelectedItem as ComboxItem).Value as ModelMemberType).MemTypeName;
 
             string text3 = this.txtIDNumber.Text.Trim();
             string text4 = this.txtPhoneNumber.Text.Trim();
@@ -295,7 +302,7 @@ namespace JaldaLio.FormsMember
             string discount = this.tbx_Discount.Text.Trim();
             string cmbPeopleText = this.txtInputPeople.Text.Trim();
 
-            int id = (this.cbx_MemType.SelectedItem as ModelMemberType).ID;
+            int id = ((this.cbx_MemType.SelectedItem as ComboxItem).Value as ModelMemberType).ID;
 
             ModelMemCard mem1 = new ModelMemCard();
             mem1.MemCardNumber = cardnumber;
@@ -739,12 +746,13 @@ namespace JaldaLio.FormsMember
             this.btnModifyRemind.Enabled = true;
             if (this.IsAddRemind)
             {
-                // In add mode the new row gets no Tag. The delete and modify handlers read the Tag
-                // and cast it to ModelRemindRule.
+                // In add mode the new row carries the rule as its Tag. The delete and modify
+                // handlers read the Tag and cast it to ModelRemindRule.
                 this.dgvRemind.Rows.Add(1);
                 this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Cells[0].Value = this.RemindMod.Title;
                 this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Cells[1].Value = this.RemindMod.Date;
                 this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Cells[2].Value = this.RemindMod.Content;
+                this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Tag = this.RemindMod;
             }
             else
             {
@@ -789,6 +797,7 @@ namespace JaldaLio.FormsMember
                 this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Cells[0].Value = this.RemindMod.Title;
                 this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Cells[1].Value = this.RemindMod.Date;
                 this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Cells[2].Value = this.RemindMod.Content;
+                this.dgvRemind.Rows[this.dgvRemind.Rows.Count - 1].Tag = this.RemindMod;
             }
             else
             {
@@ -944,7 +953,7 @@ namespace JaldaLio.FormsMember
                 if (tag.RulesName.ToString() == "生日活动" || tag.RulesName.ToString() == "新卡赠送" || tag.RulesName.ToString() == "初充活动" || tag.RulesName.ToString() == "通用活动" || tag.IsBirthActive)
                 {
                     //将赠送积分设置为空 
-                    if (int.Parse(txtGivePointSetBirth.Text) == tag.ID)
+                    if (txtGivePointSetBirth.Text.Trim() == tag.ID.ToString())
                     {
                         txtGivePointSetBirth.Text = "";
                     }
@@ -1076,6 +1085,7 @@ namespace JaldaLio.FormsMember
                 this.dgvActivity.Rows[rowIndex].Cells[0].Value = this.ActiviMod.Title;
                 this.dgvActivity.Rows[rowIndex].Cells[1].Value = this.ActiviMod.BeginTime + "到" + this.ActiviMod.EndTime;
                 this.dgvActivity.Rows[rowIndex].Cells[2].Value = this.ActiviMod.MostAmount;
+                this.dgvActivity.Rows[rowIndex].Tag = this.ActiviMod;
             }
             else
             {
@@ -1203,6 +1213,7 @@ namespace JaldaLio.FormsMember
                 this.dgvActivity.Rows[rowIndex].Cells[0].Value = this.ActiviMod.Title;
                 this.dgvActivity.Rows[rowIndex].Cells[1].Value = this.ActiviMod.BeginTime + "到" + this.ActiviMod.EndTime;
                 this.dgvActivity.Rows[rowIndex].Cells[2].Value = this.ActiviMod.MostAmount;
+                this.dgvActivity.Rows[rowIndex].Tag = this.ActiviMod;
             }
             else
             {
@@ -1355,7 +1366,7 @@ namespace JaldaLio.FormsMember
 
             this.initGivePoints();
             this.SetBirthDateTimeText(JaldaLio.ToolOp.GetCurDateTime());
-            MemTypeInput(int.Parse(cmbMemberType.SelectedItem.ToString()));
+            MemTypeInput(Convert.ToInt32((cmbMemberType.SelectedItem as ComboxItem).Value));
             if (GlobalShare.IsOpenSecond)
             {
                 GetSecondGive();
@@ -1525,13 +1536,13 @@ namespace JaldaLio.FormsMember
         }
         private void cmbPointsExchange_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // Element 3 equal to 1 ties the member type to the exchange choice, offset by one. For
-            // example, exchange index 0 selects member type index 1.
+            // Element 3 equal to 1 ties the member type to the exchange choice by index. For
+            // example, exchange index 0 selects member type index 0.
             if (int.Parse(GlobalShare.AdminDepositRule[3]) == 1 || (GlobalShare.AdminDepositRule[3] == null && GlobalShare.AdminDepositRule[3] != "0"))
             {
                 if (this.GiveMemberTypeID != (this.cbx_MemType.SelectedItem as ModelMemberType).ID)
                 {
-                    this.cbx_MemType.SelectedIndex = this.cmbPointsExchange.SelectedIndex + 1;
+                    this.cbx_MemType.SelectedIndex = this.cmbPointsExchange.SelectedIndex;
                 }
                 this.dtePointsValidity.Enabled = true;
                 // The date box is briefly enabled so its value can be reset to one year ahead,
