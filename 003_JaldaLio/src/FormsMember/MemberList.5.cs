@@ -169,7 +169,8 @@ namespace JaldaLio.FormsMember
             DataTable pageTable = pageSet.Tables[0];
             // m_queryWhere keeps the filter with card "0" excluded.
             m_queryWhere = " CardID <> '0' and " + condition;
-            DataTable totalTable = pageSet.Tables[0];
+            int totalCount = 0;
+            DataTable totalTable = card.GetList(1000000, m_pageIndex, ref totalCount, new string[] { m_queryWhere }).Tables[0];
             decimal num = 0M;
             int num2 = 0;
             for (int i = 0; i < totalTable.Rows.Count; i++)
