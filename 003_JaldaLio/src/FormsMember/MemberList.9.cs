@@ -12,7 +12,7 @@ namespace JaldaLio.FormsMember
     {
         private void method_17()
         {
-            if (this.dataGridView_List.Rows.Count != 1)
+            if (this.dataGridView_List.Rows.Count < 1)
             {
                 return;
             }
