@@ -215,6 +215,7 @@ namespace JaldaLio.FormsMember
             // The first cell of the selected row holds the reminder's Guid; a null cell throws here.
             string guid = dgvOverList.SelectedRows[0].Cells[0].Value.ToString();
             OverRemindAdd OverRemindAdd = new OverRemindAdd();
+            OverRemindAdd.CurrentCardID = textBoxCardNo.Text;
             OverRemindAdd.over += new OverHandler(SaveRemind);
             OverRemindAdd.CurrentItem = FindRemind(guid);
             OverRemindAdd.ShowDialog(this);

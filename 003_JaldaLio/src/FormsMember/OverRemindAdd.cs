@@ -92,8 +92,10 @@ namespace JaldaLio.FormsMember
             else
             {
                 // The note is stored with the card ID and "会员：" in front, so reopening an item
-                // shows that prefix in the note box and saving again adds it a second time.
-                ModelRemindRule remindRuleInfo = new ModelRemindRule(this.cbxRemind.Text, this.CurrentCardID + "会员：" + this.txtRemindContent.Text, this.CurrentCardID, 0, this.TextBox_PastTime.Text, "", "", int.Parse(this.cbxRemind.SelectedValue.ToString()));
+                // shows that prefix in the note box; it is only added when not already present.
+                string notePrefix = this.CurrentCardID + "会员：";
+                string noteText = this.txtRemindContent.Text.StartsWith(notePrefix, StringComparison.Ordinal) ? this.txtRemindContent.Text : notePrefix + this.txtRemindContent.Text;
+                ModelRemindRule remindRuleInfo = new ModelRemindRule(this.cbxRemind.Text, noteText, this.CurrentCardID, 0, this.TextBox_PastTime.Text, "", "", int.Parse(this.cbxRemind.SelectedValue.ToString()));
                 // With no subscriber to over, confirming does nothing: CurrentItem is not created
                 // or updated and the dialog stays open.
                 if (this.overHandler_0 != null)
