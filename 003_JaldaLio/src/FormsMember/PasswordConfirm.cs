@@ -87,8 +87,8 @@ namespace JaldaLio.FormsMember
             bool bVerified;
             if (bFingerprint)
             {
-                bVerified = this.m_modelMemberCardInfoByFingerprint.CardID == this.CurrentMember.CardID
-                    && this.m_modelMemberCardInfoByFingerprint.Password == this.CurrentMember.Password;
+                bVerified = this.m_modelMemberCardInfoByFingerprint.CardID == (null != this.CurrentMember ? this.CurrentMember.CardID : this.CurrentCardID)
+                    && this.m_modelMemberCardInfoByFingerprint.Password == dataPwd;
             }
             else
             {
@@ -105,6 +105,7 @@ namespace JaldaLio.FormsMember
             }
             if (bFingerprint)
             {
+                this.btnVerifyFingerCode.Enabled = true;
                 MessageBox.Show("指纹验证错误，请重试！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
@@ -140,7 +141,11 @@ namespace JaldaLio.FormsMember
             if (null != fingerprints && fingerprints.Count > 0)
             {
                 FingerReaderManager.FingerprintVerification(fingerprints, this.SafeSendFingerprintVerificationCompleteToUI, this.FingerprintStartInputDelegateMethod);
-            }           
+            }
+            else
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.btnVerifyFingerCode.Enabled = true; }));
+            }
         }
 
         /// <summary>
@@ -174,6 +179,7 @@ namespace JaldaLio.FormsMember
             }
             else
             {                
+                this.btnVerifyFingerCode.Enabled = true;
                 MessageBoxFunction.showWarningMessageBox("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");
             }
         }
