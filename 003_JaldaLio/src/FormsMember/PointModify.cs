@@ -52,7 +52,7 @@ namespace JaldaLio.FormsMember
 
                 if (m_modelMemberCardInfo != null)
                 {
-                    ShowSearchMemberInfo();
+                    showMemberInfo();
                 }
             }
             else
@@ -211,7 +211,7 @@ namespace JaldaLio.FormsMember
 
                 // strRe now holds the operation name, since the pattern it held is no longer
                 // needed; the same text is both the log title and part of the message.
-                SystemLogManager.writeOperationLog(strRe, ManagerType.ManagerMember, string.Format("会员卡号：{0}，" + strRe + "{1}分  " + textBox_Remark.Text, m_modelMemberCardInfo.CardID, decPoint));
+                SystemLogManager.writeOperationLog(strRe, ManagerType.ManagerMember, string.Format("会员卡号：{0}，" + strRe + "{1}分  {2}", m_modelMemberCardInfo.CardID, decPoint, textBox_Remark.Text));
                 /***************** 增减积分日志*********************/
             }
             else
