@@ -80,9 +80,10 @@ namespace JaldaLio.FormsMember
                 Font adFont = largeType ? new Font("宋体", 13, FontStyle.Italic) : new Font("宋体", 8, FontStyle.Italic);
                 SizeF sfAd = e.Graphics.MeasureString(ZENRARENConfig.Soft_PrintAdMsg, adFont);
                 float fXAd = (186 - sfAd.Width) / 2;
-                // The advert goes below the body, about 14 units per body line. The "\n" split
+                // The advert goes below the body: about 14 units per body line in the narrow
+                // layout, the measured body height in the wide layout. The "\n" split
                 // counts every line, including those from "|" and the footer's blank lines.
-                y += PrintStr.Split("\n".ToCharArray()).Length * 14;
+                y += largeType ? e.Graphics.MeasureString(PrintStr, bodyFont).Height : PrintStr.Split("\n".ToCharArray()).Length * 14;
                 e.Graphics.DrawString(ZENRARENConfig.Soft_PrintAdMsg, adFont, System.Drawing.Brushes.Black, fXAd, y);
             }
             // Blank lines after the last text feed the paper past the cutter, so the receipt is
@@ -309,9 +310,8 @@ PrintStrNoEqualsLen(order.DiscountMoney.ToString("0.00"), 13, false)
             if (strPay.GetLength(0) > 7)
                 givemoney = float.Parse(strPay[7]);
 
-            // Unlike the other receipts, this check leaves out the Alipay field, so an Alipay-only
-            // payment with every other field "0" skips the payment section.
-            if (strPay[0] != "0" || strPay[1] != "0" || strPay[2] != "0" || strPay[3] != "0" || strPay[5] != "0")
+            // Like the other receipts, this check includes the Alipay field.
+            if (strPay[0] != "0" || strPay[1] != "0" || strPay[2] != "0" || strPay[3] != "0" || strPay[5] != "0" || strPay[6] != "0")
             {
                 if (strPay[0] != "" && strPay[0] != "0" && strPay[0] != "0.00")
                     strOrder.Append("余额支付:" + decimal.Parse(strPay[0]).ToString("0.00") + "\r\n");
@@ -381,12 +381,15 @@ PrintStrNoEqualsLen(order.DiscountMoney.ToString("0.00"), 13, false)
             StringBuilder strOrder = new StringBuilder();
             //消费小票标题
             strOrder.Append("计次消费小票" + "\r\n");
-            // From here memInfo is used directly, so this receipt expects a member card.
-            strOrder.Append("会员卡号:" + memInfo.CardID + "\r\n");
-            strOrder.Append("会员姓名:" + memInfo.Name + "\r\n");
-            if (memInfo.IsPast == 1)
+            // Member details print only when a member card is given.
+            if (memInfo != null)
             {
-                strOrder.Append("过期时间:" + memInfo.PastTime.ToShortDateString() + "\r\n");
+                strOrder.Append("会员卡号:" + memInfo.CardID + "\r\n");
+                strOrder.Append("会员姓名:" + memInfo.Name + "\r\n");
+                if (memInfo.IsPast == 1)
+                {
+                    strOrder.Append("过期时间:" + memInfo.PastTime.ToShortDateString() + "\r\n");
+                }
             }
             strOrder.Append(strCutLine + "\r\n");
             strOrder.Append("会员剩余计次项目明细:" + "\r\n");
@@ -444,11 +447,14 @@ PrintStrNoEqualsLen(order.DiscountMoney.ToString("0.00"), 13, false)
             StringBuilder strOrder = new StringBuilder();
             //消费小票标题
             strOrder.Append("计次消费小票" + "\r\n");
-            strOrder.Append("会员卡号:" + memInfo.CardID + "\r\n");
-            strOrder.Append("会员姓名:" + memInfo.Name + "\r\n");
-            if (memInfo.IsPast == 1)
+            if (memInfo != null)
             {
-                strOrder.Append("过期时间:" + memInfo.PastTime.ToShortDateString() + "\r\n");
+                strOrder.Append("会员卡号:" + memInfo.CardID + "\r\n");
+                strOrder.Append("会员姓名:" + memInfo.Name + "\r\n");
+                if (memInfo.IsPast == 1)
+                {
+                    strOrder.Append("过期时间:" + memInfo.PastTime.ToShortDateString() + "\r\n");
+                }
             }
             strOrder.Append(strCutLine + "\r\n");
             strOrder.Append("会员剩余计次项目明细:" + "\r\n");
@@ -1033,7 +1039,7 @@ PrintStrNoEqualsLen(order.DiscountMoney.ToString("0.00"), 13, false)
                     strOrder.Append("余额支付:" + decimal.Parse(strPay[0]).ToString(StringConstant.moneyFormat) + "\r\n");
                 //strPay[4]找零金额
                 if (strPay[1] != "" && strPay[1] != "0" && strPay[1] != StringConstant.moneyFormat2)
-                    strOrder.Append("现金支付:" + (order.DiscountMoney + decimal.Parse(strPay[4])).ToString(StringConstant.moneyFormat) + "\r\n");
+                    strOrder.Append("现金支付:" + (decimal.Parse(strPay[1]) + decimal.Parse(strPay[4])).ToString(StringConstant.moneyFormat) + "\r\n");
                 if (strPay[2] != "" && strPay[2] != "0" && strPay[2] != StringConstant.moneyFormat2)
                     strOrder.Append("银联支付:" + decimal.Parse(strPay[2]).ToString(StringConstant.moneyFormat) + "\r\n");
                 if (strPay[3] != "" && strPay[3] != "0" && strPay[3] != StringConstant.moneyFormat2)
