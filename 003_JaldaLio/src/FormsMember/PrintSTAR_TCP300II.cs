@@ -81,11 +81,13 @@ namespace JaldaLio.FormsMember
                 m_ret = GClass0.ClrPrtExpBuf(ref m_LongCount, GClass0.waitTime);
                 if (m_ret != 0)
                 {
+                    GClass0.CloseCom(GClass0.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 m_ret = GClass0.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, X, Y, content, ref m_LongCount, GClass0.waitTime);
                 if (m_ret != 0)
                 {
+                    GClass0.CloseCom(GClass0.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 m_ret = GClass0.ErasePrintDischarge300(1, ref m_LongCount, GClass0.waitTime);
@@ -115,6 +117,7 @@ namespace JaldaLio.FormsMember
                 m_ret = GClass0.ClrPrtExpBuf(ref m_LongCount, GClass0.waitTime);
                 if (m_ret != 0)
                 {
+                    GClass0.CloseCom(GClass0.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 // The first argument selects the orientation, 1 for horizontal and 0 otherwise.
@@ -122,6 +125,7 @@ namespace JaldaLio.FormsMember
                 m_ret = GClass0.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, PrintCardConfig.PrintPoint.X, PrintCardConfig.PrintPoint.Y, pstr, ref m_LongCount, GClass0.waitTime);
                 if (m_ret != 0)
                 {
+                    GClass0.CloseCom(GClass0.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 // The final step erases, prints and discharges the card. Its result is stored but
@@ -215,6 +219,7 @@ namespace JaldaLio.FormsMember
                 m_ret = GClass0.SettingTrackBuf('9', strData, length, ref m_LongCount, GClass0.waitTime);
                 if (m_ret != 0)
                 {
+                    GClass0.CloseCom(GClass0.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 m_ret = GClass0.WriteTrack('1', 2, ref m_LongCount, GClass0.waitTime);
