@@ -78,7 +78,8 @@ namespace JaldaLio.FormsMember
             rst = PrintCardNativeRD.PrintBufferClear(m_hCom, 5);
             if (rst != 32)
             {
-                // The -10 returns before ErasePrintDischarge leave the port open.
+                // The port is closed before each -10 return.
+                PrintCardNativeRD.CommClose(m_hCom);
                 return -10;
             }
 
@@ -95,6 +96,7 @@ namespace JaldaLio.FormsMember
                 5);
             if (rst != 32)
             {
+                PrintCardNativeRD.CommClose(m_hCom);
                 return -10;
             }
 
@@ -183,15 +185,16 @@ namespace JaldaLio.FormsMember
             PrintCardNativeRD.CardInOver(m_hCom, 3);
             //写第二条磁道
             result = PrintCardNativeRD.JISSecondTrackDataSetting(m_hCom, strBody, strBody.Length, 3);
-            // The -10 returns inside this method leave the port open, because they exit before
-            // CommClose.
+            // The port is closed before each -10 return inside this method.
             if (result != 32)
             {
+                PrintCardNativeRD.CommClose(m_hCom);
                 return -10;
             }
             result = PrintCardNativeRD.MagneticStripeWrite(m_hCom, 2, 3);
             if (result != 32)
             {
+                PrintCardNativeRD.CommClose(m_hCom);
                 return -10;
             }
             //写第三条磁道
@@ -559,7 +562,7 @@ namespace JaldaLio.FormsMember
                         StringBuilder buffer = new StringBuilder();
                         // Wraps the item text to 20 display units per line. A narrow character
                         // breaks the line once 20 units are used; a wide character (width 2)
-                        // breaks it at 18 or 20, so a wide character never starts at unit 19 and
+                        // breaks it at 18 or more, so a wide character never starts at unit 19 and
                         // spills over. Characters of any other width are dropped.
                         foreach (char chars in source)
                         {
@@ -576,7 +579,7 @@ namespace JaldaLio.FormsMember
                                     iCount += 1;
                                     continue;
                                 case 2:
-                                    if (iCount == 9 * 2 || iCount == 10 * 2)
+                                    if (iCount >= 9 * 2)
                                     {
                                         strBody.Append(buffer.ToString() + "\r\n");
                                         iCount = 0;
@@ -1022,7 +1025,7 @@ namespace JaldaLio.FormsMember
                                     iCount += 1;
                                     continue;
                                 case 2:
-                                    if (iCount == 9 * 2 || iCount == 10 * 2)
+                                    if (iCount >= 9 * 2)
                                     {
                                         strBody.Append(buffer.ToString() + "\r\n");
                                         iCount = 0;
@@ -1097,10 +1100,12 @@ namespace JaldaLio.FormsMember
             //清空第二条磁道
             if (PrintCardNativeRD.JISSecondTrackDataSetting(m_hCom, strBody, strBody.Length, 3) != 32)
             {
+                PrintCardNativeRD.CommClose(m_hCom);
                 return -10;
             }
             if (PrintCardNativeRD.MagneticStripeWrite(m_hCom, 2, 10) != 32)
             {
+                PrintCardNativeRD.CommClose(m_hCom);
                 return -10;
             }
             ledBuffer = new byte[3];
@@ -1251,7 +1256,9 @@ namespace JaldaLio.FormsMember
             m_hCom = PrintCardNativeRD.CommOpen(PrintCardNativeRD.COM_Number, PrintCardNativeRD.Baud_Rate);
             if (m_hCom == 0) return -1;
             strBody = new StringBuilder();
-            if (PrintCardNativeRD.RequestStatus(m_hCom, strBody, 5) != 32)
+            int rst = PrintCardNativeRD.RequestStatus(m_hCom, strBody, 5);
+            PrintCardNativeRD.CommClose(m_hCom);
+            if (rst != 32)
             {
                 return -10;
             }
