@@ -94,12 +94,14 @@ namespace JaldaLio.FormsMember
             }
             if (PrintCardNativeRD.PrintBufferClear(ComHandle, 3) != ResultOk)
             {
+                PrintCardNativeRD.CommClose(ComHandle);
                 return -10;
             }
             nLen = PrintCardNativeRD.AdjustStringLength(content);
             sbcontent = new StringBuilder(content);
             if (PrintCardNativeRD.PrintCharacterDataSetting(ComHandle, PrintCardConfig.IsHorizontal ? 1 : 0, X, Y, sbcontent, nLen, 3) != ResultOk)
             {
+                PrintCardNativeRD.CommClose(ComHandle);
                 return -10;
             }
             int nret = PrintCardNativeRD.ErasePrintDischarge(ComHandle, 1, 1, 1, 5);
@@ -144,6 +146,7 @@ namespace JaldaLio.FormsMember
             }
             if (PrintCardNativeRD.PrintBufferClear(ComHandle, 3) != ResultOk)
             {
+                PrintCardNativeRD.CommClose(ComHandle);
                 return -10;
             }
             // The length passed to the native call is the measured width of the text, not
@@ -154,6 +157,7 @@ namespace JaldaLio.FormsMember
             // PrintCardConfig.PrintPoint rather than from parameters.
             if (PrintCardNativeRD.PrintCharacterDataSetting(ComHandle, PrintCardConfig.IsHorizontal ? 1 : 0, PrintCardConfig.PrintPoint.X, PrintCardConfig.PrintPoint.Y, sbcontent, nLen, 15) != ResultOk)
             {
+                PrintCardNativeRD.CommClose(ComHandle);
                 return -10;
             }
             PrintCardNativeRD.ErasePrintDischarge(ComHandle, 1, 1, 1, 5);
@@ -226,9 +230,10 @@ namespace JaldaLio.FormsMember
             }
             StringBuilder pPwd = new StringBuilder("FFFFFFFFFFFF");
             StringBuilder pData = new StringBuilder(cardID);
-            // Returns directly on success without calling CommClose on this handle.
+            // Closes this handle before returning on success.
             if (PrintCardNativeRD.RfidCardRequestAndWriteData(ComHandle, 8, 0, pPwd, pData, 10) == ResultOk)
             {
+                PrintCardNativeRD.CommClose(ComHandle);
                 return 0;
             }
             ExitCard();
@@ -254,6 +259,7 @@ namespace JaldaLio.FormsMember
             StringBuilder pData = new StringBuilder("");
             if (PrintCardNativeRD.RfidCardRequestAndWriteData(ComHandle, 8, 0, pPwd, pData, 3) == ResultOk)
             {
+                PrintCardNativeRD.CommClose(ComHandle);
                 return 0;
             }
             ExitCard();
@@ -1221,6 +1227,7 @@ namespace JaldaLio.FormsMember
             {
                 nState = new StringBuilder();
                 PrintCardNativeRD.RequestStatus(ComHandle, nState, 5);
+                PrintCardNativeRD.CommClose(ComHandle);
             }
             return 0;
         }
