@@ -275,7 +275,7 @@ namespace JaldaLio.FormsMember
                 // then be above zero.
                 if (this.cbx_StaffList.SelectedIndex != 0)
                 {
-                    if (Convert.ToDecimal(this.txtRateMoney.Text) <= decimal.Zero)
+                    if (this.getPaymentMoney(this.txtRateMoney.Text) <= decimal.Zero)
                     {
                         MessageBox.Show("请输入员工提成金额.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.txtRateMoney.Focus();
