@@ -215,8 +215,7 @@ namespace JaldaLio.FormsMember
             currentMoney = DataConvert.CDecimal(textBox_Money.Text.Replace("￥", "")) +
                            DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", ""));
 
-            // An empty setting means nothing is recorded yet. Totals start at zero and no limit is
-            // checked.
+            // An empty setting means nothing is recorded yet. Totals start at zero.
             if (iniFileInfo != string.Empty)
             {
                 try
@@ -243,18 +242,19 @@ namespace JaldaLio.FormsMember
                     allCount = 0;
                     allMoney = 0;
                 }
-                else if (ZENRARENConfig.Member_RechargeLimit != 0 &&
-                         (allMoney + currentMoney) > ZENRARENConfig.Member_RechargeLimit)
-                {
-                    MessageBox.Show("对不起,今日充值金额已达最大限额.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    isOverLimit = true;
-                }
-                else if (ZENRARENConfig.Member_RechargeCountLimit != 0 &&
-                         allCount + 1 > ZENRARENConfig.Member_RechargeCountLimit)
-                {
-                    MessageBox.Show("对不起,今日充值次数已达最大限额.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    isOverLimit = true;
-                }
+            }
+
+            if (ZENRARENConfig.Member_RechargeLimit != 0 &&
+                (allMoney + currentMoney) > ZENRARENConfig.Member_RechargeLimit)
+            {
+                MessageBox.Show("对不起,今日充值金额已达最大限额.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                isOverLimit = true;
+            }
+            else if (ZENRARENConfig.Member_RechargeCountLimit != 0 &&
+                     allCount + 1 > ZENRARENConfig.Member_RechargeCountLimit)
+            {
+                MessageBox.Show("对不起,今日充值次数已达最大限额.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                isOverLimit = true;
             }
 
 
