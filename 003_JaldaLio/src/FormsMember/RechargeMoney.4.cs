@@ -239,8 +239,9 @@ namespace JaldaLio.FormsMember
                     }
                 }
 
-                // Printing comes last so the receipt uses the reloaded card when an SMS was sent,
-                // and the card as first loaded when none was sent.
+                // Printing comes last; the card is reloaded so the receipt shows the balance after
+                // the top-up.
+                m_modelMemberCardInfo = new CysaLix.BLL.MemCard().GetModel(m_modelMemberCardInfo.ID);
                 PrintOrder();
             }
             else
