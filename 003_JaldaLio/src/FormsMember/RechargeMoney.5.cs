@@ -39,12 +39,12 @@ namespace JaldaLio.FormsMember
                 if (bumYyYePx4.Text != "" && bumYyYePx4.Text.Replace("￥", "") != "")
                 {
                     // An empty box, or one holding only "￥", counts as 0; other non-numeric text
-                    // such as "1.2" with a second dot makes decimal.Parse throw.
-                    a = decimal.Parse(bumYyYePx4.Text.Replace("￥", ""));//返利金额
+                    // such as "1.2" with a second dot also counts as 0.
+                    decimal.TryParse(bumYyYePx4.Text.Replace("￥", ""), out a);//返利金额
                 }
                 if (textBox_Money.Text != "")
                 {
-                    b = decimal.Parse(textBox_Money.Text.Replace("￥", ""));
+                    decimal.TryParse(textBox_Money.Text.Replace("￥", ""), out b);
                     // Total is amount plus rebate, e.g. 100 + 20 shows "120.00"; the total stays
                     // unchanged while textBox_Money is empty.
                     label_AllMoney.Text = (b + a).ToString("0.00");
