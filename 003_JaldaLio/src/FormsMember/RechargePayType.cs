@@ -208,6 +208,7 @@ namespace JaldaLio.FormsMember
                 BankMoney = FormatMoney(textBox_bank.Text);
                 WeChatMoney = FormatMoney(textBox_wechat.Text);
                 AliPayMoney = FormatMoney(textBox_alipay.Text);
+                tzxPay = FormatMoney(tzxTextBoxExTzxPay.Text);
             }
 
             m_dChangeMoney = decimal.Parse(lbl_Zero.Text.Replace("￥", ""));
