@@ -167,7 +167,7 @@ namespace JaldaLio.FormsProduct
             this.dataGridView_List.ColumnHeadersDefaultCellStyle = style;
             // Columns follow the order of the setting. An entry whose suffix is not "1", or whose
             // name matches no field, adds no column.
-            string[] strArray = ZENRARENConfig.Face_GListField.Split("|".ToCharArray());
+            string[] strArray = (this.IsMemFieldsList ? ZENRARENConfig.Face_MListField : ZENRARENConfig.Face_GListField).Split("|".ToCharArray());
             for (int j = 0; j < strArray.Length; j++)
             {
                 string str = strArray[j];
