@@ -354,6 +354,7 @@ namespace JaldaLio.FormsProduct
                     // Clearing the bad value makes later passes skip this row. Selecting the row
                     // raises SelectionChanged, which puts the caret back into the count cell.
                     row.Cells["CheckNumber"].Value = null;
+                    row.Cells["ChangeNumber"].Value = null;
                     row.Selected = true;
                 }
                 else
