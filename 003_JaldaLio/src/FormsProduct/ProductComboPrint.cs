@@ -183,6 +183,7 @@ namespace JaldaLio.FormsProduct
                     {
                         handler = kickback;
                         index++;
+                        break;
                     }
                 }
                 this.SetKickback(handler, modelProductKickback);
