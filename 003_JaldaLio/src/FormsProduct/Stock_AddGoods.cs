@@ -193,6 +193,7 @@ namespace JaldaLio.FormsProduct
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void hiHyoYbtL_DoubleClick(object sender, EventArgs e)
         {
+            if (this.hiHyoYbtL.SelectedRows.Count == 0) return;
             int goodsId = Convert.ToInt32(this.hiHyoYbtL.SelectedRows[0].Cells[0].Value.ToString());
             Stock_Detial detial = new Stock_Detial(goodsId, this.intOrderType);
             detial.returnGoodsList = new GoodsRefreshList(this.add_Goods);
@@ -248,6 +249,7 @@ namespace JaldaLio.FormsProduct
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvGoods_DoubleClick(object sender, EventArgs e)
         {
+            if (this.dgvGoods.SelectedRows.Count == 0) return;
             int goodsId = Convert.ToInt32(this.dgvGoods.SelectedRows[0].Cells[0].Value.ToString());
             Stock_Detial detial = new Stock_Detial(goodsId, this.intOrderType);
             detial.returnGoodsList = new GoodsRefreshList(this.add_Goods);
