@@ -133,6 +133,16 @@ namespace JaldaLio.FormsProduct
                         // The Delete hotkey removes the selected return row, so that item is left
                         // out of the saved order.
                         dataGridViewReturn.Rows.RemoveAt(dataGridViewReturn.SelectedRows[0].Cells[0].RowIndex);
+                        decimal sumReturnNum = decimal.Zero, sumReturnMoney = decimal.Zero;
+                        foreach (DataGridViewRow dr in dataGridViewReturn.Rows)
+                        {
+                            decimal goodsBuyPirce = decimal.Parse(dr.Cells["BuyPrice"].Value.ToString().Replace(JaldaLio.Common.StringConstant.moneyFormat1, ""));
+                            decimal goodsNumber = decimal.Parse(dr.Cells["ReturnNumNow"].Value.ToString());
+                            sumReturnNum += goodsNumber;
+                            sumReturnMoney += (goodsBuyPirce * goodsNumber);
+                        }
+                        labelTotalNumber.Text = sumReturnNum.ToString();
+                        labelTotalMoney.Text = sumReturnMoney.ToString(JaldaLio.Common.StringConstant.moneyFormat);
                     }
                 }
                 else if (hotKeyID == "30")
@@ -289,7 +299,13 @@ namespace JaldaLio.FormsProduct
             // The most that can be returned is the quantity bought minus the quantity already
             // returned. For example, with 10 bought and 4 already returned, an entry of 8 is reset
             // to 6.
-            if (decimal.Parse(rowEdit.Cells["ReturnNumNow"].Value.ToString()) > (goodsNumberNow - goodsNumberOld))
+            decimal returnNumNow;
+            if (!decimal.TryParse(Convert.ToString(rowEdit.Cells["ReturnNumNow"].Value), out returnNumNow) || returnNumNow < decimal.Zero)
+            {
+                rowEdit.Cells["ReturnNumNow"].Value = 0;
+                returnNumNow = decimal.Zero;
+            }
+            if (returnNumNow > (goodsNumberNow - goodsNumberOld))
             {
                 MessageBox.Show("退货数量大于剩余进货数量！");
                 rowEdit.Cells["ReturnNumNow"].Value = (goodsNumberNow - goodsNumberOld);
