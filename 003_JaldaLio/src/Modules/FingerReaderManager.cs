@@ -376,9 +376,9 @@ namespace JaldaLio.Modules
                     m_deviceFingerReader.FreeLibrary();
                 }
 
-                // m_enumDeviceOpenCode is not reset here, so after the device is freed it still
-                // reports DeviceOpenSuccess. FingerprintCollection and the verification thread
-                // will then skip reopening it.
+                // m_enumDeviceOpenCode is reset here, so after the device is freed
+                // FingerprintCollection and the verification thread will reopen it.
+                m_enumDeviceOpenCode = FingerprintDeviceOpenCode.DeviceInitLibraryFail;
                 m_nRegisterCount = 1;
                 m_nIdentifyScore = -1;
                 m_strFingerprintBase64 = "";
