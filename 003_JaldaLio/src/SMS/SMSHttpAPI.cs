@@ -150,6 +150,8 @@ namespace JaldaLio.SMS
                     else 
                     {
                         __result = new SmsHttpAPIRespondResult();
+                        __result.errcode = Send_Sms_Code.Send_Sms_Code_Other_Error;
+                        __result.errmsg = "其他错误";
                     }
 
                     Send = strBackInfoSplite[1];
