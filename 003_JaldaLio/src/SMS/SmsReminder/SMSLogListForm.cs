@@ -103,7 +103,7 @@ namespace JaldaLio.SMS.SmsReminder
         /// </summary>
         private void dataGridViewXSMSLogList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (null != dataGridViewXSMSLogList.CurrentCell) {
+            if (null != dataGridViewXSMSLogList.CurrentCell && e.RowIndex >= 0) {
                 if (null != dataGridViewXSMSLogList.Rows[e.RowIndex].Cells["ColumnMultiSelect"].Value) {
                     if (Convert.ToBoolean(dataGridViewXSMSLogList.Rows[e.RowIndex].Cells["ColumnMultiSelect"].Value)) {
                         dataGridViewXSMSLogList.Rows[e.RowIndex].Cells["ColumnMultiSelect"].Value = false;
