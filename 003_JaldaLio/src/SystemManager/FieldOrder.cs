@@ -75,10 +75,9 @@ namespace JaldaLio.SystemManager
             }
             foreach (GridField gridField in this.fieldsList)
             {
-                // Appends fields from fieldsList that the setting does not list after a "|". The
-                // leading "|" written on save lets every saved field match here, so new fields go
-                // to the end of the list.
-                if (this.fieldSetting.IndexOf("|" + gridField.Field) == -1)
+                // Appends fields from fieldsList that the setting does not list, found by whether
+                // the loop above already added them, so new fields go to the end of the list.
+                if (!this.ListBox_Fields.Items.Contains(new DictionaryEntry(gridField.Field, gridField.FieldName)))
                 {
                     // A field added here is ticked only if its name appears anywhere in the
                     // setting string.
@@ -118,8 +117,7 @@ namespace JaldaLio.SystemManager
             string key;
             if (this.IsMemFieldsList)
             {
-                // The leading "|" puts a "|" before every key, which LoadFields depends on when it
-                // searches for "|" plus the field name.
+                // The leading "|" puts a "|" before every key, so every key is enclosed by "|".
                 builder = new StringBuilder("|");
                 for (i = 0; i < this.ListBox_Fields.Items.Count; i++)
                 {
