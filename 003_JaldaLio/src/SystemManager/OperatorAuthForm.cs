@@ -105,10 +105,8 @@ namespace JaldaLio.SystemManager
             {
                 return false;
             }
-            // Membership is a plain substring test on the comma-joined string, so a code that is
-            // contained in a longer stored code also counts as granted; keep codes distinct enough
-            // that none is part of another.
-            if (currentSelectAuth.IndexOf(authKey) == -1)
+            // Membership is an exact match against the codes in the comma-joined string.
+            if (Array.IndexOf(currentSelectAuth.Split(','), authKey) == -1)
             {
                 return false;
             }
