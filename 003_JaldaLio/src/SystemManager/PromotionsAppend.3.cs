@@ -159,17 +159,19 @@ namespace JaldaLio.SystemManager
             // The raw deadline text goes into the holiday box for every deadline type.
             this.cbHoliday.Text = ModelActivityRule.Deadline;
 
-            if (!string.IsNullOrEmpty(ModelActivityRule.Deadline))
+            if (!string.IsNullOrEmpty(ModelActivityRule.Deadline) && ModelActivityRule.DeadlineType == 3)
             {
-                char[] ChsDate = ModelActivityRule.Deadline.ToCharArray();
+                char[] ChsDate = new char[] { '月', '日' };
                 string[] DateVal = ModelActivityRule.Deadline.Split(ChsDate);
                 string Date = string.Format("{0}-{1}", DateVal[0], DateVal[1]);
                 if (FormValidate.IsDateTime(Date)) this.dtpSelect.Value = DateTime.Parse(Date);
             }
 
-            // Both picker ends take the same converted deadline value.
-            this.dtpFrom.Value = BelleRa.ZENRARENConvert.DateTimeConvert(ModelActivityRule.Deadline);
-            this.dtpTo.Value = BelleRa.ZENRARENConvert.DateTimeConvert(ModelActivityRule.Deadline);
+            // A "from~to" range gives each picker its own end; other deadline text gives both ends
+            // the same converted value.
+            string[] Range = string.IsNullOrEmpty(ModelActivityRule.Deadline) ? new string[] { ModelActivityRule.Deadline } : ModelActivityRule.Deadline.Split('~');
+            this.dtpFrom.Value = BelleRa.ZENRARENConvert.DateTimeConvert(Range[0]);
+            this.dtpTo.Value = BelleRa.ZENRARENConvert.DateTimeConvert(Range[Range.Length - 1]);
 
             // Refreshes visibility and the rule XML for the radio button just set.
             this.SetReadOnly();
@@ -296,9 +298,9 @@ namespace JaldaLio.SystemManager
             System.Xml.XmlDocument Document = new System.Xml.XmlDocument();
             Document.XmlResolver = null;
             Document.LoadXml(this.txtRule.Text);
-            // Rule text must parse as XML, and its root's second child must hold the
+            // Rule text must parse as XML, and its root or the root's second child must hold the
             // WelcomeActivity nodes; LoadXml throws on text that is not XML.
-            XmlNode NodeWelcomeActivity = Document.DocumentElement.ChildNodes[1];
+            XmlNode NodeWelcomeActivity = Document.DocumentElement.SelectSingleNode("WelcomeActivity") != null ? Document.DocumentElement : Document.DocumentElement.ChildNodes[1];
             XmlNodeList ListWelcomeActivity = NodeWelcomeActivity.SelectNodes("WelcomeActivity");
             // The count starts at 1. Only the second WelcomeActivity (number or custom deadline)
             // and the third (holiday deadline) get their Deadline/OperationType rewritten.
@@ -327,9 +329,9 @@ namespace JaldaLio.SystemManager
                 i++;
             }
 
-            // The result wraps only the inner XML of the root's second child in a new Activity
-            // element, and that text is written back to txtRule.
-            return "<Activity>" + ((XmlNode)Document.DocumentElement.ChildNodes[1]).InnerXml + "</Activity>";
+            // The result wraps only the inner XML of the node holding the WelcomeActivity nodes in
+            // a new Activity element, and that text is written back to txtRule.
+            return "<Activity>" + NodeWelcomeActivity.InnerXml + "</Activity>";
         }
 
         /// <summary>
