@@ -211,7 +211,10 @@ namespace JaldaLio.SystemManager
                     break;
                 }
             }
-            this.comboBox_StaffClass.SelectedIndex = i;
+            if (i < this.comboBox_StaffClass.Items.Count)
+            {
+                this.comboBox_StaffClass.SelectedIndex = i;
+            }
         }
         #endregion
         #region 检验部门信息
