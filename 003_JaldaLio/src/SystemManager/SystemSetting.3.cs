@@ -165,6 +165,11 @@ namespace JaldaLio.SystemManager
         {
             // Quotes are stripped from the path so it cannot close the quoted /select argument
             // early.
+            if (!Directory.Exists(this.TB_Sys_DBBakPath.Text))
+            {
+                MessageBoxEx.Show("备份路径不存在!");
+                return;
+            }
             System.Diagnostics.Process.Start("Explorer.exe", "/select,\"" + GetLatestBackupPath().Replace("\"", "") + "\"");
         }
 
@@ -255,7 +260,9 @@ namespace JaldaLio.SystemManager
                     SerialPort port = new SerialPort();
                     port.PortName = this.CB_G_Port.Text;
                     // int.Parse throws on a non-numeric baud entry, and Open throws if the port is
-                    // missing or busy. Nothing here catches either exception.
+                    // missing or busy. Either exception is shown to the user.
+                    try
+                    {
                     port.BaudRate = int.Parse(this.CB_G_Buad.Text);
                     port.Open();
                     var list = new List<byte>();
@@ -273,6 +280,18 @@ namespace JaldaLio.SystemManager
                     string data = Encoding.Default.GetString(list.ToArray());
                     port.Write(data);
                     port.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.Show(ex.Message);
+                    }
+                    finally
+                    {
+                        if (port.IsOpen)
+                        {
+                            port.Close();
+                        }
+                    }
                 }
                 else
                 {
