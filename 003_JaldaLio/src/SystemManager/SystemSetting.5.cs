@@ -23,9 +23,13 @@ namespace JaldaLio.SystemManager
             this.zenrarenButtonExTestICCardDevice.Enabled = false;
 
             ICCardInterface = (short)this.comboBoxICCardInterface.SelectedIndex;
-            // Convert.ToInt32 throws on empty or non-numeric text, and that would leave the test
-            // button disabled.
-            TestBaudRate = Convert.ToInt32(this.zenrarenTextBoxExICCardBaudRate.Text);
+            // Empty or non-numeric text is rejected here, and the test button is enabled again.
+            if (!int.TryParse(this.zenrarenTextBoxExICCardBaudRate.Text, out TestBaudRate))
+            {
+                MessageBox.Show("波特率无效！");
+                this.zenrarenButtonExTestICCardDevice.Enabled = true;
+                return;
+            }
 
             MwrfCard card = new MwrfCard();
 
