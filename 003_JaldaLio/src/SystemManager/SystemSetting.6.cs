@@ -292,6 +292,7 @@ namespace JaldaLio.SystemManager
             // Convert.ToInt32 throws on non-numeric text, and this happens before the dual screen
             // save.
             ServiceDualScreenSettingObj.CarouselDelayValue = Convert.ToInt32(mtxtCarouselDelayValue.Text);
+            ServiceDualScreenSettingObj.CarouselContents.Clear();
             ServiceDualScreenSettingObj.CarouselContents.Add(mtxtCarouselContent0.Text);
             ServiceDualScreenSettingObj.CarouselContents.Add(mtxtCarouselContent1.Text);
             ServiceDualScreenSettingObj.CarouselContents.Add(mtxtCarouselContent2.Text);
@@ -605,9 +606,8 @@ namespace JaldaLio.SystemManager
             try
             {
                 // Probes COM1 through COM32 in order and returns on the first port whose decrypted
-                // reply starts with "CES:RS". An exception on any port, such as a port that does
-                // not exist, ends the whole scan in the catch rather than moving on to the next
-                // port.
+                // reply starts with "CES:RS". A port that cannot be opened, such as one that does
+                // not exist, is skipped; any other exception ends the whole scan in the catch.
                 for (int i = 0; i < 32; i++)
                 {
                     string text = "COM" + (i + 1);
@@ -617,7 +617,15 @@ namespace JaldaLio.SystemManager
                     }
 
                     serialPortSendCmd.PortName = text.ToUpper();
-                    serialPortSendCmd.Open();
+                    try
+                    {
+                        serialPortSendCmd.Open();
+                    }
+                    catch (Exception openEx)
+                    {
+                        LogHelper.WriteDebugLog(MethodInfo.GetCurrentMethod().ReflectedType, openEx.Message);
+                        continue;
+                    }
                     if (serialPortSendCmd.IsOpen)
                     {
                         ButtonSendClick(readICSerialPortDataPackage);
@@ -712,6 +720,14 @@ namespace JaldaLio.SystemManager
             // which leaves both ports open for the DataReceived handler.
             foreach (String item in terminalPorts)
             {
+                if (serialPortSendCmd.IsOpen)
+                {
+                    serialPortSendCmd.Close();
+                }
+                if (serialPortReadICData.IsOpen)
+                {
+                    serialPortReadICData.Close();
+                }
                 serialPortSendCmd.PortName = item;
                 // The same PortName is never assigned to serialPortReadICData here, so that port
                 // keeps whatever name it was given elsewhere.
@@ -720,12 +736,12 @@ namespace JaldaLio.SystemManager
                 serialPortReadICData.BaudRate = 19200;
                 serialPortReadICData.ReadTimeout = 3000;
 
-                // These two Open calls sit outside the try, so a port that is busy or missing
-                // throws out of connectICCardReader and stops probing the remaining ports.
-                serialPortSendCmd.Open();
-                serialPortReadICData.Open();
+                // These two Open calls sit inside the try, so a port that is busy or missing
+                // is closed below and probing moves on to the remaining ports.
                 try
                 {
+                    serialPortSendCmd.Open();
+                    serialPortReadICData.Open();
                     ButtonSendClick( TripleDESServerDataArrayFactory.CheckICCard());
 
                     string str = TripleDESCommandResolver.Decrypt(serialPortReadICData.ReadLine());
