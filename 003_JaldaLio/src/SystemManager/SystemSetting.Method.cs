@@ -176,7 +176,7 @@ namespace JaldaLio.SystemManager
             // the value of the other box is dropped.
             sb_Arguments.Append("Point_RefererOrderPercent=\"" + (RB_Point_RefererType1.Checked ? TB_Point_OrderPercent1.Text : TB_Point_OrderPercent2.Text) + "\" ");
 
-            sb_Arguments.Append("Sys_DBBakPath=\"" + TB_Sys_DBBakPath.Text + "\" ");
+            sb_Arguments.Append("Sys_DBBakPath=\"" + System.Security.SecurityElement.Escape(TB_Sys_DBBakPath.Text) + "\" ");
             sb_Arguments.Append("Sys_AutoClearLog=\"" + (CB_Sys_AutoClearLog.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("Sys_ClearLogBeforeDays=\"" + this.CB_Sys_ClearLogBeforeDays.Text + "\" ");
 
@@ -206,12 +206,12 @@ namespace JaldaLio.SystemManager
             sb_Arguments.Append("Sys_AutoPhone=\"" + (this.cbPhonePopBox.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("Sys_AutoRecord=\"" + (this.cbRecordAudio.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("Sys_Recformat=\"" + this.comboBox1.SelectedIndex + "\" ");
-            sb_Arguments.Append("Sys_RecPath=\"" + textBox1_Sys_RecPath.Text + "\" ");
+            sb_Arguments.Append("Sys_RecPath=\"" + System.Security.SecurityElement.Escape(textBox1_Sys_RecPath.Text) + "\" ");
             sb_Arguments.Append("SysIsFinger=\"" + (this.cbx_IsFinger.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("SysIsFingerPwd=\"" + (this.cbx_IsFingerPwd.Checked ? 1 : 0) + "\" ");
 
             sb_Arguments.Append("Print_AutoPrint=\"" + (CB_Print_Auto.Checked ? 1 : 0) + "\" ");
-            sb_Arguments.Append("Print_Printer=\"" + CB_Print_Printer.Text + "\" ");
+            sb_Arguments.Append("Print_Printer=\"" + System.Security.SecurityElement.Escape(CB_Print_Printer.Text) + "\" ");
 
             //打印类型            
             if (this.radioButton_Type58.Checked)
@@ -232,13 +232,13 @@ namespace JaldaLio.SystemManager
             // Convert.ToInt32 throws on empty or non-numeric width text. That happens after
             // validation, before anything is written, so the file keeps its old value.
             sb_Arguments.Append("Print_GaugeWidth=\"" + Convert.ToInt32(CB_Print_Width.Text).ToString() + "\" ");
-            sb_Arguments.Append("Print_Title=\"" + TB_Print_Title.Text + "\" ");
+            sb_Arguments.Append("Print_Title=\"" + System.Security.SecurityElement.Escape(TB_Print_Title.Text) + "\" ");
             // Telephone, address and footer are joined with '|'. A '|' typed in any of them will
             // shift the fields when the string is split again.
-            sb_Arguments.Append("Print_FootNote=\"" + String.Format("{0}|{1}|{2}", TB_Print_Tel.Text, TB_Print_Add.Text, TB_Print_Foot.Text) + "\" ");
+            sb_Arguments.Append("Print_FootNote=\"" + System.Security.SecurityElement.Escape(String.Format("{0}|{1}|{2}", TB_Print_Tel.Text, TB_Print_Add.Text, TB_Print_Foot.Text)) + "\" ");
             sb_Arguments.Append("Print_Balance=\"" + (CB_Sys_PrintBalance.Checked ? 1 : 0) + "\" ");
 
-            sb_Arguments.Append("Sys_ReEmailName=\"" + this.txt_ReEmailName.Text + "\" ");
+            sb_Arguments.Append("Sys_ReEmailName=\"" + System.Security.SecurityElement.Escape(this.txt_ReEmailName.Text) + "\" ");
 
             sb_Arguments.Append("G_PortBuad=\"" + (this.CB_G_PortBuad.Checked ? 1 : 0) + "\" ");
             sb_Arguments.Append("G_Port=\"" + this.CB_G_Port.Text + "\" ");
