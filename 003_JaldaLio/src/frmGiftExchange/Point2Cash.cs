@@ -197,7 +197,7 @@ namespace JaldaLio.frmGiftExchange
                 return;
             }
             // Clearing the points box resets cash to 0 instead of parsing an empty string.
-            if (txtPoint.Text == "")
+            if (txtPoint.Text == "" || txtPoint.Text == ".")
             {
                 txtCash.Text = "0";
                 return;
