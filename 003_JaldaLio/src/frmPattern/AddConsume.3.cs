@@ -55,12 +55,13 @@ namespace JaldaLio.frmPattern
                 {
                     // Each bundle item needs quantity times its per-bundle count from stock. For
                     // example, 3 bundles holding 2 of an item need 6 in stock. Only items with
-                    // GoodsType 0 are limited. On a shortfall the edit ends without a reset, so
-                    // the entered quantity stays in the cell.
+                    // GoodsType 0 are limited. On a shortfall the quantity is reset to
+                    // CurrentGoodsNumber and the edit ends.
                     if (ConvertEx.ToDecimal(this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value.ToString()) * modelComboGoods.Number > new  Goods().GetModel(modelComboGoods.GoodsCode).Number
                         && new Goods().GetModel(modelComboGoods.GoodsCode ).GoodsType ==0)
                     {
                         MessageBoxEx.Show("套餐内包含的商品库存不足", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        this.dgvGoods.Rows[e.RowIndex].Cells["number"].Value = this.CurrentGoodsNumber;
                         return;
                     }
                 }
