@@ -167,12 +167,12 @@ namespace JaldaLio.frmPattern
                 this.cbxStaff2.Items.Add(new DictionaryEntry(row["v_name"].ToString(), row["pk"].ToString()));
                 this.cbxStaff3.Items.Add(new DictionaryEntry(row["v_name"].ToString(), row["pk"].ToString()));
             }
-            this.cbxStaff1.ValueMember = "Key";
-            this.cbxStaff1.DisplayMember = "Value";
-            this.cbxStaff2.ValueMember = "Key";
-            this.cbxStaff2.DisplayMember = "Value";
-            this.cbxStaff3.ValueMember = "Key";
-            this.cbxStaff3.DisplayMember = "Value";
+            this.cbxStaff1.ValueMember = "Value";
+            this.cbxStaff1.DisplayMember = "Key";
+            this.cbxStaff2.ValueMember = "Value";
+            this.cbxStaff2.DisplayMember = "Key";
+            this.cbxStaff3.ValueMember = "Value";
+            this.cbxStaff3.DisplayMember = "Key";
             this.cbxStaff1.SelectedIndex = 0;
             this.cbxStaff2.SelectedIndex = 0;
             this.cbxStaff3.SelectedIndex = 0;
