@@ -156,8 +156,12 @@ namespace JaldaLio.frmPattern
 
         public void ExportFinish(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Disposing the progress dialog ends the modal ShowDialog in ExportOrderLog_Click.
-            this.formStateDiagram_0.Dispose();
+            // Closing the progress dialog ends the modal ShowDialog in ExportOrderLog_Click.
+            this.formStateDiagram_0.Close();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         private void ExportOrderLog_Click(object sender, EventArgs e)
@@ -170,6 +174,7 @@ namespace JaldaLio.frmPattern
             // The menu Tag is parsed as hexadecimal. For 1, 2 and 3 this gives the same values as
             // decimal.
             int num = Convert.ToInt32(item.Tag.ToString(), 16);
+            this.int_1 = 0;
             switch (num)
             {
                 case 1:
@@ -195,6 +200,9 @@ namespace JaldaLio.frmPattern
             if (this.string_4 != "")
             {
                 this.formStateDiagram_0.CommunicationBar = "导出订单信息..";
+                this.backgroundWorker_0.DoWork -= new DoWorkEventHandler(this.ExportExcelex);
+                this.backgroundWorker_0.ProgressChanged -= new ProgressChangedEventHandler(this.ExportProgress);
+                this.backgroundWorker_0.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.ExportFinish);
                 this.backgroundWorker_0.DoWork += new DoWorkEventHandler(this.ExportExcelex);
                 this.backgroundWorker_0.ProgressChanged += new ProgressChangedEventHandler(this.ExportProgress);
                 this.backgroundWorker_0.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.ExportFinish);
@@ -251,9 +259,9 @@ namespace JaldaLio.frmPattern
             {
                 FastReport.Report report1 = new FastReport.Report();
                 // Quotes in the order code are doubled so the value stays inside the SQL string
-                // literal. The WHERE clause filters on the item table, so an order with no item
-                // lines returns no rows.
-                DataSet listCollect = new OrderDetail().GetListCollect("SELECT hy_dd_sp_t.GoodsCode,GoodsName,Number as numbers,price,DiscountPrice as sumMoneys,hy_dd_t.Remark,hy_dd_t.CreateTime,MasterName,hy_dd_t.OrderCode,hy_dd_t.TotalMoney,hy_dd_t.DiscountMoney,hy_dd_t.GavePoint,hy_dd_t.CardID,hy_dd_t.MemName,hy_dd_t.OrderType from hy_dd_t  left join hy_dd_sp_t on hy_dd_t.orderCode=hy_dd_sp_t.orderCode where  hy_dd_sp_t.orderCode='" + (orderlog.OrderCode ?? "").Replace("'", "''") + "' ");
+                // literal. The WHERE clause filters on the order table, so an order with no item
+                // lines still returns its order row.
+                DataSet listCollect = new OrderDetail().GetListCollect("SELECT hy_dd_sp_t.GoodsCode,GoodsName,Number as numbers,price,DiscountPrice as sumMoneys,hy_dd_t.Remark,hy_dd_t.CreateTime,MasterName,hy_dd_t.OrderCode,hy_dd_t.TotalMoney,hy_dd_t.DiscountMoney,hy_dd_t.GavePoint,hy_dd_t.CardID,hy_dd_t.MemName,hy_dd_t.OrderType from hy_dd_t  left join hy_dd_sp_t on hy_dd_t.orderCode=hy_dd_sp_t.orderCode where  hy_dd_t.orderCode='" + (orderlog.OrderCode ?? "").Replace("'", "''") + "' ");
                 // The report gets this data set registered with its first table named "Table".
                 listCollect.Tables[0].TableName = "Table";
                 // The order type chooses the template. Types 3 and 9 share one, type 2 has its
@@ -273,8 +281,8 @@ namespace JaldaLio.frmPattern
                 report1.RegisterData(listCollect);
                 report1.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
                 report1.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
-                // This reads the first result row, so it needs at least one item line. With none,
-                // the generic error at the catch is shown instead of a receipt.
+                // This reads the first result row, which the order row supplies even without item
+                // lines.
                 int cardId = Convert.ToInt32(listCollect.Tables[0].Rows[0]["CardID"].ToString());
                 // Card IDs 0 and 59 print a zero balance and zero points instead of the member's
                 // values.
