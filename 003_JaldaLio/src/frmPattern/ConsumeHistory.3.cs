@@ -55,6 +55,8 @@ namespace JaldaLio.frmPattern
             {
                 orders = new OrderLog().GetList(" hy_dd_t.CardID='" + cardIdSql + "' and hy_dd_t.PayType=10 ");
             }
+            this.string_5 = "";
+            this.int_5 = 0;
             // Discount money and points are summed over every matching order of the card, not just
             // the selected row.
             foreach (DataRow row in orders.Tables[0].Rows)
@@ -88,9 +90,9 @@ namespace JaldaLio.frmPattern
             OrderLog orderLog = new OrderLog();
             this.modelOrderLog_0 = (ModelOrderLog)orderLog.GetModel(orderId);
             #region 会员赠送积分
-            // Points are recalculated only when the combined discount total differs from the first
-            // order's total, the config flag is on and the card type is not "0".
-            if (this.decimal_0 != this.modelOrderLog_0.DiscountMoney && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null && this.CurrentMemInfo.CardID != "0")
+            // Points are recalculated only when the paid amount differs from the combined discount
+            // total, the config flag is on and the card type is not "0".
+            if (paidMoney != this.decimal_0 && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null && this.CurrentMemInfo.CardID != "0")
             {
                 decimal pointRate = Convert.ToDecimal(this.CurrentMemInfo.LevelPoint);
                 if (pointRate != decimal.Zero)
@@ -103,6 +105,7 @@ namespace JaldaLio.frmPattern
                 {
                     this.modelOrderLog_0.GavePoint = 0;
                 }
+                this.int_5 = this.modelOrderLog_0.GavePoint;
             }
             #endregion
             this.modelOrderLog_0.PayType = payType;
@@ -168,8 +171,7 @@ namespace JaldaLio.frmPattern
             OrderLog orderLog = new OrderLog();
             this.modelOrderLog_0 = (ModelOrderLog)orderLog.GetModel(orderId);
             #region 会员赠送积分
-            // Unlike the batch path, this compares the paid amount itself with the order total and
-            // does not check the card type.
+            // Unlike the batch path, this does not check the card type.
             if (paidMoney != this.modelOrderLog_0.DiscountMoney && ZENRARENConfig.Order_ChangeMoneyRePoint && this.CurrentMemInfo != null)
             {
                 decimal pointRate = Convert.ToDecimal(this.CurrentMemInfo.LevelPoint);
