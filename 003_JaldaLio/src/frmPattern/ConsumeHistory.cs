@@ -99,9 +99,8 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
             }
             if (strs.Length > 1)
             {
-                // Field 4 is read whenever present, with no empty check, so an empty field 4
-                // throws a FormatException.
-                if (strs.Length > 4)
+                // Field 4 is read when present and not empty; otherwise it counts as zero.
+                if (strs.Length > 4 && strs[4] != "")
                 {
                     julzz = Convert.ToDecimal(strs[4]);
                 }
