@@ -130,7 +130,13 @@ namespace JaldaLio.frmPattern
             }
             // The tab's old controls are removed first, so each reload rebuilds the room panel
             // from scratch.
+            System.Windows.Forms.Control[] oldControls = new System.Windows.Forms.Control[tcAreaClass.SelectedTab.Controls.Count];
+            tcAreaClass.SelectedTab.Controls.CopyTo(oldControls, 0);
             tcAreaClass.SelectedTab.Controls.Clear();
+            foreach (System.Windows.Forms.Control oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
             // A tab without a ModelAreaClass in its Tag is left empty.
             ModelAreaClass modelAreaClass = tcAreaClass.SelectedTab.Tag as ModelAreaClass;
             if (modelAreaClass == null)
