@@ -195,7 +195,7 @@ namespace JaldaLio.frmPattern
                     row.Cells[5].Value = lastGoodspercent;
                 }
 
-                decimal price = Convert.ToDecimal(row.Cells[3].Value.ToString());
+                decimal price = Convert.ToDecimal(row.Cells[3].Value.ToString().Replace("￥", ""));
                 int amount = Convert.ToInt32(row.Cells[4].Value.ToString());
                 decimal percent = Convert.ToDecimal(row.Cells[5].Value.ToString());
                 // Line total is price × quantity × discount rate, so the discount cell holds a
@@ -207,8 +207,9 @@ namespace JaldaLio.frmPattern
                 ModelOrderDetail detail = (ModelOrderDetail)row.Tag;
                 new OrderDetail().UpdateGoods(detail.ID, amount, percent, price);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
