@@ -48,7 +48,7 @@ namespace JaldaLio.frmReport
             label3.Text = label5.Text = global.GetObject("DATEPERIOD").ToString();
 
             bindingSourceList.DataSource = dataSet1;
-            bindingSourceList.DataMember = "tRestaurantLogin";
+            bindingSourceList.DataMember = "tStockAdjust";
 
             RefreshData();
         }
