@@ -250,12 +250,12 @@ namespace JaldaLio.frmReport
         private void ToolStripMenuItem_Print_Click(object sender, EventArgs e)
         {
             // Printing stops on an empty grid because the order code below needs a selected row.
-            // With rows but no selection, SelectedRows[0] throws.
+            // With rows but no selection, only the list report prints.
             if (this.dgv_AddOrder.Rows.Count == 0)
             {
                 return;
             }
-            string ordercode = this.dgv_AddOrder.SelectedRows[0].Cells["ColumnOrderCode"].Value.ToString();
+            string ordercode = this.dgv_AddOrder.SelectedRows.Count > 0 ? this.dgv_AddOrder.SelectedRows[0].Cells["ColumnOrderCode"].Value.ToString() : null;
             Report report = new Report();
             string s = ((ToolStripMenuItem)sender).Name;
             if (s == "ToolStripMenuItem_Print")
@@ -273,7 +273,7 @@ namespace JaldaLio.frmReport
                 report.Prepare();
                 report.ShowPrepared();
             }
-            else if (s == "ToolStripMenuItem_Detail")
+            else if (s == "ToolStripMenuItem_Detail" && ordercode != null)
             {
                 DataSet dsDetail = new OrderGoods().GetDetailList(ordercode);
                 dsDetail.Tables[0].TableName = "Table";
@@ -294,7 +294,7 @@ namespace JaldaLio.frmReport
             {
                 return;
             }
-            string ordercode = this.dgv_ReturnOrder.SelectedRows[0].Cells["ReturnCode"].Value.ToString();
+            string ordercode = this.dgv_ReturnOrder.SelectedRows.Count > 0 ? this.dgv_ReturnOrder.SelectedRows[0].Cells["ReturnCode"].Value.ToString() : null;
             Report report = new Report();
             string s = ((ToolStripMenuItem)sender).Name;
             if (s == "toolStripMenuItem_Return")
@@ -307,7 +307,7 @@ namespace JaldaLio.frmReport
                 report.Prepare();
                 report.ShowPrepared();
             }
-            else if (s == "toolStripMenuItem_ReturnDetail")
+            else if (s == "toolStripMenuItem_ReturnDetail" && ordercode != null)
             {
                 DataSet dsDetail = new OrderGoods().GetDetailList(ordercode);
                 dsDetail.Tables[0].TableName = "Table";
