@@ -60,16 +60,22 @@ namespace JaldaLio.frmReport
             if ("" != textBox_ReMemKey.Text)
             {
                 DataTable tabmem = new MemCard().GetMemCardInfoByCardIdOrMobile(textBox_ReMemKey.Text.Trim());
+                if (tabmem == null || tabmem.Rows.Count == 0)
+                {
+                    dgvList.Rows.Clear();
+                    MessageBox.Show("未找到推荐人信息");
+                    return;
+                }
                 wherestr = wherestr + " and ( RefererID=" + int.Parse(tabmem.Rows[0]["ID"].ToString()) + ")";
             }
 
             if (true == dateTimePicker_Start.Checked)
             {
-                wherestr = wherestr + " and CreateTime>= #" + dateTimePicker_Start.Value + "#";
+                wherestr = wherestr + " and CreateTime>= #" + dateTimePicker_Start.Value.Date + "#";
             }
             if (true == dateTimePicker_End.Checked)
             {
-                wherestr = wherestr + " and CreateTime<= #" + dateTimePicker_End.Value + "#";
+                wherestr = wherestr + " and CreateTime< #" + dateTimePicker_End.Value.Date.AddDays(1) + "#";
             }
 
             dgvList.Rows.Clear();
