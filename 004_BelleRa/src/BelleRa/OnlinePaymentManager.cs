@@ -24,8 +24,11 @@ namespace BelleRa
         private static Thread threadQueryMerchantsInfo;
         private static Thread threadUserScanQRCodeToPay;
 
-        // 提交条码支付参数（扫码支付共用）
+        // 提交条码支付参数
         private static ReportBuilder mBarCodePayParameters = new ReportBuilder();
+
+        // 用户扫码支付参数
+        private static ReportBuilder mScanQRCodePayParameters = new ReportBuilder();
 
         // 查询交易订单状态参数
         private static TaskScheduler mPayQueryParameters = new TaskScheduler();
@@ -38,6 +41,7 @@ namespace BelleRa
 
         // 结果回调
         private static OnlinePaymentBarCodePayResultDelegate mOnlinePaymentBarCodePayResultDelegate = null;
+        private static OnlinePaymentBarCodePayResultDelegate mOnlinePaymentScanQRCodePayResultDelegate = null;
         private static OnlinePaymentPayQueryResultDelegate mOnlinePaymentPayQueryResultDelegate = null;
         private static OnlinePaymentPayRefundResultDelegate mOnlinePaymentPayRefundResultDelegate = null;
         private static OnlinePaymentMerchantsQueryResultDelegate mOnlinePaymentMerchantsQueryResultDelegate = null;
@@ -121,7 +125,7 @@ namespace BelleRa
         {
             // The callback is set before the QR payload is computed and polling starts. A result
             // from a scan already in progress therefore goes to this callback.
-            mOnlinePaymentBarCodePayResultDelegate = delegateBarCodePayResult;
+            mOnlinePaymentScanQRCodePayResultDelegate = delegateBarCodePayResult;
 
             string auth_code = "";
 
@@ -145,7 +149,7 @@ namespace BelleRa
 
             // The callback is cleared before the abort. A thread that reaches its end in the
             // meantime then returns without reporting.
-            mOnlinePaymentBarCodePayResultDelegate = null;
+            mOnlinePaymentScanQRCodePayResultDelegate = null;
 
             if (threadUserScanQRCodeToPay != null && threadUserScanQRCodeToPay.IsAlive)
             {
@@ -194,7 +198,7 @@ namespace BelleRa
             result = false;
 
             // The parameters are written only when no thread is alive, so a running job never sees
-            // them change midway. Scan-to-pay can still change the shared object.
+            // them change midway. Scan-to-pay uses its own parameter object.
             if (threadSubmitBarCodePay == null || !threadSubmitBarCodePay.IsAlive)
             {
                 LogHelper.WriteDebugLog(typeof(OnlinePaymentManager), ResourceLookup.X3Wib6fyIO(50));
@@ -269,6 +273,7 @@ namespace BelleRa
                         if (resultCode == ResourceLookup.X3Wib6fyIO(270))
                         {
                             // 等待用户确认，轮询交易结果
+                            result = false;
                             for (int time_out_timer = 0; time_out_timer < 15; time_out_timer++)
                             {
                                 // The poll uses the order number from the submit response and
@@ -279,6 +284,7 @@ namespace BelleRa
                                     mBarCodePayParameters.Rows, outTradeNo, null);
 
                                 if (queryRet != null && queryRet.Count > 0
+                                    && queryRet.ContainsKey(ResourceLookup.X3Wib6fyIO(182))
                                     && queryRet[ResourceLookup.X3Wib6fyIO(182)] == ResourceLookup.X3Wib6fyIO(208)
                                     && queryRet.ContainsKey(ResourceLookup.X3Wib6fyIO(216)))
                                 {
@@ -311,7 +317,9 @@ namespace BelleRa
                         {
                             // With any non-pending result code, the submit response and its
                             // message are reported as they are. Result stays true from the
-                            // return-code check.
+                            // return-code check unless the result code is the failure code.
+                            if (resultCode == ResourceLookup.X3Wib6fyIO(302))
+                                result = false;
                             useQueryResult = false;
                             message = ret[ResourceLookup.X3Wib6fyIO(278)];
                         }
@@ -387,6 +395,7 @@ namespace BelleRa
                 mPayQueryParameters.Retries, mPayQueryParameters.Handlers, mPayQueryParameters.Tasks, null);
 
             if (ret != null && ret.Count > 0
+                && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(182))
                 && ret[ResourceLookup.X3Wib6fyIO(182)] == ResourceLookup.X3Wib6fyIO(208)
                 && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(216)))
             {
@@ -453,6 +462,7 @@ namespace BelleRa
                 mPayRefundParameters.Fee, mPayRefundParameters.Status);
 
             if (ret != null && ret.Count > 0
+                && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(182))
                 && ret[ResourceLookup.X3Wib6fyIO(182)] == ResourceLookup.X3Wib6fyIO(208)
                 && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(216)))
             {
@@ -512,6 +522,7 @@ namespace BelleRa
                 mMerchantsQueryParameters.Settings, mMerchantsQueryParameters.Logger);
 
             if (ret != null && ret.Count > 0
+                && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(182))
                 && ret[ResourceLookup.X3Wib6fyIO(182)] == ResourceLookup.X3Wib6fyIO(208)
                 && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(216)))
             {
@@ -539,14 +550,14 @@ namespace BelleRa
             {
                 LogHelper.WriteDebugLog(typeof(OnlinePaymentManager), ResourceLookup.X3Wib6fyIO(712));
 
-                mBarCodePayParameters.Title = merchant_no;
-                mBarCodePayParameters.Author = terminal_id;
-                mBarCodePayParameters.CreatedDate = access_token;
-                mBarCodePayParameters.Rows = terminal_trace;
+                mScanQRCodePayParameters.Title = merchant_no;
+                mScanQRCodePayParameters.Author = terminal_id;
+                mScanQRCodePayParameters.CreatedDate = access_token;
+                mScanQRCodePayParameters.Rows = terminal_trace;
                 // The auth code goes into Footer. Barcode pay writes its auth_no to Header, so the
                 // two flows do not overwrite each other's code field.
-                mBarCodePayParameters.Footer = auth_code;
-                mBarCodePayParameters.Template = total_fee;
+                mScanQRCodePayParameters.Footer = auth_code;
+                mScanQRCodePayParameters.Template = total_fee;
 
                 //
                 // 在开始执行前对线程进行初始化
@@ -585,10 +596,11 @@ namespace BelleRa
             // 轮询用户扫码支付结果
             for (int time_out_timer = 0; time_out_timer < 15; time_out_timer++)
             {
-                ret = SignedRequests.PostOptionalSignedRequest(mBarCodePayParameters.Title, mBarCodePayParameters.Author,
-                    mBarCodePayParameters.CreatedDate, mBarCodePayParameters.Rows, "", mBarCodePayParameters.Footer);
+                ret = SignedRequests.PostOptionalSignedRequest(mScanQRCodePayParameters.Title, mScanQRCodePayParameters.Author,
+                    mScanQRCodePayParameters.CreatedDate, mScanQRCodePayParameters.Rows, "", mScanQRCodePayParameters.Footer);
 
                 if (ret != null && ret.Count > 0
+                    && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(182))
                     && ret[ResourceLookup.X3Wib6fyIO(182)] == ResourceLookup.X3Wib6fyIO(208)
                     && ret.ContainsKey(ResourceLookup.X3Wib6fyIO(216)))
                 {
@@ -614,8 +626,8 @@ namespace BelleRa
             }
 
             // Null after StopCurrentUserScanQRCodeToPay, so a stopped scan reports nothing.
-            if (mOnlinePaymentBarCodePayResultDelegate != null)
-                mOnlinePaymentBarCodePayResultDelegate(result, message, ret);
+            if (mOnlinePaymentScanQRCodePayResultDelegate != null)
+                mOnlinePaymentScanQRCodePayResultDelegate(result, message, ret);
         }
 
         #endregion
