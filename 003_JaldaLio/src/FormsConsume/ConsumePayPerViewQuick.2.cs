@@ -305,9 +305,8 @@ namespace JaldaLio.FormsConsume
         private string GetMemberOrderID()
         {
             // The order number is built from the clock only, so two sales within the same
-            // hundredth of a second get the same number; "hh" is a 12-hour clock, so morning and
-            // evening times can also repeat it.
-            return DateTime.Now.ToString("yyMMddhhssmmff");
+            // hundredth of a second get the same number.
+            return DateTime.Now.ToString("yyMMddHHssmmff");
         }
 
 

@@ -162,7 +162,7 @@ namespace JaldaLio.FormsConsume
 
         private string getConsumeOrderNumber()
         {
-            return DateTime.Now.ToString("yyMMddhhmmssff");
+            return DateTime.Now.ToString("yyMMddHHmmssff");
         }
     }
 }

@@ -108,8 +108,8 @@ namespace JaldaLio.FormsConsume
             }
             DateTime now = DateTime.Now;
             // The order code comes from the clock in this field order: two-digit year, month, day,
-            // 12-hour hour, seconds, minutes, then hundredths of a second.
-            string orderCode = now.ToString("yyMMddhhssmmff");
+            // 24-hour hour, seconds, minutes, then hundredths of a second.
+            string orderCode = now.ToString("yyMMddHHssmmff");
             // The amount text must parse as a decimal once the ￥ sign is removed.
             decimal money = Convert.ToDecimal(this.textBox_Money.Text.Replace("￥", ""));
             if (this.checkBox_ReturnCash.Checked)

@@ -146,7 +146,7 @@ namespace JaldaLio.FormsConsume
         string GetOrderCode()
         {
             // The code is "JS" followed by the current time down to hundredths of a second.
-            return "JS" + DateTime.Now.ToString("yyMMddhhssmmff");
+            return "JS" + DateTime.Now.ToString("yyMMddHHssmmff");
         }
 
        #endregion

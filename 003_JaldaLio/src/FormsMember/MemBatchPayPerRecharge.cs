@@ -342,7 +342,7 @@ namespace JaldaLio.FormsMember
                 {
                     foreach (TempCountInfo temp in this.tempCountList)
                     {
-                        string paymentID = "CC" + DateTime.Now.ToString("yyMMddhhmmssff");
+                        string paymentID = "CC" + DateTime.Now.ToString("yyMMddHHmmssff");
                         temp.RecInfo.MemID = member.ID;
                         temp.RecInfo.CardID = member.CardID;
                         temp.RecInfo.MemName = member.Name;

@@ -74,7 +74,7 @@ namespace JaldaLio.FormsMember
                 : radioButton_Alipay.Checked ? RechargeType.RechargeAlipay : radioButton_Union.Checked ? RechargeType.RechargeUnion : RechargeType.RechargeCash;
             decimal[] pay = new decimal[7];
             pay[radioButton_Bank.Checked ? 2 : radioButton_WeChat.Checked ? 3 : radioButton_Alipay.Checked ? 4 : 1] = money;
-            string rCode = "CZ" + DateTime.Now.ToString("yyMMddhhmmssff");
+            string rCode = "CZ" + DateTime.Now.ToString("yyMMddHHmmssff");
             ModelRechargeLog rec = new ModelRechargeLog { MemID = saved.ID, CardID = saved.CardID, MemName = saved.Name, Type = type, Money = money,
                 MoneyInfo = string.Join("|", pay), CountInfo = "", MasterID = LoginManager.Instance.getLoginerEmployeePK(),
                 MasterName = LoginManager.Instance.getLoginerEmployeeName(), CreateTime = DateTime.Now, ReCode = rCode, GiveMoney = giveMoney,

@@ -160,10 +160,9 @@ namespace JaldaLio.FormsMember
             // The pipe-separated amounts keep a fixed order (card, cash, bank, WeChat, Alipay,
             // change, credit line), so anything that splits this string depends on that order.
             string sPayNumber = String.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}", payCard, payCash, payBank, payWeChat, aliPay, dChangeMoney, zenrarenPay);
-            // The "hh" format is the 12-hour clock, so a morning and an evening top-up at the same
-            // clock reading get the same code; "ff" adds hundredths of a second, e.g. 3:04:05.67
-            // PM on the 9th of March 2024 gives CZ24030903040567.
-            string rCode = "CZ" + DateTime.Now.ToString("yyMMddhhmmssff");
+            // "HH" is the 24-hour clock and "ff" adds hundredths of a second, e.g. 3:04:05.67 PM
+            // on the 9th of March 2024 gives CZ24030915040567.
+            string rCode = "CZ" + DateTime.Now.ToString("yyMMddHHmmssff");
             string memo = String.Format("充值金额:{0} 赠送金额:{1}", textBox_Money.Text, bumYyYePx4.Text);
             m_modelRechargeLog = new ModelRechargeLog { MemID = DataConvert.CInt(label_ID.Text),
                 CardID = label_CardID.Text,

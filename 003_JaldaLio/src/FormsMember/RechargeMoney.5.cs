@@ -173,10 +173,9 @@ namespace JaldaLio.FormsMember
             int number = 1;
             foreach (TempCountInfo temp in m_countInfoList)
             {
-                // The ID has a resolution of hundredths of a second and "hh" is a 12-hour clock,
-                // so items saved within the same hundredth share one ID, and morning and afternoon
-                // times can collide.
-                string paymentID = "CC" + DateTime.Now.ToString("yyMMddhhmmssff");
+                // The ID has a resolution of hundredths of a second, so items saved within the same
+                // hundredth share one ID.
+                string paymentID = "CC" + DateTime.Now.ToString("yyMMddHHmmssff");
                 temp.RecInfo.CardID = this.label_CardID.Text;
                 temp.RecInfo.ReCode = paymentID;
                 // int.Parse throws if label_ID is empty or not numeric; this runs before the first

@@ -43,7 +43,7 @@ namespace JaldaLio.FormsProduct
             // The order ID is the current time down to hundredths of a second, giving 14 digits
             // such as "yyMMddhhmmssff" filled in. The same ID goes on the header, every detail
             // line and the log entry.
-            string strOrderID = DateTime.Now.ToString("yyMMddhhmmssff");
+            string strOrderID = DateTime.Now.ToString("yyMMddHHmmssff");
             List<ModelOrderGoodsDetail> listOrderGoodsDetail = new List<ModelOrderGoodsDetail>();
 
             // Each supplier item is a DictionaryEntry whose Value holds the supplier's integer ID

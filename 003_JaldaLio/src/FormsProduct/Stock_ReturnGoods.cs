@@ -184,7 +184,7 @@ namespace JaldaLio.FormsProduct
             modelOrderGoods.StockAddTime = DateTime.Now;//添加时间
             // The new order code is built from the current time down to hundredths of a second,
             // which gives 14 digits.
-            modelOrderGoods.OrderCode = System.DateTime.Now.ToString("yyMMddhhmmssff");
+            modelOrderGoods.OrderCode = System.DateTime.Now.ToString("yyMMddHHmmssff");
             modelOrderGoods.OrderType = 1;//进货退货 1
 
             foreach (DataGridViewRow dr in dataGridViewReturn.Rows)

@@ -339,7 +339,7 @@ namespace JaldaLio.frmGiftExchange
                 this.txtCash.Focus();
                 return;
             }
-            string orderNo = "FX" + DateTime.Now.ToString("yyMMddhhssmmff");
+            string orderNo = "FX" + DateTime.Now.ToString("yyMMddHHssmmff");
             // Card balance is the default and matches rdo_PointToCard being checked at design
             // time. Each later check overrides it, so the checked radio button decides the pay
             // type.

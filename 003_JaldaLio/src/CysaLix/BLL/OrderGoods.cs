@@ -210,9 +210,9 @@ namespace JaldaLio.CysaLix.BLL
                 // kept as the link back to it.
                 mod.OldOrderCode = orderCode;//原始订单号
                 // The return order gets a new code built from the current time to hundredths of a
-                // second with a 12-hour clock, so two returns made within the same hundredth, or
-                // twelve hours apart at the same clock reading, produce the same code.
-                mod.OrderCode = DateTime.Now.ToString("yyMMddhhmmssff");//退货单号
+                // second with a 24-hour clock, so two returns made within the same hundredth produce
+                // the same code.
+                mod.OrderCode = DateTime.Now.ToString("yyMMddHHmmssff");//退货单号
                 mod.OrderType = 0;//退货单
                 List<JaldaLio.CysaLix.Model.ModelOrderGoodsDetail> goodsDetailList = new List<Model.ModelOrderGoodsDetail>();
                 //退货商品数据
