@@ -151,6 +151,7 @@ namespace JaldaLio.FormsConsume
 
 		private void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess, string strIdentifyFingerprintBase64, int nIdentifyScore)
 		{
+			this.btnVerifyFingerCode.Enabled = true;
 			// Logs only the length of the fingerprint data, not its content.
 			string text = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, (strIdentifyFingerprintBase64 == null) ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
 			NickLee.Common.LogManager.GetLogger(typeof(ConsumePayPerViewService)).Debug(text);

@@ -187,6 +187,7 @@ namespace JaldaLio.FormsConsume
 
 		private void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess, string strIdentifyFingerprintBase64, int nIdentifyScore)
 		{
+			btnVerifyFingerCode.Enabled = true;
 			Program.LoggingFeapper.LogInfo(string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, (strIdentifyFingerprintBase64 == null) ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore));
 			if (bVerificationSuccess)
 			{

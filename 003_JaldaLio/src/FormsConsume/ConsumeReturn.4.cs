@@ -221,6 +221,7 @@ namespace JaldaLio.FormsConsume
 
         private void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess, string strIdentifyFingerprintBase64, int nIdentifyScore)
         {
+            this.btnVerifyFingerCode.Enabled = true;
             string logText = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64 = {1}, nIdentifyScore = {2})", bVerificationSuccess, strIdentifyFingerprintBase64, nIdentifyScore);
             LogManager.GetLogger(typeof(ConsumeReturn)).Debug(logText);
             if (!bVerificationSuccess)

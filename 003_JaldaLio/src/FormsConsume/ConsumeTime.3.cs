@@ -125,6 +125,7 @@ namespace JaldaLio.FormsConsume
         /// <param name="nIdentifyScore"></param>
         private void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess, string strIdentifyFingerprintBase64, int nIdentifyScore)
         {
+            btnVerifyFingerCode.Enabled = true;
             string msg = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64 = {1}, nIdentifyScore = {2})", bVerificationSuccess, strIdentifyFingerprintBase64, nIdentifyScore);
 
             Program.LoggingFeapper.LogInfo(msg);

@@ -377,6 +377,7 @@ namespace JaldaLio.FormsMember
         /// </summary>
         private void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess, string strIdentifyFingerprintBase64, int nIdentifyScore)
         {
+            btnVerifyFingerCode.Enabled = true;
             string strLogInfo = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, (strIdentifyFingerprintBase64 == null ? 0 : strIdentifyFingerprintBase64.Length), nIdentifyScore);
             LogHelper.WriteDebugLog(typeof(PointModify), strLogInfo);
             if (!bVerificationSuccess)

@@ -234,6 +234,7 @@ namespace JaldaLio.FormsMember
                                                      string strIdentifyFingerprintBase64,
                                                      int nIdentifyScore)
         {
+            btnVerifyFingerCode.Enabled = true;
             // Only the length of the fingerprint data is logged, never its content.
             string LogInformation = String.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, strIdentifyFingerprintBase64 == null ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
 

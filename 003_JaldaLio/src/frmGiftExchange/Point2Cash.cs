@@ -495,6 +495,7 @@ namespace JaldaLio.frmGiftExchange
         /// <param name="nIdentifyScore">指纹比对得分</param>
         private void FingerprintVerificationCompleteDelegate(bool bVerificationSuccess, string strIdentifyFingerprintBase64, int nIdentifyScore)
         {
+            this.btnVerifyFingerCode.Enabled = true;
             LogHelper.WriteDebugLog(MethodBase.GetCurrentMethod().ReflectedType, string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, null == strIdentifyFingerprintBase64 ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore));
             // A failed match only warns the user; any member already shown stays loaded.
             if (bVerificationSuccess == false)
