@@ -92,6 +92,13 @@ namespace JaldaLio.Tests.MemberList
                 Call(form, "pager_List_EventPaging", new EventPagingArg(1));
                 Assert.Equal(new[] { "1004", "1003", "1002", "1001", "1000" }, Cards(form));
                 Assert.Equal("25", Get<Pager>(form, "pager_List").RecordCount.ToString());
+                // A query matching all 25 totals them all, not the first page of 20.
+                Click(form, "btnSel_Click");
+                MemSearch search = Application.OpenForms.OfType<MemSearch>().Single();
+                Get<Control>(search, "textBox_CardID").Text = "10";
+                Click(search, "button_OK_Click");
+                Assert.Equal("25 人", Get<Label>(form, "labelTotalMemberCount").Text);
+                Assert.Equal("25.00 元", Get<Label>(form, "lbl_Totalyue").Text);
             }
         }
 

@@ -187,6 +187,8 @@ namespace JaldaLio.Tests.MemberRegister
                 Text(form, "txtCardPay", "￥10.00");
                 Assert.Empty(Save(form));
             }
+            int id = new MemCard().GetModel("6201").ID;
+            Assert.Equal(new[] { id, id }, DbHelperOleDb.Query("select MemID from hy_czjl_t where CardID = '6201'").Tables[0].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["MemID"])));
             using (var report = new ReportTotal())
             {
                 report.Show();

@@ -179,6 +179,16 @@ namespace JaldaLio.Tests
                 }
                 Assert.True(unpaid);
                 Assert.NotNull(payType);
+
+                // The daily limit holds for the day's first top-up, with nothing recorded yet.
+                using (Start.StartTests.Start())
+                using (OnOpen<RechargePayType>(pay => pay.Close()))
+                {
+                    new INIFile().IniWriteValue("config", "RecInfo", "");
+                    ZENRARENConfig.Member_RechargeLimit = 100;
+                    FormDriver.Get<TextBox>(form, "textBox_Money").Text = "250";
+                    Assert.Equal(new[] { "对不起,今日充值金额已达最大限额." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "button_Save_Click")));
+                }
             }
             Assert.Equal(10m, new MemCard().GetModel(mem.ID).Money);
             Assert.Empty(Logs("R200", "Type=1 or Type=6 or Type=8 or Type=10 or Type=12 or Type=15"));

@@ -155,6 +155,18 @@ namespace JaldaLio.Tests.SMS
                 grid.CurrentCell = grid.Rows[9].Cells[1];
                 Assert.Equal(new[] { "您确定要删除此短信模板么？", "模板删除成功!" }, Answer(DialogResult.Yes, () => Call(form, "Button_Delete_Click", Get<Control>(form, "Button_Delete"), EventArgs.Empty)));
                 Assert.Equal(9, grid.Rows.Count);
+
+                // A built-in template renamed: the next opening puts it back, keeping the custom ones.
+                grid.CurrentCell = grid.Rows[5].Cells[1];
+                Call(form, "Button_Delete_Click", Get<Control>(form, "Button_Edit"), EventArgs.Empty);
+                Get<TextBox>(form, "textBox_TempName").Text = "登记";
+                Assert.Equal(new[] { "模板保存成功!" }, Answer(DialogResult.OK, () => Click(form, "Button_Save_Click")));
+            }
+            using (var form = new SMSTemplateForm())
+            {
+                form.Show();
+                var rows = Get<DataGridView>(form, "dataGridView_List").Rows.Cast<DataGridViewRow>();
+                Assert.Equal(new[] { "会员登记", "节日问候", "b" }, rows.Where(r => new[] { "6", "8", "9" }.Contains(r.Cells[0].Value.ToString())).Select(r => (string)r.Cells[1].Value));
             }
 
             ZENRARENConfig.isSendSMS = true;

@@ -81,6 +81,44 @@ namespace JaldaLio.Tests.Stock
         }
 
         [Fact]
+        public void SellingAndCancellingCombosMovesTheirItemsByTheQuantitySold()
+        {
+            Fresh();
+            ModelGoods a = AddGoods("6901", 10m, 9m, 5m);
+            Assert.Equal(1, new Goods().AddCombo(new ModelGoods { GoodsCode = "T001", Name = "Pair", Unit = "套", Number = 5m, Price = 15m, ClassID = 3, GoodsType = 3, CreateTime = DateTime.Now },
+                new List<ModelComboGoods> { new ModelComboGoods("T001", a.ID, "6901", a.Name, 2m, 9m) }, null));
+            ModelGoods c = new Goods().GetModel("T001");
+            ModelMemCard mem = MemberDataTests.AddMember("5001", 100m);
+            // As ConsumeProduct saves an order: the combo line of 3 paid by card.
+            var order = new ModelOrderLog("XF1", 0, mem.ID, "5001", mem.Name, 3m, 45m, 45m, "45|0|0|0|0|0|0", 0, DateTime.Now, 1, "000", OrderPayType.CardPay, "", "");
+            Assert.True(new OrderLog().Add(order, new List<ModelOrderDetail> { new ModelOrderDetail("XF1", c.ID, 3, "T001", "Pair", 15m, 15m, 3m, true) { StaffMoneyList = new List<ModelStaffMoney>() } }, 0, ""));
+            Assert.Equal(4m, new Goods().GetModel(a.ID).Number);
+            // As the history's 撤销此订单 cancels it.
+            Assert.True(new OrderLog().Delete(new OrderLog().GetModel("XF1").ID));
+            Assert.Equal(10m, new Goods().GetModel(a.ID).Number);
+        }
+
+        [Fact]
+        public void EditingAComboKeepsItsCommissions()
+        {
+            Fresh();
+            foreach (string name in new[] { "Desk", "Bar" }) new StaffClass().Add(new ModelStaffClass { ClassName = name, MoneyType = 1, MoneyLimit = 0.1m, Remark = "" });
+            var kickbacks = new StaffClass().GetModelList().Select(k => new ModelProductKickback { DepId = k.ID, MoneyType = 1, MoneyLimit = 2m }).ToList();
+            Assert.Equal(1, new Goods().AddCombo(new ModelGoods { GoodsCode = "T001", Name = "Pair", Unit = "套", Number = 5m, Price = 15m, ClassID = 3, GoodsType = 3, CreateTime = DateTime.Now }, new List<ModelComboGoods>(), kickbacks));
+            using (Start.StartTests.Start())
+            {
+                ZENRARENConfig.Order_AllowStaffMoney = true;
+                ZENRARENConfig.StaffMoneyType = 3;
+                using (var form = new ProductComboPrint { update = new Goods().GetModel("T001") })
+                {
+                    form.Show();
+                    Assert.Equal(new[] { "商品修改成功" }, Answer(DialogResult.OK, () => Click(form, "button_Save_Click")));
+                }
+            }
+            Assert.Equal(2, new ProductKickback().GetProductKickbackList("T001").Count);
+        }
+
+        [Fact]
         public void ComboRefusesCombosFractionsZeroAndTakenOrShortCodes()
         {
             Fresh();

@@ -29,7 +29,7 @@ namespace JaldaLio.Tests.SystemManager
                 Text(form, "TB_Point_Cash", "7");
                 Get<CheckBox>(form, "CB_Sys_MemPriceType").Checked = true;
                 Get<RadioButton>(form, "radioButton_Type80").Checked = true;
-                Text(form, "TB_Print_Title", "Shop");
+                Text(form, "TB_Print_Title", "A&B \"店\"");
                 Text(form, "TB_Print_Tel", "555");
                 Text(form, "CB_Print_Width", "10");
                 Text(form, "CB_G_Port", "COM3");
@@ -45,7 +45,7 @@ namespace JaldaLio.Tests.SystemManager
             Assert.Equal(7m, ZENRARENConfig.Point_Cash);
             Assert.True(ZENRARENConfig.SysIsMemPrice);
             Assert.Equal(2, ZENRARENConfig.Print_Type);
-            Assert.Equal("Shop", ZENRARENConfig.Print_Title);
+            Assert.Equal("A&B \"店\"", ZENRARENConfig.Print_Title);
             Assert.Equal("COM3", ZENRARENConfig.G_Port);
             Assert.True(ZENRARENConfig.Sys_AutoClearLog);
             Assert.Equal(15, ZENRARENConfig.ThanTime);
