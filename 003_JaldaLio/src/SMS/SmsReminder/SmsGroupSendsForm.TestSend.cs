@@ -33,7 +33,7 @@ namespace JaldaLio.SMS.SmsReminder
             // received. For example, "12" prints as 12, not 12.00.
             string strGroupSmsSendResult = string.Format("群发短信【{0:0.00}】条发送成功，共扣费：{1:0.00}元，当前帐户总余额：{2:0.00}元。", sendSMSInfoResult.strDeductionFee
                                           , sendSMSInfoResult.strChargebackAmount, sendSMSInfoResult.strBalanceInquiry);
-            // A batch run replaces the per-send summary with a balance-only line.
+            // A per-member run reports only its last send, so it shows the balance alone.
             if (!bBatchGroupSend)
             {
                 strGroupSmsSendResult = string.Format("批量群发短信已完成，当前帐户总余额：{0:0.00}元。", sendSMSInfoResult.strBalanceInquiry);
