@@ -70,7 +70,7 @@ namespace JaldaLio.FormsMember
         /// </summary>
         public int TestPrint(int X, int Y, string content)
         {
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             // The do/while(false) runs once. It serves only as a block to leave with return.
             do
             {
@@ -78,20 +78,20 @@ namespace JaldaLio.FormsMember
                 {
                     return -1;
                 }
-                m_ret = GClass0.ClrPrtExpBuf(ref m_LongCount, GClass0.waitTime);
+                m_ret = StarCardPrinterDriver.ClrPrtExpBuf(ref m_LongCount, StarCardPrinterDriver.waitTime);
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
-                m_ret = GClass0.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, X, Y, content, ref m_LongCount, GClass0.waitTime);
+                m_ret = StarCardPrinterDriver.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, X, Y, content, ref m_LongCount, StarCardPrinterDriver.waitTime);
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
-                m_ret = GClass0.ErasePrintDischarge300(1, ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.ErasePrintDischarge300(1, ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
             } while (false);
             return 0;
         }
@@ -99,7 +99,7 @@ namespace JaldaLio.FormsMember
         //打印
         public int Print(string pstr)
         {
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             do
             {
                 if (m_ret == -1)
@@ -111,27 +111,27 @@ namespace JaldaLio.FormsMember
                 m_ret = CardState();
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret;
                 }
-                m_ret = GClass0.ClrPrtExpBuf(ref m_LongCount, GClass0.waitTime);
+                m_ret = StarCardPrinterDriver.ClrPrtExpBuf(ref m_LongCount, StarCardPrinterDriver.waitTime);
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 // The first argument selects the orientation, 1 for horizontal and 0 otherwise.
                 // The text starts at the configured print point.
-                m_ret = GClass0.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, PrintCardConfig.PrintPoint.X, PrintCardConfig.PrintPoint.Y, pstr, ref m_LongCount, GClass0.waitTime);
+                m_ret = StarCardPrinterDriver.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, PrintCardConfig.PrintPoint.X, PrintCardConfig.PrintPoint.Y, pstr, ref m_LongCount, StarCardPrinterDriver.waitTime);
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
                 // The final step erases, prints and discharges the card. Its result is stored but
                 // not checked, so Print returns 0 once the text is accepted.
-                m_ret = GClass0.ErasePrintDischarge300(1, ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.ErasePrintDischarge300(1, ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
             } while (false);
             return 0;
         }
@@ -139,7 +139,7 @@ namespace JaldaLio.FormsMember
         //读卡机收卡
         public int InCard()
         {
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             do
             {
                 if (m_ret == -1)
@@ -149,12 +149,12 @@ namespace JaldaLio.FormsMember
                 m_ret = CardState();
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret;
                 }
                 // Takes the card back in through the rear of the machine.
-                m_ret = GClass0.CardRearSide(ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.CardRearSide(ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                 if (m_ret != 0)
                 {
                     return m_ret == StatusFailed ? -1 : -10;
@@ -166,7 +166,7 @@ namespace JaldaLio.FormsMember
         //读卡机出卡
         public int ExitCard()
         {
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             do
             {
                 if (m_ret == -1)
@@ -176,12 +176,12 @@ namespace JaldaLio.FormsMember
                 m_ret = CardState();
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret;
                 }
                 // Ejects the card.
-                m_ret = GClass0.DischargeCard(1, ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.DischargeCard(1, ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                 if (m_ret != 0)
                 {
                     return m_ret == StatusFailed ? -1 : -10;
@@ -196,7 +196,7 @@ namespace JaldaLio.FormsMember
             byte[] b;
             StringBuilder strData;
             int length;
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             do
             {
                 if (m_ret == -1)
@@ -206,7 +206,7 @@ namespace JaldaLio.FormsMember
                 m_ret = CardState();
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret;
                 }
                 // The ASCII round trip turns every non-ASCII character of the card number into
@@ -216,14 +216,14 @@ namespace JaldaLio.FormsMember
                 length = strData.Length;
                 // The data is first loaded into the track buffer and then written by WriteTrack.
                 // Both steps must succeed before the card holds the number.
-                m_ret = GClass0.SettingTrackBuf('9', strData, length, ref m_LongCount, GClass0.waitTime);
+                m_ret = StarCardPrinterDriver.SettingTrackBuf('9', strData, length, ref m_LongCount, StarCardPrinterDriver.waitTime);
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret == StatusFailed ? -1 : -10;
                 }
-                m_ret = GClass0.WriteTrack('1', 2, ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.WriteTrack('1', 2, ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                 if (m_ret != 0)
                 {
                     return m_ret == StatusFailed ? -1 : -10;
@@ -236,7 +236,7 @@ namespace JaldaLio.FormsMember
         public int BuildMemberTest()
         {
             byte[] b;
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             do
             {
                 if (m_ret == -1)
@@ -246,13 +246,13 @@ namespace JaldaLio.FormsMember
                 m_ret = CardState();
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret;
                 }
                 // 256 zero bytes serve as the receive buffer that Read fills.
                 b = Encoding.ASCII.GetBytes(new char[256]);
-                m_ret = GClass0.Read('"', b, ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.Read('"', b, ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                 // Only results at or above StatusErrorBase are errors. Smaller positive values
                 // from Read count as success here.
                 if (m_ret >= StatusErrorBase)
@@ -267,7 +267,7 @@ namespace JaldaLio.FormsMember
         public string VerifyAndReadPrintCard()
         {
             byte[] b;
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             do
             {
                 if (m_ret == -1)
@@ -277,12 +277,12 @@ namespace JaldaLio.FormsMember
                 m_ret = CardState();
                 if (m_ret != 0)
                 {
-                    GClass0.CloseCom(GClass0.bComId);
+                    StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                     return m_ret.ToString();
                 }
                 b = Encoding.ASCII.GetBytes(new char[256]);
-                m_ret = GClass0.Read('"', b, ref m_LongCount, GClass0.waitTime);
-                GClass0.CloseCom(GClass0.bComId);
+                m_ret = StarCardPrinterDriver.Read('"', b, ref m_LongCount, StarCardPrinterDriver.waitTime);
+                StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
                 if (m_ret >= StatusErrorBase)
                 {
                     return m_ret == StatusFailed ? "-1" : "-10";
@@ -1363,7 +1363,7 @@ namespace JaldaLio.FormsMember
             byte[] szReceiveData;
             string strCardState;
             szReceiveData = Encoding.ASCII.GetBytes(new char[256]);
-            m_ret = GClass0.RequestStatus(szReceiveData, ref m_LongCount, GClass0.waitTime);
+            m_ret = StarCardPrinterDriver.RequestStatus(szReceiveData, ref m_LongCount, StarCardPrinterDriver.waitTime);
             // Replies at or above StatusErrorBase are errors. StatusFailed maps to -1 and every
             // other error code maps to -10, the same codes the public methods return.
             if (m_ret >= StatusErrorBase)
@@ -1408,19 +1408,19 @@ namespace JaldaLio.FormsMember
         /// </summary>
         public int PrintCardRecycle()
         {
-            m_ret = GClass0.OpenCom(GClass0.bComId, 8, 1, 0, 9600);
+            m_ret = StarCardPrinterDriver.OpenCom(StarCardPrinterDriver.bComId, 8, 1, 0, 9600);
             if (m_ret == -1)
             {
                 return -1;
             }
             StringBuilder strData = new StringBuilder("");
-            m_ret = GClass0.SettingTrackBuf('2', strData, strData.Length, ref m_LongCount, GClass0.waitTime);
+            m_ret = StarCardPrinterDriver.SettingTrackBuf('2', strData, strData.Length, ref m_LongCount, StarCardPrinterDriver.waitTime);
             if (m_ret == 0)
             {
-                m_ret = GClass0.WriteTrack('1', 2, ref m_LongCount, GClass0.waitTime);
+                m_ret = StarCardPrinterDriver.WriteTrack('1', 2, ref m_LongCount, StarCardPrinterDriver.waitTime);
             }
-            GClass0.DischargeCard(1, ref m_LongCount, GClass0.waitTime);
-            GClass0.CloseCom(GClass0.bComId);
+            StarCardPrinterDriver.DischargeCard(1, ref m_LongCount, StarCardPrinterDriver.waitTime);
+            StarCardPrinterDriver.CloseCom(StarCardPrinterDriver.bComId);
             return m_ret == 0 ? 0 : (m_ret == StatusFailed ? -1 : -10);
         }
 

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace JaldaLio.FormsMember
 {
-    internal static class GClass0
+    internal static class StarCardPrinterDriver
     {
         private const int StatusFailed = 36992;
 
