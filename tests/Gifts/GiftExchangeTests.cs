@@ -112,7 +112,7 @@ namespace JaldaLio.Tests.Gifts
             using (var form = new ExchangHistory())
             {
                 form.Show();
-                DataGridView grid = FormDriver.Get<DataGridView>(form, "ddNcPeOfG");
+                DataGridView grid = FormDriver.Get<DataGridView>(form, "dataGridView_Exchange");
                 Assert.Equal(3, grid.Rows.Count);
                 var search = FormDriver.Get<JaldaLio.Controls.ZenrarenSearchMember>(form, "searchMember");
                 search.CardID = "G300";

@@ -28,7 +28,7 @@ namespace JaldaLio.frmGiftExchange
 
         private ZenrarenButtonEx buttonX1;
         private JaldaLio.ZENRARENControls.ZENRARENGroupBox groupBox_Query;
-        private DataGridView ddNcPeOfG;
+        private DataGridView dataGridView_Exchange;
         private DataGridViewTextBoxColumn Column_ID;
         private DataGridViewTextBoxColumn Column1;
         private DataGridViewTextBoxColumn Column2;
@@ -52,7 +52,7 @@ namespace JaldaLio.frmGiftExchange
             {
                 // Values must stay in the grid's column order: ID, card, name, gift, points,
                 // quantity, time.
-                ddNcPeOfG.Rows.Add(new[]
+                dataGridView_Exchange.Rows.Add(new[]
                 {dataRow["ID"].ToString(), dataRow["MemCardID"], dataRow["MemName"], dataRow["GoodsName"].ToString(), dataRow["Point"].ToString(), dataRow["Number"].ToString(), dataRow["CreateTime"].ToString()});
             }
             // Clear the designer placeholder text so the label shows nothing until a member lookup
@@ -110,7 +110,7 @@ namespace JaldaLio.frmGiftExchange
         {
             // Rows are cleared before the lookup, so a member with no redemptions leaves the grid
             // empty instead of still showing the full list from Load.
-            ddNcPeOfG.Rows.Clear();
+            dataGridView_Exchange.Rows.Clear();
             // The same card ID is passed for all three query arguments, so the report is narrowed
             // to the selected member's card.
             DataTable dataTable = new ExchangLog().GetReportList(searchMember.CardID, searchMember.CardID,
@@ -119,7 +119,7 @@ namespace JaldaLio.frmGiftExchange
             {
                 foreach (DataRow dataRow in dataTable.Rows)
                 {
-                    ddNcPeOfG.Rows.Add(new[]
+                    dataGridView_Exchange.Rows.Add(new[]
                     {dataRow["ID"].ToString(), dataRow["MemCardID"], dataRow["MemName"], dataRow["GoodsName"].ToString(), dataRow["Point"].ToString(), dataRow["Number"].ToString(), dataRow["CreateTime"].ToString()});
                 }
                 // Hide the note that an earlier empty lookup may have left visible.
@@ -156,7 +156,7 @@ namespace JaldaLio.frmGiftExchange
             groupBox_Query = new JaldaLio.ZENRARENControls.ZENRARENGroupBox();
             searchMember = new ZenrarenSearchMember();
             buttonX1 = new ZenrarenButtonEx();
-            ddNcPeOfG = new DataGridView();
+            dataGridView_Exchange = new DataGridView();
             Column_ID = new DataGridViewTextBoxColumn();
             Column1 = new DataGridViewTextBoxColumn();
             Column2 = new DataGridViewTextBoxColumn();
@@ -167,7 +167,7 @@ namespace JaldaLio.frmGiftExchange
             label_Result = new Label();
             panelEx1.SuspendLayout();
             groupBox_Query.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize) (ddNcPeOfG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (dataGridView_Exchange)).BeginInit();
             SuspendLayout();
             // 
             // panelEx1
@@ -175,7 +175,7 @@ namespace JaldaLio.frmGiftExchange
             panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
             panelEx1.ColorSchemeStyle = eDotNetBarStyle.StyleManagerControlled;
             panelEx1.Controls.Add(groupBox_Query);
-            panelEx1.Controls.Add(ddNcPeOfG);
+            panelEx1.Controls.Add(dataGridView_Exchange);
             panelEx1.Controls.Add(label_Result);
             panelEx1.DisabledBackColor = System.Drawing.Color.Empty;
             panelEx1.Dock = DockStyle.Fill;
@@ -244,23 +244,23 @@ namespace JaldaLio.frmGiftExchange
             buttonX1.TabIndex = 5;
             buttonX1.Text = "退出";
             // 
-            // ddNcPeOfG
+            // dataGridView_Exchange
             // 
-            ddNcPeOfG.AllowUserToAddRows = false;
-            ddNcPeOfG.AllowUserToDeleteRows = false;
-            ddNcPeOfG.BackgroundColor = System.Drawing.Color.White;
-            ddNcPeOfG.BorderStyle = BorderStyle.Fixed3D;
-            ddNcPeOfG.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            ddNcPeOfG.Columns.AddRange(Column_ID, Column1, Column2, Column_GoodsName, Column_Point, Column_Num,
+            dataGridView_Exchange.AllowUserToAddRows = false;
+            dataGridView_Exchange.AllowUserToDeleteRows = false;
+            dataGridView_Exchange.BackgroundColor = System.Drawing.Color.White;
+            dataGridView_Exchange.BorderStyle = BorderStyle.Fixed3D;
+            dataGridView_Exchange.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridView_Exchange.Columns.AddRange(Column_ID, Column1, Column2, Column_GoodsName, Column_Point, Column_Num,
                 Column_Time);
-            ddNcPeOfG.Location = new Point(12, 100);
-            ddNcPeOfG.Name = "ddNcPeOfG";
-            ddNcPeOfG.ReadOnly = true;
-            ddNcPeOfG.RowHeadersWidth = 20;
-            ddNcPeOfG.RowTemplate.Height = 23;
-            ddNcPeOfG.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            ddNcPeOfG.Size = new Size(810, 473);
-            ddNcPeOfG.TabIndex = 8;
+            dataGridView_Exchange.Location = new Point(12, 100);
+            dataGridView_Exchange.Name = "dataGridView_Exchange";
+            dataGridView_Exchange.ReadOnly = true;
+            dataGridView_Exchange.RowHeadersWidth = 20;
+            dataGridView_Exchange.RowTemplate.Height = 23;
+            dataGridView_Exchange.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dataGridView_Exchange.Size = new Size(810, 473);
+            dataGridView_Exchange.TabIndex = 8;
             // 
             // Column_ID
             // 
@@ -330,7 +330,7 @@ namespace JaldaLio.frmGiftExchange
             panelEx1.ResumeLayout(false);
             panelEx1.PerformLayout();
             groupBox_Query.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize) (ddNcPeOfG)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (dataGridView_Exchange)).EndInit();
             ResumeLayout(false);
         }
 

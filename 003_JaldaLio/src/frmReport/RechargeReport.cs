@@ -28,7 +28,7 @@ namespace JaldaLio.frmReport
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private System.Windows.Forms.Label lbl_CardPayMoney_Recharge;
         private JaldaLio.ZENRARENControls.ZENRARENGroupBox myGroupBox5;
-        private System.Windows.Forms.Label ksMoeRaMU;
+        private System.Windows.Forms.Label lbl_NoData_Recharge;
         private System.Windows.Forms.DataGridView dgvRechargeList;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
@@ -248,11 +248,11 @@ namespace JaldaLio.frmReport
             if (DataSetlist.Tables[0].Rows.Count > 0)
             {
                 // The no-data label is shown only when the query returns no rows.
-                ksMoeRaMU.Visible = false;
+                lbl_NoData_Recharge.Visible = false;
             }
             else
             {
-                ksMoeRaMU.Visible = true;
+                lbl_NoData_Recharge.Visible = true;
             }
 
             foreach (DataRow dr in DataSetlist.Tables[0].Rows)
@@ -459,7 +459,7 @@ namespace JaldaLio.frmReport
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
             this.lbl_CardPayMoney_Recharge = new System.Windows.Forms.Label();
             this.myGroupBox5 = new JaldaLio.ZENRARENControls.ZENRARENGroupBox();
-            this.ksMoeRaMU = new System.Windows.Forms.Label();
+            this.lbl_NoData_Recharge = new System.Windows.Forms.Label();
             this.dgvRechargeList = new System.Windows.Forms.DataGridView();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -550,7 +550,7 @@ namespace JaldaLio.frmReport
             | System.Windows.Forms.AnchorStyles.Right)));
             this.myGroupBox5.BackColor = System.Drawing.Color.Transparent;
             this.myGroupBox5.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
-            this.myGroupBox5.Controls.Add(this.ksMoeRaMU);
+            this.myGroupBox5.Controls.Add(this.lbl_NoData_Recharge);
             this.myGroupBox5.Controls.Add(this.dgvRechargeList);
             this.myGroupBox5.Location = new System.Drawing.Point(12, 110);
             this.myGroupBox5.Name = "myGroupBox5";
@@ -558,15 +558,15 @@ namespace JaldaLio.frmReport
             this.myGroupBox5.TabIndex = 27;
             this.myGroupBox5.TabStop = false;
             // 
-            // ksMoeRaMU
+            // lbl_NoData_Recharge
             // 
-            this.ksMoeRaMU.AutoSize = true;
-            this.ksMoeRaMU.BackColor = System.Drawing.Color.White;
-            this.ksMoeRaMU.Location = new System.Drawing.Point(383, 195);
-            this.ksMoeRaMU.Name = "ksMoeRaMU";
-            this.ksMoeRaMU.Size = new System.Drawing.Size(83, 20);
-            this.ksMoeRaMU.TabIndex = 3;
-            this.ksMoeRaMU.Text = "暂无信息......";
+            this.lbl_NoData_Recharge.AutoSize = true;
+            this.lbl_NoData_Recharge.BackColor = System.Drawing.Color.White;
+            this.lbl_NoData_Recharge.Location = new System.Drawing.Point(383, 195);
+            this.lbl_NoData_Recharge.Name = "lbl_NoData_Recharge";
+            this.lbl_NoData_Recharge.Size = new System.Drawing.Size(83, 20);
+            this.lbl_NoData_Recharge.TabIndex = 3;
+            this.lbl_NoData_Recharge.Text = "暂无信息......";
             // 
             // dgvRechargeList
             // 
