@@ -20,17 +20,17 @@ namespace JaldaLio.FormsMember
         /// <summary>
         /// 消费的交易类型
         /// </summary>
-        public static Dictionary<string, string> dictionary_2 = null;
+        public static Dictionary<string, string> dictionaryOrderType = null;
 
         /// <summary>
         /// 消费计费类型
         /// </summary>
-        public static Dictionary<int, string> dictionary_3 = null;
+        public static Dictionary<int, string> dictionaryBillingType = null;
 
         /// <summary>
         /// 场地所在场地状态
         /// </summary>
-        public static Dictionary<int, string> dictionary_4 = null;
+        public static Dictionary<int, string> dictionaryAreaStatus = null;
 
         /// <summary>
         /// Runs once before first use of any table, so every table is filled before callers read it
@@ -82,31 +82,31 @@ namespace JaldaLio.FormsMember
 
 
             //定义消费交易类型
-            dictionary_2 = new Dictionary<string, string>();
+            dictionaryOrderType = new Dictionary<string, string>();
             // Codes 4 to 7 are absent here.
-            dictionary_2.Add("0", "储值消费");
-            dictionary_2.Add("1", "计次消费");
-            dictionary_2.Add("2", "产品退货");
-            dictionary_2.Add("3", "快速消费");
-            dictionary_2.Add("8", "积分返现");
-            dictionary_2.Add("9", "计时消费");
-            dictionary_2.Add("10", "开台消费");
+            dictionaryOrderType.Add("0", "储值消费");
+            dictionaryOrderType.Add("1", "计次消费");
+            dictionaryOrderType.Add("2", "产品退货");
+            dictionaryOrderType.Add("3", "快速消费");
+            dictionaryOrderType.Add("8", "积分返现");
+            dictionaryOrderType.Add("9", "计时消费");
+            dictionaryOrderType.Add("10", "开台消费");
 
 
             //定义消费计费类型
-            dictionary_3 = new Dictionary<int, string>();
+            dictionaryBillingType = new Dictionary<int, string>();
             // Keys are ints, unlike the string keys of the tables above.
-            dictionary_3.Add(1, "按一个计费单位计费");
-            dictionary_3.Add(2, "不进行计费");
-            dictionary_3.Add(3, "按计费时间片进行计费");
+            dictionaryBillingType.Add(1, "按一个计费单位计费");
+            dictionaryBillingType.Add(2, "不进行计费");
+            dictionaryBillingType.Add(3, "按计费时间片进行计费");
 
             //定义场地所在场地状态
-            dictionary_4 = new Dictionary<int, string>();
+            dictionaryAreaStatus = new Dictionary<int, string>();
             // Room states run from 0 to 3.
-            dictionary_4.Add(0, "空闲");
-            dictionary_4.Add(1, "占用");
-            dictionary_4.Add(2, "预定");
-            dictionary_4.Add(3, "停用");
+            dictionaryAreaStatus.Add(0, "空闲");
+            dictionaryAreaStatus.Add(1, "占用");
+            dictionaryAreaStatus.Add(2, "预定");
+            dictionaryAreaStatus.Add(3, "停用");
 
         }//end of 构造函数
     }//end of 定义交易类型

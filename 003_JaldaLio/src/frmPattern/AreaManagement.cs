@@ -234,9 +234,9 @@ namespace JaldaLio.frmPattern
                 // handler reads them by these same names.
                 dgvr.Cells["colAreaName"].Value = dr["AreaCode"].ToString();
                 dgvr.Cells["colAreaClass"].Value = dr["AreaName"].ToString();
-                // AreaStatus has to be a key of PaymentType.dictionary_4, and AreaRent has to
+                // AreaStatus has to be a key of PaymentType.dictionaryAreaStatus, and AreaRent has to
                 // parse as a number, or the row fails to bind.
-                dgvr.Cells["AreaStatus"].Value = PaymentType.dictionary_4[Convert.ToInt32(dr["AreaStatus"].ToString())];
+                dgvr.Cells["AreaStatus"].Value = PaymentType.dictionaryAreaStatus[Convert.ToInt32(dr["AreaStatus"].ToString())];
                 // The stored flag "1" is shown as "有"; the double-click handler reads that same
                 // text back to choose the rent radio button.
                 dgvr.Cells["IsExistRent"].Value = dr["IsExistRent"].ToString().Equals("1") ? "有" : "无";
