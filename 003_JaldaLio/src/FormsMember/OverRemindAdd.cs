@@ -20,7 +20,7 @@ namespace JaldaLio.FormsMember
     public class OverRemindAdd : KeyShortcutForm
     {
         public string CurrentCardID;
-        private OverHandler overHandler_0;
+        private OverHandler overHandler;
         public TempRemind CurrentItem;
         private IContainer components;
         private PanelEx panelEx1;
@@ -43,15 +43,15 @@ namespace JaldaLio.FormsMember
         {
             add
             {
-                this.overHandler_0 = (OverHandler)Delegate.Combine(this.overHandler_0, value);
+                this.overHandler = (OverHandler)Delegate.Combine(this.overHandler, value);
             }
             remove
             {
-                this.overHandler_0 = (OverHandler)Delegate.Remove(this.overHandler_0, value);
+                this.overHandler = (OverHandler)Delegate.Remove(this.overHandler, value);
             }
         }
 
-        private void method_5()
+        private void BindRemindTypes()
         {
             DataTable table = new DataTable();
             table.Columns.Add("ID", typeof(int));
@@ -72,12 +72,12 @@ namespace JaldaLio.FormsMember
         private void OverRemindAdd_Load(object sender, EventArgs e)
         {
             base.Text = "到期提醒设置";
-            this.method_5();
+            this.BindRemindTypes();
             if (this.CurrentItem != null)
             {
                 this.TextBox_PastTime.Text = this.CurrentItem.RemindruleInfo.Date;
                 this.txtRemindContent.Text = this.CurrentItem.RemindruleInfo.Content;
-                // Selecting by value needs the DataSource from method_5 to be bound first; a
+                // Selecting by value needs the DataSource from BindRemindTypes to be bound first; a
                 // TypeID missing from the list leaves the selection unchanged.
                 this.cbxRemind.SelectedValue = this.CurrentItem.RemindruleInfo.TypeID;
             }
@@ -98,7 +98,7 @@ namespace JaldaLio.FormsMember
                 ModelRemindRule remindRuleInfo = new ModelRemindRule(this.cbxRemind.Text, noteText, this.CurrentCardID, 0, this.TextBox_PastTime.Text, "", "", int.Parse(this.cbxRemind.SelectedValue.ToString()));
                 // With no subscriber to over, confirming does nothing: CurrentItem is not created
                 // or updated and the dialog stays open.
-                if (this.overHandler_0 != null)
+                if (this.overHandler != null)
                 {
                     if (this.CurrentItem == null)
                     {
@@ -114,14 +114,14 @@ namespace JaldaLio.FormsMember
                         }
                         this.CurrentItem.RemindruleInfo = remindRuleInfo;
                     }
-                    this.overHandler_0(this.CurrentItem);
+                    this.overHandler(this.CurrentItem);
                 }
             }
         }
 
-        private void method_6()
+        private void ReloadRemindTypes()
         {
-            this.method_5();
+            this.BindRemindTypes();
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -129,7 +129,7 @@ namespace JaldaLio.FormsMember
             frmRemindType type = new frmRemindType();
             // The type list is reloaded when the type editor raises remind, so newly added types
             // appear without reopening this dialog; the selection returns to the placeholder.
-            type.remind += new RemindHandler(this.method_6);
+            type.remind += new RemindHandler(this.ReloadRemindTypes);
             type.ShowDialog();
         }
 
