@@ -28,7 +28,7 @@ namespace JaldaLio.FormsMember
         /// <summary>
         /// The member IDs checked in the list, each followed by a comma.
         /// </summary>
-        public void method_0(string idList)
+        public void SetMemIdList(string idList)
         {
             memIdList = idList;
         }
@@ -36,7 +36,7 @@ namespace JaldaLio.FormsMember
         /// <summary>
         /// The list's reload, run once the recharge is saved.
         /// </summary>
-        public void method_1(RefreshHandler handler)
+        public void AddMemListRefresh(RefreshHandler handler)
         {
             memListRefresh += handler;
         }

@@ -68,10 +68,10 @@ namespace JaldaLio.FormsMember
                 if (text2.Length > 0)
                 {
                     MemBatchRecharge memBatchRecharge = new MemBatchRecharge();
-                    memBatchRecharge.method_0(text2);
+                    memBatchRecharge.SetMemIdList(text2);
                     // RefreshList is passed as the refresh callback so the batch dialog can reload
                     // this list.
-                    memBatchRecharge.method_1(new RefreshHandler(this.RefreshList));
+                    memBatchRecharge.AddMemListRefresh(new RefreshHandler(this.RefreshList));
                     memBatchRecharge.ShowDialog();
                     return;
                 }
