@@ -308,7 +308,7 @@ namespace JaldaLio.Tests
             try
             {
                 var batch = new MemBatchPayPerRecharge("R401,R402,");
-                batch.method_0(() => refreshed = true);
+                batch.AddMemListRefresh(() => refreshed = true);
                 batch.Show();
                 Assert.Equal(new[] { "请先选择充次项目" }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(batch, "button_Save_Click")));
 

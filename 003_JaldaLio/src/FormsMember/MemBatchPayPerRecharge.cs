@@ -55,7 +55,7 @@ namespace JaldaLio.FormsMember
         /// <summary>
         /// The member list hands in its reload here; it runs once the batch is saved.
         /// </summary>
-        public void method_0(RefreshHandler handler)
+        public void AddMemListRefresh(RefreshHandler handler)
         {
             this.MemListRefresh += handler;
         }

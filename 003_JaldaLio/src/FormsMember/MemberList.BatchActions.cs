@@ -97,7 +97,7 @@ namespace JaldaLio.FormsMember
                 if (text2.Length > 0)
                 {
                     MemBatchPayPerRecharge memBatchPayPerRecharge = new MemBatchPayPerRecharge(text2);
-                    memBatchPayPerRecharge.method_0(new RefreshHandler(this.RefreshList));
+                    memBatchPayPerRecharge.AddMemListRefresh(new RefreshHandler(this.RefreshList));
                     memBatchPayPerRecharge.ShowDialog(this);
                     return;
                 }
