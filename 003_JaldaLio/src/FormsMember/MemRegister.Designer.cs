@@ -41,15 +41,15 @@ namespace JaldaLio.FormsMember
                 string customercode = this.dataGridView_List.SelectedRows[0].Cells[0].Value.ToString();
 
                 int index = 0;
-                for (; index < bumYyYePx4.Count; index++)
+                for (; index < m_countInfoList.Count; index++)
                 {
-                    if (bumYyYePx4[index].Guid == customercode)
+                    if (m_countInfoList[index].Guid == customercode)
                     {
                         break;
                     }
                 }
 
-                this.bumYyYePx4.RemoveAt(index);
+                this.m_countInfoList.RemoveAt(index);
 
                 this.RefreshCountList();
             }

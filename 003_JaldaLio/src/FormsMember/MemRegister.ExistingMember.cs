@@ -34,7 +34,7 @@ namespace JaldaLio.FormsMember
 			foreach (ModelRemindRule item in listReule)
 			{
 				TempRemind item2 = new TempRemind(item);
-				this.list_1.Add(item2);
+				this.m_remindList.Add(item2);
 			}
 			this.BindRemindList();
 			// The list height and hidden link labels are set after filling.
@@ -48,11 +48,11 @@ namespace JaldaLio.FormsMember
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BindRemindList()
 		{
-			// Rebuilds the grid from list_1 each time, so repeat calls do not duplicate rows.
+			// Rebuilds the grid from m_remindList each time, so repeat calls do not duplicate rows.
 			this.dgvOverList.Rows.Clear();
-			for (int i = 0; i < this.list_1.Count; i++)
+			for (int i = 0; i < this.m_remindList.Count; i++)
 			{
-				TempRemind tempRemind = this.list_1[i];
+				TempRemind tempRemind = this.m_remindList[i];
 				this.dgvOverList.Rows.Add(tempRemind.Guid, tempRemind.RemindruleInfo.Title, tempRemind.RemindruleInfo.Date, tempRemind.RemindruleInfo.Content);
 			}
 		}

@@ -54,7 +54,7 @@ namespace JaldaLio.FormsMember
                 this.dgvOverList.Rows.Clear();
                 // A fresh list drops the previous member's pending count cards, so they are not
                 // saved with the next member.
-                bumYyYePx4 = new List<TempCountInfo>();
+                m_countInfoList = new List<TempCountInfo>();
             }
             else
             {

@@ -18,16 +18,16 @@ namespace JaldaLio.FormsMember
             // by hand.
             if (this.ComboBox_RActivity.SelectedIndex == 0)
             {
-                this.modelActivityRule_0 = null;
+                this.selectedActivityRule = null;
                 this.textBox_RGiveMoney.ReadOnly = false;
             }
             else
             {
                 // Each combo item is a DictionaryEntry whose Value holds the rule id as text;
                 // int.Parse throws if it is not an integer.
-                this.modelActivityRule_0 = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_RActivity.SelectedItem).Value.ToString()));
+                this.selectedActivityRule = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_RActivity.SelectedItem).Value.ToString()));
                 // Reach, Gave and IsDouble are read from the rule's XML, as the recharge window does.
-                this.modelActivityRule_0.RuleXMLCastRules();
+                this.selectedActivityRule.RuleXMLCastRules();
                 // While a promotion is chosen, the gift amount is locked so only the rule can set
                 // it.
                 this.textBox_RGiveMoney.ReadOnly = true;
@@ -233,14 +233,14 @@ namespace JaldaLio.FormsMember
             bool found;
             // An empty grid with a non-empty list means the grid was cleared elsewhere, so the
             // list is cleared to match.
-            if (this.dataGridView_List.Rows.Count == 0 && this.bumYyYePx4.Count != 0)
+            if (this.dataGridView_List.Rows.Count == 0 && this.m_countInfoList.Count != 0)
             {
-                this.bumYyYePx4.Clear();
+                this.m_countInfoList.Clear();
             }
             found = false;
-            for (int num = 0; num < this.bumYyYePx4.Count; num++)
+            for (int num = 0; num < this.m_countInfoList.Count; num++)
             {
-                TempCountInfo item = this.bumYyYePx4[num];
+                TempCountInfo item = this.m_countInfoList[num];
                 // Items are keyed by Guid: a matching Guid updates the entry in place rather than
                 // adding a duplicate.
                 if (item.Guid == countInfo.Guid)
@@ -253,7 +253,7 @@ namespace JaldaLio.FormsMember
             }
             if (!found)
             {
-                this.bumYyYePx4.Add(countInfo);
+                this.m_countInfoList.Add(countInfo);
             }
             this.RefreshCountList();
         }
@@ -263,9 +263,9 @@ namespace JaldaLio.FormsMember
         {
             // The grid is rebuilt from the list each time, so row order follows list order.
             this.dataGridView_List.Rows.Clear();
-            for (int num = 0; num < this.bumYyYePx4.Count; num++)
+            for (int num = 0; num < this.m_countInfoList.Count; num++)
             {
-                TempCountInfo tempCountInfo = this.bumYyYePx4[num];
+                TempCountInfo tempCountInfo = this.m_countInfoList[num];
                 this.dataGridView_List.Rows.Add(new object[]
                 {
                     tempCountInfo.Guid,
@@ -282,9 +282,9 @@ namespace JaldaLio.FormsMember
         [MethodImpl(MethodImplOptions.NoInlining)]
         private TempCountInfo FindCountInfo(string guid)
         {
-            for (int num = 0; num < this.bumYyYePx4.Count; num++)
+            for (int num = 0; num < this.m_countInfoList.Count; num++)
             {
-                TempCountInfo tempCountInfo = this.bumYyYePx4[num];
+                TempCountInfo tempCountInfo = this.m_countInfoList[num];
                 if (tempCountInfo.Guid == guid)
                 {
                     return tempCountInfo;

@@ -187,9 +187,9 @@ namespace JaldaLio.FormsMember
         {
             // Returns the reminder whose Guid matches, or null when none does, which opens the
             // editor with no current item.
-            for (int i = 0; i < list_1.Count; i++)
+            for (int i = 0; i < m_remindList.Count; i++)
             {
-                TempRemind TempRemind = list_1[i];
+                TempRemind TempRemind = m_remindList[i];
                 if (TempRemind.Guid == guid)
                 {
                     return TempRemind;
@@ -241,24 +241,24 @@ namespace JaldaLio.FormsMember
         /// <summary>
         /// 添加或更新过期提醒
         /// </summary>
-        /// <param name="tempRemind_0"></param>
-        private void SaveRemind(TempRemind tempRemind_0)
+        /// <param name="remind"></param>
+        private void SaveRemind(TempRemind remind)
         {
             bool flag = true;
             // Reminders are kept unique by Guid: a match takes the edited rule in place, and only
             // an unseen reminder is appended.
-            for (int i = 0; i < this.list_1.Count; i++)
+            for (int i = 0; i < this.m_remindList.Count; i++)
             {
-                TempRemind TempRemind = list_1[i];
-                if (TempRemind.Guid == tempRemind_0.Guid)
+                TempRemind TempRemind = m_remindList[i];
+                if (TempRemind.Guid == remind.Guid)
                 {
                     flag = false;
-                    TempRemind.RemindruleInfo = tempRemind_0.RemindruleInfo;
+                    TempRemind.RemindruleInfo = remind.RemindruleInfo;
                 }
             }
             if (flag)
             {
-                this.list_1.Add(tempRemind_0);
+                this.m_remindList.Add(remind);
             }
             // The list is rebound after every save, whether it was an update or an add.
             this.BindRemindList();
@@ -294,19 +294,19 @@ namespace JaldaLio.FormsMember
             decimal.TryParse(this.textBox_RMoney.Text.Replace("￥", ""), out rechargeMoney);
             // Reach must be above zero, which keeps the IsDouble 1 division from dividing by zero;
             // a rule with zero or negative Reach adds nothing.
-            if (modelActivityRule_0 != null && modelActivityRule_0.Reach > 0M)
+            if (selectedActivityRule != null && selectedActivityRule.Reach > 0M)
             {
-                if (this.modelActivityRule_0.IsDouble == 1)
+                if (this.selectedActivityRule.IsDouble == 1)
                 {
                     // IsDouble 1 scales per full step: the quotient is cut to an int before
                     // multiplying, so a recharge of 250 with Reach 100 and Gave 20
                     // gives 2 × 20 = 40. Any other IsDouble pays the flat Gave once the
                     // recharge reaches Reach.
-                    bonus = decimal.Multiply(decimal.ToInt32(decimal.Divide(rechargeMoney, this.modelActivityRule_0.Reach)), this.modelActivityRule_0.Gave);
+                    bonus = decimal.Multiply(decimal.ToInt32(decimal.Divide(rechargeMoney, this.selectedActivityRule.Reach)), this.selectedActivityRule.Gave);
                 }
-                else if (rechargeMoney >= modelActivityRule_0.Reach)
+                else if (rechargeMoney >= selectedActivityRule.Reach)
                 {
-                    bonus = modelActivityRule_0.Gave;
+                    bonus = selectedActivityRule.Gave;
                 }
             }
             // The second rule is added on top of the first rather than replacing it, so both rules
@@ -337,15 +337,15 @@ namespace JaldaLio.FormsMember
         private void ShowActivityRules()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            if (this.modelActivityRule_0 != null)
+            if (this.selectedActivityRule != null)
             {
-                stringBuilder.Append(this.modelActivityRule_0.Title + " ");
-                stringBuilder.Append("充值 " + modelActivityRule_0.Reach + " ");
-                stringBuilder.Append("赠送 " + this.modelActivityRule_0.Gave + " ");
+                stringBuilder.Append(this.selectedActivityRule.Title + " ");
+                stringBuilder.Append("充值 " + selectedActivityRule.Reach + " ");
+                stringBuilder.Append("赠送 " + this.selectedActivityRule.Gave + " ");
                 // Only the first rule seeds the default recharge and bonus boxes; the second rule
                 // is only listed in the message.
-                this.textBox_RMoney.Text = this.modelActivityRule_0.Reach.ToString("0.00");
-                this.textBox_RGiveMoney.Text = this.modelActivityRule_0.Gave.ToString("0.00");
+                this.textBox_RMoney.Text = this.selectedActivityRule.Reach.ToString("0.00");
+                this.textBox_RGiveMoney.Text = this.selectedActivityRule.Gave.ToString("0.00");
             }
             if (this.modelActivityRule_1 != null)
             {

@@ -137,7 +137,7 @@ namespace JaldaLio.FormsMember
             model.v_zhiwen2 = fingerprintSecondData;
             model.v_zhiwen3 = fingerprintThirdData;
             List<ModelRemindRule> remindRules = new List<ModelRemindRule>();
-            foreach (TempRemind remind in list_1)
+            foreach (TempRemind remind in m_remindList)
             {
                 remindRules.Add(remind.RemindruleInfo);
             }
@@ -190,7 +190,7 @@ namespace JaldaLio.FormsMember
             if (isNew)
             {
                 // The count cards bought at registration are booked once the member exists.
-                foreach (TempCountInfo countInfo in bumYyYePx4)
+                foreach (TempCountInfo countInfo in m_countInfoList)
                 {
                     countInfo.CountInfo.CardID = model.CardID;
                     countInfo.RecInfo.CardID = model.CardID;

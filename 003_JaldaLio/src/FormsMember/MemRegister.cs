@@ -36,13 +36,13 @@ namespace JaldaLio.FormsMember
 
         private ModelMemCard m_currentModelMemCardInfo = null;          //外部传入的默认的会员对象（从参照会员处）
 
-        private List<TempCountInfo> bumYyYePx4 = new List<TempCountInfo>();         //本地的计次项目对象
+        private List<TempCountInfo> m_countInfoList = new List<TempCountInfo>();         //本地的计次项目对象
         private RefreshHandler m_refreshHandler;                        //会员登记，修改成功之后触发
         
         private byte[] byteFingerCode;       //会员指纹码       
 
         private string activityDiscount;
-        private ModelActivityRule modelActivityRule_0;
+        private ModelActivityRule selectedActivityRule;
         private ModelActivityRule modelActivityRule_1;
         /// <summary>
         ///外部传入的会员对象
@@ -57,7 +57,7 @@ namespace JaldaLio.FormsMember
 
 
         //会员到达提醒
-        private List<TempRemind> list_1 = new List<TempRemind>();
+        private List<TempRemind> m_remindList = new List<TempRemind>();
         /// <summary>
         /// Subscriptions go through a compare-and-swap loop so that two threads adding or removing
         /// handlers at once cannot lose each other's change. The loop retries until the field still
