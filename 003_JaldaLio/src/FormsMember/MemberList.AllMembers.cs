@@ -16,7 +16,7 @@ namespace JaldaLio.FormsMember
         /// column with those listed in Face_MListField.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_21()
+        private void BuildAllMembersColumns()
         {
             // Names are collected first and removed afterwards, because removing columns while
             // iterating dgvOne.Columns would break the enumeration.
@@ -79,8 +79,8 @@ namespace JaldaLio.FormsMember
                         continue;
                     }
                 }
-                GridField gridField = method_11(str2);
-                // Entries that method_11 cannot resolve are dropped rather than producing an empty
+                GridField gridField = FindGridField(str2);
+                // Entries that FindGridField cannot resolve are dropped rather than producing an empty
                 // column.
                 if (gridField == null)
                 {
@@ -106,7 +106,7 @@ namespace JaldaLio.FormsMember
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_22(DataTable sourceTable)
+        private void BindAllMembersGrid(DataTable sourceTable)
         {
             // Clone copies only the schema. The four code columns become strings while the table
             // is still empty, so they can hold display labels.
@@ -123,7 +123,7 @@ namespace JaldaLio.FormsMember
                     if (column.ColumnName == "LevelID")
                     {
                         // Convert.ToInt32 throws if LevelID is empty or not numeric.
-                        row2[column.ColumnName] = method_13(Convert.ToInt32(row[column.ColumnName].ToString()));
+                        row2[column.ColumnName] = GetLevelName(Convert.ToInt32(row[column.ColumnName].ToString()));
                     }
                     else if (column.ColumnName == "State")
                     {
@@ -154,7 +154,7 @@ namespace JaldaLio.FormsMember
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_26(string condition)
+        private void QueryMembers(string condition)
         {
             // An empty or always-true filter leaves the current list and totals untouched.
             if (condition == "" || condition == " 1=1 ")
@@ -189,14 +189,14 @@ namespace JaldaLio.FormsMember
             labelTotalMemberCount.Text = totalTable.Rows.Count.ToString() + " 人";
             lbl_jifen.Text = num2.ToString() + " 分";
             lbl_Totalyue.Text = num.ToString("0.00") + " 元";
-            method_8(pageTable);
+            BindListGrid(pageTable);
             BindPager();
             DataSet allSet = card.GetList(1000000, m_pageIndex, ref m_recordCount, conditions);
             InitMemberGridFields();
             // Columns must be rebuilt before binding so DataPropertyName matches the converted
             // table.
-            method_21();
-            method_22(allSet.Tables[0]);
+            BuildAllMembersColumns();
+            BindAllMembersGrid(allSet.Tables[0]);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace JaldaLio.FormsMember
             }
         }
 
-        private void method_19(ModelMemCard modelMemCard)
+        private void ShowSelectedMember(ModelMemCard modelMemCard)
         {
             // Both counters are reset before RefreshList reloads the list with the new filter.
             this.m_pageIndex = 0;
@@ -37,7 +37,7 @@ namespace JaldaLio.FormsMember
 
         private void searchMember1_EventMemberSelected(ModelMemCard selectedMemInfo)
         {
-            method_19(selectedMemInfo);
+            ShowSelectedMember(selectedMemInfo);
         }
 
         /// <summary>

@@ -172,7 +172,7 @@ namespace JaldaLio.FormsMember
 
                 case "toolStripMenuItem_Zero":
                     //调用会员归零
-                    method_17();
+                    ResetQueriedMemberPoints();
                     return;
 
                 case "ToolStripMenuItem_Order":

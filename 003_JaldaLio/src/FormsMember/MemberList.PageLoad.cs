@@ -14,7 +14,7 @@ namespace JaldaLio.FormsMember
     public partial class MemberList : KeyShortcutForm
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_6()
+        private void LoadMemberPage()
         {
             MemCard card = new MemCard();
             string[] str = new string[] { this.m_queryWhere };
@@ -45,20 +45,20 @@ namespace JaldaLio.FormsMember
             this.labelTotalMemberCount.Text = allMemberFun.Rows.Count.ToString() + " 人";
             this.lbl_jifen.Text = totalPoint.ToString() + " 分";
             this.lbl_Totalyue.Text = num3.ToString("0.00") + " 元";
-            // The columns are rebuilt before method_8 sets RowCount, so the grid is sized against
+            // The columns are rebuilt before BindListGrid sets RowCount, so the grid is sized against
             // its final column set.
             this.InitMemberGridFields();
-            this.method_9();
-            this.method_8(allMemberFun);
+            this.BuildListColumns();
+            this.BindListGrid(allMemberFun);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string method_13(int int_3)
+        private string GetLevelName(int levelID)
         {
             // The level name of the given level ID, from the levels loaded for the tree.
             foreach (ModelCardLevel level in this.m_cardLevelList)
             {
-                if (level.ID == int_3)
+                if (level.ID == levelID)
                 {
                     return level.LevelName;
                 }
@@ -67,11 +67,11 @@ namespace JaldaLio.FormsMember
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_8(DataTable dataTable_0)
+        private void BindListGrid(DataTable sourceTable)
         {
             // Clone copies only the schema. The column types below can be changed only while the
             // table holds no rows, so this must happen before any row is added.
-            this.dataTable = dataTable_0.Clone();
+            this.dataTable = sourceTable.Clone();
             if (!this.dataTable.Columns.Contains("CheckBox"))
             {
                 this.dataTable.Columns.Add("CheckBox", Type.GetType("System.Boolean"));
@@ -80,14 +80,14 @@ namespace JaldaLio.FormsMember
             this.dataTable.Columns["State"].DataType = Type.GetType("System.String");
             this.dataTable.Columns["Sex"].DataType = Type.GetType("System.String");
             this.dataTable.Columns["Birthday"].DataType = Type.GetType("System.String");
-            foreach (DataRow row in dataTable_0.Rows)
+            foreach (DataRow row in sourceTable.Rows)
             {
                 DataRow row2 = this.dataTable.NewRow();
-                foreach (DataColumn column in dataTable_0.Columns)
+                foreach (DataColumn column in sourceTable.Columns)
                 {
                     if (column.ColumnName == "LevelID")
                     {
-                        row2[column.ColumnName] = this.method_13(Convert.ToInt32(row[column.ColumnName].ToString()));
+                        row2[column.ColumnName] = this.GetLevelName(Convert.ToInt32(row[column.ColumnName].ToString()));
                     }
                     else if (column.ColumnName == "State")
                     {
@@ -139,13 +139,13 @@ namespace JaldaLio.FormsMember
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private GridField method_11(string string_2)
+        private GridField FindGridField(string fieldName)
         {
             // A linear search that returns the first match. It returns null when no field matches,
             // and the caller then skips the entry.
             foreach (GridField field in this.m_memberGridList)
             {
-                if (field.Field == string_2)
+                if (field.Field == fieldName)
                 {
                     return field;
                 }
@@ -154,7 +154,7 @@ namespace JaldaLio.FormsMember
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_9()
+        private void BuildListColumns()
         {
             // Names are collected first and removed afterwards, because removing columns while
             // enumerating the collection would break the foreach.
@@ -189,7 +189,7 @@ namespace JaldaLio.FormsMember
                 {
                     continue;
                 }
-                GridField field = this.method_11(str);
+                GridField field = this.FindGridField(str);
                 if (field == null)
                 {
                     continue;

@@ -10,7 +10,7 @@ namespace JaldaLio.FormsMember
 {
     public partial class MemberList : KeyShortcutForm
     {
-        private void method_17()
+        private void ResetQueriedMemberPoints()
         {
             if (this.dataGridView_List.Rows.Count < 1)
             {

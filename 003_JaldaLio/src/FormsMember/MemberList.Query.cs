@@ -45,8 +45,8 @@ namespace JaldaLio.FormsMember
             lbl_jifen.Text = TotalPoint.ToString() + " 分";
             lbl_Totalyue.Text = TotalMoney.ToString("0.00") + " 元";
             InitMemberGridFields();
-            method_21();
-            method_22(dtMemCard);
+            BuildAllMembersColumns();
+            BindAllMembersGrid(dtMemCard);
             pager_List.PageSize = 1000000;
             pager_List.CurrentPageIndex = 0;
             pager_List.RecordCount = m_recordCount;

@@ -25,7 +25,7 @@ namespace JaldaLio.FormsMember
                 case "toolStripButton_Add":
                     {
                         MemRegister memRegisterForm = new MemRegister();
-                        memRegisterForm.MemListRefresh += method_6;
+                        memRegisterForm.MemListRefresh += LoadMemberPage;
                         memRegisterForm.ShowDialog(ParentForm);
                         break;
                     }
@@ -235,15 +235,15 @@ namespace JaldaLio.FormsMember
             // The grid is emptied before dataTable is reloaded.
             dataGridView_List.RowCount = 0;
             DataBindHelper.SelectMemberWithTomorrowBrithday(dataTable);
-            method_6();
+            LoadMemberPage();
             BindPager();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGridOrderSet()
         {
-            method_9();
-            method_21();
+            BuildListColumns();
+            BuildAllMembersColumns();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -277,7 +277,7 @@ namespace JaldaLio.FormsMember
         private void btnSel_Click(object sender, EventArgs e)
         {
             MemSearch memSearch = new MemSearch();
-            memSearch.MstrSelected += method_26;
+            memSearch.MstrSelected += QueryMembers;
             // The search form is modeless and owned by this form. Its result comes back through
             // MstrSelected.
             memSearch.Show(this);

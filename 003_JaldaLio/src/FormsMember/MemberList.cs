@@ -158,7 +158,7 @@ namespace JaldaLio.FormsMember
                 toolStripButton_DataExport.Visible = false;
             }
             LoadClassTree();
-            method_6();
+            LoadMemberPage();
             BindPager();
             InitQueryControls();
             searchMemberControl.CardID = "";
