@@ -37,9 +37,9 @@ namespace JaldaLio.frmPattern
             // read the selected row) and updates these fields. Cell 0 must parse as an integer.
             dataGridView_OrderList.ClearSelection();
             dataGridView_OrderList.Rows[e.RowIndex].Selected = true;
-            string_0 = dataGridView_OrderList.Rows[e.RowIndex].Cells[2].Value.ToString();
-            string_1 = dataGridView_OrderList.Rows[e.RowIndex].Cells[1].Value.ToString();
-            this.roFlcmWgl = Convert.ToInt32(dataGridView_OrderList.Rows[e.RowIndex].Cells[0].Value.ToString());
+            selectedCardId = dataGridView_OrderList.Rows[e.RowIndex].Cells[2].Value.ToString();
+            selectedOrderCode = dataGridView_OrderList.Rows[e.RowIndex].Cells[1].Value.ToString();
+            this.selectedOrderId = Convert.ToInt32(dataGridView_OrderList.Rows[e.RowIndex].Cells[0].Value.ToString());
             if (e.Button == MouseButtons.Right)
             {
                 string Mark = dataGridView_OrderList.Rows[e.RowIndex].Cells[9].Value.ToString();

@@ -22,8 +22,8 @@ namespace JaldaLio.frmPattern
         private DataGridView dataGridView1;
         private Pager pager_List;
         private ContextMenuStrip contextMenuStrip_Right;
-        private BackgroundWorker backgroundWorker_0;
-        private FormStateDiagram formStateDiagram_0;
+        private BackgroundWorker exportWorker;
+        private FormStateDiagram exportProgressForm;
 
         public ConsumeHistory()
         {
@@ -54,8 +54,8 @@ namespace JaldaLio.frmPattern
             pager_List = new Pager { Name = "pager_List", Location = new Point(8, 375) };
             pager_List.EventPaging += pager_List_EventPaging;
             contextMenuStrip_Right = new ContextMenuStrip(components) { Name = "contextMenuStrip_Right" };
-            backgroundWorker_0 = new BackgroundWorker();
-            formStateDiagram_0 = new FormStateDiagram();
+            exportWorker = new BackgroundWorker();
+            exportProgressForm = new FormStateDiagram();
             btnQuery.Click += btnQuery_Click;
             txtCardNumber.KeyDown += txtCardNumber_KeyDown_1;
             dataGridView_OrderList.CellDoubleClick += dataGridView_OrderList_CellDoubleClick;

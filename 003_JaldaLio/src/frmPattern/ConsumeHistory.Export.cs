@@ -22,7 +22,7 @@ namespace JaldaLio.frmPattern
         {
             HSSFWorkbook workbook1 = new HSSFWorkbook();
             ISheet sheet1;
-            if (this.int_1 == 3)
+            if (this.exportType == 3)
             {
                 sheet1 = workbook1.CreateSheet("会员列表");
             }
@@ -30,8 +30,8 @@ namespace JaldaLio.frmPattern
             {
                 sheet1 = workbook1.CreateSheet("订单详情");
             }
-            int rowCount = this.dataGridView_0.Rows.Count;
-            int columnCount = this.dataGridView_0.Columns.Count;
+            int rowCount = this.exportGrid.Rows.Count;
+            int columnCount = this.exportGrid.Columns.Count;
             ICellStyle headerStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.Green.Index, 12, 1);
             ICellStyle rowStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.White.Index, 12, 255);
             ICellStyle detailStyle = NPOIExcel.CreateCellStyle(workbook1, HSSFColor.Grey25Percent.Index, 12, 255);
@@ -39,7 +39,7 @@ namespace JaldaLio.frmPattern
             int rowIndex = 0;
             int gridRowIndex = 0;
             IRow headerRow = sheet1.CreateRow(0);
-            foreach (DataGridViewRow gridRow in this.dataGridView_0.Rows)
+            foreach (DataGridViewRow gridRow in this.exportGrid.Rows)
             {
                 // Sheet row 0 holds the headers, so data starts at rowIndex + 1. rowIndex also
                 // counts item rows, so each order lands below the item lines of the one before it.
@@ -47,7 +47,7 @@ namespace JaldaLio.frmPattern
                 // Percent of grid rows written. For example, rowIndex 2 of 8 rows gives 3 / 8 *
                 // 100 = 37.
                 int progress = (int)(((double)(rowIndex + 1)) / ((double)rowCount) * 100.0);
-                this.backgroundWorker_0.ReportProgress(progress);
+                this.exportWorker.ReportProgress(progress);
                 // Grid column 0 is never exported. Sheet columns shift left by one, so grid column
                 // 1 goes in sheet column 0.
                 for (int col = 1; col < columnCount; col++)
@@ -58,18 +58,18 @@ namespace JaldaLio.frmPattern
                         ICell headerCell = headerRow.CreateCell(col - 1);
                         // NPOI widths are in 1/256 of a character, so 3840 is 15 characters.
                         sheet1.SetColumnWidth(col - 1, 3840);
-                        headerCell.SetCellValue(this.dataGridView_0.Columns[col].HeaderText);
+                        headerCell.SetCellValue(this.exportGrid.Columns[col].HeaderText);
                         headerCell.CellStyle = headerStyle;
                     }
                     ICell cell = row.CreateCell(col - 1);
                     cell.CellStyle = rowStyle;
-                    cell.SetCellValue(this.dataGridView_0.Rows[gridRowIndex].Cells[col].Value.ToString());
+                    cell.SetCellValue(this.exportGrid.Rows[gridRowIndex].Cells[col].Value.ToString());
                 }
                 rowIndex++;
-                if (this.int_1 == 3)
+                if (this.exportType == 3)
                 {
                     // Grid column 1 is taken as the order code for the item lookup.
-                    DataTable dataTable = new OrderDetail().GetOrderDetailByOrderCode(this.dataGridView_0.Rows[gridRowIndex].Cells[1].Value.ToString());
+                    DataTable dataTable = new OrderDetail().GetOrderDetailByOrderCode(this.exportGrid.Rows[gridRowIndex].Cells[1].Value.ToString());
                     if ((dataTable != null) && (dataTable.Rows.Count > 0))
                     {
                         if (this.int_0 == 0)
@@ -116,13 +116,13 @@ namespace JaldaLio.frmPattern
             try
             {
                 // File.Create replaces any existing file at this path.
-                using (FileStream stream = File.Create(this.string_4))
+                using (FileStream stream = File.Create(this.exportFilePath))
                 {
                     workbook1.Write(stream);
                 }
-                if (MessageBox.Show(string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", this.string_4), "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                if (MessageBox.Show(string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", this.exportFilePath), "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    this.OpenExportedFile(this.string_4);
+                    this.OpenExportedFile(this.exportFilePath);
                 }
             }
             catch (Exception exception)
@@ -131,14 +131,14 @@ namespace JaldaLio.frmPattern
             }
         }
 
-        private void OpenExportedFile(string string_8)
+        private void OpenExportedFile(string filePath)
         {
             try
             {
                 Process process1 = new Process();
                 // The file is opened through its shell association. Any failure to start is
                 // reported as Excel not being installed.
-                process1.StartInfo.FileName = string_8;
+                process1.StartInfo.FileName = filePath;
                 process1.StartInfo.Verb = "Open";
                 process1.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                 process1.Start();
@@ -151,13 +151,13 @@ namespace JaldaLio.frmPattern
 
         public void ExportProgress(object sender, ProgressChangedEventArgs e)
         {
-            this.formStateDiagram_0.CommunicationBar = "已完成 : % " + e.ProgressPercentage.ToString();
+            this.exportProgressForm.CommunicationBar = "已完成 : % " + e.ProgressPercentage.ToString();
         }
 
         public void ExportFinish(object sender, RunWorkerCompletedEventArgs e)
         {
             // Closing the progress dialog ends the modal ShowDialog in ExportOrderLog_Click.
-            this.formStateDiagram_0.Close();
+            this.exportProgressForm.Close();
             if (e.Error != null)
             {
                 MessageBox.Show(e.Error.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -174,43 +174,43 @@ namespace JaldaLio.frmPattern
             // The menu Tag is parsed as hexadecimal. For 1, 2 and 3 this gives the same values as
             // decimal.
             int num = Convert.ToInt32(item.Tag.ToString(), 16);
-            this.int_1 = 0;
+            this.exportType = 0;
             switch (num)
             {
                 case 1:
-                    this.dataGridView_0 = this.dataGridView1;
+                    this.exportGrid = this.dataGridView1;
                     break;
 
                 case 2:
-                    this.dataGridView_0 = this.dataGridView_DetailList;
+                    this.exportGrid = this.dataGridView_DetailList;
                     break;
 
                 case 3:
-                    this.dataGridView_0 = this.dataGridView1;
-                    this.int_1 = 3;
+                    this.exportGrid = this.dataGridView1;
+                    this.exportType = 3;
                     break;
             }
-            if (this.dataGridView_0.Rows.Count <= 0)
+            if (this.exportGrid.Rows.Count <= 0)
             {
                 MessageBox.Show("没有数据,无法导出数据!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // An empty string means no save location was chosen.
-            this.string_4 = this.Rpt180_ToXLS("Microsoft Excel Document", "Microsoft Excel|*.xls", "会员订单数据");
-            if (this.string_4 != "")
+            this.exportFilePath = this.Rpt180_ToXLS("Microsoft Excel Document", "Microsoft Excel|*.xls", "会员订单数据");
+            if (this.exportFilePath != "")
             {
-                this.formStateDiagram_0.CommunicationBar = "导出订单信息..";
-                this.backgroundWorker_0.DoWork -= new DoWorkEventHandler(this.ExportExcelex);
-                this.backgroundWorker_0.ProgressChanged -= new ProgressChangedEventHandler(this.ExportProgress);
-                this.backgroundWorker_0.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.ExportFinish);
-                this.backgroundWorker_0.DoWork += new DoWorkEventHandler(this.ExportExcelex);
-                this.backgroundWorker_0.ProgressChanged += new ProgressChangedEventHandler(this.ExportProgress);
-                this.backgroundWorker_0.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.ExportFinish);
-                this.backgroundWorker_0.WorkerReportsProgress = true;
-                this.backgroundWorker_0.RunWorkerAsync();
+                this.exportProgressForm.CommunicationBar = "导出订单信息..";
+                this.exportWorker.DoWork -= new DoWorkEventHandler(this.ExportExcelex);
+                this.exportWorker.ProgressChanged -= new ProgressChangedEventHandler(this.ExportProgress);
+                this.exportWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.ExportFinish);
+                this.exportWorker.DoWork += new DoWorkEventHandler(this.ExportExcelex);
+                this.exportWorker.ProgressChanged += new ProgressChangedEventHandler(this.ExportProgress);
+                this.exportWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.ExportFinish);
+                this.exportWorker.WorkerReportsProgress = true;
+                this.exportWorker.RunWorkerAsync();
                 // This blocks the form until ExportFinish closes the dialog. Progress text arrives
                 // through ExportProgress.
-                this.formStateDiagram_0.ShowDialog();
+                this.exportProgressForm.ShowDialog();
             }
             else
             {

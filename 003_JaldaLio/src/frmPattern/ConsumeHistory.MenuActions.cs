@@ -29,13 +29,13 @@ namespace JaldaLio.frmPattern
                 {
                     // Card number "0" marks a walk-in customer. There is no card to load, so a
                     // placeholder card with a zero balance stands in for printing.
-                    if (this.string_0 != "0")
+                    if (this.selectedCardId != "0")
                     {
                         // Reads the row the right-click selected.
                         int orderID = Convert.ToInt32(this.dataGridView_OrderList.SelectedRows[0].Cells[0].Value.ToString());
-                        this.modelOrderLog_0 = new OrderLog().GetModel(orderID);
-                        this.string_7 = this.modelOrderLog_0.Remark;
-                        this.CurrentMemInfo = new MemCard().GetModel(this.string_0);
+                        this.currentOrderLog = new OrderLog().GetModel(orderID);
+                        this.receiptPayInfo = this.currentOrderLog.Remark;
+                        this.CurrentMemInfo = new MemCard().GetModel(this.selectedCardId);
                     }
                     else
                     {
@@ -44,25 +44,25 @@ namespace JaldaLio.frmPattern
                         card.Name = "散客消费";
                         card.Money = decimal.Zero;
                         int orderID = Convert.ToInt32(this.dataGridView_OrderList.SelectedRows[0].Cells[0].Value.ToString());
-                        this.modelOrderLog_0 = new OrderLog().GetModel(orderID);
-                        this.string_7 = this.modelOrderLog_0.Remark;
+                        this.currentOrderLog = new OrderLog().GetModel(orderID);
+                        this.receiptPayInfo = this.currentOrderLog.Remark;
                         this.CurrentMemInfo = card;
                     }
                     // Quotes are doubled so the order code fits inside a SQL string literal. A
                     // null code becomes an empty string.
-                    this.dataTable_0 = new OrderDetail().GetList("orderCode='" + (this.modelOrderLog_0.OrderCode ?? "").Replace("'", "''") + "'").Tables[0];
-                    // bool_0 carries whether a receipt is printed. A reprint always prints, while
+                    this.orderDetails = new OrderDetail().GetList("orderCode='" + (this.currentOrderLog.OrderCode ?? "").Replace("'", "''") + "'").Tables[0];
+                    // shouldPrintReceipt carries whether a receipt is printed. A reprint always prints, while
                     // settling takes the value from the user's answer.
-                    this.bool_0 = true;
+                    this.shouldPrintReceipt = true;
                     // Print type 3 receives the order and card directly. Other types read them
                     // from the fields set above.
                     if (ZENRARENConfig.Print_Type != 3)
                     {
-                        this.method_15();
+                        this.PrintReceipt();
                     }
                     else
                     {
-                        this.OrderPrint_Three(this.modelOrderLog_0, this.CurrentMemInfo);
+                        this.OrderPrint_Three(this.currentOrderLog, this.CurrentMemInfo);
                     }
                     break;
                 }
@@ -76,28 +76,28 @@ namespace JaldaLio.frmPattern
                     }
                     if (result == DialogResult.Yes)
                     {
-                        this.bool_0 = true;
+                        this.shouldPrintReceipt = true;
                     }
                     else
                     {
-                        this.bool_0 = false;
+                        this.shouldPrintReceipt = false;
                     }
                     // The handler is attached before the password check. When the check is
-                    // skipped, method_13 is called directly and the dialog never opens.
+                    // skipped, SettleOrder is called directly and the dialog never opens.
                     PasswordConfirm confirm = new PasswordConfirm();
-                    this.CurrentMemInfo = new MemCard().GetMemCardInfo(this.string_0);
+                    this.CurrentMemInfo = new MemCard().GetMemCardInfo(this.selectedCardId);
                     if (this.CurrentMemInfo.CardID != "0")
                     {
                         SetMemberDiscount(this.CurrentMemInfo.ID, Convert.ToString(this.CurrentMemInfo.LevelID));
                     }
                     confirm.CurrentMember = this.CurrentMemInfo;
-                    confirm.eventEnter += new JaldaLio.FormsMember.EnterHandler(this.method_13);
+                    confirm.eventEnter += new JaldaLio.FormsMember.EnterHandler(this.SettleOrder);
                     // The password is skipped if it is disabled globally, the customer is a
                     // walk-in, or the card's password is empty. A null password is not equal to
                     // "", so it still opens the dialog.
                     if (!ZENRARENConfig.Member_EnablePassword || (this.CurrentMemInfo.CardID == "0") || (this.CurrentMemInfo.Password == ""))
                     {
-                        this.method_13(true);
+                        this.SettleOrder(true);
                         return;
                     }
                     confirm.ShowDialog();
@@ -152,10 +152,10 @@ namespace JaldaLio.frmPattern
                 case "修改此会员挂账/挂单订单":
                 {
                     ConsumeProduct product = new ConsumeProduct {
-                        CurrentCardID = this.string_0,
-                        CurrentOrderID = this.string_1
+                        CurrentCardID = this.selectedCardId,
+                        CurrentOrderID = this.selectedOrderCode
                     };
-                    string str = "OrderCode='" + (this.string_1 ?? "").Replace("'", "''") + "'";
+                    string str = "OrderCode='" + (this.selectedOrderCode ?? "").Replace("'", "''") + "'";
                     List<ModelOrderDetail> modelList = new List<ModelOrderDetail>();
                     modelList = new OrderDetail().GetModelList(str);
                     // Stock is adjusted from the existing order lines before the edit dialog
@@ -163,7 +163,7 @@ namespace JaldaLio.frmPattern
                     new Goods().UpdateGoodsNumberByEditOrder(modelList);
                     product.OnClose += new ConsumeProduct.excloseHandler(this.BindGrid);
                     product.ShowDialog();
-                    new OrderLog().DeleteOldOrder(this.roFlcmWgl);
+                    new OrderLog().DeleteOldOrder(this.selectedOrderId);
                     // Refresh again even though OnClose already calls BindGrid, because
                     // DeleteOldOrder runs after the dialog closes.
                     this.BindGrid();
@@ -186,7 +186,7 @@ namespace JaldaLio.frmPattern
                 case "结算此会员所有订单":
                 {
                     PasswordConfirm confirm = new PasswordConfirm();
-                    this.CurrentMemInfo = new MemCard().GetModel(this.string_0);
+                    this.CurrentMemInfo = new MemCard().GetModel(this.selectedCardId);
                     List<ModelCardLevel> cardLevelList = new CardLevel().GetCardLevelList();
                     // Settling needs the level list for discounts, so an empty or null list
                     // aborts.
@@ -210,10 +210,10 @@ namespace JaldaLio.frmPattern
                         SetMemberDiscount(this.CurrentMemInfo.ID, Convert.ToString(this.CurrentMemInfo.LevelID));
                     }
                     confirm.CurrentMember = this.CurrentMemInfo;
-                    confirm.eventEnter += new JaldaLio.FormsMember.EnterHandler(this.method_11);
+                    confirm.eventEnter += new JaldaLio.FormsMember.EnterHandler(this.SettleAllOrders);
                     if (!ZENRARENConfig.Member_EnablePassword || (this.CurrentMemInfo.CardID == "0") || (this.CurrentMemInfo.Password == ""))
                     {
-                        this.method_11(true);
+                        this.SettleAllOrders(true);
                         return;
                     }
                     confirm.ShowDialog();

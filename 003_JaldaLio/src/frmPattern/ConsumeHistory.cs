@@ -15,11 +15,11 @@ namespace JaldaLio.frmPattern
         private void BindGrid()
         {
             CysaLix.BLL.OrderLog bll = new CysaLix.BLL.OrderLog();
-            DataTable data = (DataTable)bll.GetList(int_2, int_3, string_3, ref int_4).Tables[0];
+            DataTable data = (DataTable)bll.GetList(pageSize, pageIndex, searchConditions, ref recordCount).Tables[0];
             // This second query ignores the pager (size 10000, index 0) and fills the full list in
-            // dataGridView1. Because it runs last, int_4 keeps the count this call writes, and
+            // dataGridView1. Because it runs last, recordCount keeps the count this call writes, and
             // pageSet then uses that count.
-            DataTable temp = (DataTable)bll.GetList(10000, 0, string_3, ref int_4).Tables[0];
+            DataTable temp = (DataTable)bll.GetList(10000, 0, searchConditions, ref recordCount).Tables[0];
             // Both grids are rebuilt from scratch on every call, so rows never pile up across
             // searches.
             dataGridView1.Rows.Clear();
@@ -79,7 +79,7 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
         {
             string Exppayinfo = "";
             string[] strs;
-            decimal julzz = 0;
+            decimal findZeroMoney = 0;
             if (payinfo == "")
             {
                 return Exppayinfo;
@@ -102,13 +102,13 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
                 // Field 4 is read when present and not empty; otherwise it counts as zero.
                 if (strs.Length > 4 && strs[4] != "")
                 {
-                    julzz = Convert.ToDecimal(strs[4]);
+                    findZeroMoney = Convert.ToDecimal(strs[4]);
                 }
                 if (strs[1] != "" && strs[1] != "0" && strs[1] != "0.00")
                 {
                     // Field 4 is taken off the cash shown. For example, cash "50" and field 4 "5"
                     // give "现金:45.00".
-                    Exppayinfo = Exppayinfo + "现金:" + (Convert.ToDecimal(strs[1]) - julzz).ToString("0.00");
+                    Exppayinfo = Exppayinfo + "现金:" + (Convert.ToDecimal(strs[1]) - findZeroMoney).ToString("0.00");
                 }
             }
             if (strs.Length > 2)
@@ -148,9 +148,9 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
 
         private void pageSet()
         {
-            pager_List.PageSize = int_2;
-            pager_List.CurrentPageIndex = int_3;
-            pager_List.RecordCount = int_4;
+            pager_List.PageSize = pageSize;
+            pager_List.CurrentPageIndex = pageIndex;
+            pager_List.RecordCount = recordCount;
             pager_List.Bind();
         }
 
@@ -195,9 +195,9 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
             dateTimePicker_End.Value = DateTime.Now;
             ComBoxBindOrderType();
             ComboBoxBindPayType();
-            method_8();
+            BuildSearchConditions();
             // BindGrid must run before pageSet, because pageSet reads the total count that
-            // BindGrid stores in int_4.
+            // BindGrid stores in recordCount.
             BindGrid();
             pageSet();
             // These times are filled in only after the first BindGrid has run.
@@ -215,26 +215,26 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
         }
 
         private int int_0;
-        private int int_1;
-        private int int_2 = 20;
-        private int int_3;
-        private int int_4;
-        private string[] string_3;
-        private string string_4 = "";
-        private DataGridView dataGridView_0;
-        private string string_0;
-        private string string_1;
-        private string string_5 = "";
-        private string string_6;
-        private string string_7;
-        private int int_5;
-        private int int_6;
-        private int roFlcmWgl;
-        private decimal decimal_0;
-        private bool bool_0;
-        private DataTable dataTable_0;
-        private ModelOrderLog modelOrderLog_0;
-        private ModelMemCard modelMemCard_0;
+        private int exportType;
+        private int pageSize = 20;
+        private int pageIndex;
+        private int recordCount;
+        private string[] searchConditions;
+        private string exportFilePath = "";
+        private DataGridView exportGrid;
+        private string selectedCardId;
+        private string selectedOrderCode;
+        private string orderCodes = "";
+        private string batchPayInfo;
+        private string receiptPayInfo;
+        private int totalPoints;
+        private int orderCount;
+        private int selectedOrderId;
+        private decimal totalDiscountMoney;
+        private bool shouldPrintReceipt;
+        private DataTable orderDetails;
+        private ModelOrderLog currentOrderLog;
+        private ModelMemCard consumeMemInfo;
         private ModelMemCard CurrentMemInfo;
 
         /// <summary>Gives the member being settled his level's discount and point rate.</summary>
@@ -269,10 +269,10 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
             comboBox_PayType.SelectedIndex = 0;
         }
 
-        /// <summary>Builds the search conditions (string_3) from the filter controls. The pager
+        /// <summary>Builds the search conditions (searchConditions) from the filter controls. The pager
         /// query takes its conditions as text, so only values the form itself formats go in, and
         /// the card number has its quotes doubled.</summary>
-        private void method_8()
+        private void BuildSearchConditions()
         {
             System.Collections.Generic.List<string> where = new System.Collections.Generic.List<string>();
             TimeSpan start, end;
@@ -298,20 +298,20 @@ item["CreateTime"].ToString(), item["Remark"].ToString());
             {
                 where.Add("PayType=" + PayTypeCodes[comboBox_PayType.SelectedIndex]);
             }
-            string_3 = where.ToArray();
+            searchConditions = where.ToArray();
         }
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            int_3 = 0;
-            method_8();
+            pageIndex = 0;
+            BuildSearchConditions();
             BindGrid();
             pageSet();
         }
 
         private void pager_List_EventPaging(JaldaLio.Controls.EventPagingArg e)
         {
-            int_3 = e.PageIndex;
+            pageIndex = e.PageIndex;
             BindGrid();
             pageSet();
         }
