@@ -186,12 +186,12 @@ namespace JaldaLio.frmPattern
         {
             // Only tiles on the selected tab are searched, two levels deep (tab, then a container,
             // then tiles). Moving to a room on another tab would leave that room's tile as it was.
-            foreach (object obj in this.tcAreaClass.SelectedTab.Controls)
+            foreach (object parentObject in this.tcAreaClass.SelectedTab.Controls)
             {
-                Control parent = (Control)obj;
-                foreach (object obj2 in parent.Controls)
+                Control parent = (Control)parentObject;
+                foreach (object controlObject in parent.Controls)
                 {
-                    Control control = (Control)obj2;
+                    Control control = (Control)controlObject;
                     ZENRARENControls.ZENRARENPatternItem zenrarenPatternItem = control as ZENRARENControls.ZENRARENPatternItem;
                     if (zenrarenPatternItem == null)
                     {

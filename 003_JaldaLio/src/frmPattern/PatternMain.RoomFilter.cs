@@ -125,8 +125,8 @@ namespace JaldaLio.frmPattern
                     default: break;
                 }
                 _TZXPatternItem.ImageMouseDown += new MouseEventHandler(tControl_MouseDown_1);
-                _TZXPatternItem.ImageMouseUp += new MouseEventHandler(method_9);
-                _TZXPatternItem.lblMouseClick += new MouseEventHandler(method_13);
+                _TZXPatternItem.ImageMouseUp += new MouseEventHandler(patternItem_ImageMouseUp);
+                _TZXPatternItem.lblMouseClick += new MouseEventHandler(patternItem_LabelMouseClick);
                 _TZXPatternItem.ControlMouseDoubleClick += new MouseEventHandler(openTable_Click);//打开台
                 // Only tiles whose status matches the chosen status filter are shown; a null
                 // filter or status 4 shows every room. The counters above are still kept for every
@@ -279,7 +279,7 @@ namespace JaldaLio.frmPattern
         /// A double click on a child control of the tile is handled the same as one on the tile
         /// itself.
         /// </summary>
-        private void method_13(object sender, MouseEventArgs e)
+        private void patternItem_LabelMouseClick(object sender, MouseEventArgs e)
         {
             tcAreaClass_MouseDoubleClick(sender, e);
         }
@@ -288,7 +288,7 @@ namespace JaldaLio.frmPattern
         /// On left button release the tile is recoloured from its room model, which may have
         /// changed while the button was down.
         /// </summary>
-        private void method_9(object sender, MouseEventArgs e)
+        private void patternItem_ImageMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
             ZENRARENPatternItem changeitem = sender as ZENRARENPatternItem;

@@ -210,24 +210,24 @@ namespace JaldaLio.frmPattern
                 {
                     zenrarenGridListViewExPayKind.Items.Add(itemAll);
                 }
-                ZENRARENPatternItem item1 = new ZENRARENPatternItem();
-                item1.AreaModel = modelArea;
-                item1.GetlblName.Text = modelArea.AreaName + "(" + modelArea.AreaCode + ")";
+                ZENRARENPatternItem patternItem = new ZENRARENPatternItem();
+                patternItem.AreaModel = modelArea;
+                patternItem.GetlblName.Text = modelArea.AreaName + "(" + modelArea.AreaCode + ")";
                 // The state counters are updated before the filter check, so the totals include
                 // rooms the filter hides.
                 int stateStatus = (int)modelArea.AreaStatus;
                 if (0 == stateStatus)
                 {
-                    item1.BackColor = Color.FromArgb(205, 255, 204);
-                    item1.GetlblMemCard.Text = "";
-                    item1.GetlblStartTime.Text = "";
-                    item1.GetlblMemName.Text = "";
-                    item1.GetlblStart.Text = ""; 
+                    patternItem.BackColor = Color.FromArgb(205, 255, 204);
+                    patternItem.GetlblMemCard.Text = "";
+                    patternItem.GetlblStartTime.Text = "";
+                    patternItem.GetlblMemName.Text = "";
+                    patternItem.GetlblStart.Text = ""; 
                     Kongxian++;
                 }
                 else if ((int)AreaStatus.UseIng == stateStatus)
                 {
-                    item1.BackColor = c_Zhanyong;                   
+                    patternItem.BackColor = c_Zhanyong;                   
                     Zhanyong++;
                     //正在占用的包间                 
                     foreach (ModelAreaInfo areaInfo in listareaInfoAll)
@@ -236,17 +236,17 @@ namespace JaldaLio.frmPattern
                         // same AreaID. If several match, the last one wins.
                         if (areaInfo.AreaID == modelArea.ID)
                         {
-                            item1.AreaInfoModel = areaInfo;
-                            item1.GetlblMemCard.Text = "卡号:" + areaInfo.CardID;
-                            item1.GetlblMemName.Text = "姓名:" + areaInfo.MemName;
-                            item1.GetlblStartTime.Text = areaInfo.StartTime.ToString();
-                            item1.GetlblStart.Text = "开始时间:";
+                            patternItem.AreaInfoModel = areaInfo;
+                            patternItem.GetlblMemCard.Text = "卡号:" + areaInfo.CardID;
+                            patternItem.GetlblMemName.Text = "姓名:" + areaInfo.MemName;
+                            patternItem.GetlblStartTime.Text = areaInfo.StartTime.ToString();
+                            patternItem.GetlblStart.Text = "开始时间:";
                         }
                     }
                 }
                 else if ((int)AreaStatus.Stop == stateStatus)
                 {
-                    item1.BackColor = c_TingYong;
+                    patternItem.BackColor = c_TingYong;
                     Tingyong++;
                 }
                 else if ((int)AreaStatus.Reserve == stateStatus)
@@ -254,21 +254,21 @@ namespace JaldaLio.frmPattern
                     // Rooms that must be booked are counted, but their count is shown in no label.
                     Yuyue++;
                 }
-                item1.ImageMouseDown += new MouseEventHandler(tControl_MouseDown_1);
-                item1.ImageMouseUp += new MouseEventHandler(method_9);
-                item1.lblMouseClick += new MouseEventHandler(method_13);
-                item1.ControlMouseDoubleClick += new MouseEventHandler(openTable_Click);
+                patternItem.ImageMouseDown += new MouseEventHandler(tControl_MouseDown_1);
+                patternItem.ImageMouseUp += new MouseEventHandler(patternItem_ImageMouseUp);
+                patternItem.lblMouseClick += new MouseEventHandler(patternItem_LabelMouseClick);
+                patternItem.ControlMouseDoubleClick += new MouseEventHandler(openTable_Click);
                
                 // A null filter or a filter value of 4 shows every room. Any other value shows
                 // only rooms whose AreaStatus equals it.
                 if (complexItemModel == null || Convert.ToInt32(complexItemModel.ValueMember) == 4 || Convert.ToInt32(modelArea.AreaStatus) == Convert.ToInt32(complexItemModel.ValueMember))
                 {
-                    item1.Margin = new Padding(5);
+                    patternItem.Margin = new Padding(5);
                     // Below 200 rooms each item is added on its own. From 200 upward, items are
                     // collected into an array and added to the panel in batches with AddRange.
                     if (listArea.Count < 200)
                     {
-                        scrollFlowLayoutPanel.Controls.Add(item1);
+                        scrollFlowLayoutPanel.Controls.Add(patternItem);
                     }
                     else
                     {
@@ -277,12 +277,12 @@ namespace JaldaLio.frmPattern
                             scrollFlowLayoutPanel.Controls.AddRange(array);
                             arrayIndex = 0;
                             array = new System.Windows.Forms.Control[20];
-                            array[0] = item1;
+                            array[0] = patternItem;
                             arrayIndex = 1;
                         }
                         else
                         {
-                            array[arrayIndex] = item1;
+                            array[arrayIndex] = patternItem;
                             arrayIndex = arrayIndex + 1;
                         }
                     }
