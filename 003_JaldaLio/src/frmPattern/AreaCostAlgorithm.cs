@@ -230,18 +230,18 @@ namespace JaldaLio.frmPattern
         /// <summary>
         /// 计算费用
         /// </summary>
-        /// <param name="dateTime_0">开始时间</param>
-        /// <param name="dateTime_1">结束时间</param>
+        /// <param name="beginTime">开始时间</param>
+        /// <param name="endTime">结束时间</param>
         /// <param name="ruleInfoList">规则列表</param>
-        /// <param name="modelRule_0">消费规则</param>
+        /// <param name="modelRule">消费规则</param>
         /// <returns>返回开始时间与结束时间之间的费用</returns>
-        private static decimal GetCost(DateTime dateTime_0, DateTime dateTime_1, List<ModelRuleInfo> ruleInfoList, object modelRule_0)
+        private static decimal GetCost(DateTime beginTime, DateTime endTime, List<ModelRuleInfo> ruleInfoList, object modelRule)
         {
             decimal allPrice = new decimal();//单个项目时间的总价格
             foreach (var item in ruleInfoList)
             {
                 //比较时间，如果结束时间大于现在时间，计算
-                DateTime itemStart = DateTime.Parse(dateTime_0.Year + "-" + dateTime_0.Month + "-" + dateTime_0.Day + " " + item.Start);
+                DateTime itemStart = DateTime.Parse(beginTime.Year + "-" + beginTime.Month + "-" + beginTime.Day + " " + item.Start);
                 // DateTime.Parse rejects "24:00:00", so a slot ending at midnight is clamped to
                 // the day's last second. This rewrites the shared ModelRuleInfo, so the caller's
                 // list keeps "23:59:59" afterwards.
@@ -249,9 +249,9 @@ namespace JaldaLio.frmPattern
                 {
                     item.Stop = "23:59:59";
                 }
-                DateTime itemEnd = DateTime.Parse(dateTime_1.Year + "-" + dateTime_1.Month + "-" + dateTime_1.Day + " " + item.Stop);
+                DateTime itemEnd = DateTime.Parse(endTime.Year + "-" + endTime.Month + "-" + endTime.Day + " " + item.Stop);
                 // Slots that do not overlap the charged span add nothing.
-                if (dateTime_0 > itemEnd || itemStart > dateTime_1)
+                if (beginTime > itemEnd || itemStart > endTime)
                 {
                     continue;
                 }
@@ -259,22 +259,22 @@ namespace JaldaLio.frmPattern
                 TimeSpan cost = new TimeSpan(0, 0, 0);
                 // The charged time is the overlap, from the later of the two starts to the earlier
                 // of the two ends.
-                if (itemStart <= dateTime_0)
+                if (itemStart <= beginTime)
                 {
-                    if (itemEnd >= dateTime_1)//第一个规则内
+                    if (itemEnd >= endTime)//第一个规则内
                     {
-                        cost = dateTime_1 - dateTime_0;
+                        cost = endTime - beginTime;
                     }
                     else
                     {
-                        cost = itemEnd - dateTime_0;
+                        cost = itemEnd - beginTime;
                     }
                 }
                 else
                 {
-                    if (itemEnd >= dateTime_1)
+                    if (itemEnd >= endTime)
                     {
-                        cost = dateTime_1 - itemStart;
+                        cost = endTime - itemStart;
                     }
                     else
                     {
@@ -298,7 +298,7 @@ namespace JaldaLio.frmPattern
                     hours = cost.Hours;
                 }
 
-                switch (((ModelRule)modelRule_0).RuleChargeType)
+                switch (((ModelRule)modelRule).RuleChargeType)
                 {
                     case (int)AreaClassRuleChargeType.Integer:
                         {
@@ -320,13 +320,13 @@ namespace JaldaLio.frmPattern
                            // Leftover hours and minutes are counted in blocks of RuleChargeTime
                            // minutes, which must be nonzero. Partial blocks are dropped: 1h20m
                            // left with RuleChargeTime 30 gives 80 / 30 = 2 blocks.
-                           int remainder = (cost.Minutes + minute) / (((ModelRule)modelRule_0).RuleChargeTime);
+                           int remainder = (cost.Minutes + minute) / (((ModelRule)modelRule).RuleChargeTime);
                             if (remainder != 0)
                             {
                                 // Per-minute price is Price / (Unit * 60), charged per whole
                                 // block. With Unit 2 and 2 blocks of 30 minutes, that is Price /
                                 // 120 * 30 * 2 = Price / 2.
-                                residuePrice = item.Price / (item.Unit * 60) * (((ModelRule)modelRule_0).RuleChargeTime) * remainder;//最小精确到分钟
+                                residuePrice = item.Price / (item.Unit * 60) * (((ModelRule)modelRule).RuleChargeTime) * remainder;//最小精确到分钟
                             }    
                             break;
                         }
@@ -344,9 +344,9 @@ namespace JaldaLio.frmPattern
         /// 计算费用
         /// </summary>
         /// <param name="ruleInfoList">规则列表</param>
-        /// <param name="modelRule_0">消费规则</param>
+        /// <param name="modelRule">消费规则</param>
         /// <returns>返回全天的费用</returns>
-        private static decimal GetCost(List<ModelRuleInfo> ruleInfoList, object modelRule_0)
+        private static decimal GetCost(List<ModelRuleInfo> ruleInfoList, object modelRule)
         {
             decimal allPrice = new decimal();//单个项目时间的总价格
 
@@ -379,7 +379,7 @@ namespace JaldaLio.frmPattern
 
                 if (hours != 0 || cost.Minutes > 0)
                 {
-                    switch (((ModelRule)modelRule_0).RuleChargeType)
+                    switch (((ModelRule)modelRule).RuleChargeType)
                     {
                         case (int)AreaClassRuleChargeType.Integer:
                             {
@@ -390,7 +390,7 @@ namespace JaldaLio.frmPattern
                             {
                                 // Decimal mode bills one extra full unit once the leftover time
                                 // reaches RuleChargeTime minutes. Shorter leftovers are free.
-                                if ((cost.Minutes + hours * 60) >= ((ModelRule)modelRule_0).RuleChargeTime)//多少分钟算一个计费单位
+                                if ((cost.Minutes + hours * 60) >= ((ModelRule)modelRule).RuleChargeTime)//多少分钟算一个计费单位
                                 {
                                     unitCostPrice = unitCostPrice + 1;
                                 }
