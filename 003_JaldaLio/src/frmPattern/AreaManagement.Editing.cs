@@ -39,12 +39,12 @@ namespace JaldaLio.frmPattern
             Area area = new Area();
             // The id is read from the colId cell text, so int.Parse throws if the cell is empty or
             // not numeric.
-            ModelArea area2 = area.GetAreaModel(int.Parse(row.Cells["colId"].Value.ToString()));
-            if (area2 == null)
+            ModelArea modelArea = area.GetAreaModel(int.Parse(row.Cells["colId"].Value.ToString()));
+            if (modelArea == null)
             {
                 MessageBox.Show("要删除的包间不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (area2.AreaStatus == 2 || area2.AreaStatus == 1)
+            else if (modelArea.AreaStatus == 2 || modelArea.AreaStatus == 1)
             {
                 MessageBox.Show("当前包间已被预定或正在使用当中", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -57,7 +57,7 @@ namespace JaldaLio.frmPattern
                         // Subscribers receive the room group id as a boxed int in the sender slot,
                         // and the event args are always null. The same convention holds at every
                         // raise site, so handlers must cast sender to int.
-                        this.areaChangeEvent(area2.AreaClassID, null);
+                        this.areaChangeEvent(modelArea.AreaClassID, null);
                     }
                     lnkFristPage_LinkClicked(this.lnkFristPage, null);
                 }
