@@ -33,7 +33,7 @@ namespace JaldaLio.FormsConsume
                     TimeSpan ts2 = endDateTime - startDateTime;
                     string expenseTime = ts2.ToString();
                     // The row's rule ID selects the timing rule. That rule prices the session
-                    // through method_11 and passes on the rule's TimeRule label.
+                    // through CalculateTimeCharge and passes on the rule's TimeRule label.
                     int timeRuleID = Convert.ToInt32(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.TimerRule].Value.ToString());
                     ruleModel = new BllTimeRule().GetModel(timeRuleID);
                     ConsumeQuick frm = new ConsumeQuick()
@@ -44,7 +44,7 @@ namespace JaldaLio.FormsConsume
                         _orderCode = dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.orderCode].Value.ToString(),
                         cardType = System.Convert.ToInt32(dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.cardType].Value.ToString()),
                         cardId = dataGridView_List.Rows[dataGridView_List.CurrentRow.Index].Cells[(int)ColumnEnum.cardCode].Value.ToString(),
-                        money = method_11(startDateTime, endDateTime, ruleModel),
+                        money = CalculateTimeCharge(startDateTime, endDateTime, ruleModel),
                         TimeRule = ruleModel.TimeRule
                     };
                     // The handler is attached before Show so the checkout form can report back.

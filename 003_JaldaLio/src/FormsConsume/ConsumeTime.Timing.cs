@@ -203,7 +203,7 @@ namespace JaldaLio.FormsConsume
         /// Charges whole cycles, plus one more when the leftover minutes reach OverTime.
         /// Duration() makes the argument order irrelevant. A TimeUnit of 0 throws on division.
         /// </summary>
-        private decimal method_11(DateTime beginTime, DateTime endTime, ModelTimeRule timeRule)
+        private decimal CalculateTimeCharge(DateTime beginTime, DateTime endTime, ModelTimeRule timeRule)
         {
             TimeSpan start = new TimeSpan(beginTime.Ticks);
 
@@ -213,14 +213,14 @@ namespace JaldaLio.FormsConsume
 
             // Seconds are dropped. With a cycle of 30, a count time of 10 and 75 minutes: 2
             // cycles, leftover 15 ≥ 10, so 3 × UnitMoney.
-            int num = span.Days * 24 + span.Hours;
-            int num2 = span.Minutes + num * 60;
-            int num3 = num2 / timeRule.TimeUnit;
-            if ((num2 % timeRule.TimeUnit) >= timeRule.OverTime)
+            int hours = span.Days * 24 + span.Hours;
+            int minutes = span.Minutes + hours * 60;
+            int cycles = minutes / timeRule.TimeUnit;
+            if ((minutes % timeRule.TimeUnit) >= timeRule.OverTime)
             {
-                num3++;
+                cycles++;
             }
-            return num3 * timeRule.UnitMoney;
+            return cycles * timeRule.UnitMoney;
         }
         #endregion
         #region 清空会员信息
