@@ -36,8 +36,8 @@ namespace JaldaLio.FormsConsume
 				report.RegisterData(listCollect);
 				report.SetParameterValue("PrintTitle", ZENRARENConfig.Print_Title);
 				report.SetParameterValue("PrintFoot", ZENRARENConfig.Print_FootNote);
-				int num2 = Convert.ToInt32(listCollect.Tables[0].Rows[0]["CardID"].ToString());
-				if (num2 == 0 || num2 == 59)
+				int orderCardId = Convert.ToInt32(listCollect.Tables[0].Rows[0]["CardID"].ToString());
+				if (orderCardId == 0 || orderCardId == 59)
 				{
 					report.SetParameterValue("MemMoney", "0");
 					report.SetParameterValue("MemPoint", "0");
@@ -53,14 +53,14 @@ namespace JaldaLio.FormsConsume
 				// The fifth pipe-separated field of PayInfo is the change given. With
 				// "a|b|c|d|5.00" and DiscountMoney 105.00, FindZero prints 5.00 and MemPayMoney
 				// prints 100.00. With fewer than five fields the change is 0.
-				string[] array = orderlog.PayInfo.Split('|');
-				decimal num = decimal.Zero;
-				if (array.Length >= 5)
+				string[] payInfoFields = orderlog.PayInfo.Split('|');
+				decimal changeMoney = decimal.Zero;
+				if (payInfoFields.Length >= 5)
 				{
-					num = Convert.ToDecimal(array[4]);
+					changeMoney = Convert.ToDecimal(payInfoFields[4]);
 				}
-				report.SetParameterValue("FindZero", num.ToString("0.00"));
-				report.SetParameterValue("MemPayMoney", (orderlog.DiscountMoney - num).ToString("0.00"));
+				report.SetParameterValue("FindZero", changeMoney.ToString("0.00"));
+				report.SetParameterValue("MemPayMoney", (orderlog.DiscountMoney - changeMoney).ToString("0.00"));
 				report.Prepare();
 				report.PrintPrepared();
 			}
@@ -90,11 +90,11 @@ namespace JaldaLio.FormsConsume
 				}
 				if (m_modelMemberCardInfo.State != CardState.Normal)
 				{
-					string text = "";
+					string stateName = "";
 					// Any state other than Normal or Locked is reported as 挂失.
-					text = (m_modelMemberCardInfo.State == CardState.Locked) ? "锁定" : "挂失";
-					string text2 = text;
-					TZXMessageBox.Show("会员状态为：" + text2 + "，不能进行消费");
+					stateName = (m_modelMemberCardInfo.State == CardState.Locked) ? "锁定" : "挂失";
+					string shownStateName = stateName;
+					TZXMessageBox.Show("会员状态为：" + shownStateName + "，不能进行消费");
 					return;
 				}
 			}
@@ -104,8 +104,8 @@ namespace JaldaLio.FormsConsume
 				return;
 			}
 			SetExtraMoney(Convert.ToDecimal(TextBox_PointMoney2.Text.Replace("￥", "")));
-			// decimal_0 takes TextBox_PointMoney1 as typed and is not rounded below.
-			decimal_0 = Convert.ToDecimal(TextBox_PointMoney1.Text.Replace("￥", ""));
+			// m_totalMoney takes TextBox_PointMoney1 as typed and is not rounded below.
+			m_totalMoney = Convert.ToDecimal(TextBox_PointMoney1.Text.Replace("￥", ""));
 			// Type 1 floors and type 2 rounds half away from zero: 12.50 gives 12 or 13, 12.49
 			// gives 12 with either. Other types leave the amount as entered.
 			if (ZENRARENConfig.Order_DecimalType == 1)

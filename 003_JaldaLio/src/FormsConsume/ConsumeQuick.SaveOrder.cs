@@ -35,12 +35,12 @@ namespace JaldaLio.FormsConsume
             #region 保存订单消费记录
             if (isTravelerMember)
             {
-                m_orderLog = new ModelOrderLog(orderCode, orderType, 0, "0", "散客消费", decimal_1, decimal_0, GetExtraMoney(),
+                m_orderLog = new ModelOrderLog(orderCode, orderType, 0, "0", "散客消费", m_totalNumber, m_totalMoney, GetExtraMoney(),
                     payInfo, point, m_consumeTime, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderPayType, "", txt_Beizhu.Text.Trim());
             }
             else
             {
-                m_orderLog = new ModelOrderLog(orderCode, orderType, m_modelMemberCardInfo.ID, m_modelMemberCardInfo.CardID, m_modelMemberCardInfo.Name, decimal_1, decimal_0, GetExtraMoney(),
+                m_orderLog = new ModelOrderLog(orderCode, orderType, m_modelMemberCardInfo.ID, m_modelMemberCardInfo.CardID, m_modelMemberCardInfo.Name, m_totalNumber, m_totalMoney, GetExtraMoney(),
                     payInfo, point, m_consumeTime, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderPayType, "", txt_Beizhu.Text.Trim());
             }
             #endregion
@@ -91,7 +91,7 @@ namespace JaldaLio.FormsConsume
 
             #region 保存订单详情
             //快速消费记录也要产生一条消费记录
-            ModelOrderDetail mod = new ModelOrderDetail(orderCode, 0, 0, "无", "快速消费", decimal_0, GetExtraMoney(), decimal_1, true);
+            ModelOrderDetail mod = new ModelOrderDetail(orderCode, 0, 0, "无", "快速消费", m_totalMoney, GetExtraMoney(), m_totalNumber, true);
             new OrderDetail().Add(mod);
             #endregion
 
@@ -152,8 +152,8 @@ namespace JaldaLio.FormsConsume
             txt_Beizhu.Text = "";
 
             // This must run before m_orderLog and m_modelMemberCardInfo are cleared below,
-            // because method_15 reads both fields.
-            method_15(payInfo);
+            // because PrintReceipt reads both fields.
+            PrintReceipt(payInfo);
 
             MessageBoxEx.Show("操作成功");
 
@@ -183,7 +183,7 @@ namespace JaldaLio.FormsConsume
 
 
 		#region 打印流程
-		private void method_15(string payInfo)
+		private void PrintReceipt(string payInfo)
 		{
 			if (!checkBox_PrintPoint.Checked)
 			{

@@ -36,8 +36,8 @@ namespace JaldaLio.FormsConsume
         public string _orderCode;
         private JaldaLio.CysaLix.Model.ModelOrderLog m_orderLog;
         private decimal m_otherMoney;
-        private decimal decimal_0;
-        private decimal decimal_1 = 1m;
+        private decimal m_totalMoney;
+        private decimal m_totalNumber = 1m;
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private System.Windows.Forms.CheckBox cbx_SmsQuickConsume;
