@@ -19,27 +19,27 @@ namespace JaldaLio.FormsConsume
 			{
 				return;
 			}
-			int num4;
-			if (!int.TryParse(textBox_Number.Text, out num4))
+			int enteredNumber;
+			if (!int.TryParse(textBox_Number.Text, out enteredNumber))
 			{
 				textBox_Number.Clear();
 				textBox_Number.Focus();
 				return;
 			}
-			DataTable dataTable;
-			DataTable dataTable2;
+			DataTable soldTable;
+			DataTable returnedTable;
 			// When m_skipPoint is set, the sums are queried with "0" in place of a card number, and
 			// cash return is locked off.
 			if (m_skipPoint)
 			{
-				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0", "0").Tables[0];
-				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0").Tables[0];
+				soldTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0", "0").Tables[0];
+				returnedTable = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), "0").Tables[0];
 				checkBox_ReturnCash.Enabled = false;
 			}
 			else
 			{
-				dataTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardID, "0").Tables[0];
-				dataTable2 = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardID).Tables[0];
+				soldTable = new CysaLix.BLL.OrderLog().GetSaleNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardID, "0").Tables[0];
+				returnedTable = new CysaLix.BLL.OrderLog().GetBackNumber(label_goodcode.Text.Trim(), label_OrderCode.Text.Trim(), m_modelMemberCardInfo.CardID).Tables[0];
 			}
 			// If the label still shows its design-time text, no goods has been chosen.
 			if (label_goodcode.Text.Trim() == "label_goodcode")
@@ -47,29 +47,29 @@ namespace JaldaLio.FormsConsume
 				MessageBox.Show("对不起,您未消费过此产品.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			int num;
-			if (dataTable.Rows[0][0].ToString() != "")
+			int soldNumber;
+			if (soldTable.Rows[0][0].ToString() != "")
 			{
-				num = Convert.ToInt32(dataTable.Rows[0][0].ToString());
+				soldNumber = Convert.ToInt32(soldTable.Rows[0][0].ToString());
 			}
 			else
 			{
-				num = 0;
+				soldNumber = 0;
 			}
-			int num2;
-			if (dataTable2.Rows[0][0].ToString() != "")
+			int returnedNumber;
+			if (returnedTable.Rows[0][0].ToString() != "")
 			{
-				num2 = Convert.ToInt32(dataTable2.Rows[0][0].ToString());
+				returnedNumber = Convert.ToInt32(returnedTable.Rows[0][0].ToString());
 			}
 			else
 			{
-				num2 = 0;
+				returnedNumber = 0;
 			}
 			// The returnable quantity is the amount sold less the amount already returned. Returns
 			// are stored with negative numbers, so their sum is added: 5 sold and 2 returned (-2)
 			// leaves 3. An empty sum from either query counts as 0.
-			int num3 = num + num2;
-			if (num3 <= 0)
+			int returnableNumber = soldNumber + returnedNumber;
+			if (returnableNumber <= 0)
 			{
 				MessageBox.Show("对不起,此产品已退货或者您未消费过此产品.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				textBox_Number.Clear();
@@ -78,9 +78,9 @@ namespace JaldaLio.FormsConsume
 			}
 			// The entered quantity must be between 1 and the returnable amount. Zero and negative
 			// entries are rejected here too.
-			if (num4 > num3 || num4 <= 0)
+			if (enteredNumber > returnableNumber || enteredNumber <= 0)
 			{
-				MessageBox.Show("对不起,您输入的退货数量大于此会员关于此产品的累计售出数量[" + num3 + "件]", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show("对不起,您输入的退货数量大于此会员关于此产品的累计售出数量[" + returnableNumber + "件]", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				textBox_Number.Clear();
 				textBox_Number.Focus();
 				return;
@@ -90,7 +90,7 @@ namespace JaldaLio.FormsConsume
 			// order and goods.
 			if (QueryGoodsTempOrder(m_currentGoods.GoodsCode.ToString()) == null)
 			{
-				ConsumeProductTempOrde consumeProductTempOrde = new ConsumeProductTempOrde(Convert.ToDecimal(num4), m_currentGoods);
+				ConsumeProductTempOrde consumeProductTempOrde = new ConsumeProductTempOrde(Convert.ToDecimal(enteredNumber), m_currentGoods);
 				List<ModelStaffMoney> list = new List<ModelStaffMoney>();
 				// Single quotes in the order code are doubled before it is placed in the filter
 				// string.
@@ -116,7 +116,7 @@ namespace JaldaLio.FormsConsume
 			}
 			else
 			{
-				QueryGoodsTempOrder(m_currentGoods.GoodsCode.ToString()).Number += Convert.ToDecimal(num4);
+				QueryGoodsTempOrder(m_currentGoods.GoodsCode.ToString()).Number += Convert.ToDecimal(enteredNumber);
 			}
 			BindReturnList();
 			// When label_orderid is "2", cash return is forced on and cannot be unchecked.
@@ -221,21 +221,21 @@ namespace JaldaLio.FormsConsume
 			AddHotKey(base.Handle, 1030, JaldaLio.Common.HotKey.KeyModifiers.None, Keys.F3);
 		}
 
-		private void method_15()
+		private void PrintReceipt()
 		{
 			if (checkBox_Print.Checked)
 			{
 				// Printing runs on a background thread so the form stays responsive, and this
 				// thread does not keep the process alive. It is set to STA before Start, as
 				// required.
-				Thread thread = new Thread(new ThreadStart(method_16));
+				Thread thread = new Thread(new ThreadStart(ThreadPrintReceipt));
 				thread.IsBackground = true;
 				thread.SetApartmentState(ApartmentState.STA);
 				thread.Start();
 			}
 		}
 
-		private void method_16()
+		private void ThreadPrintReceipt()
 		{
 			ModelOrderLog modelOrderLog = this.m_modelOrderLog;
 			List<ConsumeProductTempOrde> list = this.m_tempOrderList;

@@ -59,10 +59,10 @@ namespace JaldaLio.FormsConsume
         /// </summary>
         private void GetConsumeRecordHistory()
         {
-            Thread thread0 = new Thread(new ThreadStart(ThreadGetConsumeHistoryData));
+            Thread historyThread = new Thread(new ThreadStart(ThreadGetConsumeHistoryData));
             // A background thread does not keep the process alive after the form closes.
-            thread0.IsBackground = true;
-            thread0.Start();
+            historyThread.IsBackground = true;
+            historyThread.Start();
         }
 
         /// <summary>
@@ -102,11 +102,11 @@ namespace JaldaLio.FormsConsume
         /// <summary>
         /// 填充数据对象集合
         /// </summary>
-        /// <param name="dataTable_0"></param>
-        private void dgv_ConsumeHistoryTraverse(DataTable dataTable_0)
+        /// <param name="historyTable"></param>
+        private void dgv_ConsumeHistoryTraverse(DataTable historyTable)
         {
             dataGridView_His.Rows.Clear();
-            foreach (DataRow dataRow in dataTable_0.Rows)
+            foreach (DataRow dataRow in historyTable.Rows)
             {
                 // Rows with zero quantity are skipped. A non-numeric Number throws here.
                 if (Convert.ToInt32(dataRow["Number"].ToString()) == 0)
@@ -115,8 +115,8 @@ namespace JaldaLio.FormsConsume
                 }
                 // The line's DiscountPrice is its discounted amount; the unit price paid is that
                 // amount ÷ quantity, e.g. 37.50 ÷ 3 = 12.50.
-                decimal decimal_0 = Convert.ToDecimal(dataRow["DiscountPrice"].ToString()) / Convert.ToInt32(dataRow["Number"].ToString());
-                dataGridView_His.Rows.Add(dataRow["GoodsID"].ToString(), dataRow["GoodsCode"].ToString(), dataRow["GoodsName"].ToString(), decimal_0.ToString("0.00"), dataRow["Number"].ToString(), Convert.ToDecimal(dataRow["DiscountPrice"].ToString()).ToString("0.00"), dataRow["createtime"].ToString(), dataRow["ordercode"].ToString(), dataRow["paytype"].ToString(), dataRow["ordertype"].ToString());
+                decimal unitPrice = Convert.ToDecimal(dataRow["DiscountPrice"].ToString()) / Convert.ToInt32(dataRow["Number"].ToString());
+                dataGridView_His.Rows.Add(dataRow["GoodsID"].ToString(), dataRow["GoodsCode"].ToString(), dataRow["GoodsName"].ToString(), unitPrice.ToString("0.00"), dataRow["Number"].ToString(), Convert.ToDecimal(dataRow["DiscountPrice"].ToString()).ToString("0.00"), dataRow["createtime"].ToString(), dataRow["ordercode"].ToString(), dataRow["paytype"].ToString(), dataRow["ordertype"].ToString());
             }
         }
         #endregion
@@ -158,20 +158,20 @@ namespace JaldaLio.FormsConsume
         /// <summary>
         /// 查询每个商品的消费记录
         /// </summary>
-        /// <param name="string_1"></param>
+        /// <param name="goodsCode"></param>
         /// <returns></returns>
-        private ConsumeProductTempOrde QueryGoodsTempOrder(string string_1)
+        private ConsumeProductTempOrde QueryGoodsTempOrder(string goodsCode)
         {
             if (m_tempOrderList == null)
             {
                 return null;
             }
-            foreach (ConsumeProductTempOrde tempOrde_ in m_tempOrderList)
+            foreach (ConsumeProductTempOrde tempOrder in m_tempOrderList)
             {
                 // Returns the first match by exact, case-sensitive GoodsCode.
-                if (tempOrde_.GInfo.GoodsCode.Equals(string_1))
+                if (tempOrder.GInfo.GoodsCode.Equals(goodsCode))
                 {
-                    return tempOrde_;
+                    return tempOrder;
                 }
             }
             return null;

@@ -54,11 +54,11 @@ namespace JaldaLio.FormsConsume
                 report.SetParameterValue("Remark", orderlog.Remark == "" ? "无" : orderlog.Remark);
                 // Only the fifth '|' field of PayInfo is used. With fewer than five fields,
                 // FindZero prints as 0.00.
-                string[] array = orderlog.PayInfo.Split("|".ToCharArray());
+                string[] payInfoFields = orderlog.PayInfo.Split("|".ToCharArray());
                 decimal findZero = default(decimal);
-                if (array.Length > 4)
+                if (payInfoFields.Length > 4)
                 {
-                    findZero = Convert.ToDecimal(array[4]);
+                    findZero = Convert.ToDecimal(payInfoFields[4]);
                 }
                 report.SetParameterValue("FindZero", findZero.ToString("0.00"));
                 // DiscountMoney is printed negated, so 30.00 appears as -30.00 on the receipt.
@@ -74,12 +74,12 @@ namespace JaldaLio.FormsConsume
 
         private void Button_Save_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string payInfo = "";
             decimal cardMoney = decimal.Zero;
             decimal cashMoney = default(decimal);
             // The pay string is "card|cash" followed by five zero fields. With no amount yet, both
             // slots print as 0.
-            text = cardMoney + "|" + cashMoney + "|0|0|0|0|0";
+            payInfo = cardMoney + "|" + cashMoney + "|0|0|0|0|0";
             if (this.m_tempOrderList.Count <= 0)
             {
                 return;
@@ -116,11 +116,11 @@ namespace JaldaLio.FormsConsume
             {
                 // A cash refund of 25.50 gives "0|25.50|0|0|0|0|0". A card refund puts the 25.50
                 // in the first slot.
-                text = cardMoney + "|" + money + "|0|0|0|0|0";
+                payInfo = cardMoney + "|" + money + "|0|0|0|0|0";
             }
             else
             {
-                text = money + "|" + cashMoney + "|0|0|0|0|0";
+                payInfo = money + "|" + cashMoney + "|0|0|0|0|0";
             }
             OrderPayType orderPayType = this.checkBox_ReturnCash.Checked ? OrderPayType.CashPay : OrderPayType.CardPay;
             // The walk-in branch is also taken when no member is selected. This matches the guard
@@ -133,7 +133,7 @@ namespace JaldaLio.FormsConsume
             }
             else
             {
-                this.m_modelOrderLog = new JaldaLio.CysaLix.Model.ModelOrderLog(orderCode, 2, this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardID, this.m_modelMemberCardInfo.Name, this.m_returnNumber, this.m_returnMoney, money, text, Convert.ToInt32(this.textBox_Point.Text), DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderPayType, this.label_OrderCode.Text.Trim(), this.textBox_Remark.Text);
+                this.m_modelOrderLog = new JaldaLio.CysaLix.Model.ModelOrderLog(orderCode, 2, this.m_modelMemberCardInfo.ID, this.m_modelMemberCardInfo.CardID, this.m_modelMemberCardInfo.Name, this.m_returnNumber, this.m_returnMoney, money, payInfo, Convert.ToInt32(this.textBox_Point.Text), DateTime.Now, LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), orderPayType, this.label_OrderCode.Text.Trim(), this.textBox_Remark.Text);
             }
             List<ModelOrderDetail> list = new List<JaldaLio.CysaLix.Model.ModelOrderDetail>();
             foreach (ConsumeProductTempOrde current in this.m_tempOrderList)
@@ -150,7 +150,7 @@ namespace JaldaLio.FormsConsume
             {
                 return;
             }
-            this.method_15();
+            this.PrintReceipt();
             MessageBox.Show("退货成功.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // After a successful return, reset the items, member and search box so the next return
             // starts empty.
