@@ -19,32 +19,32 @@ namespace JaldaLio.FormsConsume
     public partial class ConsumePayPerViewService : KeyShortcutForm
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void method_15()
+        private void BindOrderList()
         {
             // The grid and both accumulators are reset first, so calling this again rebuilds from
             // listOrder without double counting.
             dataGridView_List.Rows.Clear();
-            bbhYfxsTbe = 0;
+            m_consumptionPoint = 0;
             m_nConsumptionQuantity = 0;
-            foreach (ConsumeProductTempOrde orde0 in listOrder)
+            foreach (ConsumeProductTempOrde tempOrder in listOrder)
             {
                 if (JaldaLio.Modules.ZENRARENConfig.Order_AllowCountOrderPoint)
                 {
                     // The item discount is capped by the member level discount, so the smaller of
                     // the two is used. For example, 0.9 on the item and 0.8 on the level gives
                     // 0.8.
-                    decimal discount = (orde0.Discount > m_modelMemberCardInfo.LevelPercent) ? m_modelMemberCardInfo.LevelPercent : orde0.Discount;
+                    decimal discount = (tempOrder.Discount > m_modelMemberCardInfo.LevelPercent) ? m_modelMemberCardInfo.LevelPercent : tempOrder.Discount;
                     // A goods Point of 0 derives points as price × count × discount / LevelPoint, so 100
                     // × 2 × 0.8 / 10 gives 16. Any other Point value is taken as points per
                     // use, so Point 5 × 3 gives 15. LevelPoint must be non-zero here.
-                    bbhYfxsTbe = bbhYfxsTbe + ((orde0.GInfo.Point == 0)
-                        ? (orde0.GInfo.Price * orde0.Number * discount / m_modelMemberCardInfo.LevelPoint)
-                        : (Convert.ToDecimal(orde0.GInfo.Point) * orde0.Number));
+                    m_consumptionPoint = m_consumptionPoint + ((tempOrder.GInfo.Point == 0)
+                        ? (tempOrder.GInfo.Price * tempOrder.Number * discount / m_modelMemberCardInfo.LevelPoint)
+                        : (Convert.ToDecimal(tempOrder.GInfo.Point) * tempOrder.Number));
                 }
 
-                m_nConsumptionQuantity += Convert.ToInt32(orde0.Number);
+                m_nConsumptionQuantity += Convert.ToInt32(tempOrder.Number);
 
-                dataGridView_List.Rows.Add(orde0.Guid, orde0.GInfo.Name, orde0.GInfo.Price.ToString("0.00"), orde0.Number.ToString("0"), orde0.GInfo.Point, orde0.CountID);
+                dataGridView_List.Rows.Add(tempOrder.Guid, tempOrder.GInfo.Name, tempOrder.GInfo.Price.ToString("0.00"), tempOrder.Number.ToString("0"), tempOrder.GInfo.Point, tempOrder.CountID);
             }
             label_OTNumber.Text = m_nConsumptionQuantity.ToString();
 
@@ -54,17 +54,17 @@ namespace JaldaLio.FormsConsume
             }
             else
             {
-                label_OTPoint.Text = Math.Round(bbhYfxsTbe).ToString();
+                label_OTPoint.Text = Math.Round(m_consumptionPoint).ToString();
             }
 
-            Font font0 = new Font(
+            Font font = new Font(
                 dataGridView_List.DefaultCellStyle.Font.FontFamily,
                 15, FontStyle.Bold
                 );
             // The number column is emphasised only when rows exist.
             if (dataGridView_List.Rows.Count > 0)
             {
-                dataGridView_List.Columns["Column_Number"].DefaultCellStyle.Font = font0;
+                dataGridView_List.Columns["Column_Number"].DefaultCellStyle.Font = font;
                 dataGridView_List.Columns["Column_Number"].DefaultCellStyle.ForeColor = Color.Red;
             }
 
@@ -87,31 +87,31 @@ namespace JaldaLio.FormsConsume
             String orderCode = CreateOrderCode();
             // This is the same rounding as the label, so saved points match the shown points.
             // Decimal Math.Round rounds halves to even, so 2.5 becomes 2 and 3.5 becomes 4.
-            decimal num = Math.Round(bbhYfxsTbe);
-            int orderPoint = Convert.ToInt32(num.ToString());
+            decimal roundedPoint = Math.Round(m_consumptionPoint);
+            int orderPoint = Convert.ToInt32(roundedPoint.ToString());
 
             decimal total = 0;//消费总额
             List<JaldaLio.CysaLix.Model.ModelOrderDetail> list = new List<JaldaLio.CysaLix.Model.ModelOrderDetail>();
-            foreach (ConsumeProductTempOrde orde0 in listOrder)
+            foreach (ConsumeProductTempOrde tempOrder in listOrder)
             {
                 List<ModelStaffMoney> staffMoneyList = new List<ModelStaffMoney>();
-                foreach (TempOrderStaffMoneyInfo var in orde0.StaffList)
+                foreach (TempOrderStaffMoneyInfo var in tempOrder.StaffList)
                 {
                     // The per-use commission is scaled by the number of uses. For example, 5 × 3
                     // uses gives 15.
                     staffMoneyList.Add(new ModelStaffMoney(var.StaffID, var.StaffName, var.ClassID, var.ClassName, var.MoneyLimit,
-                        var.Money * orde0.Number, orderCode, 1, "会员[" + m_modelMemberCardInfo.Name + "],计次消费获得提成"));
+                        var.Money * tempOrder.Number, orderCode, 1, "会员[" + m_modelMemberCardInfo.Name + "],计次消费获得提成"));
                 }
-                list.Add(new ModelOrderDetail(orderCode, orde0.GInfo.ID, orde0.GInfo.GoodsType, orde0.GInfo.GoodsCode,
-                        orde0.GInfo.Name, orde0.GInfo.Price, orde0.DiscountPrice, orde0.Number, orde0.GInfo.GoodsType != 0) { StaffMoneyList = staffMoneyList });
+                list.Add(new ModelOrderDetail(orderCode, tempOrder.GInfo.ID, tempOrder.GInfo.GoodsType, tempOrder.GInfo.GoodsCode,
+                        tempOrder.GInfo.Name, tempOrder.GInfo.Price, tempOrder.DiscountPrice, tempOrder.Number, tempOrder.GInfo.GoodsType != 0) { StaffMoneyList = staffMoneyList });
                 // This total is price × count with no discount. It feeds only the referrer points.
-                total = total + orde0.GInfo.Price * orde0.Number;
+                total = total + tempOrder.GInfo.Price * tempOrder.Number;
             }//foreach>>End
 
             Hashtable countTable = new Hashtable();
-            foreach (TempOrderCountInfo var in list_1)
+            foreach (TempOrderCountInfo var in m_tempOrderCountInfoList)
             {
-                // Hashtable.Add throws on a duplicate key, so list_1 must hold one entry per
+                // Hashtable.Add throws on a duplicate key, so m_tempOrderCountInfoList must hold one entry per
                 // CountID.
                 countTable.Add(var.CountID, var.CurrentCount);
             }
@@ -145,15 +145,15 @@ namespace JaldaLio.FormsConsume
             }
 
             OrderLog orderLog = new OrderLog();
-            modelOrderLog_0 = new ModelOrderLog(orderCode, (byte)OrderType.OrderTypeJCXF, 
+            m_modelOrderLog = new ModelOrderLog(orderCode, (byte)OrderType.OrderTypeJCXF, 
                 m_modelMemberCardInfo.ID, m_modelMemberCardInfo.CardID, m_modelMemberCardInfo.Name,
                 m_nConsumptionQuantity, decimal.Zero,decimal.Zero, "",
                 orderPoint,
-                dateTime_0, 
+                m_consumeTime, 
                 LoginManager.Instance.getLoginerEmployeePK(), LoginManager.Instance.getLoginerEmployeeName(), OrderPayType.CountPay, "",textBox_Remark.Text.Trim());
             // On failure this returns before the reset below, so the order list and grid stay
             // filled.
-            if (!orderLog.Add(modelOrderLog_0, list, countTable, shopPoint, m_modelMemberCardInfo.RefererCard))
+            if (!orderLog.Add(m_modelOrderLog, list, countTable, shopPoint, m_modelMemberCardInfo.RefererCard))
             {
                 SystemLogManager.writeOperationLog("会员计次消费", ManagerType.ManagerMember, string.Concat("会员：", m_modelMemberCardInfo.Name, " 消费失败"));
                 DevComponents.DotNetBar.MessageBoxEx.ShowError("消费失败");
@@ -199,7 +199,7 @@ namespace JaldaLio.FormsConsume
             // Nulling the list makes checkOrderOK reject a second click, so the same order is not
             // saved twice.
             listOrder = null;
-            list_1 = new List<TempOrderCountInfo>();
+            m_tempOrderCountInfoList = new List<TempOrderCountInfo>();
             dataGridView_List.Rows.Clear();
             BindGoodsCountList();
         }

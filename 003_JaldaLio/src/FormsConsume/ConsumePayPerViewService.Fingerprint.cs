@@ -28,17 +28,17 @@ namespace JaldaLio.FormsConsume
 				DevComponents.DotNetBar.MessageBoxEx.Show("请输入正确的数值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				row.Cells["Column_Number"].Value = "1";
 			}
-			int num = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
+			int newNumber = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
 			int countID = Convert.ToInt32(row.Cells["Column_List_CountID"].Value.ToString());
 			string guid = row.Cells["Column_Guid"].Value.ToString();
 			this.label_Guid.Text = guid;
-			this.textBox_Number.Text = num.ToString();
-			this.tempOrderCountInfo_0 = this.method_20(countID);
+			this.textBox_Number.Text = newNumber.ToString();
+			this.currentTempOrderCountInfo = this.FindTempOrderCountInfo(countID);
 			JaldaLio.FormsMember.ConsumeProductTempOrde memberConsumptionTempOrde = this.GetConsumeProductTempOrdeByGuid(this.label_Guid.Text);
 			decimal memberDiscount = this.m_modelMemberCardInfo.LevelPercent;
 			// Uses the larger of the member card discount and the goods' lowest discount.
 			decimal discount = memberConsumptionTempOrde.GInfo.MinPercent < memberDiscount ? memberDiscount : memberConsumptionTempOrde.GInfo.MinPercent;
-			memberConsumptionTempOrde.Number = Convert.ToDecimal(num.ToString());
+			memberConsumptionTempOrde.Number = Convert.ToDecimal(newNumber.ToString());
 			foreach (JaldaLio.FormsMember.TempOrderStaffMoneyInfo staffMoneyInfo in memberConsumptionTempOrde.StaffList)
 			{
 				// Type 1 is a fixed amount per unit. Any other type is a rate on the discounted
@@ -50,36 +50,36 @@ namespace JaldaLio.FormsConsume
 			// The remaining count already has the previous quantity (lastNumber) taken off, so the
 			// ceiling is the remaining count + lastNumber. For example, 3 remaining and lastNumber 2 allow up to
 			// 5.
-			if (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount + this.lastNumber < num)
+			if (this.currentTempOrderCountInfo.TotalCount - this.currentTempOrderCountInfo.CurrentCount + this.lastNumber < newNumber)
 			{
 				DevComponents.DotNetBar.MessageBoxEx.Show(string.Concat(new object[]
 				{
 					"当前产品或分类的剩余计次消费次数为",
-					this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount + this.lastNumber,
+					this.currentTempOrderCountInfo.TotalCount - this.currentTempOrderCountInfo.CurrentCount + this.lastNumber,
 					"次,您输入的数据超出最大值."
 				}), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				row.Cells["Column_Number"].Value = "1";
 				// Rolls the row back to a quantity of 1 by returning lastNumber and taking 1. For
 				// example, CurrentCount 5 and lastNumber 2 give 4.
-				this.tempOrderCountInfo_0.CurrentCount = this.tempOrderCountInfo_0.CurrentCount - this.lastNumber + 1;
+				this.currentTempOrderCountInfo.CurrentCount = this.currentTempOrderCountInfo.CurrentCount - this.lastNumber + 1;
 				memberConsumptionTempOrde.Number = 1m;
-				this.method_15();
+				this.BindOrderList();
 				this.BindGoodsCountList();
 				return;
 			}
-			if (memberConsumptionTempOrde.GInfo.Number < num && this.currentSelectModelGoodsInfo.GoodsType == 0)
+			if (memberConsumptionTempOrde.GInfo.Number < newNumber && this.currentSelectModelGoodsInfo.GoodsType == 0)
 			{
 				DevComponents.DotNetBar.MessageBoxEx.Show("当前产品库存不足,数据超出最大值.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				row.Cells["Column_Number"].Value = "1";
-				this.tempOrderCountInfo_0.CurrentCount = this.tempOrderCountInfo_0.CurrentCount - this.lastNumber + 1;
+				this.currentTempOrderCountInfo.CurrentCount = this.currentTempOrderCountInfo.CurrentCount - this.lastNumber + 1;
 				memberConsumptionTempOrde.Number = 1m;
-				this.method_15();
+				this.BindOrderList();
 				this.BindGoodsCountList();
 				return;
 			}
-			// Swaps the old quantity for the new one. For example, lastNumber 2 and num 4 raise
+			// Swaps the old quantity for the new one. For example, lastNumber 2 and newNumber 4 raise
 			// CurrentCount by 2.
-			this.tempOrderCountInfo_0.CurrentCount = this.tempOrderCountInfo_0.CurrentCount - this.lastNumber + Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
+			this.currentTempOrderCountInfo.CurrentCount = this.currentTempOrderCountInfo.CurrentCount - this.lastNumber + Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
 			BindEventHandler bindEventHandler = new BindEventHandler(this.RefreshGoodsList);
 			// Called from the UI thread, so Invoke runs the delegate synchronously.
 			base.Invoke(bindEventHandler, new object[]
@@ -153,8 +153,8 @@ namespace JaldaLio.FormsConsume
 		{
 			this.btnVerifyFingerCode.Enabled = true;
 			// Logs only the length of the fingerprint data, not its content.
-			string text = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, (strIdentifyFingerprintBase64 == null) ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
-			NickLee.Common.LogManager.GetLogger(typeof(ConsumePayPerViewService)).Debug(text);
+			string logText = string.Format("FingerprintVerificationCompleteDelegate(bVerificationSuccess = {0}, strIdentifyFingerprintBase64.Length = {1}, nIdentifyScore = {2})", bVerificationSuccess, (strIdentifyFingerprintBase64 == null) ? 0 : strIdentifyFingerprintBase64.Length, nIdentifyScore);
+			NickLee.Common.LogManager.GetLogger(typeof(ConsumePayPerViewService)).Debug(logText);
 			if (!bVerificationSuccess)
 			{
 				DevComponents.DotNetBar.MessageBoxEx.Show("该指纹没有对应的会员信息或指纹输入错误，请重新尝试验证！");

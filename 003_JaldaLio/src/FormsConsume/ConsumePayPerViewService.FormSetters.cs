@@ -13,30 +13,30 @@ namespace JaldaLio.FormsConsume {
         KeyShortcutForm
     {
         /// <summary>
-        /// Holds the print job's state as plain objects. dx casts opera to IPrintCardOpera and dw
+        /// Holds the print job's state as plain objects. PrintPayPer casts opera to IPrintCardOpera and form
         /// to ConsumePayPerViewService, so a wrong type throws InvalidCastException and a null
         /// opera throws NullReferenceException.
         /// </summary>
-        private sealed class ad
+        private sealed class PrintPayPerJob
         {
             public object opera;
             
-            public object dw;
+            public object form;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public ad()
+            public PrintPayPerJob()
             {
             }
 
             /// <summary>
-            /// The order log, order list, list_1 and member card are read from the form when dx
-            /// runs, not when ad is filled. Any change made to them before that is what gets
+            /// The order log, order list, m_tempOrderCountInfoList and member card are read from the form when PrintPayPer
+            /// runs, not when PrintPayPerJob is filled. Any change made to them before that is what gets
             /// printed.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal void dx()
+            internal void PrintPayPer()
             {
-                ((JaldaLio.FormsMember.IPrintCardOpera)opera).PrintPayPer(((ConsumePayPerViewService)dw).modelOrderLog_0, ((ConsumePayPerViewService)dw).listOrder, ((ConsumePayPerViewService)dw).list_1, ((ConsumePayPerViewService)dw).m_modelMemberCardInfo);
+                ((JaldaLio.FormsMember.IPrintCardOpera)opera).PrintPayPer(((ConsumePayPerViewService)form).m_modelOrderLog, ((ConsumePayPerViewService)form).listOrder, ((ConsumePayPerViewService)form).m_tempOrderCountInfoList, ((ConsumePayPerViewService)form).m_modelMemberCardInfo);
             }
         }
 

@@ -55,11 +55,11 @@ namespace JaldaLio.FormsConsume
 				return;
 			}
 			int countId = Convert.ToInt32(this.dataGridView_Goods.Rows[e.RowIndex].Cells["Column_CountID"].Value.ToString());
-			this.tempOrderCountInfo_0 = this.method_20(countId);
-			if (this.tempOrderCountInfo_0 == null)
+			this.currentTempOrderCountInfo = this.FindTempOrderCountInfo(countId);
+			if (this.currentTempOrderCountInfo == null)
 			{
 				ModelCardByCount modelCardByCount = new CardByCount().GetModel(countId);
-				this.tempOrderCountInfo_0 = new TempOrderCountInfo(modelCardByCount.ID, modelCardByCount.OverCount, modelCardByCount.OverCount, 0, modelCardByCount.GoodsID == 0);
+				this.currentTempOrderCountInfo = new TempOrderCountInfo(modelCardByCount.ID, modelCardByCount.OverCount, modelCardByCount.OverCount, 0, modelCardByCount.GoodsID == 0);
 			}
 			ShowSelectedGoodsInfo();
 			this.label_Guid.Text = "";
@@ -75,7 +75,7 @@ namespace JaldaLio.FormsConsume
 		private void RefreshGoodsList(ConsumeProductTempOrde orderDetail)
 		{
 			this.BindGoodsCountList();
-			this.method_15();
+			this.BindOrderList();
 		}
 	}
 }

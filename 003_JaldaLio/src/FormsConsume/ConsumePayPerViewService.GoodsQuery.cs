@@ -28,8 +28,8 @@ namespace JaldaLio.FormsConsume
 				int rowIndex = dataGridView_List.SelectedRows[0].Cells[0].RowIndex;
 				dataGridView_List.CurrentCell = dataGridView_List[3, rowIndex];
 				dataGridView_List.BeginEdit(true);
-				int num2 = Convert.ToInt32(dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value.ToString()) + 1;
-				dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value = num2;
+				int newNumber = Convert.ToInt32(dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value.ToString()) + 1;
+				dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value = newNumber;
 				dataGridView_List.EndEdit();
 				return;
 			}
@@ -41,22 +41,22 @@ namespace JaldaLio.FormsConsume
 				textBox_GoodsCode.SelectAll();
 				return;
 			}
-			tempOrderCountInfo_0 = null;
+			currentTempOrderCountInfo = null;
 			foreach (DataGridViewRow item in dataGridView_Goods.Rows)
 			{
 				if (item.Cells["Column_GoodsID"].Value.ToString() == currentSelectModelGoodsInfo.ID.ToString())
 				{
-					int num = Convert.ToInt32(item.Cells["Column_CountID"].Value.ToString());
-					tempOrderCountInfo_0 = method_20(num);
-					if (tempOrderCountInfo_0 == null)
+					int countId = Convert.ToInt32(item.Cells["Column_CountID"].Value.ToString());
+					currentTempOrderCountInfo = FindTempOrderCountInfo(countId);
+					if (currentTempOrderCountInfo == null)
 					{
-						ModelCardByCount model = new CardByCount().GetModel(num);
-						tempOrderCountInfo_0 = new TempOrderCountInfo(model.ID, model.OverCount, model.OverCount, 0, model.GoodsID == 0);
+						ModelCardByCount model = new CardByCount().GetModel(countId);
+						currentTempOrderCountInfo = new TempOrderCountInfo(model.ID, model.OverCount, model.OverCount, 0, model.GoodsID == 0);
 					}
 					break;
 				}
 			}
-			if (tempOrderCountInfo_0 == null)
+			if (currentTempOrderCountInfo == null)
 			{
 				MessageBox.Show("您当前选择的产品并不是计次消费产品,请重新选择.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				textBox_GoodsCode.Focus();
@@ -67,26 +67,26 @@ namespace JaldaLio.FormsConsume
 			AddCountOrder();
 		}
 
-		private void timer_0_Tick(object sender, EventArgs e)
+		private void timer1_Tick(object sender, EventArgs e)
 		{
 			label_CurrentTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-			dateTime_0 = DateTime.Now;
+			m_consumeTime = DateTime.Now;
 		}
 
-		private void UpdateNumber(int int_1)
+		private void UpdateNumber(int number)
 		{
 			ShowSelectedGoodsInfo();
-			textBox_Number.Text = int_1.ToString();
+			textBox_Number.Text = number.ToString();
 			textBox_Number.Focus();
 			textBox_Number.SelectAll();
 			// Text that is empty or still "label_Guid" means no row is being edited. Otherwise
 			// this row's quantity is added back: total 10, used 4, number 3 shows 9 instead of 6.
 			if (label_Guid.Text != "" && label_Guid.Text != "label_Guid")
 			{
-				label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.CurrentCount + int_1).ToString();
+				label_GOverCount.Text = (currentTempOrderCountInfo.TotalCount - currentTempOrderCountInfo.CurrentCount + number).ToString();
 				return;
 			}
-			label_GOverCount.Text = (tempOrderCountInfo_0.TotalCount - tempOrderCountInfo_0.CurrentCount).ToString();
+			label_GOverCount.Text = (currentTempOrderCountInfo.TotalCount - currentTempOrderCountInfo.CurrentCount).ToString();
 		}
 
 		private void ToolStripMenuItem_Edit_Click(object sender, EventArgs e)
@@ -99,8 +99,8 @@ namespace JaldaLio.FormsConsume
 			// Commits any pending cell edit so the values read below are current.
 			dataGridView_List.EndEdit();
 			string value = row.Cells[0].Value.ToString();
-			int num2 = Convert.ToInt32(row.Cells["Column_List_CountID"].Value.ToString());
-			int num3 = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
+			int countId = Convert.ToInt32(row.Cells["Column_List_CountID"].Value.ToString());
+			int rowNumber = Convert.ToInt32(row.Cells["Column_Number"].Value.ToString());
 			// One handler serves both menu items.
 			// The designer gives the two items no Tag, so the item's name tells edit from delete.
 			object tag = (sender as ToolStripItem).Name;
@@ -113,7 +113,7 @@ namespace JaldaLio.FormsConsume
 				ConsumeProductTempOrde order = GetConsumeProductTempOrdeByGuid(value);
 				if (order.GInfo != null)
 				{
-					tempOrderCountInfo_0 = method_20(num2);
+					currentTempOrderCountInfo = FindTempOrderCountInfo(countId);
 					currentSelectModelGoodsInfo = order.GInfo;
 					label_Guid.Text = value;
 					decimal orderNumber = order.Number;
@@ -127,46 +127,46 @@ namespace JaldaLio.FormsConsume
 			{
 				// Finds the position in listOrder of the order whose GUID is in the selected row's
 				// first cell.
-				int num = 0;
+				int index = 0;
 				foreach (ConsumeProductTempOrde item in listOrder)
 				{
 					if (item.Guid == value)
 					{
 						break;
 					}
-					num++;
+					index++;
 				}
-				foreach (TempOrderCountInfo item2 in list_1)
+				foreach (TempOrderCountInfo countInfo in m_tempOrderCountInfoList)
 				{
-					if (item2.CountID == num2)
+					if (countInfo.CountID == countId)
 					{
 						// Gives the deleted row's quantity back to its prepaid count before the
 						// order is removed and the lists are rebound.
-						item2.CurrentCount = item2.CurrentCount - num3;
+						countInfo.CurrentCount = countInfo.CurrentCount - rowNumber;
 						break;
 					}
 				}
-				listOrder.RemoveAt(num);
-				method_15();
+				listOrder.RemoveAt(index);
+				BindOrderList();
 				BindGoodsCountList();
 			}
 		}
 
-		private void IncreaseOrderNumber(ConsumeProductTempOrde consumeProductTempOrde_0)
+		private void IncreaseOrderNumber(ConsumeProductTempOrde orderDetail)
 		{
 			foreach (DataGridViewRow item in dataGridView_List.Rows)
 			{
 				// Grid rows are matched to the order by the GUID in the first cell.
-				if (!(item.Cells[0].Value.ToString() == consumeProductTempOrde_0.Guid))
+				if (!(item.Cells[0].Value.ToString() == orderDetail.Guid))
 				{
 					continue;
 				}
 				item.Selected = true;
-				int num = dataGridView_List.SelectedRows[0].Cells[0].RowIndex;
-				dataGridView_List.CurrentCell = dataGridView_List[3, num];
+				int rowIndex = dataGridView_List.SelectedRows[0].Cells[0].RowIndex;
+				dataGridView_List.CurrentCell = dataGridView_List[3, rowIndex];
 				dataGridView_List.BeginEdit(true);
-				int num2 = Convert.ToInt32(dataGridView_List.Rows[num].Cells["Column_Number"].Value.ToString()) + 1;
-				dataGridView_List.Rows[num].Cells["Column_Number"].Value = num2;
+				int newNumber = Convert.ToInt32(dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value.ToString()) + 1;
+				dataGridView_List.Rows[rowIndex].Cells["Column_Number"].Value = newNumber;
 				// EndEdit rebuilds the grid (CellEndEdit), so the loop stops at the one matching row.
 				dataGridView_List.EndEdit();
 				break;
@@ -176,13 +176,13 @@ namespace JaldaLio.FormsConsume
 		/// <summary>
 		/// Returns the first order for this goods ID, or null when there is no list or no match.
 		/// </summary>
-		private ConsumeProductTempOrde FindOrderByGoodsId(int int_1)
+		private ConsumeProductTempOrde FindOrderByGoodsId(int goodsId)
 		{
 			if (listOrder != null)
 			{
 				foreach (ConsumeProductTempOrde item in listOrder)
 				{
-					if (item.GInfo.ID == int_1)
+					if (item.GInfo.ID == goodsId)
 					{
 						return item;
 					}

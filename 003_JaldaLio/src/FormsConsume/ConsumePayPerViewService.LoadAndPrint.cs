@@ -66,7 +66,7 @@ namespace JaldaLio.FormsConsume
                 dataTableStaff = Program.getDataTableOfAllStaff();
                 dataTableStaffClass = new StaffClass().GetList("");
                 // The staff lists are filled from dataTableStaff, which is only read here.
-                method_6();
+                LoadStaffList();
             }
             #endregion
 
@@ -191,11 +191,11 @@ namespace JaldaLio.FormsConsume
             if (ZENRARENConfig.Print_Type != 3)
             {
                 PrintPOS printPOS = new PrintPOS();
-                printPOS.OrderCountPrint(this.modelOrderLog_0, listOrder, m_modelMemberCardInfo);
+                printPOS.OrderCountPrint(this.m_modelOrderLog, listOrder, m_modelMemberCardInfo);
             }
             else
             {
-                OrderPrint_Three(this.modelOrderLog_0, m_modelMemberCardInfo);
+                OrderPrint_Three(this.m_modelOrderLog, m_modelMemberCardInfo);
             }
         }
 

@@ -38,12 +38,12 @@ namespace JaldaLio.FormsConsume
 
             InitCurrentMemberInfo();
             //次数消费明细
-            list_1 = new List<TempOrderCountInfo>();
+            m_tempOrderCountInfoList = new List<TempOrderCountInfo>();
             BindGoodsCountList();
 
             listOrder = new List<ConsumeProductTempOrde>();
 
-            method_15();
+            BindOrderList();
 
             textBox_GoodsCode.Focus();
         }
@@ -53,8 +53,8 @@ namespace JaldaLio.FormsConsume
             label_CurrentTime.Text = selectedTime.ToString("yyyy-MM-dd HH:mm:ss");
             // Stopping the clock keeps the label on the chosen time.
             timer1.Stop();
-            DateTime lastTime = dateTime_0;
-            dateTime_0 = selectedTime;
+            DateTime lastTime = m_consumeTime;
+            m_consumeTime = selectedTime;
             // Only a change of date refreshes the member and consumption labels. A new time on the
             // same day keeps them.
             if (!lastTime.ToShortDateString().Equals(selectedTime.ToShortDateString()))
@@ -64,7 +64,7 @@ namespace JaldaLio.FormsConsume
                     InitCurrentMemberInfo();
                 }
 
-                method_15();
+                BindOrderList();
             }
         }
 
@@ -159,20 +159,20 @@ namespace JaldaLio.FormsConsume
             // new order line, which adds its full quantity to CurrentCount.
             if (this.label_Guid.Text == "" || this.label_Guid.Text == "label_Guid" || consumeProductTempOrde == null)
             {
-                this.tempOrderCountInfo_0.CurrentCount += System.Convert.ToInt32(this.textBox_Number.Text);
+                this.currentTempOrderCountInfo.CurrentCount += System.Convert.ToInt32(this.textBox_Number.Text);
 
                 if (listOrder == null)
                 {
                     listOrder = new List<ConsumeProductTempOrde>();
                 }
 
-                consumeProductTempOrde = new ConsumeProductTempOrde(System.Convert.ToInt32(textBox_Number.Text), tempOrderCountInfo_0.CountID, currentSelectModelGoodsInfo);
+                consumeProductTempOrde = new ConsumeProductTempOrde(System.Convert.ToInt32(textBox_Number.Text), currentTempOrderCountInfo.CountID, currentSelectModelGoodsInfo);
 
                 listOrder.Add(consumeProductTempOrde);
             }
             else
             {
-                TempOrderCountInfo orderInfo = this.tempOrderCountInfo_0;
+                TempOrderCountInfo orderInfo = this.currentTempOrderCountInfo;
                 // Editing a listed line shifts the used count by the change in quantity only: old
                 // 3 and new 5 gives CurrentCount -= (3 - 5), so it rises by 2.
                 orderInfo.CurrentCount -= System.Convert.ToInt32(consumeProductTempOrde.Number) - System.Convert.ToInt32(textBox_Number.Text);
@@ -181,25 +181,25 @@ namespace JaldaLio.FormsConsume
             this.m_CurrentOrderDetail = consumeProductTempOrde;
             // The uses left shown for the goods take this line in, so the next entry is checked
             // against what is really left.
-            this.label_GOverCount.Text = (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount).ToString();
+            this.label_GOverCount.Text = (this.currentTempOrderCountInfo.TotalCount - this.currentTempOrderCountInfo.CurrentCount).ToString();
             UpdateTempOrderCount();
             BindGoodsCountList();
-            method_15();
+            BindOrderList();
         }
 
         private void UpdateTempOrderCount()
         {
-            foreach (TempOrderCountInfo current in this.list_1)
+            foreach (TempOrderCountInfo current in this.m_tempOrderCountInfoList)
             {
-                if (current.CountID == this.tempOrderCountInfo_0.CountID)
+                if (current.CountID == this.currentTempOrderCountInfo.CountID)
                 {
-                    // This copies the count into the entry with the same product code, so list_1
+                    // This copies the count into the entry with the same product code, so m_tempOrderCountInfoList
                     // keeps one entry per code. An unknown code is appended.
-                    current.CurrentCount = this.tempOrderCountInfo_0.CurrentCount;
+                    current.CurrentCount = this.currentTempOrderCountInfo.CurrentCount;
                     return;
                 }
             }
-            this.list_1.Add(this.tempOrderCountInfo_0);
+            this.m_tempOrderCountInfoList.Add(this.currentTempOrderCountInfo);
         }
 
         private void ShowSelectedGoodsInfo()
@@ -211,7 +211,7 @@ namespace JaldaLio.FormsConsume
             this.label_GPoint.Text = this.currentSelectModelGoodsInfo.Point.ToString();
             this.label_GPrice.Text = this.currentSelectModelGoodsInfo.Price.ToString("0.00");
             // Visits left is TotalCount minus CurrentCount. With 10 total and 3 used, this shows 7.
-            this.label_GOverCount.Text = (this.tempOrderCountInfo_0.TotalCount - this.tempOrderCountInfo_0.CurrentCount).ToString();
+            this.label_GOverCount.Text = (this.currentTempOrderCountInfo.TotalCount - this.currentTempOrderCountInfo.CurrentCount).ToString();
             this.textBox_Number.Text = "1";
             this.textBox_Number.Focus();
             this.textBox_Number.SelectAll();

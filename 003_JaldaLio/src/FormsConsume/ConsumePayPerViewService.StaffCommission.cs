@@ -235,11 +235,11 @@ namespace JaldaLio.FormsConsume
         /// </summary>
         private ConsumeProductTempOrde GetConsumeProductTempOrdeByGuid(string guid)
         {
-            foreach (ConsumeProductTempOrde orde2 in this.listOrder)
+            foreach (ConsumeProductTempOrde tempOrder in this.listOrder)
             {
-                if (orde2.Guid == guid)
+                if (tempOrder.Guid == guid)
                 {
-                    return orde2;
+                    return tempOrder;
                 }
             }
             return null;

@@ -25,15 +25,15 @@ namespace JaldaLio.FormsConsume
         public DataTable dataTableStaffClass;
         public DataTable dataTableStaff;
         private List<ConsumeProductTempOrde> listOrder = new List<ConsumeProductTempOrde>();
-        private System.Collections.Generic.List<JaldaLio.FormsMember.TempOrderCountInfo> list_1 = new System.Collections.Generic.List<JaldaLio.FormsMember.TempOrderCountInfo>();
-        private System.DateTime dateTime_0 = System.DateTime.Now;
-        private decimal bbhYfxsTbe;
+        private System.Collections.Generic.List<JaldaLio.FormsMember.TempOrderCountInfo> m_tempOrderCountInfoList = new System.Collections.Generic.List<JaldaLio.FormsMember.TempOrderCountInfo>();
+        private System.DateTime m_consumeTime = System.DateTime.Now;
+        private decimal m_consumptionPoint;
         private int m_nConsumptionQuantity = 0;
         private System.Collections.Generic.List<JaldaLio.FormsMember.TempOrderStaffMoneyInfo> m_tempOrderStaffMoneyInfoList = new System.Collections.Generic.List<JaldaLio.FormsMember.TempOrderStaffMoneyInfo>();
         public ConsumeProductTempOrde m_CurrentOrderDetail;
         private ModelGoods currentSelectModelGoodsInfo;
-        private ModelOrderLog modelOrderLog_0;
-        private TempOrderCountInfo tempOrderCountInfo_0;
+        private ModelOrderLog m_modelOrderLog;
+        private TempOrderCountInfo currentTempOrderCountInfo;
         private decimal decimal_0;
         private decimal decimal_1;
         private decimal decimal_2;
@@ -81,7 +81,7 @@ namespace JaldaLio.FormsConsume
             this.textBox_Remark.Text = "";
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void method_6()
+        private void LoadStaffList()
         {
             this.cbxStaff1.Items.Clear();
             // Each picker's first entry has an empty value. Index 0 therefore means no staff
@@ -144,17 +144,17 @@ namespace JaldaLio.FormsConsume
             this.label_MemLevel.Text = Program.LevelIDToName(this.m_modelMemberCardInfo.LevelID) + "(" + this.m_modelMemberCardInfo.LevelPercent.ToString("0.00") + ")";
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private TempOrderCountInfo method_20(int int_1)
+        private TempOrderCountInfo FindTempOrderCountInfo(int countId)
         {
-            if (this.list_1 == null)
+            if (this.m_tempOrderCountInfoList == null)
             {
                 return null;
             }
             // Returns the first entry with a matching CountID. It returns null when nothing
             // matches or the list is null, and callers treat null as nothing used.
-            foreach (TempOrderCountInfo current in this.list_1)
+            foreach (TempOrderCountInfo current in this.m_tempOrderCountInfoList)
             {
-                if (current.CountID == int_1)
+                if (current.CountID == countId)
                 {
                     return current;
                 }
@@ -181,7 +181,7 @@ namespace JaldaLio.FormsConsume
             {
                 // Pending quantities are keyed by the card entry's ID. That is the same value
                 // stored in the first grid column of every selectable row.
-                TempOrderCountInfo countInfo = this.method_20(Convert.ToInt32(dataRow["ID"].ToString()));
+                TempOrderCountInfo countInfo = this.FindTempOrderCountInfo(Convert.ToInt32(dataRow["ID"].ToString()));
                 int usedCount = (countInfo != null) ? countInfo.CurrentCount : 0;
                 // Remaining uses are the stored OverCount minus what the pending order already
                 // takes for this card entry. For example, OverCount 5 with 2 pending shows 3. An

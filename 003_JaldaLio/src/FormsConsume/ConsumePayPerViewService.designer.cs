@@ -100,7 +100,7 @@ namespace JaldaLio.FormsConsume
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
-            this.timer1.Tick += new System.EventHandler(this.timer_0_Tick);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // imageList1
             // 
