@@ -11,18 +11,18 @@ namespace JaldaLio.FormsProduct
     /// </summary>
     public class CheckHasGoods
     {
-        private string string_0;
-        private string[] string_1;
+        private string childClassList;
+        private string[] childClassIds;
         /// <summary>
         /// Never reset, so repeated calls on one instance keep adding to the earlier total.
         /// </summary>
-        private int int_0;
+        private int goodsClassCount;
 
         public CheckHasGoods()
         {
-            this.string_0 = "";
-            this.string_1 = new string[] { "" };
-            this.int_0 = 0;
+            this.childClassList = "";
+            this.childClassIds = new string[] { "" };
+            this.goodsClassCount = 0;
         }
 
         /// <summary>
@@ -37,17 +37,17 @@ namespace JaldaLio.FormsProduct
             // result counts classes with goods, not goods items.
             if (new GoodsClass().ExistGoods(int.Parse(id)))
             {
-                this.int_0++;
-                return this.int_0;
+                this.goodsClassCount++;
+                return this.goodsClassCount;
             }
             // A lowest class with no goods ends the search without adding.
             if (Program.CheckIsLowestClass(dtClass, id))
             {
-                return this.int_0;
+                return this.goodsClassCount;
             }
-            this.string_0 = Program.GetChildClassListStr(dtClass, id, new StringBuilder());
-            this.string_1 = this.string_0.Split(new char[] { ',' });
-            string[] arrIds = this.string_1;
+            this.childClassList = Program.GetChildClassListStr(dtClass, id, new StringBuilder());
+            this.childClassIds = this.childClassList.Split(new char[] { ',' });
+            string[] arrIds = this.childClassIds;
             // Each child id recurses and adds to the shared counter; child return values are
             // ignored.
             for (int i = 0; i < arrIds.Length; i++)
@@ -55,7 +55,7 @@ namespace JaldaLio.FormsProduct
                 string s = arrIds[i];
                 this.Exist(dtClass, s);
             }
-            return this.int_0;
+            return this.goodsClassCount;
         }
     }
 }
