@@ -96,7 +96,7 @@ namespace JaldaLio.Tests.Stock
             {
                 form.Show();
                 Text(form, "txtCondition", "no such goods");
-                Assert.Equal(0, Get<DataGridView>(form, "hiHyoYbtL").Rows.Count);
+                Assert.Equal(0, Get<DataGridView>(form, "dgvStockGoods").Rows.Count);
                 Assert.Equal(new[] { "查找不到产品信息!" }, Answer(DialogResult.OK, () => Click(form, "btnSelectIn_Click")));
             }
             using (var detail = new Stock_Detial(cola.ID, 0))

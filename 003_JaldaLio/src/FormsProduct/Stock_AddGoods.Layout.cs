@@ -70,7 +70,7 @@ namespace JaldaLio.FormsProduct
             this.Column8 = NewColumn("Column8", "单位", 50);
             this.ReferencePrice = NewColumn("ReferencePrice", "进价", 70);
             this.Number = NewColumn("Number", "库存", 60);
-            this.hiHyoYbtL = NewGrid("hiHyoYbtL", new Point(6, 50), new Size(500, 250), this.Column1, this.Column6, this.Column7, this.Column8, this.ReferencePrice, this.Number);
+            this.dgvStockGoods = NewGrid("dgvStockGoods", new Point(6, 50), new Size(500, 250), this.Column1, this.Column6, this.Column7, this.Column8, this.ReferencePrice, this.Number);
             this.dataGridViewTextBoxColumn1 = NewColumn("dataGridViewTextBoxColumn1", "编号", 40, false);
             this.dataGridViewTextBoxColumn2 = NewColumn("dataGridViewTextBoxColumn2", "编码", 100);
             this.dataGridViewTextBoxColumn3 = NewColumn("dataGridViewTextBoxColumn3", "商品名称", 150);
@@ -124,8 +124,8 @@ namespace JaldaLio.FormsProduct
             this.txtCondition.Size = new Size(320, 21);
             this.txtCondition.KeyPress += new KeyPressEventHandler(this.txtCondition_KeyPress);
             this.txtCondition.TextChanged += new EventHandler(this.txtCondition_TextChanged);
-            this.hiHyoYbtL.DoubleClick += new EventHandler(this.hiHyoYbtL_DoubleClick);
-            this.hiHyoYbtL.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.hiHyoYbtL_CellBeginEdit);
+            this.dgvStockGoods.DoubleClick += new EventHandler(this.hiHyoYbtL_DoubleClick);
+            this.dgvStockGoods.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.hiHyoYbtL_CellBeginEdit);
             this.label_Tree_load.AutoSize = true;
             this.label_Tree_load.Location = new Point(200, 160);
             this.label_Tree_load.Text = "正在加载...";
@@ -133,7 +133,7 @@ namespace JaldaLio.FormsProduct
             this.tabPage1.Controls.Add(this.txtCondition);
             this.tabPage1.Controls.Add(this.btnSelectIn);
             this.tabPage1.Controls.Add(this.label_Tree_load);
-            this.tabPage1.Controls.Add(this.hiHyoYbtL);
+            this.tabPage1.Controls.Add(this.dgvStockGoods);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "按编码/名称";
 

@@ -169,7 +169,7 @@ namespace JaldaLio.FormsProduct
         /// <param name="e"></param>
         private void hiHyoYbtL_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            DataGridViewRow row = (DataGridViewRow)this.hiHyoYbtL.Rows[e.RowIndex];
+            DataGridViewRow row = (DataGridViewRow)this.dgvStockGoods.Rows[e.RowIndex];
 
             // An empty quantity is put back to the last accepted value.
             if (row.Cells["number"].Value == null)

@@ -67,7 +67,7 @@ namespace JaldaLio.FormsProduct
         private TzxButtonEx btnUpdate;
         private TzxButtonEx button_Save;
         private DateTimePicker dateTime_Stock;
-        private DataGridView hiHyoYbtL;
+        private DataGridView dgvStockGoods;
         private DataGridViewTextBoxColumn Number;
         private DataGridViewTextBoxColumn Numbers;
         private DataGridViewTextBoxColumn Moneys;
@@ -135,10 +135,10 @@ namespace JaldaLio.FormsProduct
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BindStockGoods()
         {
-            this.hiHyoYbtL.Rows.Clear();
+            this.dgvStockGoods.Rows.Clear();
             foreach (DataRow row in new Goods().GetList(" GoodsType=0 " + this.searchCondition).Tables[0].Rows)
             {
-                this.hiHyoYbtL.Rows.Add(new object[] { row["ID"], row["GoodsCode"], row["Name"], row["Unit"], row["BuyPrice"], row["Number"] });
+                this.dgvStockGoods.Rows.Add(new object[] { row["ID"], row["GoodsCode"], row["Name"], row["Unit"], row["BuyPrice"], row["Number"] });
             }
             this.label_Tree_load.Visible = false;
             this.searchCondition = "";
@@ -178,7 +178,7 @@ namespace JaldaLio.FormsProduct
             int goodsId;
             try
             {
-                goodsId = Convert.ToInt32(this.hiHyoYbtL.SelectedRows[0].Cells[0].Value.ToString());
+                goodsId = Convert.ToInt32(this.dgvStockGoods.SelectedRows[0].Cells[0].Value.ToString());
             }
             catch
             {
@@ -193,8 +193,8 @@ namespace JaldaLio.FormsProduct
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void hiHyoYbtL_DoubleClick(object sender, EventArgs e)
         {
-            if (this.hiHyoYbtL.SelectedRows.Count == 0) return;
-            int goodsId = Convert.ToInt32(this.hiHyoYbtL.SelectedRows[0].Cells[0].Value.ToString());
+            if (this.dgvStockGoods.SelectedRows.Count == 0) return;
+            int goodsId = Convert.ToInt32(this.dgvStockGoods.SelectedRows[0].Cells[0].Value.ToString());
             Stock_Detial detial = new Stock_Detial(goodsId, this.intOrderType);
             detial.returnGoodsList = new GoodsRefreshList(this.add_Goods);
             detial.ShowDialog();
@@ -235,11 +235,11 @@ namespace JaldaLio.FormsProduct
             if (this.dgvGoods.Rows.Count != 0)
             {
                 string goodsId = this.dgvGoods.CurrentRow.Cells[0].Value.ToString();
-                for (int i = 0; i < this.hiHyoYbtL.Rows.Count; i++)
+                for (int i = 0; i < this.dgvStockGoods.Rows.Count; i++)
                 {
-                    if (this.hiHyoYbtL.Rows[i].Cells[0].Value.ToString() == goodsId)
+                    if (this.dgvStockGoods.Rows[i].Cells[0].Value.ToString() == goodsId)
                     {
-                        this.hiHyoYbtL.Rows[i].Selected = true;
+                        this.dgvStockGoods.Rows[i].Selected = true;
                         return;
                     }
                 }
