@@ -11,7 +11,7 @@ namespace JaldaLio.SystemManager
 
     public partial class SystemRemind : KeyShortcutForm
     {
-        private DataTable dataTable_2;
+        private DataTable overdueCards;
 
         public SystemRemind()
         {
@@ -35,12 +35,12 @@ namespace JaldaLio.SystemManager
             }
         }
 
-        private void initMemberRemind(int int_2)
+        private void initMemberRemind(int overduePeriod)
         {
             // Any value outside 1 to 5 keeps "1=1", so no filter is applied and every card is
             // returned.
             string str = "1=1";
-            switch (int_2)
+            switch (overduePeriod)
             {
                 case 1:
                     // A day difference above 6 means at least 7 days since PastTime, so "more than
@@ -65,9 +65,9 @@ namespace JaldaLio.SystemManager
                     str = " isPast=1 and datediff('d',PastTime,now())>360";
                     break;
             }
-            this.dataTable_2 = new MemCard().GetList(str).Tables[0];
+            this.overdueCards = new MemCard().GetList(str).Tables[0];
             this.dgvOverdue.Rows.Clear();
-            foreach (DataRow row in this.dataTable_2.Rows)
+            foreach (DataRow row in this.overdueCards.Rows)
             {
                 // The order of these values must match the column order of dgvOverdue.
                 this.dgvOverdue.Rows.Add(new object[] { row["ID"].ToString(), row["CardID"].ToString(), row["Name"].ToString(), row["Mobile"].ToString(), row["Point"].ToString() });
@@ -106,7 +106,7 @@ namespace JaldaLio.SystemManager
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             List<ModelMemCard> list = new List<ModelMemCard>();
-            foreach (DataRow row in this.dataTable_2.Rows)
+            foreach (DataRow row in this.overdueCards.Rows)
             {
                 list.Add(new ModelMemCard { CardID = row["CardID"].ToString(), Name = row["Name"].ToString(), Mobile = row["Mobile"].ToString() });
             }
