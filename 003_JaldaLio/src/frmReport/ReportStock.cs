@@ -18,11 +18,11 @@ namespace JaldaLio.frmReport
     public partial class ReportStock : KeyShortcutForm
     {
         /// <summary>进货、退货、汇总的查询条件</summary>
-        private string string_0;
-        private string string_1;
-        private string string_2;
+        private string addWhere;
+        private string returnWhere;
+        private string totalWhere;
         /// <summary>商品类别</summary>
-        private DataTable dataTable_0;
+        private DataTable goodsClassTable;
 
         public ReportStock()
         {
@@ -83,13 +83,13 @@ namespace JaldaLio.frmReport
 
         private void GetAddWhere()
         {
-            this.string_0 = "hy_cg_sp_t.OrderType=0" + PeriodWhere("hy_cg_sp_t.CreateTime", this.dtpAddStart, this.dtpAddEnd)
+            this.addWhere = "hy_cg_sp_t.OrderType=0" + PeriodWhere("hy_cg_sp_t.CreateTime", this.dtpAddStart, this.dtpAddEnd)
                 + SupplierWhere("hy_cg_sp_t.SupplierID", this.cbxAddSupplier) + LikeWhere("hy_cg_sp_t.OrderCode", this.txtAddCode.Text);
         }
 
         private void GetReturnWhere()
         {
-            this.string_1 = "hy_cg_sp_t.OrderType=1" + PeriodWhere("hy_cg_sp_t.CreateTime", this.dtpReturnStart, this.dtpReturnEnd)
+            this.returnWhere = "hy_cg_sp_t.OrderType=1" + PeriodWhere("hy_cg_sp_t.CreateTime", this.dtpReturnStart, this.dtpReturnEnd)
                 + SupplierWhere("hy_cg_sp_t.SupplierID", this.cbxReturnSupplier) + LikeWhere("hy_cg_sp_t.OrderCode", this.txtReturnCode.Text);
         }
 
@@ -98,18 +98,18 @@ namespace JaldaLio.frmReport
         /// </summary>
         private void GetTotalWhere()
         {
-            this.string_2 = "1=1" + PeriodWhere("CreateTime", this.dtp_Start, this.dtp_End) + SupplierWhere("SupplierID", this.cbx_Supplier)
+            this.totalWhere = "1=1" + PeriodWhere("CreateTime", this.dtp_Start, this.dtp_End) + SupplierWhere("SupplierID", this.cbx_Supplier)
                 + LikeWhere("OrderCode", this.txtOrder.Text);
             if (this.cbx_GoodsClass.SelectedValue != null)
             {
                 string classId = int.Parse(this.cbx_GoodsClass.SelectedValue.ToString()).ToString();
                 string children = Program.GetChildClassListStr((DataTable)this.cbx_GoodsClass.Tag, classId, new StringBuilder());
-                this.string_2 += " and ClassID in (" + classId + (children == "" ? "" : "," + children) + ")";
+                this.totalWhere += " and ClassID in (" + classId + (children == "" ? "" : "," + children) + ")";
             }
             string goods = this.txtGoodsInfo.Text.Trim().Replace("'", "''");
             if (goods != "")
             {
-                this.string_2 += " and (GoodsCode like '%" + goods + "%' or GoodsName like '%" + goods + "%')";
+                this.totalWhere += " and (GoodsCode like '%" + goods + "%' or GoodsName like '%" + goods + "%')";
             }
         }
 
@@ -117,7 +117,7 @@ namespace JaldaLio.frmReport
         {
             GetAddWhere();
             this.dgv_AddOrder.Rows.Clear();
-            foreach (DataRow row in new OrderGoods().GetList(this.string_0).Tables[0].Rows)
+            foreach (DataRow row in new OrderGoods().GetList(this.addWhere).Tables[0].Rows)
             {
                 this.dgv_AddOrder.Rows.Add(new object[]
                 {
@@ -136,16 +136,16 @@ namespace JaldaLio.frmReport
 
         /// <summary>
         /// Reloads the supplier-return grid from scratch, with the filter GetReturnWhere leaves in
-        /// string_1, so the refresh always matches the current date and supplier controls.
+        /// returnWhere, so the refresh always matches the current date and supplier controls.
         /// </summary>
         private void GetReturnList()
         {
-            // This must run before the query, because string_1 is read straight after it and would
+            // This must run before the query, because returnWhere is read straight after it and would
             // otherwise still hold the previous filter.
             GetReturnWhere();
             this.dgv_ReturnOrder.Rows.Clear();
             // Only the first table of the returned set is read; any further tables are ignored.
-            IEnumerator enumerator = new OrderGoods().GetList(this.string_1).Tables[0].Rows.GetEnumerator();
+            IEnumerator enumerator = new OrderGoods().GetList(this.returnWhere).Tables[0].Rows.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -170,13 +170,13 @@ namespace JaldaLio.frmReport
         }
 
         /// <summary>
-        /// Rebuilds the per-item summary from string_2, showing purchased and returned quantities
+        /// Rebuilds the per-item summary from totalWhere, showing purchased and returned quantities
         /// for each goods code in one row.
         /// </summary>
         public void BindTotalList()
         {
             GetTotalWhere();
-            object obj = new OrderGoodsDetail().GetTotalList(this.string_2).Tables[0];
+            object obj = new OrderGoodsDetail().GetTotalList(this.totalWhere).Tables[0];
             this.dgvTotal.Rows.Clear();
             IEnumerator enumerator = ((DataTable)obj).Rows.GetEnumerator();
             try
@@ -219,8 +219,8 @@ namespace JaldaLio.frmReport
             this.dtp_Start.Value = Convert.ToDateTime(DateTime.Now.AddDays(-7.0).ToString("yyyy-MM-dd"));
             this.dtp_End.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
             this.tabStock.SelectedIndex = 0;
-            this.dataTable_0 = (DataTable)new GoodsClass().GetListByCache().Tables[0];
-            this.cbx_GoodsClass.DataSource = this.dataTable_0;
+            this.goodsClassTable = (DataTable)new GoodsClass().GetListByCache().Tables[0];
+            this.cbx_GoodsClass.DataSource = this.goodsClassTable;
             DataTable dataTable = (DataTable)this.cbx_GoodsClass.DataSource;
             // The class table is also kept in Tag, so other code can reach the rows without going
             // through DataSource.
@@ -264,7 +264,7 @@ namespace JaldaLio.frmReport
                 // grid, so the preview can differ from the rows on screen if the filters changed
                 // since the last Query.
                 this.GetAddWhere();
-                DataSet dsList = new OrderGoods().GetList(this.string_0);
+                DataSet dsList = new OrderGoods().GetList(this.addWhere);
                 // The report templates bind to a data source named "Table", so the table is
                 // renamed before RegisterData.
                 dsList.Tables[0].TableName = "Table";
@@ -286,7 +286,7 @@ namespace JaldaLio.frmReport
 
         /// <summary>
         /// This mirrors the purchase print handler, using the return grid, the ReturnCode column
-        /// and string_1.
+        /// and returnWhere.
         /// </summary>
         private void toolStripMenuItem_Return_Click(object sender, EventArgs e)
         {
@@ -300,7 +300,7 @@ namespace JaldaLio.frmReport
             if (s == "toolStripMenuItem_Return")
             {
                 this.GetReturnWhere();
-                DataSet dsList = new OrderGoods().GetList(this.string_1);
+                DataSet dsList = new OrderGoods().GetList(this.returnWhere);
                 dsList.Tables[0].TableName = "Table";
                 report.Load(ReportReturn());
                 report.RegisterData(dsList);
@@ -337,7 +337,7 @@ namespace JaldaLio.frmReport
         {
             this.GetTotalWhere();
             Report report = new Report();
-            DataSet dsDetail = new OrderGoodsDetail().GetTotalList(this.string_2);
+            DataSet dsDetail = new OrderGoodsDetail().GetTotalList(this.totalWhere);
             dsDetail.Tables[0].TableName = "Table";
             report.Load(ReportSummary());
             report.RegisterData(dsDetail);
