@@ -72,14 +72,14 @@ namespace JaldaLio.FormsMember
             label1 = NewLabel(panelEx11, "label1", "现金:", 20, 190);
             textBox_cash = Place(panelEx11, new ZenrarenTextBoxEx(), "textBox_cash", 110, 187, 120, 25);
             label2 = NewLabel(panelEx11, "label2", "银联:", 260, 190);
-            bpEzxMfk7 = Place(panelEx11, new ZenrarenTextBoxEx(), "bpEzxMfk7", 350, 187, 120, 25);
+            textBox_bank = Place(panelEx11, new ZenrarenTextBoxEx(), "textBox_bank", 350, 187, 120, 25);
             label4 = NewLabel(panelEx11, "label4", "微信:", 20, 222);
             textBox_wechat = Place(panelEx11, new ZenrarenTextBoxEx(), "textBox_wechat", 110, 219, 120, 25);
             label5 = NewLabel(panelEx11, "label5", "支付宝:", 260, 222);
             textBox_alipay = Place(panelEx11, new ZenrarenTextBoxEx(), "textBox_alipay", 350, 219, 120, 25);
             label6 = NewLabel(panelEx11, "label6", "星支付:", 20, 254);
             zenrarenTextBoxExZenraren = Place(panelEx11, new ZenrarenTextBoxEx(), "zenrarenTextBoxExZenraren", 110, 251, 120, 25);
-            foreach (ZenrarenTextBoxEx box in new[] { textBox_cash, bpEzxMfk7, textBox_wechat, textBox_alipay, zenrarenTextBoxExZenraren })
+            foreach (ZenrarenTextBoxEx box in new[] { textBox_cash, textBox_bank, textBox_wechat, textBox_alipay, zenrarenTextBoxExZenraren })
             {
                 box.Text = "0.00";
                 box.Enabled = false;

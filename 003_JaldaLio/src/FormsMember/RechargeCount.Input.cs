@@ -134,49 +134,49 @@ namespace JaldaLio.FormsMember
 			// checked method are enabled. Switching methods therefore discards amounts already
 			// entered.
 			textBox_cash.Enabled = false;
-			bpEzxMfk7.Enabled = false;
+			textBox_bank.Enabled = false;
 			textBox_wechat.Enabled = false;
 			textBox_alipay.Enabled = false;
 			zenrarenTextBoxExZenraren.Enabled = false;
 			textBox_cash.Text = "0.00";
-			bpEzxMfk7.Text = "0.00";
+			textBox_bank.Text = "0.00";
 			textBox_wechat.Text = "0.00";
 			textBox_alipay.Text = "0.00";
 			zenrarenTextBoxExZenraren.Text = "0.00";
 			if (radioButton_Cash.Checked)
 			{
 				textBox_cash.Enabled = true;
-				rechargeType_0 = RechargeType.CountCash;
+				rechargeType = RechargeType.CountCash;
 			}
 			if (radioButton_Bank.Checked)
 			{
-				bpEzxMfk7.Enabled = true;
-				rechargeType_0 = RechargeType.CountBank;
+				textBox_bank.Enabled = true;
+				rechargeType = RechargeType.CountBank;
 			}
 			if (radioButton_WeChat.Checked)
 			{
 				textBox_wechat.Enabled = true;
-				rechargeType_0 = RechargeType.CountWchat;
+				rechargeType = RechargeType.CountWchat;
 			}
 			if (radioButton_Alipay.Checked)
 			{
 				textBox_alipay.Enabled = true;
-				rechargeType_0 = RechargeType.CountAlipay;
+				rechargeType = RechargeType.CountAlipay;
 			}
 			// The combined payment enables all five boxes, including the online-payment box.
 			if (radioButton_Union.Checked)
 			{
 				textBox_cash.Enabled = true;
-				bpEzxMfk7.Enabled = true;
+				textBox_bank.Enabled = true;
 				textBox_wechat.Enabled = true;
 				textBox_alipay.Enabled = true;
 				zenrarenTextBoxExZenraren.Enabled = true;
-				rechargeType_0 = RechargeType.CountUnion;
+				rechargeType = RechargeType.CountUnion;
 			}
 			if (radioButtonZenrarenPay.Checked)
 			{
 				zenrarenTextBoxExZenraren.Enabled = true;
-				rechargeType_0 = RechargeType.CountTzxpay;
+				rechargeType = RechargeType.CountTzxpay;
 			}
 		}
 
@@ -234,17 +234,17 @@ namespace JaldaLio.FormsMember
 			{
 				// The total always sums all five payment boxes, not just the sender. Boxes left at
 				// "0.00" by the payment-type handler add nothing.
-				decimal_0 = getPaymentMoney(textBox_cash.Text.Replace("￥", "")) + getPaymentMoney(bpEzxMfk7.Text.Replace("￥", "")) + getPaymentMoney(textBox_wechat.Text.Replace("￥", "")) + getPaymentMoney(textBox_alipay.Text.Replace("￥", "")) + getPaymentMoney(zenrarenTextBoxExZenraren.Text.Replace("￥", ""));
+				totalPaymentMoney = getPaymentMoney(textBox_cash.Text.Replace("￥", "")) + getPaymentMoney(textBox_bank.Text.Replace("￥", "")) + getPaymentMoney(textBox_wechat.Text.Replace("￥", "")) + getPaymentMoney(textBox_alipay.Text.Replace("￥", "")) + getPaymentMoney(zenrarenTextBoxExZenraren.Text.Replace("￥", ""));
 			}
 		}
 
-		private void OnGoodsSelected(ModelGoods modelGoods_0)
+		private void OnGoodsSelected(ModelGoods modelGoods)
 		{
-			label_choose.Text = "产品编号:" + modelGoods_0.GoodsCode;
-			label_choose1.Text = "产品名称: " + modelGoods_0.Name;
-			label_info.Text = modelGoods_0.ID.ToString();
-			textBox_Remark2.Text = "产品编号:" + modelGoods_0.GoodsCode + " 产品名称:" + modelGoods_0.Name;
-			label_msg.Text = modelGoods_0.Name;
+			label_choose.Text = "产品编号:" + modelGoods.GoodsCode;
+			label_choose1.Text = "产品名称: " + modelGoods.Name;
+			label_info.Text = modelGoods.ID.ToString();
+			textBox_Remark2.Text = "产品编号:" + modelGoods.GoodsCode + " 产品名称:" + modelGoods.Name;
+			label_msg.Text = modelGoods.Name;
 		}
 
 		private void linkLabel_Choose_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -261,14 +261,14 @@ namespace JaldaLio.FormsMember
 			}
 			if (radioButton_Combo.Checked)
 			{
-				SearchGoods searchGoods2 = new SearchGoods
+				SearchGoods comboSearchGoods = new SearchGoods
 				{
 					isChooseCombo = isCombo,
 					AllowQueryDB = true,
 					Location = new Point(this.Location.X + 15, this.Location.Y - 25)
 				};
-				searchGoods2.SearchGoodsSelected += OnGoodsSelected;
-				searchGoods2.ShowDialog(this);
+				comboSearchGoods.SearchGoodsSelected += OnGoodsSelected;
+				comboSearchGoods.ShowDialog(this);
 			}
 			textBox_Count.Focus();
 		}

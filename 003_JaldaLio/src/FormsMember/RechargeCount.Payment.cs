@@ -71,7 +71,7 @@ namespace JaldaLio.FormsMember
         /// </summary>
         private void savePaymentCount()
         {
-            decimal money = getPaymentMoney(this.textBox_cash.Text) + getPaymentMoney(this.bpEzxMfk7.Text) + getPaymentMoney(this.textBox_wechat.Text) + getPaymentMoney(this.textBox_alipay.Text) + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
+            decimal money = getPaymentMoney(this.textBox_cash.Text) + getPaymentMoney(this.textBox_bank.Text) + getPaymentMoney(this.textBox_wechat.Text) + getPaymentMoney(this.textBox_alipay.Text) + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
             int singleID = 0;
             int classID = 0;
             int comboID = 0;
@@ -98,11 +98,11 @@ namespace JaldaLio.FormsMember
             string remark = rechargeKind + "|" + this.label_info.Text + "|" + this.textBox_Count.Text + "|" + this.label_msg.Text;
             string remark2 = this.textBox_Remark2.Text.Replace("  ||  ", "||") + " 充值次数:[" + this.textBox_Count.Text.Trim() + "]";
             // Seven fixed slots. The first and sixth are always 0 and the rest are cash,
-            // bpEzxMfk7, WeChat, Alipay and zenrarenTextBoxExZenraren. With cash 50 and WeChat 30,
+            // textBox_bank, WeChat, Alipay and zenrarenTextBoxExZenraren. With cash 50 and WeChat 30,
             // and other amounts parsing as 0, the last five slots read 50|0|30|0|0.
-            string payDetail = 0d + "|" + getPaymentMoney(this.textBox_cash.Text) + "|" + getPaymentMoney(this.bpEzxMfk7.Text) + "|" + getPaymentMoney(this.textBox_wechat.Text) + "|" + getPaymentMoney(this.textBox_alipay.Text) + "|" + 0d + "|" + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
+            string payDetail = 0d + "|" + getPaymentMoney(this.textBox_cash.Text) + "|" + getPaymentMoney(this.textBox_bank.Text) + "|" + getPaymentMoney(this.textBox_wechat.Text) + "|" + getPaymentMoney(this.textBox_alipay.Text) + "|" + 0d + "|" + getPaymentMoney(this.zenrarenTextBoxExZenraren.Text);
 
-            JaldaLio.CysaLix.Model.ModelRechargeLog rechargeLog = new JaldaLio.CysaLix.Model.ModelRechargeLog { Type = this.rechargeType_0, Money = money, GiveMoney = 0m, MoneyInfo = payDetail, CountInfo = remark, CreateTime = DateTime.Now, MasterID = LoginManager.Instance.getLoginerEmployeePK(), MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = remark2 };
+            JaldaLio.CysaLix.Model.ModelRechargeLog rechargeLog = new JaldaLio.CysaLix.Model.ModelRechargeLog { Type = this.rechargeType, Money = money, GiveMoney = 0m, MoneyInfo = payDetail, CountInfo = remark, CreateTime = DateTime.Now, MasterID = LoginManager.Instance.getLoginerEmployeePK(), MasterName = LoginManager.Instance.getLoginerEmployeeName(), Remark = remark2 };
             // The count is used for both TotalCount and OverCount, so the new card starts with
             // the same value in each.
             JaldaLio.CysaLix.Model.ModelCardByCount cardByCount = new JaldaLio.CysaLix.Model.ModelCardByCount { GoodsID = singleID, ClassID = classID, ComboID = comboID, Msg = this.label_msg.Text, Money = money, StartTime = DateTime.Now, EndTime = DateTime.Now, TotalCount = int.Parse(this.textBox_Count.Text), OverCount = int.Parse(this.textBox_Count.Text) };

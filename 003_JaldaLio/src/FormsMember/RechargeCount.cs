@@ -22,10 +22,10 @@ namespace JaldaLio.FormsMember
         /// single product and cash payment selected.
         /// </summary>
         public TempCountInfo CurrentItem;
-        private decimal decimal_0;
+        private decimal totalPaymentMoney;
         private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panelEx11;
-        private RechargeType rechargeType_0;
+        private RechargeType rechargeType;
         private RechargeCountHandler rechargeCountHandler;
         public int isclass = 1;
         public int isCombo = 0;
@@ -39,7 +39,7 @@ namespace JaldaLio.FormsMember
         private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_alipay;
         private Label label6;
         private Label label4;
-        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx bpEzxMfk7;
+        private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_bank;
         private Label label2;
         private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_cash;
         private ZENRARENControlLibrary.TextBoxEx.ZenrarenTextBoxEx textBox_wechat;
@@ -166,7 +166,7 @@ namespace JaldaLio.FormsMember
                 if (mod_log.Type == RechargeType.CountBank)
                 {
                     this.radioButton_Bank.Checked = true;
-                    this.bpEzxMfk7.Text = mod_log.Money.ToString("0.00");
+                    this.textBox_bank.Text = mod_log.Money.ToString("0.00");
                 }
                 if (mod_log.Type == RechargeType.CountWchat)
                 {
@@ -184,44 +184,44 @@ namespace JaldaLio.FormsMember
                 if (mod_log.Type == RechargeType.CountUnion)
                 {
                     this.radioButton_Union.Checked = true;
-                    string[] info1 = mod_log.MoneyInfo.Split("|".ToCharArray());
-                    if (info1.Length > 1)
+                    string[] moneyParts = mod_log.MoneyInfo.Split("|".ToCharArray());
+                    if (moneyParts.Length > 1)
                     {
                         // Empty or zero parts are skipped, so that method's box keeps whatever
                         // text it already had rather than showing 0.00.
-                        if (info1[1] != "" && info1[1] != "0" && info1[1] != "0.00")
+                        if (moneyParts[1] != "" && moneyParts[1] != "0" && moneyParts[1] != "0.00")
                         {
-                            this.textBox_cash.Text = Convert.ToDecimal(info1[1]).ToString("0.00");
+                            this.textBox_cash.Text = Convert.ToDecimal(moneyParts[1]).ToString("0.00");
                         }
                     }
-                    if (info1.Length > 2)
+                    if (moneyParts.Length > 2)
                     {
-                        if (info1[2] != "" && info1[2] != "0" && info1[2] != "0.00")
+                        if (moneyParts[2] != "" && moneyParts[2] != "0" && moneyParts[2] != "0.00")
                         {
-                            this.bpEzxMfk7.Text = Convert.ToDecimal(info1[2]).ToString("0.00");
+                            this.textBox_bank.Text = Convert.ToDecimal(moneyParts[2]).ToString("0.00");
                         }
                     }
-                    if (info1.Length > 3)
+                    if (moneyParts.Length > 3)
                     {
-                        if (info1[3] != "" && info1[3] != "0" && info1[3] != "0.00")
+                        if (moneyParts[3] != "" && moneyParts[3] != "0" && moneyParts[3] != "0.00")
                         {
-                            this.textBox_wechat.Text = Convert.ToDecimal(info1[3]).ToString("0.00");
+                            this.textBox_wechat.Text = Convert.ToDecimal(moneyParts[3]).ToString("0.00");
                         }
                     }
-                    if (info1.Length > 4)
+                    if (moneyParts.Length > 4)
                     {
-                        if (info1[4] != "" && info1[4] != "0" && info1[4] != "0.00")
+                        if (moneyParts[4] != "" && moneyParts[4] != "0" && moneyParts[4] != "0.00")
                         {
-                            this.textBox_alipay.Text = Convert.ToDecimal(info1[4]).ToString("0.00");
+                            this.textBox_alipay.Text = Convert.ToDecimal(moneyParts[4]).ToString("0.00");
                         }
                     }
                 }
                 this.textBox_Count.Text = mod_count.TotalCount.ToString();
                 this.label_msg.Text = mod_count.Msg;
-                string[] sp1 = new string[] { "  ||  " };
+                string[] remarkSeparator = new string[] { "  ||  " };
                 // The stored remark may carry a prefix separated by "  ||  ". Only the text after
                 // the first separator is shown. With no separator, the whole remark is shown.
-                string[] info = mod_log.Remark.Split(sp1, StringSplitOptions.None);
+                string[] info = mod_log.Remark.Split(remarkSeparator, StringSplitOptions.None);
                 if (info.Length > 1)
                 {
                     this.textBox_Remark2.Text = info[1];
