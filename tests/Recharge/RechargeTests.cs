@@ -102,11 +102,11 @@ namespace JaldaLio.Tests
                 form.Show();
                 Assert.Equal("5月6日", FormDriver.Get<Label>(form, "label_Birthday").Text);  // a stored birthday
                 FormDriver.Get<ComboBox>(form, "ComboBox_Activity").SelectedIndex = 1;       // the rule fills 100 + 20
-                Assert.Equal("20.00", FormDriver.Get<TextBox>(form, "bumYyYePx4").Text.Replace("￥", ""));
+                Assert.Equal("20.00", FormDriver.Get<TextBox>(form, "textBox_GiveMoney").Text.Replace("￥", ""));
                 FormDriver.Get<TextBox>(form, "textBox_Money").Text = "250";                  // two whole steps of 100
                 Assert.Equal("290.00", FormDriver.Get<Label>(form, "label_AllMoney").Text);
                 FormDriver.Get<ComboBox>(form, "cbx_StaffList").SelectedIndex = 1;
-                FormDriver.Get<TextBox>(form, "sNnYmsinh8").Text = "5";
+                FormDriver.Get<TextBox>(form, "txtRateMoney").Text = "5";
 
                 using (OnOpen<RechargePayType>(pay =>
                 {
@@ -150,8 +150,8 @@ namespace JaldaLio.Tests
                 form.Show();
                 FormDriver.Get<TextBox>(form, "textBox_Money").Text = "0";
                 Assert.Equal(new[] { "请输入充值金额." }, FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "button_Save_Click")));
-                FormDriver.Get<TextBox>(form, "bumYyYePx4").Text = "-5";
-                Assert.Equal("", FormDriver.Get<TextBox>(form, "bumYyYePx4").Text);
+                FormDriver.Get<TextBox>(form, "textBox_GiveMoney").Text = "-5";
+                Assert.Equal("", FormDriver.Get<TextBox>(form, "textBox_GiveMoney").Text);
 
                 // Online payment: the terminal is set up, the gateway is out of reach, the payment
                 // window ends unpaid and is closed by the cashier.

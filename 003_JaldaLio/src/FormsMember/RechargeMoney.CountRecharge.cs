@@ -26,9 +26,9 @@ namespace JaldaLio.FormsMember
         {
             // Any '-' wipes the box, so a negative rebate never reaches decimal.Parse; clearing
             // the text fires TextChanged again with an empty string.
-            if (bumYyYePx4.Text.Contains("-"))
+            if (textBox_GiveMoney.Text.Contains("-"))
             {
-                bumYyYePx4.Text = "";
+                textBox_GiveMoney.Text = "";
             }
             else if (ComboBox_Activity.SelectedIndex == 0)
             {
@@ -36,11 +36,11 @@ namespace JaldaLio.FormsMember
                 decimal a;
 
                 a = 0;
-                if (bumYyYePx4.Text != "" && bumYyYePx4.Text.Replace("￥", "") != "")
+                if (textBox_GiveMoney.Text != "" && textBox_GiveMoney.Text.Replace("￥", "") != "")
                 {
                     // An empty box, or one holding only "￥", counts as 0; other non-numeric text
                     // such as "1.2" with a second dot also counts as 0.
-                    decimal.TryParse(bumYyYePx4.Text.Replace("￥", ""), out a);//返利金额
+                    decimal.TryParse(textBox_GiveMoney.Text.Replace("￥", ""), out a);//返利金额
                 }
                 if (textBox_Money.Text != "")
                 {
@@ -52,7 +52,7 @@ namespace JaldaLio.FormsMember
             }
             else
             {
-                bumYyYePx4.Enabled = true;
+                textBox_GiveMoney.Enabled = true;
             }
         }
         private void textBox_Remark1_KeyDown(object sender, KeyEventArgs e)
@@ -92,7 +92,7 @@ namespace JaldaLio.FormsMember
             if (m_modelMemberCardInfo.IsPast == 1 && m_modelMemberCardInfo.PastTime < DateTime.Now)
             {
                 m_modelMemberCardInfo = null;
-                modelActivityRule_1 = null;
+                birthdayActivityRule = null;
                 ShowActivityMsg();
                 MessageBox.Show("对不起,此会员卡有效期限已过,无法进行充值充次操作.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 searchMemberControl.Text = "";
@@ -262,7 +262,7 @@ namespace JaldaLio.FormsMember
             searchMemberControl.txtCardNumber.Tag = null;
             #endregion
 
-            modelActivityRule_1 = null;
+            birthdayActivityRule = null;
             ShowActivityMsg();
         }
         private void UpdateCountListUIControl()

@@ -91,12 +91,12 @@ namespace JaldaLio.FormsMember
                 // Cell 0 of the grid row holds the Guid used to find the matching list
                 // entry.
                 string str = this.dataGridViewCountListTemp.SelectedRows[0].Cells[0].Value.ToString();
-                RechargeCount count2 = new RechargeCount();
-                count2.RechargeCountSelected += new RechargeCountHandler(this.AddCount);
+                RechargeCount editCount = new RechargeCount();
+                editCount.RechargeCountSelected += new RechargeCountHandler(this.AddCount);
                 // CurrentItem may be null when no list entry has this code; the dialog then opens
                 // without a preselected item.
-                count2.CurrentItem = this.FindCountInfo(str);
-                count2.ShowDialog(this);
+                editCount.CurrentItem = this.FindCountInfo(str);
+                editCount.ShowDialog(this);
             }
             else if (name == "linkLabel_Count_Del")
             {
@@ -126,19 +126,19 @@ namespace JaldaLio.FormsMember
         private void ComboBox_Activity_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is treated as "no promotion": the rule is cleared and the error text on
-            // bumYyYePx4 is turned off.
+            // textBox_GiveMoney is turned off.
             if (this.ComboBox_Activity.SelectedIndex == 0)
             {
-                this.bumYyYePx4.ShowErrorText = false;
-                this.modelActivityRule_0 = null;
+                this.textBox_GiveMoney.ShowErrorText = false;
+                this.customActivityRule = null;
             }
             else
             {
                 // The selected item is a DictionaryEntry whose Value is the rule ID as text;
                 // int.Parse throws if it is not an integer.
-                this.modelActivityRule_0 = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_Activity.SelectedItem).Value.ToString()));
-                this.modelActivityRule_0.RuleXMLCastRules();
-                this.bumYyYePx4.ShowErrorText = true;
+                this.customActivityRule = new ActivityRule().GetModel(int.Parse(((DictionaryEntry)this.ComboBox_Activity.SelectedItem).Value.ToString()));
+                this.customActivityRule.RuleXMLCastRules();
+                this.textBox_GiveMoney.ShowErrorText = true;
             }
             this.ShowActivityMsg();
         }

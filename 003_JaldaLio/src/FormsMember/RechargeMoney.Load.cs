@@ -58,7 +58,7 @@ namespace JaldaLio.FormsMember
 					lblAllowRate.Visible = true;
 					lblratemoney.Visible = true;
 					cbx_StaffList.Visible = true;
-					sNnYmsinh8.Visible = true;
+					txtRateMoney.Visible = true;
 					AddStaffList();
 				}
 				else
@@ -66,7 +66,7 @@ namespace JaldaLio.FormsMember
 					lblAllowRate.Visible = false;
 					lblratemoney.Visible = false;
 					cbx_StaffList.Visible = false;
-					sNnYmsinh8.Visible = false;
+					txtRateMoney.Visible = false;
 				}
 
 				cbx_SmsRechargeMoney.Checked = ZENRARENConfig.isSendSMS;
@@ -205,50 +205,50 @@ namespace JaldaLio.FormsMember
 
 			// A rule with Reach of 0 is skipped, which also keeps the division below from
 			// dividing by zero.
-			if (modelActivityRule_0 != null && modelActivityRule_0.Reach != 0)
+			if (customActivityRule != null && customActivityRule.Reach != 0)
 			{
 				//按比例赠送
-				if (modelActivityRule_0.IsDouble == 1)
+				if (customActivityRule.IsDouble == 1)
 				{
 					// IsDouble 1 gives Gave per whole step of Reach, with the remainder
 					// dropped: paying 250 with step 100 and rate 20 gives (int)2.5 = 2, so 40.
-					decWalSend = (int)(decMoney / modelActivityRule_0.Reach) * modelActivityRule_0.Gave;
+					decWalSend = (int)(decMoney / customActivityRule.Reach) * customActivityRule.Gave;
 				}
 					//固定金额
-				else if (decMoney >= modelActivityRule_0.Reach)
+				else if (decMoney >= customActivityRule.Reach)
 				{
-					decWalSend = modelActivityRule_0.Gave;
+					decWalSend = customActivityRule.Gave;
 				}
-				bumYyYePx4.Enabled = false;
+				textBox_GiveMoney.Enabled = false;
 			}
 
 			// The bonus box stays editable only when rule 1 is absent or has a zero threshold;
 			// this else also re-enables it after the rule 0 block disabled it.
-			if (modelActivityRule_1 != null && modelActivityRule_1.Reach != 0)
+			if (birthdayActivityRule != null && birthdayActivityRule.Reach != 0)
 			{
 				//按比例赠送
-				if (modelActivityRule_1.IsDouble == 1)
+				if (birthdayActivityRule.IsDouble == 1)
 				{
-					decWalSend = decWalSend + (int)(decMoney / modelActivityRule_1.Reach) * modelActivityRule_1.Gave;
+					decWalSend = decWalSend + (int)(decMoney / birthdayActivityRule.Reach) * birthdayActivityRule.Gave;
 				}
 					//固定金额
-				else if (decMoney >= modelActivityRule_1.Reach)
+				else if (decMoney >= birthdayActivityRule.Reach)
 				{
-					decWalSend = decWalSend + modelActivityRule_1.Gave;
+					decWalSend = decWalSend + birthdayActivityRule.Gave;
 				}
-				bumYyYePx4.Enabled = false;
+				textBox_GiveMoney.Enabled = false;
 			}
 			else
 			{
-				bumYyYePx4.Enabled = true;
+				textBox_GiveMoney.Enabled = true;
 			}
 
-			bumYyYePx4.Text = "￥" + decWalSend.ToString("0.00");
+			textBox_GiveMoney.Text = "￥" + decWalSend.ToString("0.00");
 
 			// The total adds whatever the bonus box now shows, i.e. the value just written.
-			if (bumYyYePx4.Text != "" && bumYyYePx4.Text.Replace("￥", "") != "")
+			if (textBox_GiveMoney.Text != "" && textBox_GiveMoney.Text.Replace("￥", "") != "")
 			{
-				decInputSend = Convert.ToDecimal(bumYyYePx4.Text.Replace("￥", ""));
+				decInputSend = Convert.ToDecimal(textBox_GiveMoney.Text.Replace("￥", ""));
 			}
 
 			//计算统计充值及赠送

@@ -163,7 +163,7 @@ namespace JaldaLio.FormsMember
             // "HH" is the 24-hour clock and "ff" adds hundredths of a second, e.g. 3:04:05.67 PM
             // on the 9th of March 2024 gives CZ24030915040567.
             string rCode = "CZ" + DateTime.Now.ToString("yyMMddHHmmssff");
-            string memo = String.Format("充值金额:{0} 赠送金额:{1}", textBox_Money.Text, bumYyYePx4.Text);
+            string memo = String.Format("充值金额:{0} 赠送金额:{1}", textBox_Money.Text, textBox_GiveMoney.Text);
             m_modelRechargeLog = new ModelRechargeLog { MemID = DataConvert.CInt(label_ID.Text),
                 CardID = label_CardID.Text,
                 MemName = label_Name.Text,
@@ -176,7 +176,7 @@ namespace JaldaLio.FormsMember
                 Remark = memo + "  " + textBox_Remark1.Text,
                 CreateTime = DateTime.Now,
                 ReCode = rCode,
-                GiveMoney = DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", "")) };
+                GiveMoney = DataConvert.CDecimal(textBox_GiveMoney.Text.Replace("￥", "")) };
 
             if (new CysaLix.BLL.Recharge().Add(m_modelRechargeLog))
             {
@@ -195,7 +195,7 @@ namespace JaldaLio.FormsMember
                             ClassID = model.i_class_id,
                             ClassName = stf.ClassName,
                             MoneyLimit = stf.MoneyLimit,
-                            Money = DataConvert.CDecimal(sNnYmsinh8.Text.Replace("￥", "")),
+                            Money = DataConvert.CDecimal(txtRateMoney.Text.Replace("￥", "")),
                             OrderCode = rCode, ChangeType = 3, Remark = "会员[" + label_Name.Text + "],充值[" + textBox_Money.Text + "]获得提成", CreateTime = DateTime.Now };
                         new JaldaLio.CysaLix.BLL.StaffMoney().Add(mm);
                     }
@@ -271,7 +271,7 @@ namespace JaldaLio.FormsMember
         {
             if (e.KeyValue == 13)
             {
-                bumYyYePx4.Focus();
+                textBox_GiveMoney.Focus();
             }
         }
         /// <summary>
@@ -317,9 +317,9 @@ namespace JaldaLio.FormsMember
         public void GetTotalRechargeMoney()
         {
             decimal textBox_MoneyCount = DataConvert.CDecimal(textBox_Money.Text.Replace("￥", ""));
-            decimal bumYyYePx4Count = DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", ""));
+            decimal textBox_GiveMoneyCount = DataConvert.CDecimal(textBox_GiveMoney.Text.Replace("￥", ""));
             // The total is the paid amount plus the bonus, e.g. 100 + 20 shows "120.00".
-            label_AllMoney.Text = (textBox_MoneyCount + bumYyYePx4Count).ToString("0.00");
+            label_AllMoney.Text = (textBox_MoneyCount + textBox_GiveMoneyCount).ToString("0.00");
         }
         /// <summary>
         /// 如果充值金额发生变化
@@ -331,7 +331,7 @@ namespace JaldaLio.FormsMember
             if (textBox_Money.Text == "-")
             {
                 ComboBox_Activity.Enabled = false;
-                bumYyYePx4.ReadOnly = true;
+                textBox_GiveMoney.ReadOnly = true;
             }
             else
             {
@@ -340,7 +340,7 @@ namespace JaldaLio.FormsMember
                 // in this branch unlocks it.
                 if (ComboBox_Activity.Items.Count != 0)
                 {
-                    bumYyYePx4.ReadOnly = true;
+                    textBox_GiveMoney.ReadOnly = true;
                 }
             }
             // The activity options are worked out again on every keystroke, including while the

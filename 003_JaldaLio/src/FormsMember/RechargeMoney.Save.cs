@@ -139,14 +139,14 @@ namespace JaldaLio.FormsMember
                 {
                     // CountInfo is split on '|'. Field 3 is shown as the item name and field 2 as
                     // the count. Missing fields show as blank.
-                    string[] dr2 = dr["CountInfo"].ToString().Split('|');
+                    string[] countInfoFields = dr["CountInfo"].ToString().Split('|');
                     dataGridView_His.Rows.Add
                     (
                         dr["ID"].ToString(),
                         DataConvert.CDecimal(dr["Money"].ToString()).ToString("0.00"),
                         PaymentType.dictionaryHyRechargeType[dr["Type"].ToString()],
-                        dr2.Length > 3 ? dr2[3] : "",
-                        dr2.Length > 2 ? dr2[2] : "",
+                        countInfoFields.Length > 3 ? countInfoFields[3] : "",
+                        countInfoFields.Length > 2 ? countInfoFields[2] : "",
                         dr["MasterName"].ToString(),
                         dr["CreateTime"].ToString()
                     );
@@ -179,10 +179,10 @@ namespace JaldaLio.FormsMember
             {
                 // Index 0 counts as no staff chosen. Any other choice needs a commission above
                 // zero.
-                if (cbx_StaffList.SelectedIndex != 0 && DataConvert.CDecimal(sNnYmsinh8.Text) <= 0)
+                if (cbx_StaffList.SelectedIndex != 0 && DataConvert.CDecimal(txtRateMoney.Text) <= 0)
                 {
                     MessageBox.Show("请输入员工提成金额.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    sNnYmsinh8.Focus();
+                    txtRateMoney.Focus();
                     return false;
                 }
             }
@@ -210,10 +210,10 @@ namespace JaldaLio.FormsMember
             isOverLimit = false;
             allMoney = 0;
             allCount = 0;
-            // The amount counted against the limit is the paid money plus the bumYyYePx4 amount,
+            // The amount counted against the limit is the paid money plus the textBox_GiveMoney amount,
             // with the ￥ sign stripped from both.
             currentMoney = DataConvert.CDecimal(textBox_Money.Text.Replace("￥", "")) +
-                           DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", ""));
+                           DataConvert.CDecimal(textBox_GiveMoney.Text.Replace("￥", ""));
 
             // An empty setting means nothing is recorded yet. Totals start at zero.
             if (iniFileInfo != string.Empty)
@@ -305,7 +305,7 @@ namespace JaldaLio.FormsMember
 
             decimal m_Money, m_GiveMoney;
             m_Money = DataConvert.CDecimal(textBox_Money.Text.Replace("￥", ""));
-            m_GiveMoney = DataConvert.CDecimal(bumYyYePx4.Text.Replace("￥", ""));
+            m_GiveMoney = DataConvert.CDecimal(textBox_GiveMoney.Text.Replace("￥", ""));
 
             // Arguments: total to pay (money plus gift), paid money, gift money, and a fixed 1.
             var pay = new RechargePayType(

@@ -39,12 +39,12 @@ namespace JaldaLio.FormsMember
         /// Custom promotion rule. When it is set, ShowActivityMsg overwrites the recharge and bonus
         /// boxes with its amounts.
         /// </summary>
-        private ModelActivityRule modelActivityRule_0;
+        private ModelActivityRule customActivityRule;
         /// <summary>
         /// Birthday promotion rule. LoadBirthdayActivity rebuilds it for each card, and it only
         /// adds text to the hint, never to the amount boxes.
         /// </summary>
-        private ModelActivityRule modelActivityRule_1;
+        private ModelActivityRule birthdayActivityRule;
 
         /// <summary>
         /// 充值类型：普通充值或者生日特别充值
@@ -95,7 +95,7 @@ namespace JaldaLio.FormsMember
         private Label label1;
         private GroupBox groupBox_Recharge;
         private CheckBox cbx_SmsRechargeMoney;
-        private ZenrarenTextBoxEx sNnYmsinh8;
+        private ZenrarenTextBoxEx txtRateMoney;
         private Label lblratemoney;
         private ComboBox cbx_StaffList;
         private Label lblAllowRate;
@@ -105,7 +105,7 @@ namespace JaldaLio.FormsMember
         private Label label_AllMoney;
         private Label label_ActivityMsg;
         private Label label18;
-        private ZenrarenTextBoxEx bumYyYePx4;
+        private ZenrarenTextBoxEx textBox_GiveMoney;
         private ZenrarenTextBoxEx textBox_Money;
         private Label label17;
         private Label label_Activity;
@@ -215,7 +215,7 @@ namespace JaldaLio.FormsMember
         {
             // The birthday rule is cleared first so a rule found for the previous card never
             // carries over, even when the lookup below is skipped.
-            modelActivityRule_1 = null;
+            birthdayActivityRule = null;
 
             // When the setting is 2, birthday promotions are switched off, and the hint is not
             // refreshed either.
@@ -230,14 +230,14 @@ namespace JaldaLio.FormsMember
                 {
                     // The first rule with CustomType 3 from the list for today is taken. If there
                     // are several, only that first one applies.
-                    modelActivityRule_1 = new ActivityRule().GetActivityRuleList(0, DateTime.Now).Find(
+                    birthdayActivityRule = new ActivityRule().GetActivityRuleList(0, DateTime.Now).Find(
                         delegate(ModelActivityRule modelActivityRule)
                         {
                             return modelActivityRule.Type == 3;
                         });//生日赠送规则
 
-                    if (modelActivityRule_1 != null)
-                        modelActivityRule_1.RuleXMLCastRules();
+                    if (birthdayActivityRule != null)
+                        birthdayActivityRule.RuleXMLCastRules();
                 }
             }
 
@@ -253,23 +253,23 @@ namespace JaldaLio.FormsMember
 
             // The custom rule both writes its text and pre-fills the boxes. For example, with
             // MinMoney 500 and FreeMoney 50, the boxes show "500.00" and "50.00".
-            if (modelActivityRule_0 != null)
+            if (customActivityRule != null)
             {
-                msg.Append("【" + modelActivityRule_0.Title + "】");
-                msg.Append("充值 " + modelActivityRule_0.Reach + " ");
-                msg.Append("赠送 " + modelActivityRule_0.Gave + " ");
+                msg.Append("【" + customActivityRule.Title + "】");
+                msg.Append("充值 " + customActivityRule.Reach + " ");
+                msg.Append("赠送 " + customActivityRule.Gave + " ");
 
-                textBox_Money.Text = modelActivityRule_0.Reach.ToString("0.00");
-                bumYyYePx4.Text = modelActivityRule_0.Gave.ToString("0.00");
+                textBox_Money.Text = customActivityRule.Reach.ToString("0.00");
+                textBox_GiveMoney.Text = customActivityRule.Gave.ToString("0.00");
             }
 
             // The birthday text comes after the custom text, so when both rules exist the hint
             // shows both, custom first.
-            if (modelActivityRule_1 != null)
+            if (birthdayActivityRule != null)
             {
-                msg.Append("【" + modelActivityRule_1.Title + "】");
-                msg.Append("充值 " + modelActivityRule_1.Reach + " ");
-                msg.Append("赠送 " + modelActivityRule_1.Gave + " ");
+                msg.Append("【" + birthdayActivityRule.Title + "】");
+                msg.Append("充值 " + birthdayActivityRule.Reach + " ");
+                msg.Append("赠送 " + birthdayActivityRule.Gave + " ");
             }
 
             // If neither rule is set, the hint is emptied, but the amount boxes keep whatever they
