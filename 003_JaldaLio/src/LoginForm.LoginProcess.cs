@@ -128,9 +128,9 @@ namespace JaldaLio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoginForm_Resize(object sender, EventArgs e)
         {
-            int num = (int) (0.5 * (base.Width - this.circularProgressLogin.Width));
-            int num2 = (int) (0.5 * (base.Height - this.circularProgressLogin.Height));
-            this.circularProgressLogin.Location = new Point(num, num2);
+            int x = (int) (0.5 * (base.Width - this.circularProgressLogin.Width));
+            int y = (int) (0.5 * (base.Height - this.circularProgressLogin.Height));
+            this.circularProgressLogin.Location = new Point(x, y);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -46,29 +46,29 @@ namespace JaldaLio
 			{
 				// Compare-and-swap loop: if another thread replaced the handler list between the
 				// read and the exchange, it retries so that no concurrent subscription is lost.
-				LogonFormHandler logonFormHandler = this.m_delegateLogonFormHandler;
-				LogonFormHandler logonFormHandler2;
+				LogonFormHandler current = this.m_delegateLogonFormHandler;
+				LogonFormHandler expected;
 				do
 				{
-					logonFormHandler2 = logonFormHandler;
-					LogonFormHandler value2 = (LogonFormHandler)Delegate.Combine(logonFormHandler2, value);
-					logonFormHandler = Interlocked.CompareExchange<LogonFormHandler>(ref this.m_delegateLogonFormHandler, value2, logonFormHandler2);
+					expected = current;
+					LogonFormHandler combined = (LogonFormHandler)Delegate.Combine(expected, value);
+					current = Interlocked.CompareExchange<LogonFormHandler>(ref this.m_delegateLogonFormHandler, combined, expected);
 				}
-				while (logonFormHandler != logonFormHandler2);
+				while (current != expected);
 			}
 			remove
 			{
-				LogonFormHandler logonFormHandler = this.m_delegateLogonFormHandler;
-				LogonFormHandler logonFormHandler2;
+				LogonFormHandler current = this.m_delegateLogonFormHandler;
+				LogonFormHandler expected;
 				do
 				{
-					logonFormHandler2 = logonFormHandler;
+					expected = current;
 					// The same retry loop applies to removal, so an unsubscribe is not undone by a
 					// concurrent add.
-					LogonFormHandler value2 = (LogonFormHandler)Delegate.Remove(logonFormHandler2, value);
-					logonFormHandler = Interlocked.CompareExchange<LogonFormHandler>(ref this.m_delegateLogonFormHandler, value2, logonFormHandler2);
+					LogonFormHandler removed = (LogonFormHandler)Delegate.Remove(expected, value);
+					current = Interlocked.CompareExchange<LogonFormHandler>(ref this.m_delegateLogonFormHandler, removed, expected);
 				}
-				while (logonFormHandler != logonFormHandler2);
+				while (current != expected);
 			}
 		}
 		private IContainer components;
