@@ -86,10 +86,10 @@ namespace JaldaLio.SystemManager
                     this.zenrarenCheckBoxEnableICCard.Checked = true;
                 }
             }
-            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index);
-            if (str2 != null)
+            string deviceNameIndex = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_name_index);
+            if (deviceNameIndex != null)
             {
-                this.m_i_ic_card_device_name_index = int.Parse(str2);
+                this.m_i_ic_card_device_name_index = int.Parse(deviceNameIndex);
                 this.comboBoxICCardDeviceList.SelectedIndex = this.m_i_ic_card_device_name_index;
                 // Called after the device index is set, so the dependent controls follow the
                 // loaded device rather than the default one.
@@ -101,22 +101,22 @@ namespace JaldaLio.SystemManager
                 this.m_i_ic_card_device_interface_index = int.Parse(s);
                 this.comboBoxICCardInterface.SelectedIndex = this.m_i_ic_card_device_interface_index;
             }
-            string str4 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index);
-            if (str4 != null)
+            string deviceTypesIndex = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index);
+            if (deviceTypesIndex != null)
             {
-                this.m_i_ic_card_device_types_index = int.Parse(str4);
+                this.m_i_ic_card_device_types_index = int.Parse(deviceTypesIndex);
                 this.comboBoxICCardTypes.SelectedIndex = this.m_i_ic_card_device_types_index;
             }
-            string str5 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate);
-            if (str5 != null)
+            string baudRate = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate);
+            if (baudRate != null)
             {
-                this.m_s_ic_card_device_baud_rate = str5;
+                this.m_s_ic_card_device_baud_rate = baudRate;
                 this.zenrarenTextBoxExICCardBaudRate.Text = this.m_s_ic_card_device_baud_rate;
             }
-            string str6 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password);
-            if (str6 != null)
+            string readWritePassword = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_read_write_password);
+            if (readWritePassword != null)
             {
-                this.m_s_ic_card_device_read_write_password = str6;
+                this.m_s_ic_card_device_read_write_password = readWritePassword;
                 // Decrypt is only called on a non-empty value, so a password that was never set
                 // loads as an empty box.
                 if (this.m_s_ic_card_device_read_write_password != "")
@@ -143,10 +143,10 @@ namespace JaldaLio.SystemManager
                     this.zenrarenCheckBoxEnableManualInputNum.Checked = true;
                 }
             }
-            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send);
-            if (str2 != null)
+            string createAutoSend = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send);
+            if (createAutoSend != null)
             {
-                this.m_i_enable_magcard_create_auto_send = int.Parse(str2);
+                this.m_i_enable_magcard_create_auto_send = int.Parse(createAutoSend);
                 if (this.m_i_enable_magcard_create_auto_send == 0)
                 {
                     this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked = false;
@@ -174,16 +174,16 @@ namespace JaldaLio.SystemManager
                     this.zenrarenCheckBoxEnableFingerprintCard.Checked = true;
                 }
             }
-            string str2 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index);
-            if (str2 != null)
+            string deviceNameIndex = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index);
+            if (deviceNameIndex != null)
             {
-                this.m_i_fingerprint_card_device_name_index = int.Parse(str2);
+                this.m_i_fingerprint_card_device_name_index = int.Parse(deviceNameIndex);
                 this.comboBoxFingerprintDeviceList.SelectedIndex = this.m_i_fingerprint_card_device_name_index;
             }
-            string str3 = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index);
-            if (str3 != null)
+            string deviceInterfaceIndex = JaldaLio.Modules.MemberManagerParameterSetting.GetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index);
+            if (deviceInterfaceIndex != null)
             {
-                this.m_i_fingerprint_card_device_interface_index = int.Parse(str3);
+                this.m_i_fingerprint_card_device_interface_index = int.Parse(deviceInterfaceIndex);
                 this.comboBoxFingerprintDeviceInterface.SelectedIndex = this.m_i_fingerprint_card_device_interface_index;
             }
         }
@@ -222,20 +222,20 @@ namespace JaldaLio.SystemManager
                 this.m_i_ic_card_device_types_index = this.comboBoxICCardTypes.SelectedIndex;
                 JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_ic_card_device_types_index, this.m_i_ic_card_device_types_index.ToString());
             }
-            string text1 = this.zenrarenTextBoxExICCardBaudRate.Text;
+            string baudRate = this.zenrarenTextBoxExICCardBaudRate.Text;
             // Baud rate is saved as free text with no numeric check, and an empty box is stored as
             // an empty string.
-            if (this.m_s_ic_card_device_baud_rate != text1)
+            if (this.m_s_ic_card_device_baud_rate != baudRate)
             {
-                this.m_s_ic_card_device_baud_rate = text1;
-                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate, text1);
+                this.m_s_ic_card_device_baud_rate = baudRate;
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.s_ic_card_device_baud_rate, baudRate);
             }
-            string text2 = this.zenrarenTextBoxExICCardPassword.Text;
+            string readWritePassword = this.zenrarenTextBoxExICCardPassword.Text;
             // The cached password is the decrypted plain text, so it is compared against the box
             // text directly. Only the encrypted form goes to the shared settings.
-            if (this.m_s_ic_card_device_read_write_password != text2)
+            if (this.m_s_ic_card_device_read_write_password != readWritePassword)
             {
-                this.m_s_ic_card_device_read_write_password = text2;
+                this.m_s_ic_card_device_read_write_password = readWritePassword;
                 // An empty password is still passed through Encrypt when it changes. On load, an
                 // empty stored value is shown as empty rather than decrypted.
                 string str = JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt(this.m_s_ic_card_device_read_write_password);
@@ -254,11 +254,11 @@ namespace JaldaLio.SystemManager
                 this.m_i_enable_magcard_manual_input_num = num;
                 JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_manual_input_num, num.ToString());
             }
-            int num2 = this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked ? 1 : 0;
-            if (num2 != this.m_i_enable_magcard_create_auto_send)
+            int createAutoSend = this.zenrarenCheckBoxEnableMagcardCreateAutoSendCard.Checked ? 1 : 0;
+            if (createAutoSend != this.m_i_enable_magcard_create_auto_send)
             {
-                this.m_i_enable_magcard_create_auto_send = num2;
-                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send, num2.ToString());
+                this.m_i_enable_magcard_create_auto_send = createAutoSend;
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_enable_magcard_create_auto_send, createAutoSend.ToString());
             }
             return flag;
         }
@@ -279,11 +279,11 @@ namespace JaldaLio.SystemManager
                 this.m_i_fingerprint_card_device_name_index = selectedIndex;
                 JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_name_index, selectedIndex.ToString());
             }
-            int num3 = this.comboBoxFingerprintDeviceInterface.SelectedIndex;
-            if (num3 != this.m_i_fingerprint_card_device_interface_index)
+            int interfaceIndex = this.comboBoxFingerprintDeviceInterface.SelectedIndex;
+            if (interfaceIndex != this.m_i_fingerprint_card_device_interface_index)
             {
-                this.m_i_fingerprint_card_device_interface_index = num3;
-                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index, num3.ToString());
+                this.m_i_fingerprint_card_device_interface_index = interfaceIndex;
+                JaldaLio.Modules.MemberManagerParameterSetting.SetMemberManagerSettingForKey(JaldaLio.Modules.MemberManagerParameterSetting.i_fingerprint_card_device_interface_index, interfaceIndex.ToString());
             }
             return flag;
         }

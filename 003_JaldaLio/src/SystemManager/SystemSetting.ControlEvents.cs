@@ -123,12 +123,12 @@ namespace JaldaLio.SystemManager
 
         private void btnBlower_Click(object sender, EventArgs e)
         {
-            this.folderBrowserDialog_0.SelectedPath = this.TB_Sys_DBBakPath.Text;
-            this.folderBrowserDialog_0.Description = "请选择系统数据备份文件的保存位置\n建议不要将备份文件存放在C盘、桌面和临时文件中.";
-            this.folderBrowserDialog_0.ShowDialog();
+            this.folderBrowserDialog.SelectedPath = this.TB_Sys_DBBakPath.Text;
+            this.folderBrowserDialog.Description = "请选择系统数据备份文件的保存位置\n建议不要将备份文件存放在C盘、桌面和临时文件中.";
+            this.folderBrowserDialog.ShowDialog();
             // If the dialog is cancelled, SelectedPath still holds the value set above, so the
             // text box keeps its old path.
-            this.TB_Sys_DBBakPath.Text = folderBrowserDialog_0.SelectedPath;
+            this.TB_Sys_DBBakPath.Text = folderBrowserDialog.SelectedPath;
         }
 
         private string GetLatestBackupPath()
@@ -154,11 +154,11 @@ namespace JaldaLio.SystemManager
             // caller's array.
             FileInfo[] sorted = files;
             // The delegate is created once and cached in the field, then reused on later sorts.
-            if (comparison_0 == null)
+            if (newestFirstComparison == null)
             {
-                comparison_0 = new Comparison<FileInfo>(CompareByLastWriteTimeDescending);
+                newestFirstComparison = new Comparison<FileInfo>(CompareByLastWriteTimeDescending);
             }
-            Array.Sort<FileInfo>(sorted, comparison_0);
+            Array.Sort<FileInfo>(sorted, newestFirstComparison);
         }
 
         private void OpenDb_Click(object sender, EventArgs e)
@@ -229,10 +229,10 @@ namespace JaldaLio.SystemManager
 
         private void zenrarenButtonEx2_Click(object sender, EventArgs e)
         {
-            this.folderBrowserDialog_0.SelectedPath = this.textBox1_Sys_RecPath.Text;
-            this.folderBrowserDialog_0.Description = "请选择录音文件的保存位置\n建议不要将录音文件存放在C盘、桌面和临时文件中.";
-            this.folderBrowserDialog_0.ShowDialog();
-            this.textBox1_Sys_RecPath.Text = folderBrowserDialog_0.SelectedPath;
+            this.folderBrowserDialog.SelectedPath = this.textBox1_Sys_RecPath.Text;
+            this.folderBrowserDialog.Description = "请选择录音文件的保存位置\n建议不要将录音文件存放在C盘、桌面和临时文件中.";
+            this.folderBrowserDialog.ShowDialog();
+            this.textBox1_Sys_RecPath.Text = folderBrowserDialog.SelectedPath;
         }
 
         private void btGuXian_Click(object sender, EventArgs e)
@@ -302,7 +302,7 @@ namespace JaldaLio.SystemManager
             }
         }
 
-        private void method_13(string string_0)
+        private void ShowCardReinitialized(string string_0)
         {
             MessageBoxEx.Show("此IC卡已重新初始化,你可以重新进行发卡操作.");
         }

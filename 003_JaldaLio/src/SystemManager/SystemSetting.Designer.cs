@@ -288,7 +288,7 @@ namespace JaldaLio.SystemManager
             this.btnClose = new TzxButtonEx();
             this.btnSaveConfig = new TzxButtonEx();
             this.tabCtrlSetting = new TabControl();
-            this.folderBrowserDialog_0 = new FolderBrowserDialog();
+            this.folderBrowserDialog = new FolderBrowserDialog();
             this.openFileDialogExtra = new OpenFileDialog();
             this.openFileDialogPrimary = new OpenFileDialog();
             this.openFileDialogSecondary = new OpenFileDialog();

@@ -24,7 +24,7 @@ namespace JaldaLio.SystemManager
 
 		private PanelEx panelEx11;
 
-		private FolderBrowserDialog folderBrowserDialog_0;
+		private FolderBrowserDialog folderBrowserDialog;
 
 		private OpenFileDialog openFileDialogExtra;
 
@@ -501,7 +501,7 @@ namespace JaldaLio.SystemManager
 		/// Static comparison for ordering FileInfo entries; it is shared by every instance of this
 		/// window.
 		/// </summary>
-		private static Comparison<FileInfo> comparison_0;
+		private static Comparison<FileInfo> newestFirstComparison;
 
 		/// <summary>
 		/// Starting from an empty delegate means raising this handler never needs a null check,
@@ -524,20 +524,20 @@ namespace JaldaLio.SystemManager
 			{
 				// Custom add accessor: a lock-free retry loop so that handlers subscribed from
 				// several threads at once are never lost.
-				CashFormClosedHandler cashFormClosedHandler = null;
-				CashFormClosedHandler cashFormClosedHandler2 = m_cashFormClosedHandler;
+				CashFormClosedHandler expected = null;
+				CashFormClosedHandler current = m_cashFormClosedHandler;
 				while (true)
 				{
-					cashFormClosedHandler = cashFormClosedHandler2;
+					expected = current;
 					// Delegate.Combine builds a new invocation list and leaves the old one
 					// untouched, so readers holding the old list keep a consistent snapshot.
-					CashFormClosedHandler value2 = (CashFormClosedHandler)Delegate.Combine(cashFormClosedHandler, value);
+					CashFormClosedHandler combined = (CashFormClosedHandler)Delegate.Combine(expected, value);
 					// The swap succeeds only if the field still holds the snapshot taken above; it
 					// returns whatever the field held at that moment.
-					cashFormClosedHandler2 = Interlocked.CompareExchange(ref m_cashFormClosedHandler, value2, cashFormClosedHandler);
+					current = Interlocked.CompareExchange(ref m_cashFormClosedHandler, combined, expected);
 					// A different returned value means another thread changed the field in
 					// between, so the loop retries with that newer value as the base.
-					if ((object)cashFormClosedHandler2 == cashFormClosedHandler)
+					if ((object)current == expected)
 					{
 						break;
 					}
@@ -548,17 +548,17 @@ namespace JaldaLio.SystemManager
 			{
 				// Mirror of the add accessor: same compare-and-swap retry loop, so concurrent
 				// unsubscribes never undo each other.
-				CashFormClosedHandler cashFormClosedHandler = null;
-				CashFormClosedHandler cashFormClosedHandler2 = m_cashFormClosedHandler;
+				CashFormClosedHandler expected = null;
+				CashFormClosedHandler current = m_cashFormClosedHandler;
 				while (true)
 				{
-					cashFormClosedHandler = cashFormClosedHandler2;
+					expected = current;
 					// Delegate.Remove takes out only the last matching occurrence of the handler,
 					// and returns null once the list is empty, so raising the event must check for
 					// null.
-					CashFormClosedHandler value2 = (CashFormClosedHandler)Delegate.Remove(cashFormClosedHandler, value);
-					cashFormClosedHandler2 = Interlocked.CompareExchange(ref m_cashFormClosedHandler, value2, cashFormClosedHandler);
-					if ((object)cashFormClosedHandler2 == cashFormClosedHandler)
+					CashFormClosedHandler removed = (CashFormClosedHandler)Delegate.Remove(expected, value);
+					current = Interlocked.CompareExchange(ref m_cashFormClosedHandler, removed, expected);
+					if ((object)current == expected)
 					{
 						break;
 					}
@@ -597,9 +597,9 @@ namespace JaldaLio.SystemManager
 				}
 				// Items go into the combo box only after the whole list is built, so a failure
 				// while enumerating adds nothing to it.
-				foreach (string item2 in list)
+				foreach (string printerName in list)
 				{
-					CB_Print_Printer.Items.Add(item2);
+					CB_Print_Printer.Items.Add(printerName);
 				}
 			}
 			catch
