@@ -13,7 +13,7 @@ namespace JaldaLio.FormsMember
 {
     public partial class RechargeMoney : KeyShortcutForm
     {
-        private void bumYyYePx4_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox_GiveMoney_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Maps full-width digits U+FF10–U+FF19 to ASCII '0'–'9' by subtracting 65248, e.g.
             // 65296 (full-width zero) becomes 48 ('0'), so an IME digit parses like a normal one.
@@ -22,7 +22,7 @@ namespace JaldaLio.FormsMember
                 e.KeyChar = (char)(e.KeyChar - 65248);
             }
         }
-        private void bumYyYePx4_TextChanged(object sender, EventArgs e)
+        private void textBox_GiveMoney_TextChanged(object sender, EventArgs e)
         {
             // Any '-' wipes the box, so a negative rebate never reaches decimal.Parse; clearing
             // the text fires TextChanged again with an empty string.

@@ -99,10 +99,10 @@ namespace JaldaLio.FormsMember
             label18 = NewLabel(groupBox_Recharge, "label18", "赠送金额:", 270, 60);
             textBox_GiveMoney = Place(groupBox_Recharge, new ZenrarenTextBoxEx { Text = "0.00" }, "textBox_GiveMoney", 360, 57, 150, 25);
             textBox_GiveMoney.Enter += new EventHandler(textBox_Money_Enter);
-            textBox_GiveMoney.KeyDown += new KeyEventHandler(bumYyYePx4_KeyDown);
-            textBox_GiveMoney.KeyPress += new KeyPressEventHandler(bumYyYePx4_KeyPress);
+            textBox_GiveMoney.KeyDown += new KeyEventHandler(textBox_GiveMoney_KeyDown);
+            textBox_GiveMoney.KeyPress += new KeyPressEventHandler(textBox_GiveMoney_KeyPress);
             textBox_GiveMoney.Leave += new EventHandler(textBox_Money_Leave);
-            textBox_GiveMoney.TextChanged += new EventHandler(bumYyYePx4_TextChanged);
+            textBox_GiveMoney.TextChanged += new EventHandler(textBox_GiveMoney_TextChanged);
             label20 = NewLabel(groupBox_Recharge, "label20", "合计:", 530, 60);
             label_AllMoney = NewLabel(groupBox_Recharge, "label_AllMoney", "0.00", 580, 60); label_AllMoney.ForeColor = Color.Red;
             label_ActivityMsg = NewLabel(groupBox_Recharge, "label_ActivityMsg", "", 10, 90);

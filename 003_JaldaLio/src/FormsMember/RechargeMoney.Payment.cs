@@ -347,7 +347,7 @@ namespace JaldaLio.FormsMember
             // amount is only partly typed.
             CalcRechargeSend(1);
         }
-        private void bumYyYePx4_KeyDown(object sender, KeyEventArgs e)
+        private void textBox_GiveMoney_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13)
             {

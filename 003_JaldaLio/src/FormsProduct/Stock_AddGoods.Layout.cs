@@ -124,8 +124,8 @@ namespace JaldaLio.FormsProduct
             this.txtCondition.Size = new Size(320, 21);
             this.txtCondition.KeyPress += new KeyPressEventHandler(this.txtCondition_KeyPress);
             this.txtCondition.TextChanged += new EventHandler(this.txtCondition_TextChanged);
-            this.dgvStockGoods.DoubleClick += new EventHandler(this.hiHyoYbtL_DoubleClick);
-            this.dgvStockGoods.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.hiHyoYbtL_CellBeginEdit);
+            this.dgvStockGoods.DoubleClick += new EventHandler(this.dgvStockGoods_DoubleClick);
+            this.dgvStockGoods.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dgvStockGoods_CellBeginEdit);
             this.label_Tree_load.AutoSize = true;
             this.label_Tree_load.Location = new Point(200, 160);
             this.label_Tree_load.Text = "正在加载...";

@@ -167,7 +167,7 @@ namespace JaldaLio.FormsProduct
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void hiHyoYbtL_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        private void dgvStockGoods_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             DataGridViewRow row = (DataGridViewRow)this.dgvStockGoods.Rows[e.RowIndex];
 

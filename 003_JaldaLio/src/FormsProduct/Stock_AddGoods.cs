@@ -191,7 +191,7 @@ namespace JaldaLio.FormsProduct
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void hiHyoYbtL_DoubleClick(object sender, EventArgs e)
+        private void dgvStockGoods_DoubleClick(object sender, EventArgs e)
         {
             if (this.dgvStockGoods.SelectedRows.Count == 0) return;
             int goodsId = Convert.ToInt32(this.dgvStockGoods.SelectedRows[0].Cells[0].Value.ToString());
