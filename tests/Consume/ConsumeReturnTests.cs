@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using JaldaLio.Common;
 using JaldaLio.CysaLix.BLL;
@@ -71,6 +72,10 @@ namespace JaldaLio.Tests
                 ModelOrderLog back = Assert.Single(new OrderLog().GetModelList("hy_dd_t.OrderType=2 and hy_dd_t.CardID='7001'"));
                 Assert.Equal("S0001", back.ActIDs);
                 Assert.Equal(OrderPayType.CardPay, back.PayType);
+                // Cancelling the return (消费历史's 撤销此订单) undoes it: the piece leaves the stock again.
+                Assert.True(new OrderLog().Delete(back.ID));
+                Assert.Equal(9m, new Goods().GetModel(goods.ID).Number);
+                Assert.Equal(82m, new MemCard().GetModel(mem.ID).Money);
             }
             finally
             {
@@ -127,6 +132,42 @@ namespace JaldaLio.Tests
                 FormDriver.Click(form, "Button_Save_Click");
                 Assert.Equal(82m, new MemCard().GetModel(mem.ID).Money);
                 Assert.Empty(new OrderLog().GetModelList("hy_dd_t.OrderType=2"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void WithoutACardRateTheGoodsOwnPointsAreTakenBack()
+        {
+            TestDatabase.Fresh();
+            Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
+            new CardLevel().Add(new ModelCardLevel { LevelName = "Plain", NeedPoint = "0", Point = 0m, Percent = 1m, LevelPastDay = 30 });
+            ModelMemCard mem = MemberDataTests.AddMember("7002", 100m, new CardLevel().GetCardLevelList()[0].ID);
+            var lines = new List<ModelOrderDetail>();
+            foreach (var (code, point) in new[] { ("G01", 5), ("G02", 0) })
+            {
+                new Goods().Add(new ModelGoods { GoodsCode = code, Name = code, Unit = "pc", Number = 10m, Price = 20m, Point = point, CreateTime = DateTime.Now }, new Hashtable());
+                lines.Add(new ModelOrderDetail("S0002", new Goods().GetModel(code).ID, 0, code, code, 20m, 20m, 1, false) { StaffMoneyList = new List<ModelStaffMoney>() });
+            }
+            var sale = new ModelOrderLog("S0002", 0, mem.ID, mem.CardID, mem.Name, 2, 40m, 40m, "40|0|0|0|0|0|0", 5, DateTime.Now, 1, "admin", OrderPayType.CardPay, "", "");
+            Assert.True(new OrderLog().Add(sale, lines, 0, ""));
+            ConsumeReturn form = OpenOn(mem);
+            try
+            {
+                DataGridView his = FormDriver.Get<DataGridView>(form, "dataGridView_His");
+                // The goods with their own points first, then the goods without.
+                foreach (string code in new[] { "G01", "G02" })
+                {
+                    his.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Column_GoodsCode"].Value == code).Selected = true;
+                    FormDriver.Call(form, "ToolStripMenuItem_ChangeNum_Click", FormDriver.Get<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
+                    FormDriver.Get<TextBox>(form, "textBox_Number").Text = "1";
+                    FormDriver.Click(form, "Button_Choose_Click");
+                }
+                Assert.Equal(2, FormDriver.Get<DataGridView>(form, "dataGridView_List").Rows.Count);
+                Assert.Equal("5", FormDriver.Get<TextBox>(form, "textBox_Point").Text);
             }
             finally
             {

@@ -133,10 +133,7 @@ namespace JaldaLio.FormsConsume
                         // 50.00 × 2 at rate 10 gives 10 points.
                         m_returnPoint = m_returnPoint + (current.DiscountPrice * current.Number) / Convert.ToDecimal(m_modelMemberCardInfo.CardLevel.Point);
                     }
-                    else
-                    {
-                        m_returnPoint = 0;
-                    }
+                    // With neither, the item adds no points and the earlier items' points stay.
                 }
                 else
                 {

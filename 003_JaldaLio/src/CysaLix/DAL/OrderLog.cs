@@ -642,10 +642,10 @@ namespace JaldaLio.CysaLix.DAL
                 if (model.StaffMoneyList.Count != 0)
                 {
                     string actId = model.StaffMoneyList[0].OrderCode;
-                    if (new OrderDetail().GetList("OrderCode='" + actId + "' and goodsid=" + model.GoodsID.ToString()).Tables[0].Rows.Count != 0)
+                    if (DbHelperOleDb.Query("select [Number] from hy_dd_sp_t where OrderCode=? and goodsid=" + model.GoodsID.ToString(), CreateParameters(actId)).Tables[0].Rows.Count != 0)
                     {
-                        int count = int.Parse(new OrderDetail().GetList("OrderCode='" + actId + "' and goodsid=" + model.GoodsID.ToString()).Tables[0].Rows[0]["Number"].ToString());
-                        DataTable dtNumber = new OrderLog().GetListCollect("select  sum(number) as tuinum from hy_dd_sp_t as o inner join hy_dd_t as r  on o.ordercode=r.ordercode  where GoodsID=" + model.GoodsID.ToString() + " and cardid='" + cancelInfo.CardID + "' and  ordertype=2 and r.ActIDs='" + actId + "'").Tables[0];
+                        int count = int.Parse(DbHelperOleDb.Query("select [Number] from hy_dd_sp_t where OrderCode=? and goodsid=" + model.GoodsID.ToString(), CreateParameters(actId)).Tables[0].Rows[0]["Number"].ToString());
+                        DataTable dtNumber = DbHelperOleDb.Query("select  sum(number) as tuinum from hy_dd_sp_t as o inner join hy_dd_t as r  on o.ordercode=r.ordercode  where GoodsID=" + model.GoodsID.ToString() + " and cardid=? and  ordertype=2 and r.ActIDs=?", CreateParameters(cancelInfo.CardID, actId)).Tables[0];
                         if (dtNumber.Rows.Count != 0 && dtNumber.Rows[0][0].ToString() != "")
                         {
                             count = count - int.Parse(dtNumber.Rows[0][0].ToString());
@@ -655,13 +655,13 @@ namespace JaldaLio.CysaLix.DAL
 
                             if (model.Number == count)
                             {
-                                string strStaffSql = "delete from cyvanortc_t where OrderCode='" + actId + "' and goodsid=" + model.GoodsID.ToString();
-                                cmp.Add(new DictionaryEntry(strStaffSql, null));
+                                string strStaffSql = "delete from cyvanortc_t where OrderCode=? and goodsid=" + model.GoodsID.ToString();
+                                cmp.Add(new DictionaryEntry(strStaffSql, CreateParameters(actId)));
                             }
                             else
                             {
-                                string strStaffSql = "update cyvanortc_t set [Money]=[Money]-" + modelStaffMoney.Money * model.Number / count + " where OrderCode='" + actId + "' and goodsid=" + model.GoodsID.ToString();
-                                cmp.Add(new DictionaryEntry(strStaffSql, null));
+                                string strStaffSql = "update cyvanortc_t set [Money]=[Money]-" + modelStaffMoney.Money * model.Number / count + " where OrderCode=? and goodsid=" + model.GoodsID.ToString();
+                                cmp.Add(new DictionaryEntry(strStaffSql, CreateParameters(actId)));
                             }
                         }
                     }
@@ -895,11 +895,9 @@ namespace JaldaLio.CysaLix.DAL
             {
                 foreach (DataRow detailRow in dtDetail.Rows)
                 {
+                    // A refund's lines (OrderType 2) are stored negative by AddCancel, so the same
+                    // sums take the returned goods out of stock again.
                     int number = int.Parse(detailRow["Number"].ToString());
-                    if (dt.Rows[0]["OrderType"].ToString() == "2")//退款
-                    {
-                        number *= -1;
-                    }
 
                     string sql3 = @"update hy_sp_t set [Number]=[Number]+({0}) where ID={1} and GoodsType=0";
                     sql3 = string.Format(sql3, number, detailRow["GoodsID"].ToString());
