@@ -138,6 +138,10 @@ namespace JaldaLio.Tests.SystemManager
                 ZENRARENConfig.EnableSystemRemind = true;
                 DbHelperOleDb.ExecuteSql("insert into hy_txgz_t (Title, Content, [Type], RuleSql) values ('Call back', 'Ring the supplier', 1, '')");
                 Assert.Equal(new[] { "今日生日自动提醒", "过期会员自动提醒", "Call back", "8001" }, RemindersShownBy(ShowMainWindow));
+                // Shown again the same day, the rule's entry of today is written anew; its earlier days' entries stay.
+                DbHelperOleDb.ExecuteSql("insert into hy_txjl_t (RuleID, Title, Content, CreateTime) select ID, Title, Content, #" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "# from hy_txgz_t");
+                Assert.Equal(new[] { "今日生日自动提醒", "过期会员自动提醒", "Call back", "8001" }, RemindersShownBy(ShowMainWindow));
+                Assert.Equal(2, DbHelperOleDb.Query("select * from hy_txjl_t").Tables[0].Rows.Count);
             }
             finally
             {

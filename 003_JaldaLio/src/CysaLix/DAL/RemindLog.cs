@@ -37,11 +37,16 @@ namespace JaldaLio.CysaLix.DAL
         /// <summary>
         /// 删除一条数据
         /// </summary>
-        public void Delete(int RuleID)
+        public void Delete(int RuleID, DateTime date)
         {
 
-            // Removes every entry for the rule, not just one row.
-            DbHelperOleDb.ExecuteSql(string.Format("delete from hy_txjl_t where RuleID={0}", RuleID));
+            // Removes the rule's entries of that day only, matched as Exists matches them.
+            OleDbParameter[] parameters = {
+					new OleDbParameter("@RuleID", OleDbType.Integer,4),
+					new OleDbParameter("@CreateTime", OleDbType.Date)};
+            parameters[0].Value = RuleID;
+            parameters[1].Value = date.ToString("yyyy-MM-dd");
+            DbHelperOleDb.ExecuteSql("delete from hy_txjl_t where RuleID=@RuleID and CreateTime=@CreateTime", parameters);
         }
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace JaldaLio.CysaLix.DAL
                 //存在旧提醒日志则删除后插入新日志
                 if (new RemindLog().Exists(int.Parse(dr["ID"].ToString()), dateTime))
                 {
-                    new RemindLog().Delete(int.Parse(dr["ID"].ToString()));
+                    new RemindLog().Delete(int.Parse(dr["ID"].ToString()), dateTime);
                 }
 
                 string ruleSql = dr["RuleSql"].ToString();
