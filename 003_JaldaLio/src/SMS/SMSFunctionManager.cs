@@ -89,10 +89,11 @@ namespace JaldaLio.SMS
                 return bSendResult;
             }
 
-            // Notices fill only the member list, not m_listStrMobile. Only templates that contain
-            // a member placeholder go through the per-member path, which reads that list.
+            // Notices go to their own members: the member list serves templates with a member
+            // placeholder (one by one), the mobile list the others (one batch).
             SendSMSContactsObject groupSendMemberContacts = new SendSMSContactsObject();           
             groupSendMemberContacts.m_allMemberContacts = allMemberContacts;
+            groupSendMemberContacts.m_listStrMobile = allMemberContacts.ConvertAll(member => member.Mobile);
 
             SendSMSInfo(strSMSAccount,
                         strSMSPassword,
@@ -154,6 +155,7 @@ namespace JaldaLio.SMS
 
             SendSMSContactsObject groupSendMemberContacts = new SendSMSContactsObject();
             groupSendMemberContacts.m_allMemberContacts = allMemberContacts;
+            groupSendMemberContacts.m_listStrMobile = allMemberContacts.ConvertAll(member => member.Mobile);
 
             SendSMSInfo(strSMSAccount,
                         strSMSPassword,
@@ -215,6 +217,7 @@ namespace JaldaLio.SMS
 
             SendSMSContactsObject groupSendMemberContacts = new SendSMSContactsObject();
             groupSendMemberContacts.m_allMemberContacts = allMemberContacts;
+            groupSendMemberContacts.m_listStrMobile = allMemberContacts.ConvertAll(member => member.Mobile);
 
             SendSMSInfo(strSMSAccount,
                         strSMSPassword,
