@@ -196,6 +196,13 @@ namespace JaldaLio.Tests.Start
                 Assert.Equal(new[] { "大厅", "包间" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
                 List<ZENRARENPatternItem> tiles = Descendants(tabs.SelectedTab).OfType<ZENRARENPatternItem>().ToList();
                 Assert.Equal(new[] { "一号(A1)", "二号(A2)" }, tiles.Select(t => t.GetlblName.Text).OrderBy(t => t).ToArray());
+                // A station taken out of service is set idle again from its menu.
+                Call(console, "tcAreaClass_MouseDoubleClick", tiles.Single(t => t.GetlblName.Text == "一号(A1)"), new MouseEventArgs(MouseButtons.Right, 2, 0, 0, 0));
+                Call(console, "tsmiAccount_Click", Get<ToolStripMenuItem>(console, "tsmiStop"), EventArgs.Empty);
+                Func<object> status = () => JaldaLio.CysaLix.DBUtility.DbHelperOleDb.GetSingle("select AreaStatus from hy_fj_zl_t where AreaCode='A1'").ToString();
+                Assert.Equal("3", status());
+                Answer(DialogResult.Yes, () => Call(console, "tsmiAccount_Click", Get<ToolStripMenuItem>(console, "tsmiSetleisure"), EventArgs.Empty));
+                Assert.Equal("0", status());
             }
         }
 

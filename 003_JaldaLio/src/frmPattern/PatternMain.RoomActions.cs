@@ -93,10 +93,14 @@ namespace JaldaLio.frmPattern
                         zenrarenPatternItemTable.GetlblStart.Text = "";
                         // The order code is read before AreaInfo is set to null below; reading it
                         // after that would throw. The order's goods and its area-info rows are
-                        // deleted by this code, so resetting a room drops its unpaid bill.
-                        string text = (string)((ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode;
-                        new OrderDetail().DeleteAllGoods(text);
-                        new BLL.AreaInfo().DeleteByOrderCode(text);
+                        // deleted by this code, so resetting a room drops its unpaid bill. A room
+                        // without area info (one out of service) has no bill.
+                        if (zenrarenPatternItemTable.AreaInfoModel != null)
+                        {
+                            string text = (string)((ModelAreaInfo)zenrarenPatternItemTable.AreaInfoModel).OrderCode;
+                            new OrderDetail().DeleteAllGoods(text);
+                            new BLL.AreaInfo().DeleteByOrderCode(text);
+                        }
                         clearAreaInfo();
                         zenrarenPatternItemTable.AreaInfoModel = null;
                         goodsListDataGridView.Rows.Clear();
