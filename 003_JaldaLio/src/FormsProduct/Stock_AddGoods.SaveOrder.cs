@@ -41,7 +41,7 @@ namespace JaldaLio.FormsProduct
         private void button_Save_Click(object sender, EventArgs e)
         {
             // The order ID is the current time down to hundredths of a second, giving 14 digits
-            // such as "yyMMddhhmmssff" filled in. The same ID goes on the header, every detail
+            // such as "yyMMddHHmmssff" filled in. The same ID goes on the header, every detail
             // line and the log entry.
             string strOrderID = DateTime.Now.ToString("yyMMddHHmmssff");
             List<ModelOrderGoodsDetail> listOrderGoodsDetail = new List<ModelOrderGoodsDetail>();

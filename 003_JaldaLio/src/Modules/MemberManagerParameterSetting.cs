@@ -849,9 +849,9 @@ namespace JaldaLio.Modules
                             {
                                 m_dictMemberManagerSetting[(string)strKey] = (string)strValue;
                             }
+                            //返回操作成功状态
+                            result = true;
                         }
-                        //返回操作成功状态
-                        result = true;
                         // Only the first row with a matching key is updated, which matches the
                         // first-wins rule the loader uses for duplicates.
                         break;

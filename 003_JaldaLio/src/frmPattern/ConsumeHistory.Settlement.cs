@@ -131,7 +131,11 @@ namespace JaldaLio.frmPattern
                 {
                     ErrorLog.Add("错误信息", "更新会员类别出错", "商品消费后更新会员类别" + this.consumeMemInfo.ID.ToString());
                     // Returning here skips loading the order details and the following refresh
-                    // calls, although the payment is already saved.
+                    // calls, although the payment is already saved; the batch totals are cleared
+                    // all the same, so the next settlement does not count these orders again.
+                    this.orderCodes = "";
+                    this.totalPoints = 0;
+                    this.totalDiscountMoney = 0M;
                     return;
                 }
                 #endregion
