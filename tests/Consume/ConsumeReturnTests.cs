@@ -20,7 +20,7 @@ namespace JaldaLio.Tests
     {
         /// <summary>A Gold member (one point per 10) bought goods at 18 each (list 20) from the card; the form opened on the card.
         /// The line's DiscountPrice is its discounted amount, as the consumption screens store it.</summary>
-        static ConsumeReturn OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, int sold = 1)
+        static ConsumeReturn OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, int sold = 1, List<ModelStaffMoney> staff = null)
         {
             TestDatabase.Fresh();
             Assert.True(LoginManager.Instance.loginSystem("000", JaldaLio.Common.DEncrypt.DESEncrypt.Encrypt("000")));
@@ -29,7 +29,7 @@ namespace JaldaLio.Tests
             new Goods().Add(new ModelGoods { GoodsCode = "G01", Name = "Shampoo", Unit = "pc", Number = 10m, Price = 20m, CreateTime = DateTime.Now }, new Hashtable());
             goods = new Goods().GetModel("G01");
             var sale = new ModelOrderLog("S0001", 0, mem.ID, mem.CardID, mem.Name, sold, 20m * sold, 18m * sold, 18 * sold + "|0|0|0|0|0|0", 18 * sold / 10, DateTime.Now, 1, "admin", OrderPayType.CardPay, "", "");
-            Assert.True(new OrderLog().Add(sale, new List<ModelOrderDetail> { new ModelOrderDetail("S0001", goods.ID, 0, "G01", "Shampoo", 20m, 18m * sold, sold, false) { StaffMoneyList = new List<ModelStaffMoney>() } }, 0, ""));
+            Assert.True(new OrderLog().Add(sale, new List<ModelOrderDetail> { new ModelOrderDetail("S0001", goods.ID, 0, "G01", "Shampoo", 20m, 18m * sold, sold, false) { StaffMoneyList = staff ?? new List<ModelStaffMoney>() } }, 0, ""));
             return OpenOn(mem);
         }
 
@@ -86,7 +86,10 @@ namespace JaldaLio.Tests
         [Fact]
         public void PartOfALineIsRefundedAtTheUnitPricePaidAndTheRestStaysReturnable()
         {
-            ConsumeReturn form = OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, 3);
+            // Two staff members share the line's commission.
+            var staff = new List<ModelStaffMoney> { new ModelStaffMoney(1, "Ann", 1, "Desk", 0m, 6m, "S0001", 0, ""), new ModelStaffMoney(2, "Bob", 1, "Desk", 0m, 3m, "S0001", 0, "") };
+            ConsumeReturn form = OpenAfterSale(out ModelMemCard mem, out ModelGoods goods, 3, staff);
+            Func<decimal[]> commission = () => new StaffMoney().GetList("OrderCode='S0001' order by StaffID").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r["Money"])).ToArray();
             try
             {
                 Assert.Equal(46m, new MemCard().GetModel(mem.ID).Money);
@@ -97,6 +100,7 @@ namespace JaldaLio.Tests
                 Assert.Contains("退货成功.", FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "Button_Save_Click")));
                 Assert.Equal(64m, new MemCard().GetModel(mem.ID).Money);
                 Assert.Equal(8m, new Goods().GetModel(goods.ID).Number);
+                Assert.Equal(new[] { 4m, 2m }, commission());   // each loses a third of their own
             }
             finally
             {
@@ -111,6 +115,9 @@ namespace JaldaLio.Tests
                 FormDriver.Get<TextBox>(form, "textBox_Number").Text = "2";
                 Assert.Empty(FormDriver.Answer(DialogResult.OK, () => FormDriver.Click(form, "Button_Choose_Click")));
                 Assert.Equal("36.00", FormDriver.Get<TextBox>(form, "textBox_Money").Text);
+                // The last two pieces take the rest of the commission.
+                Assert.Contains("退货成功.", FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "Button_Save_Click")));
+                Assert.Empty(commission());
             }
             finally
             {

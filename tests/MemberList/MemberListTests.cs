@@ -117,10 +117,12 @@ namespace JaldaLio.Tests.MemberList
             int level = AddLevel("Silver", "0");
             Member("3001", 5, "", level);
             Member("3002", 7, "", level);
+            for (int i = 3; i <= 12; i++) Member("30" + i.ToString("00"), 0, "", level);
             using (var form = new MemPrint(" CardID <> '0'"))
             {
                 form.Show();
-                Assert.Equal(2, Get<DataGridView>(form, "dataGridView_List").Rows.Count);
+                // The grid shows a page of 10; all 12 are printed and counted.
+                Assert.Equal(10, Get<DataGridView>(form, "dataGridView_List").Rows.Count);
                 string printed = null;
                 var timer = new Timer { Interval = 50 };
                 DateTime until = DateTime.Now.AddSeconds(30);
@@ -133,7 +135,7 @@ namespace JaldaLio.Tests.MemberList
                 timer.Start();
                 Click(form, "btnPrint_Click");
                 timer.Dispose();
-                Assert.Contains("sumNumber = 2", printed);
+                Assert.Contains("sumNumber = 12", printed);
                 Assert.Contains("sumPoint = 12", printed);
                 Assert.Contains("Name3001", printed);
                 Assert.Contains("Name3002", printed);

@@ -282,6 +282,18 @@ namespace JaldaLio.Tests.MemberRegister
             DataRow rule = DbHelperOleDb.Query("select * from hy_txgz_t where MemID = '6001'").Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal("Visit", rule["Title"]);
             Assert.Equal("6001会员：call back", rule["Content"]);
+
+            // The member opened again: the reminder's 删除 deletes it and leaves the form open.
+            using (var form = new MemRegister { m_currentMemberID = new MemCard().GetModel("6001").ID })
+            {
+                form.Show();
+                Assert.True(JaldaLio.Tests.OnlinePaymentTests.PumpUntil(() => Get<DataGridView>(form, "dgvOverList").Rows.Count == 1, 10000));
+                Get<DataGridView>(form, "dgvOverList").Rows[0].Selected = true;
+                Assert.Equal(new[] { "确定删除该提醒吗？" }, Answer(DialogResult.Yes, () => Call(Get<Button>(form, "btnDelete"), "OnClick", System.EventArgs.Empty)));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(0, Get<DataGridView>(form, "dgvOverList").Rows.Count);
+            }
+            Assert.Empty(DbHelperOleDb.Query("select * from hy_txgz_t where MemID = '6001'").Tables[0].Rows);
         }
     }
 }

@@ -96,6 +96,7 @@ namespace JaldaLio.Tests
             Assert.True(new JaldaLio.CysaLix.DAL.cyvanor().Add(new cyvanor { i_class_id = classId, v_name = "Ann", v_no = "S01", v_class_name = "Desk", t_birthday = DateTime.Today }));
 
             ZENRARENConfig.Order_AllowStaffMoney = true;
+            new INIFile().IniWriteValue("config", "RecInfo", "");
             var form = new RechargeMoney(mem.ID);
             try
             {
@@ -126,6 +127,7 @@ namespace JaldaLio.Tests
             }
 
             Assert.Equal(300m, new MemCard().GetModel(mem.ID).Money);
+            Assert.EndsWith("|290.00|1", DESEncrypt.Decrypt(new INIFile().IniReadValue("config", "RecInfo")));   // the day's totals
             DataRow log = Assert.Single(Logs("R100", "Type=8").Cast<DataRow>());
             Assert.Equal(250m, Convert.ToDecimal(log["Money"]));
             Assert.Equal(40m, Convert.ToDecimal(log["GiveMoney"]));
@@ -157,6 +159,7 @@ namespace JaldaLio.Tests
                 // window ends unpaid and is closed by the cashier.
                 ZENRARENPaymentManager.Instance.jcsjAdd(new zenraren_zf_jcsj { v_merchant_no = "m", v_terminal_id = "t", v_lp_no = "a", v_mac = ZENRARENCommonFunction.Common.GetSystemInfo.GetMacAddress(), t_create_time = DateTime.Now, v_operator_name = "admin" });
                 FormDriver.Get<TextBox>(form, "textBox_Money").Text = "80";
+                new INIFile().IniWriteValue("config", "RecInfo", "");
                 bool unpaid = false;
                 RechargePayType payType = null;
                 using (OnOpen<TZXPayForm>(tzx =>
@@ -179,6 +182,7 @@ namespace JaldaLio.Tests
                 }
                 Assert.True(unpaid);
                 Assert.NotNull(payType);
+                Assert.Equal("", new INIFile().IniReadValue("config", "RecInfo"));   // an unpaid top-up counts for no limit
 
                 // The daily limit holds for the day's first top-up, with nothing recorded yet.
                 using (Start.StartTests.Start())
@@ -206,17 +210,19 @@ namespace JaldaLio.Tests
             using (var form = new RechargeMoney(mem.ID) { CurrentRecType = 2 })
             {
                 form.Show();
-                using (OnOpen<RechargeCount>(count => FillCount(count, "10", "100")))
-                    FormDriver.Call(form, "linkLabel_Count_Edit_LinkClicked", FormDriver.Get<LinkLabel>(form, "linkLabel_Count_Add"), null);
-                Assert.Equal(1, FormDriver.Get<DataGridView>(form, "dataGridViewCountListTemp").Rows.Count);
+                foreach (string[] item in new[] { new[] { "10", "100" }, new[] { "5", "50" } })
+                    using (OnOpen<RechargeCount>(count => FillCount(count, item[0], item[1])))
+                        FormDriver.Call(form, "linkLabel_Count_Edit_LinkClicked", FormDriver.Get<LinkLabel>(form, "linkLabel_Count_Add"), null);
+                Assert.Equal(2, FormDriver.Get<DataGridView>(form, "dataGridViewCountListTemp").Rows.Count);
                 var seen = FormDriver.Answer(DialogResult.Yes, () => FormDriver.Click(form, "btnCHONG_Click"));
                 Assert.Contains("会员充次成功！", seen);
             }
 
             DataRow card = Assert.Single(new CardByCount().GetList("R300").Tables[0].Rows.Cast<DataRow>());
-            Assert.Equal(14, Convert.ToInt32(card["TotalCount"]));
-            Assert.Equal(14, Convert.ToInt32(card["OverCount"]));
-            Assert.Equal(2, Logs("R300", "Type=2").Count);
+            Assert.Equal(19, Convert.ToInt32(card["TotalCount"]));
+            Assert.Equal(19, Convert.ToInt32(card["OverCount"]));
+            // Each item saved has its own payment ID, even within one hundredth of a second.
+            Assert.Equal(3, JaldaLio.CysaLix.DBUtility.DbHelperOleDb.Query("select distinct ReCode from hy_czjl_t where Type=2 and CardID='R300'").Tables[0].Rows.Count);
         }
 
         /// <summary>Opens the history tab of a recharge window on the member and right-clicks a record that is not selected; returns the grid.</summary>

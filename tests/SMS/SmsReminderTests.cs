@@ -218,12 +218,14 @@ namespace JaldaLio.Tests.SMS
                 SmsTests.Manager.GetMethod("SendSMSNofityForXiaoFei").Invoke(null, new object[] { new List<ModelMemCard> { SmsTests.Member("8001", "王五") } });
                 SmsTests.WaitSender();
                 Assert.Equal(new[] { "1398001\t王五您好，消费成功【小店】" }, gateway.Outbox);
-                // A template without member fields goes out in one batch, still only to the member of the notice.
+                // A template without member fields goes out in one batch, still only to the member of the notice;
+                // a notice given while another is sending goes out after it.
                 SmsTests.Member("8002", "赵六");
                 SmsTests.Setting("SetMemberManagerSettingForKey", SmsTests.Key("v_xiao_fei_sms_content"), "消费成功");
-                SmsTests.Manager.GetMethod("SendSMSNofityForXiaoFei").Invoke(null, new object[] { new List<ModelMemCard> { new MemCard().GetModel("8001") } });
+                foreach (ModelMemCard member in new[] { "8001", "8002" }.Select(new MemCard().GetModel).ToList())
+                    SmsTests.Manager.GetMethod("SendSMSNofityForXiaoFei").Invoke(null, new object[] { new List<ModelMemCard> { member } });
                 SmsTests.WaitSender();
-                Assert.Equal(new[] { "1398001\t王五您好，消费成功【小店】", "1398001\t消费成功" }, gateway.Outbox);
+                Assert.Equal(new[] { "1398001\t王五您好，消费成功【小店】", "1398001\t消费成功", "1398002\t消费成功" }, gateway.Outbox);
             }
         }
 

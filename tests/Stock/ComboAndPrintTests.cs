@@ -174,6 +174,7 @@ namespace JaldaLio.Tests.Stock
             Fresh();
             AddGoods("6901", 3m, 25.5m, 20m);
             AddGoods("6902", 2m, 10m, 8m);
+            for (int i = 3; i <= 12; i++) AddGoods("69" + i.ToString("00"), 0m, 1m, 1m);
             string template = Path.Combine(Application.StartupPath, "hy_sp_zs.dll");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hy_sp_zs.dll"), template, true);
             string fields = ZENRARENConfig.Face_GListField;
@@ -184,7 +185,7 @@ namespace JaldaLio.Tests.Stock
                 {
                     form.Show();
                     var grid = Get<DataGridView>(form, "dataGridView_List");
-                    Assert.Equal(2, grid.Rows.Count);
+                    Assert.Equal(10, grid.Rows.Count);   // a page of 10; all 12 are printed and counted
                     var available = Get<CheckedListBox>(form, "ListBox_Fields");
                     foreach (string field in new[] { "Number", "Price" })
                         available.SetItemChecked(available.Items.Cast<DictionaryEntry>().ToList().FindIndex(i => (string)i.Key == field), true);
@@ -202,7 +203,7 @@ namespace JaldaLio.Tests.Stock
                     timer.Start();
                     Click(form, "btnPrint_Click");
                     timer.Dispose();
-                    Assert.Contains("sumNumber = 2", printed);
+                    Assert.Contains("sumNumber = 12", printed);
                     Assert.Contains("CountNumber = 5", printed);
                     Assert.Contains("sumMoneys = 96.5", printed);
                     Assert.Contains("N6901", printed);

@@ -342,7 +342,8 @@ namespace JaldaLio.FormsMember
                 {
                     foreach (TempCountInfo temp in this.tempCountList)
                     {
-                        string paymentID = "CC" + DateTime.Now.ToString("yyMMddHHmmssff");
+                        // The member's and the item's place keep IDs made within one hundredth apart.
+                        string paymentID = "CC" + DateTime.Now.ToString("yyMMddHHmmssff") + i + "-" + this.tempCountList.IndexOf(temp);
                         temp.RecInfo.MemID = member.ID;
                         temp.RecInfo.CardID = member.CardID;
                         temp.RecInfo.MemName = member.Name;

@@ -605,8 +605,8 @@ namespace JaldaLio.FormsMember
             //报表的进入
             report.Load(System.Windows.Forms.Application.StartupPath + "/hy_dy_zs.dll");
             report.RegisterData(dsTemp);
-            // sumNumber counts the rows in the preview grid, not the rows in dsTemp.
-            report.SetParameterValue("sumNumber", dataGridView_List.Rows.Count);
+            // sumNumber counts the members printed, the rows in dsTemp; the grid shows only one page.
+            report.SetParameterValue("sumNumber", dsTemp.Tables[0].Rows.Count);
             report.SetParameterValue("balanceMoneys", balanceMoneys);
             report.SetParameterValue("sumMoneys", sumMoneys);
             report.SetParameterValue("sumPoint", sumPoints);

@@ -341,7 +341,6 @@ namespace JaldaLio.FormsMember
             // btnDelete
             // 
             this.btnDelete.AccessibleRole = global::System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnDelete.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
             this.btnDelete.FlatAppearance.MouseDownBackColor = global::System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(153)))), ((int)(((byte)(215)))));
             this.btnDelete.FlatAppearance.MouseOverBackColor = global::System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(153)))), ((int)(((byte)(215)))));
             this.btnDelete.ForeColor = global::System.Drawing.Color.White;
@@ -351,6 +350,7 @@ namespace JaldaLio.FormsMember
             this.btnDelete.Size = new global::System.Drawing.Size(74, 41);
             this.btnDelete.TabIndex = 61;
             this.btnDelete.Text = "删除";
+            this.btnDelete.Click += new global::System.EventHandler(this.btnDelete_Click);
             // 
             // btnModify
             // 

@@ -222,6 +222,29 @@ namespace JaldaLio.FormsMember
         }
 
         /// <summary>
+        /// 删除过期提醒
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvOverList.SelectedRows.Count != 1)
+            {
+                MessageBox.Show("请选择要删除的行.", "提示",
+                     System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (!MessageBoxFunction.showDeleteMessageBox("确定删除该提醒吗？"))
+                return;
+            TempRemind remind = FindRemind(dgvOverList.SelectedRows[0].Cells[0].Value.ToString());
+            // A saved reminder is deleted with its log at once; a new one only leaves the list.
+            if (remind.RemindruleInfo.ID != 0)
+                new JaldaLio.CysaLix.BLL.RemindRule().DeleteRule(remind.RemindruleInfo.ID);
+            m_remindList.Remove(remind);
+            this.BindRemindList();
+        }
+
+        /// <summary>
         /// 新增过期时间
         /// </summary>
         /// <param name="sender"></param>

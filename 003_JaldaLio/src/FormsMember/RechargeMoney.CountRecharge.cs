@@ -173,9 +173,9 @@ namespace JaldaLio.FormsMember
             int number = 1;
             foreach (TempCountInfo temp in m_countInfoList)
             {
-                // The ID has a resolution of hundredths of a second, so items saved within the same
-                // hundredth share one ID.
-                string paymentID = "CC" + DateTime.Now.ToString("yyMMddHHmmssff");
+                // The ID has a resolution of hundredths of a second; the item's number keeps the
+                // items saved within the same hundredth apart.
+                string paymentID = "CC" + DateTime.Now.ToString("yyMMddHHmmssff") + number;
                 temp.RecInfo.CardID = this.label_CardID.Text;
                 temp.RecInfo.ReCode = paymentID;
                 // int.Parse throws if label_ID is empty or not numeric; this runs before the first

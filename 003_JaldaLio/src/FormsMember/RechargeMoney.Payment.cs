@@ -180,6 +180,7 @@ namespace JaldaLio.FormsMember
 
             if (new CysaLix.BLL.Recharge().Add(m_modelRechargeLog))
             {
+                new INIFile().IniWriteValue("config", "RecInfo", m_pendingRecInfo);
                 if (ZENRARENConfig.Order_AllowStaffMoney && cbx_StaffList.Items.Count > 0)
                 {//员工业绩
                     // This assumes a staff member is selected whenever the list has items; with no

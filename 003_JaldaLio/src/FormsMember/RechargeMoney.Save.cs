@@ -190,10 +190,12 @@ namespace JaldaLio.FormsMember
             return true;
         }
 
+        // The day's new totals from the last limit check, written when that top-up is paid.
+        private string m_pendingRecInfo;
 
         /// <summary>
-        /// Checks the daily top-up limits and, when they pass, records this top-up at once. The
-        /// setting holds a DES-encrypted "yyyy-MM-dd|money|count" string.
+        /// Checks the daily top-up limits and, when they pass, keeps the new totals, which a paid
+        /// top-up then records. The setting holds a DES-encrypted "yyyy-MM-dd|money|count" string.
         /// </summary>
         private bool checkMemberPaymentLimt()
         {
@@ -268,7 +270,7 @@ namespace JaldaLio.FormsMember
             // "…|4950.00|3".
             newRecInfo = DateTime.Now.ToString("yyyy-MM-dd") + "|" +
                          (allMoney + currentMoney).ToString("0.00") + "|" + (allCount + 1);
-            Ini.IniWriteValue("config", "RecInfo", DESEncrypt.Encrypt(newRecInfo));
+            m_pendingRecInfo = DESEncrypt.Encrypt(newRecInfo);
 
             return true;
         }
@@ -298,8 +300,8 @@ namespace JaldaLio.FormsMember
             if (checkMemberValid() == false)
                 return;
 
-            // This runs after every other check because it writes the new daily totals. Run
-            // earlier, it would count top-ups that a later check rejects.
+            // This runs after every other check because it works out the new daily totals, which
+            // only a paid top-up records.
             if (checkMemberPaymentLimt() == false)
                 return;
 

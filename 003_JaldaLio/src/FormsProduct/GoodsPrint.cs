@@ -379,9 +379,8 @@ namespace JaldaLio.FormsProduct
             Report report = new Report();
             report.LoadFromString(Resources.hy_sp_zs);
             report.RegisterData(reportList);
-            // This is the number of rows in the preview grid, not the number of rows in the report
-            // data.
-            report.SetParameterValue("sumNumber", this.dataGridView_List.Rows.Count);
+            // The number of goods printed, from the report data; the grid shows only one page.
+            report.SetParameterValue("sumNumber", reportList.Tables[0].Rows.Count);
             report.SetParameterValue("CountNumber", countNumber);
             report.SetParameterValue("sumMoneys", sumMoneys);
             report.Show();

@@ -419,20 +419,21 @@ namespace JaldaLio.SMS
             LogHelper.WriteDebugLog(typeof(SMSFunctionManager), "StartSendSMSInfoThread()");
 
             // 发送线程正在运行
+            Thread previous = null;
             if (m_threadSendSMSInfo != null)
             {
-                // Only one send thread runs at a time. A call made while one is still alive is not
-                // queued or merged: its message object is dropped, yet true is still returned.
+                // Only one send runs at a time. A call made while one is still alive waits for it
+                // on its own thread, so each message goes out in turn.
                 if (((System.Threading.Thread)m_threadSendSMSInfo).IsAlive)
                 {
-                    return true;
+                    previous = (Thread)m_threadSendSMSInfo;
                 }
             }
 
             LogHelper.WriteDebugLog(typeof(SMSFunctionManager), "StartSendSMSInfoThread() begin");
 
             // 发送短信线程处理
-            m_threadSendSMSInfo = new Thread(new ParameterizedThreadStart(ThreadSendSMSInfoMethod));               
+            m_threadSendSMSInfo = new Thread(delegate(object o) { if (previous != null) previous.Join(); ThreadSendSMSInfoMethod(o); });
             ((System.Threading.Thread)m_threadSendSMSInfo).Start(objectSendSMSInfo);
 
             LogHelper.WriteDebugLog(typeof(SMSFunctionManager), "StartSendSMSInfoThread() end");

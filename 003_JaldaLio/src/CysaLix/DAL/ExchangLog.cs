@@ -132,7 +132,7 @@ namespace JaldaLio.CysaLix.DAL
 		/// </summary>
         public DataSet GetItem(int id)
         {
-            return DbHelperOleDb.Query("select ID,MemID,GoodsCode,Number,Point,MasterID,MasterName,CreateTime from hy_lpdh_t where ID=" + id);
+            return DbHelperOleDb.Query("select ID,MemID,GoodsCode,[Number],Point,MasterID,MasterName,CreateTime from hy_lpdh_t where ID=" + id);
         }
          /// <summary>
         /// 取得会员兑换礼品记录

@@ -648,7 +648,8 @@ namespace JaldaLio.CysaLix.DAL
                         DataTable dtNumber = DbHelperOleDb.Query("select  sum(number) as tuinum from hy_dd_sp_t as o inner join hy_dd_t as r  on o.ordercode=r.ordercode  where GoodsID=" + model.GoodsID.ToString() + " and cardid=? and  ordertype=2 and r.ActIDs=?", CreateParameters(cancelInfo.CardID, actId)).Tables[0];
                         if (dtNumber.Rows.Count != 0 && dtNumber.Rows[0][0].ToString() != "")
                         {
-                            count = count - int.Parse(dtNumber.Rows[0][0].ToString());
+                            // Earlier returns are stored negative, so adding them leaves the pieces not yet returned.
+                            count = count + int.Parse(dtNumber.Rows[0][0].ToString());
                         }
                         foreach (ModelStaffMoney modelStaffMoney in model.StaffMoneyList)
                         {
@@ -660,7 +661,7 @@ namespace JaldaLio.CysaLix.DAL
                             }
                             else
                             {
-                                string strStaffSql = "update cyvanortc_t set [Money]=[Money]-" + modelStaffMoney.Money * model.Number / count + " where OrderCode=? and goodsid=" + model.GoodsID.ToString();
+                                string strStaffSql = "update cyvanortc_t set [Money]=[Money]-" + modelStaffMoney.Money * model.Number / count + " where OrderCode=? and goodsid=" + model.GoodsID.ToString() + " and StaffID=" + modelStaffMoney.StaffID;
                                 cmp.Add(new DictionaryEntry(strStaffSql, CreateParameters(actId)));
                             }
                         }

@@ -152,15 +152,18 @@ namespace JaldaLio.SMS.SmsReminder
                 new System.Threading.ThreadStart(delegate()
                 {
                     // obj is expected to be an IList; the worker walks it in order and hands each
-                    // item on as a row tag.
+                    // item on as a row tag. The grid is changed on the UI thread, one load at a time.
                     System.Collections.IList lstObj = obj as System.Collections.IList;
-                    // Index -1 asks for one new empty row.
-                    updataLogDataUIFuns(null, -1);
-                    foreach (object modelObj in lstObj)
+                    lock (m_loadLock)
                     {
-                        // Index -2 carries the target row index as text in state[0] and the object
-                        // to store as the row's Tag in state[1].
-                        updataLogDataUIFuns(new object[] { "-2", modelObj }, -2);
+                        // Index -1 asks for one new empty row.
+                        this.dgvMemberList.Invoke(new updataLogDataUIDelegate(updataLogDataUIFuns), null, -1);
+                        foreach (object modelObj in lstObj)
+                        {
+                            // Index -2 carries the target row index as text in state[0] and the object
+                            // to store as the row's Tag in state[1].
+                            this.dgvMemberList.Invoke(new updataLogDataUIDelegate(updataLogDataUIFuns), new object[] { "-2", modelObj }, -2);
+                        }
                     }
                 }));
             _RefurbishThread.Start();
