@@ -232,7 +232,8 @@ namespace JaldaLio.Tests.SystemManager
             Assert.Equal(0, Count("hy_gl_zl where CardID = '9001'"));
             Assert.Equal(1, Count("zenraren_xtgl_account where v_user_account = '000'"));
 
-            // The demo members carry an expiry date, which the member list's actions read.
+            // The demo members carry an expiry date, which the member list's actions read, and no
+            // birthday, which the member's edit form reads only when one is set.
             using (var form = new SysInitialize())
             {
                 form.Show();
@@ -240,7 +241,7 @@ namespace JaldaLio.Tests.SystemManager
                 Text(form, "zenrarenTextBoxOperatorPWD", DateTime.Today.ToString("yyyyMMdd"));
                 Answer(DialogResult.Yes, () => Click(form, "btnNext_Click"));
             }
-            Assert.Equal(2, Count("hy_gl_zl where CardID in ('8001', '8002') and PastTime is not null"));
+            Assert.Equal(2, Count("hy_gl_zl where CardID in ('8001', '8002') and PastTime is not null and EnableBirthday = 1"));
         }
     }
 }

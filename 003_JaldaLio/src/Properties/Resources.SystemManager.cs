@@ -84,8 +84,8 @@ namespace JaldaLio.Properties
                     "INSERT INTO hy_hplb_t (ClassName, ParentID) VALUES ('演示商品', 1)\r\n" +
                     "INSERT INTO hy_sp_t (GoodsCode, ClassID, [Name], NameCode, Unit, [Number], SaleNumber, Price, Point, MinPercent, GoodsType, IsPoint, CreateTime, BuyPrice, MoneyType, MoneyLimit, MemPrice) SELECT 'SP001', MAX(ID), '演示商品一', 'YSSPY', '个', 100, 0, 10, 1, 1, 0, 1, Now(), 6, 0, 0, 9 FROM hy_hplb_t\r\n" +
                     "INSERT INTO hy_sp_t (GoodsCode, ClassID, [Name], NameCode, Unit, [Number], SaleNumber, Price, Point, MinPercent, GoodsType, IsPoint, CreateTime, BuyPrice, MoneyType, MoneyLimit, MemPrice) SELECT 'SP002', MAX(ID), '演示服务', 'YSFW', '次', 0, 0, 50, 5, 1, 1, 1, Now(), 0, 0, 0, 45 FROM hy_hplb_t\r\n" +
-                    "INSERT INTO hy_gl_zl (CardID, [Password], [Name], Sex, Mobile, LevelID, Point, [Money], TotalMoney, State, CreateTime, LastTime, PastTime, MasterID) SELECT '8001', '', '演示会员一', 0, '13800000001', MIN(ID), 100, 200, 200, 0, Now(), Now(), Now(), 0 FROM hy_lx_t\r\n" +
-                    "INSERT INTO hy_gl_zl (CardID, [Password], [Name], Sex, Mobile, LevelID, Point, [Money], TotalMoney, State, CreateTime, LastTime, PastTime, MasterID) SELECT '8002', '', '演示会员二', 1, '13800000002', MIN(ID), 50, 100, 100, 0, Now(), Now(), Now(), 0 FROM hy_lx_t\r\n";
+                    "INSERT INTO hy_gl_zl (CardID, [Password], [Name], Sex, Mobile, LevelID, Point, [Money], TotalMoney, State, CreateTime, LastTime, PastTime, MasterID, EnableBirthday) SELECT '8001', '', '演示会员一', 0, '13800000001', MIN(ID), 100, 200, 200, 0, Now(), Now(), Now(), 0, 1 FROM hy_lx_t\r\n" +
+                    "INSERT INTO hy_gl_zl (CardID, [Password], [Name], Sex, Mobile, LevelID, Point, [Money], TotalMoney, State, CreateTime, LastTime, PastTime, MasterID, EnableBirthday) SELECT '8002', '', '演示会员二', 1, '13800000002', MIN(ID), 50, 100, 100, 0, Now(), Now(), Now(), 0, 1 FROM hy_lx_t\r\n";
             }
         }
     }
