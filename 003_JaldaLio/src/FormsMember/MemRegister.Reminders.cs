@@ -239,7 +239,7 @@ namespace JaldaLio.FormsMember
             TempRemind remind = FindRemind(dgvOverList.SelectedRows[0].Cells[0].Value.ToString());
             // A saved reminder is deleted with its log at once; a new one only leaves the list.
             if (remind.RemindruleInfo.ID != 0)
-                new JaldaLio.CysaLix.BLL.RemindRule().DeleteRule(remind.RemindruleInfo.ID);
+                new RemindRule().DeleteRule(remind.RemindruleInfo.ID);
             m_remindList.Remove(remind);
             this.BindRemindList();
         }

@@ -9,7 +9,7 @@ namespace JaldaLio.SMS
 {
     /// <summary>
     /// A static service: every send, query and callback slot is process-wide, so concurrent callers
-    /// share one thread and one callback each.
+    /// share one callback each; sends wait their turn and queries run one at a time.
     /// </summary>
     class SMSFunctionManager
     {
@@ -835,8 +835,7 @@ namespace JaldaLio.SMS
         {
             LogHelper.WriteDebugLog(typeof(SMSFunctionManager), "StartQuerySMSBalanceThread()");            
 
-            // Same single-thread rule as sending: while a query is alive, a new call is dropped
-            // but returns true.
+            // One query at a time: while a query is alive, a new call is dropped but returns true.
             if (m_threadQuerySMSBalance != null)
             {
                 if (((System.Threading.Thread)m_threadQuerySMSBalance).IsAlive)
