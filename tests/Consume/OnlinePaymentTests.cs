@@ -79,6 +79,10 @@ namespace JaldaLio.Tests
             bool reported = false;
             string payload = BelleRa.OnlinePaymentManager.UserScanQRCodeToPay("m", "t", "a", "XF0005", "100", (ok, msg, fields) => reported = true);
             Assert.False(string.IsNullOrEmpty(payload));
+            // A second scan while the first still polls: polling switches to the second order.
+            BelleRa.OnlinePaymentManager.UserScanQRCodeToPay("m", "t", "a", "XF0006", "100", (ok, msg, fields) => reported = true);
+            object polled = typeof(BelleRa.OnlinePaymentManager).GetField("mScanQRCodePayParameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.Equal("XF0006", ((Reporting.ReportBuilder)polled).Rows);
             Assert.True(BelleRa.OnlinePaymentManager.StopCurrentUserScanQRCodeToPay());
             Assert.False(BelleRa.OnlinePaymentManager.StopCurrentUserScanQRCodeToPay());
             Assert.False(reported);

@@ -312,6 +312,18 @@ namespace JaldaLio.Tests.SMS
                 Assert.Equal(0, Convert.ToInt32(Log()[0]["i_sms_send_status"]));
                 Assert.Empty(gateway.Outbox);
                 Assert.Equal(0.05m, gateway.Balance);
+
+                // Per member from the window: one member has no mobile, the other's send fails.
+                Setting("SetMemberManagerSettingForKey", Key("v_member_jxt_sms_message_signatures"), "【小店】");
+                using (var form = new JaldaLio.SMS.SmsReminder.SmsGroupSendsForm())
+                {
+                    form.m_allGroupSendMemberContacts.AddRange(new[] { new ModelMemCard { CardID = "3002", Name = "赵六" }, members[0] });
+                    form.Show();
+                    Get<Control>(form, "zenrarenTextBoxExSendSMSContent").Text = "<姓名>您好";
+                    var seen = Answer(DialogResult.OK, () => { Click(form, "zenrarenButtonExSendGroupSMS_Click"); WaitSender(); Until(() => Get<Control>(form, "panelExBody").Enabled); });
+                    Assert.StartsWith("测试短信发送失败", Assert.Single(seen));
+                }
+                Assert.Empty(gateway.Outbox);
             }
         }
     }

@@ -14,7 +14,8 @@ namespace JaldaLio.FormsConsume
     /// discount and paid through ConsumeBalance; the order, its goods lines, the stock and the
     /// member's balance and points are saved together. With CurrentOrderID set (editing a pending
     /// order) the old order's lines are loaded first and the order is saved under a new code; the
-    /// caller removes the old one. OnClose tells the caller when the form has closed.
+    /// caller removes the old one when the dialog ends OK (saved). OnClose tells the caller when
+    /// the form has closed.
     /// </summary>
     public partial class ConsumeProduct : KeyShortcutForm
     {
@@ -161,6 +162,7 @@ namespace JaldaLio.FormsConsume
                 return;
             }
             SystemLogManager.writeOperationLog("会员消费", ManagerType.ManagerOther, "卡号：" + this.m_modelMemberCardInfo.CardID + "支付：" + discountMoney + "元，积分：" + point);
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

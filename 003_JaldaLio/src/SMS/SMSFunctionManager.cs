@@ -566,22 +566,23 @@ namespace JaldaLio.SMS
 
                 string mm = (string)item.Mobile;
 
-                // Members with an empty mobile are skipped without a log record. A null mobile is
-                // not checked and would throw on Length.
-                if (mm.Length <= 0) continue;
+                // Members with a null or empty mobile are skipped without a log record.
+                if (string.IsNullOrEmpty(mm)) continue;
 
                 // 替换短信中的会员数据内容
                 string strSendContent = ReplaceSmsParameterToMemberData(((SendSMSInfoObject)objectSendSMSInfo).m_strMsgContent, item);
 
                 // 开始发送短信
                 sendSMSInfoResult = SendGroupSMSMessage(false, objectSendSMSInfo, item.Mobile, strSendContent, item);
+                if (sendSMSInfoResult.errcode == SMSHttpAPI.Send_Sms_Code.Send_Sms_Code_OK) bSendResult = true;
             }
 
-            // Per-member sends raise the callback once, after the loop. It carries true and the
-            // result of the last send only. If no send happened, the result is the default value.
+            // Per-member sends raise the callback once, after the loop. It carries whether any
+            // send succeeded and the result of the last send only. If no send happened, it
+            // carries false and the default result.
             if (delegateSendSMSInfoResult != null)
             {
-                ((SMSFunctionManager.SendSMSInfoResultDelegate)delegateSendSMSInfoResult)(true, false, sendSMSInfoResult);            
+                ((SMSFunctionManager.SendSMSInfoResultDelegate)delegateSendSMSInfoResult)(bSendResult, false, sendSMSInfoResult);            
             }
 
             return bSendResult;

@@ -340,9 +340,9 @@ namespace JaldaLio.SystemManager
         /// <returns></returns>
         private int AppendType()
         {
-            // The result depends on the order of checked items, because each later item overwrites
-            // it. Checked types [3, 1] give 1, [2] gives 2, and [2, 2] gives 1 (the second 2 finds
-            // iType already set). -1 means nothing is checked.
+            // Any checked type 3 gives 3, in any order. Otherwise a single checked type 2 gives 2,
+            // and any other mix gives 1: [2] gives 2, [2, 2] and [2, 1] give 1. -1 means nothing
+            // is checked.
             int iType = -1;
             foreach (ComplexItemModel objItem in this.clbActivityRule.Items)
             {
@@ -352,7 +352,7 @@ namespace JaldaLio.SystemManager
                 { iType = 3; }
                 else if (modelRule.Type == 2 && iType == -1)
                 { iType = 2; }
-                else
+                else if (iType != 3)
                 { iType = 1; }
             }
             return iType;

@@ -158,12 +158,14 @@ namespace JaldaLio.frmPattern
                     string str = "OrderCode='" + (this.selectedOrderCode ?? "").Replace("'", "''") + "'";
                     List<ModelOrderDetail> modelList = new List<ModelOrderDetail>();
                     modelList = new OrderDetail().GetModelList(str);
-                    // Stock is adjusted from the existing order lines before the edit dialog
-                    // opens. The old order is deleted only after the dialog closes.
-                    new Goods().UpdateGoodsNumberByEditOrder(modelList);
                     product.OnClose += new ConsumeProduct.excloseHandler(this.BindGrid);
-                    product.ShowDialog();
-                    new OrderLog().DeleteOldOrder(this.selectedOrderId);
+                    // Only when the edited order was saved are the old order's lines put back in
+                    // stock and the old order deleted; a cancelled edit leaves both as they were.
+                    if (product.ShowDialog() && product.DialogResult == DialogResult.OK)
+                    {
+                        new Goods().UpdateGoodsNumberByEditOrder(modelList);
+                        new OrderLog().DeleteOldOrder(this.selectedOrderId);
+                    }
                     // Refresh again even though OnClose already calls BindGrid, because
                     // DeleteOldOrder runs after the dialog closes.
                     this.BindGrid();

@@ -123,8 +123,9 @@ namespace BelleRa
             string access_token, string terminal_trace, string total_fee,
             OnlinePaymentBarCodePayResultDelegate delegateBarCodePayResult)
         {
-            // The callback is set before the QR payload is computed and polling starts. A result
-            // from a scan already in progress therefore goes to this callback.
+            // A scan still polling is for an earlier payload, so it is stopped first; polling then
+            // starts for this payload's auth code. The callback is set before that polling starts.
+            StopCurrentUserScanQRCodeToPay();
             mOnlinePaymentScanQRCodePayResultDelegate = delegateBarCodePayResult;
 
             string auth_code = "";
